@@ -1,0 +1,3 @@
+namespace MelleVex.Instruments.OBVIMEX.Classes
+{
+}
