@@ -71,7 +71,7 @@ namespace MelleVex.Instruments.AWG4000.Control
         {
             tracer.traceInfo("DeviceDAC", "DeviceDAC(): Enter function");
             errorResult.ClearError();
-            if (dac == DACType.TYPE_A)
+            if (dac == DACType.DAC0)
             {
                 dacid = "01000100";
             }

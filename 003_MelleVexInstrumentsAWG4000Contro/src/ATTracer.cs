@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Microsoft.Win32;
 
-namespace MelleVex.Instruments.OBVIMEX.Classes
+namespace MelleVex.Instruments.AWG4000.Control
 {
     public class ATTracer
     {

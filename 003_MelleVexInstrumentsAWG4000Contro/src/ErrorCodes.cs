@@ -1,6 +1,6 @@
 using System;
 
-namespace MelleVex.Instruments.OBVIMEX.Classes
+namespace MelleVex.Instruments.AWG4000.Control
 {
     /// <summary>
     /// Result types and error codes from the driver, with a lookup from code to operator message.

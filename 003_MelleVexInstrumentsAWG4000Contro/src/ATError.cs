@@ -1,6 +1,6 @@
 using System;
 
-namespace MelleVex.Instruments.OBVIMEX.Classes
+namespace MelleVex.Instruments.AWG4000.Control
 {
 	/// <summary>
 	/// Holds the last error as a source and code pair plus optional text; a new SetError overwrites
