@@ -109,5 +109,28 @@ namespace MelleVex.Tests.Control
             Assert.Equal((int)ErrorSource.ErrorSourceApplication, error.ErrorSource);
             Assert.Equal(ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_ID_OUT_OF_RANGE, error.ErrorCode);
         }
+
+        [Fact]
+        public void PatternPodReportsStrobedVectorAndHighImpedance()
+        {
+            Device device = ControlLibraryTests.Attach("4DEV0005");
+            PatternGenerator pod = device.GetPatternGenerator(1);
+            byte[] status = new byte[40];
+
+            Assert.Equal(0, pod.SelStartHiZ(Pattern_SelectionRegisterType.Requested_Status).ErrorSource);
+            Assert.Equal(0, pod.StrobeVectors(0xFFFC0000 | 0x20005, 15).ErrorSource);
+            Assert.Equal(0, pod.GetPodStatus(status).ErrorSource);
+            // lines 0, 2 and 17 high and driven
+            Assert.Equal(new byte[] { 1, 0, 0, 0, 1, 0 }, new byte[] { status[0], status[1], status[2], status[3], status[4], status[5] });
+            Assert.Equal(1, status[34]);
+
+            pod.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
+            pod.GetPodStatus(status);
+            Assert.Equal(1, status[1]);
+
+            // pod 0 (left pair) is a pod of its own
+            device.GetPatternGenerator(0).GetPodStatus(status);
+            Assert.Equal(0, status[0]);
+        }
     }
 }
