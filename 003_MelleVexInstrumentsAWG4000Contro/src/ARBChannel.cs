@@ -160,7 +160,7 @@ namespace MelleVex.Instruments.AWG4000.Control
         /// <summary>
         /// Sets the delay, in samples, between the trigger and the generation.
         /// </summary>
-        public ATError SetTriggerDelay(UInt32 delay)
+        public ATError SetTriggerDelay(int delay)
         {
             byte[] reg = HWInterface.FPGAAddress[ChannelIndex].settingsRegister;
 
