@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
+using Renderers;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {
