@@ -986,4 +986,30 @@ namespace MelleVex.Instruments.AWG4000.Classes
         #endregion
 
     }    
+
+    /*-- ERROR SOURCES AND CODES SET BY THE WAVEFORM CLASSES  --*/
+    public static class AT_CONST
+    {
+        // Error sources: CLEAR (0) is "no error".
+        public const int AT_ERR_SOURCE_CLEAR = 0;
+        public const int AT_ERR_SOURCE_DVC = 1;
+        public const int AT_ERR_SOURCE_LOCAL = 2;
+
+        public const int AT_ERR_CODE_CLEAR = 0;
+        public const int AT_ERR_COMPONENT_FILE_LOAD = 1;
+        public const int AT_ERR_FILE_COMPONENT_NOT_FOUND = 2;
+        public const int AT_ERR_MEMORY_ALLOCATE = 3;
+        public const int AT_ERR_MODULATION_SIZE = 4;
+        public const int AT_ERR_PARSE_ERROR = 5;
+        public const int AT_ERR_XML_WAVEPARAM = 6;
+    }
+
+    /// <summary>
+    /// Indexes of the marker images in the waveform editor's image list.
+    /// </summary>
+    public enum ToolstripImageType
+    {
+        imgDuplicateLines = 8,
+        imgOugoingLinesRight = 11
+    }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MelleVex;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

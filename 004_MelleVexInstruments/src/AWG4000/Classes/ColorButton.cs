@@ -152,7 +152,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// Paints a button the way ColorCheckBox paints itself; backbrun draws the alternate
         /// (checked) fill. radioColorButton paints with it too.
         /// </summary>
-        internal static void PaintButton(Graphics g, Control control, WindowsVistaColorTable ColorTable,
+        internal static void PaintButton(Graphics g, ButtonBase control, WindowsVistaColorTable ColorTable,
             Boolean mouseOver, Boolean mouseDown, Boolean backbrun, Image image)
         {
             g.SmoothingMode = SmoothingMode.AntiAlias;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using MelleVex.Instruments.AWG4000.Properties;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace MelleVex.Instruments.AWG4000.Classes
+namespace MelleVex.Instruments.OBVIMEX.Classes
 {
     /// <summary>
     /// Serial-line trigger settings; the defaults are RxD, normal polarity, 9600 bps, 8-bit

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000;
 using MelleVex.Instruments.AWG4000.Properties;
 
-using tracer = MelleVex.Diagnostics.Tracer;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

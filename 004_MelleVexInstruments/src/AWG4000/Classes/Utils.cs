@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using MelleVex.Instruments.AWG4000.DataStructs;
 using System.Drawing;
 
 namespace MelleVex.Instruments.AWG4000.Classes
@@ -894,7 +893,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
         #region Colors
 
-        private static void ApplyControlColors(Control control)
+        private static void ApplyControlColors(System.Windows.Forms.Control control)
         {
             // Every type test below compares the exact runtime type, so a subclass of a listed
             // control gets only the font and fore color set above, unless its own type is listed
@@ -1155,14 +1154,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// depth-first. Every descendant therefore gets its own type-specific colors instead of
         /// relying on whatever it inherits from the parent.
         /// </summary>
-        public static void ResetAllControlsBackColor(Control control)
+        public static void ResetAllControlsBackColor(System.Windows.Forms.Control control)
         {
             ApplyControlColors(control);
             // HasChildren is checked first so leaf controls do not enumerate an empty collection.
             // Controls added after this call are not styled until it is run again.
             if (control.HasChildren)
             {
-                foreach (Control childControl in control.Controls)
+                foreach (System.Windows.Forms.Control childControl in control.Controls)
                     ResetAllControlsBackColor(childControl);
             }
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NationalInstruments.Analysis.SignalGeneration;
 using Evaluant.Calculator;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

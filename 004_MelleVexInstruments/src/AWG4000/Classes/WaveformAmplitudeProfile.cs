@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using MelleVex;
 using MelleVex.Instruments.AWG4000.Properties;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using MelleVex.Instruments.Tracer;
 using MelleVex.Instruments.AWG4000.Properties;
 using System.Xml;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Schema;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

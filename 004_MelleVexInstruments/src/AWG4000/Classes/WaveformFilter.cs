@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 
 using NationalInstruments.Analysis.Dsp.Filters;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

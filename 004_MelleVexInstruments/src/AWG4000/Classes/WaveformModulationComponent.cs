@@ -6,7 +6,7 @@ using System.IO;
 using MelleVex.Instruments.AWG4000.Classes;
 
 using NationalInstruments.Analysis.SignalGeneration;
-using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using NationalInstruments.Analysis.SignalGeneration;
-using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

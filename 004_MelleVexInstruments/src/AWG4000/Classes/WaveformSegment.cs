@@ -1,5 +1,6 @@
  using System;
 using System.Collections.Generic;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

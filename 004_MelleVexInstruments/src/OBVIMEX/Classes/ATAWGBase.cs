@@ -1,6 +1,6 @@
 using System.Diagnostics;
 
-using MelleVex.Instruments.AWG4000.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.OBVIMEX.Classes
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.OBVIMEX.Classes
 {

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using System.IO;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.OBVIMEX.Classes
 {

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Control;
+using TriggerSource = MelleVex.Instruments.AWG4000.Control.TriggerSource;
+using TriggerAction = MelleVex.Instruments.AWG4000.Control.TriggerAction;
+using SensitivityEdge = MelleVex.Instruments.AWG4000.Control.SensitivityEdge;
 
 namespace MelleVex.Instruments.OBVIMEX.Classes
 {

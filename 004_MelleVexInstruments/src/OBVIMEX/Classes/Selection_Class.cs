@@ -9,14 +9,6 @@ using MelleVex.Instruments.AWG4000;
 namespace MelleVex.Instruments.OBVIMEX.Classes
 {
     /// <summary>
-    /// Channel kind returned by Selection_Class.CheckSelection; None also reports an empty or
-    /// incompatible selection.
-    /// </summary>
-    enum OBVIMEXChannelType { None,
-                           Pod,
-                           Edge }
-
-    /// <summary>
     /// This class manage the selections of more bus/signal classes 
     /// </summary>
     internal class Selection_Class
