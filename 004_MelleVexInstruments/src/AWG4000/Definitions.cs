@@ -708,6 +708,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         NoiseUniform = 0,
         NosieGaussian = 1,
         NoiseWhite = 2,
+        None = -1
     }
 
     public enum PairChannelAddSubsOperation
@@ -872,12 +873,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
         WorkspaceFileNotExist = 1004,
         WorkspaceFileNotValid = 1005,
         WorkspaceSchemaNotExist = 1006,
+        ProjectPathEmpty = 1007,
         DeviceMaxNumberReached = 2000,
         DeviceSerialIdNull = 2001,
         DeviceTwinChannelConfigListEmpty = 2002,
         DeviceChannelListEmpty = 2003,
         ChannelMaxNumberReached = 3000,
         ChannelDataNull = 3001,
+        ChannelIndexMasterNotValid = 3002,
         WaveformNameNull = 4000,
         WaveformNameAlreadyExist = 4001,
         WaveformIndexAlreadyExist = 4002,

@@ -230,7 +230,7 @@ namespace MelleVex.Instruments.AWG4000
 			// From Application Prop
 			this.Font = Settings.Default.FontApp;
 			this.BackColor = Settings.Default.ColorBackAppl;
-			foreach (Control control in this.Controls)
+			foreach (System.Windows.Forms.Control control in this.Controls)
 			{
 				Utils.ResetAllControlsBackColor(control);
 			}

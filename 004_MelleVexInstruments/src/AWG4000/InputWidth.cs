@@ -199,7 +199,7 @@ namespace MelleVex.Instruments.AWG4000
             // background.
             this.Font = AWG4000.Properties.Settings.Default.FontApp;
             this.BackColor = AWG4000.Properties.Settings.Default.ColorBackAppl;
-            foreach (Control itm in this.Controls)
+            foreach (System.Windows.Forms.Control itm in this.Controls)
             {
                 Utils.ResetAllControlsBackColor(itm);
             }

@@ -43,7 +43,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
         public ATError Add(Channel item)
         {
-            errorResult.SetError(ATError.NOERR, (uint)AWGErrorCodes.NoError);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
 
             // When the limit is reached, the channel is not added and an error is returned; no
             // exception is thrown.
@@ -53,7 +53,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             }
             else
             {
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.ChannelMaxNumberReached,
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ChannelMaxNumberReached,
                     AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelMaxNumberReached));
             }
 

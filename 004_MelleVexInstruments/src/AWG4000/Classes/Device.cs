@@ -95,7 +95,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 return adiacentChnlConfig.BaseFrequency;
             }
-            return (Settings.Default.AWGMaxFrequency / 2);
+            return (Properties.Settings.Default.AWGMaxFrequency / 2);
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
         public ATError Add(Device item)
         {
-            errorResult.SetError((int)AWGErrorType.NoError, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
             try
             {
@@ -61,12 +61,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 if (listDevices.Count < maxAttachedDevices)
                     listDevices.Add(item);
                 else
-                    errorResult.SetError((int)AWGErrorType.ATError, AWGErrorCodes.DeviceMaxNumberReached, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceMaxNumberReached));
+                    errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.DeviceMaxNumberReached, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceMaxNumberReached));
             }
             catch (ApplicationException ex)
             {
                 mytracer.traceException("DeviceCollection", ex.Message, ex);
-                errorResult.SetError((int)AWGErrorType.ATError, AWGErrorCodes.ApplicationError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return errorResult;
@@ -78,7 +78,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// </summary>
         public ATError Add(string serialId, string description)
         {
-            errorResult.SetError((int)AWGErrorType.NoError, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
             Device item = new Device();
             item.Description = description;
             return Add(item);
@@ -107,7 +107,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// <param name="channelId">[in] Id of the new channel master.</param> 
         public ATError SetDeviceMasterChannel(string serialId, byte channelId)
         {
-            errorResult.SetError((int)AWGErrorType.NoError, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
             Device device = Find(serialId);
             if (device != null)
@@ -128,7 +128,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 RemoveMasterChannel(serialId, channelId);
             }
             else
-                errorResult.SetError((int)AWGErrorType.ATError, AWGErrorCodes.ChannelIndexMasterNotValid, "Device not found for SerialId=" + serialId);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ChannelIndexMasterNotValid, "Device not found for SerialId=" + serialId);
             return errorResult;
         }
 
@@ -159,7 +159,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// <param name="channelId">[in] Id of the new channel master.</param> 
         public ATError RemoveMasterChannel(string serialId, byte channelId)
         {
-            errorResult.SetError((int)AWGErrorType.NoError, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
             for (int i = 0; i < listDevices.Count; i++)
             {
@@ -184,7 +184,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// <param name="projectPath">[in] Project path.</param>
         public ATError ChangeProjectType(string serialId, byte channelId, string projectPath)
         {
-            errorResult.SetError((int)AWGErrorType.NoError, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
             Device device = Find(serialId);
             if (device != null)
@@ -198,8 +198,8 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     {
                         //Change project type
                         device.Channels[i].ChannelConfiguration.WaveFunctionality =
-                              (device.Channels[i].ChannelConfiguration.WaveFunctionality == Functionality.WAVE_2KSAMPLE) ? Functionality.WAVE_SAMPLE
-                                  : Functionality.WAVE_2KSAMPLE;
+                              (device.Channels[i].ChannelConfiguration.WaveFunctionality == Functionality.DDS) ? Functionality.Arbitrary
+                                  : Functionality.DDS;
 
                         //Remove old neighbor project files
                         RemoveChannelOldFiles(channelId, projectPath);
@@ -217,10 +217,9 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     device.AdiacentChannelConfig[0].BaseFrequency = Settings.Default.AWGMaxFrequency / 2; // MHz
                 }
 
-                // Channels 2 and 3 are read only when the model is M4195A or the model is All with
-                // exactly four channels, so the second adjacent pair is touched only on
-                // four-channel units.
-                if ((device.ControlDevice.AWGModelType == InstrumentType.M4195A || (device.ControlDevice.AWGModelType == InstrumentType.All && device.Channels.Count == 4))
+                // Channels 2 and 3 are read only on a four-channel model, so the second adjacent
+                // pair is touched only on four-channel units.
+                if ((device.ControlDevice.AWGModelType == InstrumentType.FourChannels || (device.ControlDevice.AWGModelType == InstrumentType.FourChannels && device.Channels.Count == 4))
                      && (device.Channels[2].ChannelConfiguration.WaveFunctionality == Functionality.DDS
                     || device.Channels[3].ChannelConfiguration.WaveFunctionality == Functionality.DDS))
                 {
@@ -229,7 +228,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 }
             }
             else
-                errorResult.SetError((int)AWGErrorType.ATError, AWGErrorCodes.ChannelIndexMasterNotValid, "Device not found for SerialId=" + serialId);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ChannelIndexMasterNotValid, "Device not found for SerialId=" + serialId);
             return errorResult;
         }
 
@@ -250,7 +249,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                         File.Delete(fileInfo.DirectoryName + "\\" + fileInfo.Name);
                 }     
             }
-            else errorResult.SetError((int)AWGErrorType.ATError, AWGErrorCodes.ProjectPathEmpty, "Project path is null");
+            else errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ProjectPathEmpty, "Project path is null");
         }
 
         #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using NationalInstruments.Analysis.SignalGeneration;
 using Evaluant.Calculator;
 using MelleVex.Instruments.AWG4000.Control;

@@ -81,19 +81,19 @@ namespace MelleVex.Instruments.AWG4000.Classes
         {
             // errorResult is shared by every step of this call, so it is reset first; otherwise an
             // error left from an earlier call would block the open.
-            errorResult.SetError(ATError.NOERR, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
             tracer.traceInfo("WaveformAmplitudeProfile", "Open(): Entering fuction");
 
             if (String.IsNullOrEmpty(fileIn))
             {
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.WaveformAplitudeFileNull,
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformAplitudeFileNull,
                     AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformAplitudeFileNull));
                 return errorResult;
             }
 
             if (!File.Exists(fileIn))
             {
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.WaveformAmpliudeFileNotExist,
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformAmpliudeFileNotExist,
                     AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformAmpliudeFileNotExist));
                 return errorResult;
             }
@@ -103,14 +103,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
             if (!File.Exists(Application.StartupPath + "\\" +
                 Settings.Default.WorkspaceSchema))
             {
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.WaveformAmpliudeFileNotExist,
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformAmpliudeFileNotExist,
                     AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceSchemaNotExist));
                 return errorResult;
             }
 
             // This is always true at this point, because each failed check above has already
             // returned.
-            if (errorResult.ErrorSource == ATError.NOERR)
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 OpenWaveformAmplitudeProfile(fileIn);
             }
@@ -128,17 +128,17 @@ namespace MelleVex.Instruments.AWG4000.Classes
         public ATError Save(string fileOut)
         {
             // Reset so that an error from an earlier call does not stop this save.
-            errorResult.SetError(ATError.NOERR, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
             tracer.traceInfo("WaveformAmplitudeProfile", "Save(): Entering fuction");
 
             if (String.IsNullOrEmpty(fileOut))
             {
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.WaveformAplitudeFileNull,
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformAplitudeFileNull,
                     AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformAplitudeFileNull));
             }
 
             // On a null or empty path the save is skipped and the file-name error is returned.
-            if (errorResult.ErrorSource == ATError.NOERR)
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 SaveWaveformAplitudeProfile(fileOut);
             }
@@ -157,7 +157,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             double delta, amplitudeStep;
             WaveformComponent tmpWaveComponent;
 
-            errorResult.SetError(ATError.NOERR, 0);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
             tracer.traceInfo("WaveformAmplitudeProfile", "GeneratePointsData(): Entering fuction");
 
             // Normalization by the amplitude profile resolution.
@@ -176,7 +176,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
                 foreach (WaveformComponentParameter par in tmpWaveComponent.ListParameter)
                 {
-                    if (par.Parameter == ParameterType.AmplitudeRelAmplitude)
+                    if (par.Parameter == ParameterType.Amplitude)
                     {
                         // The value is scaled by amplitudeStep / amplitudeSteps, which is 1 /
                         // 2^(2·bits). With 10 bits, a value of 1048576 becomes 1.0.
@@ -187,7 +187,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 // The first failing component stops generation. Components after it keep their old
                 // values and the segment data is not rebuilt.
                 errorResult = tmpWaveComponent.GeneratePointsData(totalPoints, delta);
-                if (errorResult.ErrorSource != ATError.NOERR)
+                if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     return errorResult;
                 }
@@ -227,11 +227,11 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 if (!ValidateWaveformAmplitudeXmlFile(file))
                 {
                     tracer.traceError("WaveformAmplitudeProfile", "OpenWaveformAmplitudeProfile(): Error validating xml workspace file");
-                    errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.WorkspaceFileNotValid,
+                    errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid,
                         AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceFileNotValid));
                 }
 
-                if (errorResult.ErrorSource != ATError.NOERR)
+                if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     return false;
                 }
@@ -298,12 +298,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception e)
             {
                 tracer.traceException("WaveformAmplitudeProfile", "OpenWaveformAmplitudeProfile(): " + e.Message, e);
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.GenericError, e.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, e.Message);
             }
             tracer.traceInfo("WaveformAmplitudeProfile", "OpenWaveformAmplitudeProfile(): Exiting fuction");
 
             // check for erros
-            if (errorResult.ErrorSource == ATError.NOERR)
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 return true;
             }
@@ -479,12 +479,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception e)
             {
                 tracer.traceException("WaveformAmplitudeProfile", "SaveWaveformAmplitudeProfile(): " + e.Message, e);
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.GenericError, e.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, e.Message);
             }
 
             tracer.traceInfo("WaveformAmplitudeProfile", "SaveWaveformAmplitudeProfile(): Entering fuction");
 
-            if (errorResult.ErrorSource == ATError.NOERR)
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 return true;
             }
@@ -610,7 +610,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception e)
             {
                 tracer.traceException("WaveformEditor", "GenerateSegmentData", e);
-                errorResult.SetError(ATError.ERROR, (uint)AWGErrorCodes.GenericError, e.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, e.Message);
             }
 
             return data;

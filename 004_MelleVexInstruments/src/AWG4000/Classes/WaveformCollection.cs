@@ -62,13 +62,13 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
         public ATError Save(string fileOut)
         {
-            errorResult.SetError((int)AWGErrorSource.AWGNoError, (int)AWGErrorCodes.AWGNoError);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
             tracer.traceInfo("WaveformCollection", "Save(): Entering fuction");
             try
             {
                 if (String.IsNullOrEmpty(fileOut))
                 {
-                    errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
+                    errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
                     return errorResult;
                 }
 
@@ -87,7 +87,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 }
 
                 // Chiamo la procedura che mi salva la lista degli stati
-                if (errorResult.ErrorSource ==(int) AWGErrorSource.AWGNoError)
+                if (errorResult.ErrorSource ==(int)ErrorSource.ErrorSourceNone)
                 {
                     // Failures inside SaveListWaveform are reported through errorResult, not its
                     // return value, so the result returned here still carries them.
@@ -98,7 +98,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("WaveformCollection", "Save()", ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
             tracer.traceInfo("WaveformCollection", "Save(): Exiting fuction");
             return errorResult;
@@ -107,7 +107,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
         public ATError SaveSingleWaveform(string fileOut, string waveformName, string newWaveformName)
         {
-            errorResult.SetError((int)AWGErrorSource.AWGNoError, (int)AWGErrorCodes.AWGNoError);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
             tracer.traceInfo("WaveformCollection", "SaveSingleWaveform(): Entering fuction");
 
             
@@ -115,7 +115,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 if (String.IsNullOrEmpty(fileOut))
                 {
-                    errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
+                    errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
                      return errorResult;
                 }
 
@@ -123,7 +123,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 // null waveform.
                 if (this.Find(waveformName) == null)
                 {
-                    errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionComponentNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionComponentNameNull));
+                    errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionComponentNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionComponentNameNull));
                     return errorResult;
                 }
 
@@ -134,7 +134,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("WaveformCollection", "SaveSingleWaveform()", ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
             tracer.traceInfo("WaveformCollection", "SaveSingleWaveform(): Exiting fuction");
             return errorResult;
@@ -151,12 +151,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
         public ATError Open(string fileIn)
         {
-            errorResult.SetError((int)AWGErrorSource.AWGNoError, (int)AWGErrorCodes.AWGNoError);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
             tracer.traceInfo("WaveformCollection", "Open(): Entering fuction");
 
             if (String.IsNullOrEmpty(fileIn))
             {
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
                 return errorResult;
             }
 
@@ -164,7 +164,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             // Should check if the file exists
             if (!File.Exists(fileIn))
             {
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNotExist));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNotExist));
                 return errorResult;
             }
 
@@ -173,12 +173,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             if (!System.IO.File.Exists(Application.StartupPath + "\\" + global::MelleVex.Instruments.AWG4000.Properties.Settings.Default.WorkspaceSchema))
             {
                 // File doesn't exist.
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceSchemaNotExist));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceSchemaNotExist));
                 return errorResult;
             }
 
             // Chiamo la procedura che mi apre la lista di stati
-            if (errorResult.ErrorSource == (int)AWGErrorSource.AWGNoError)
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 OpenListWaveform(fileIn, false);
             }
@@ -189,12 +189,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
         public ATError OpenSingleWaveform(string fileIn)
         {
-            errorResult.SetError((int)AWGErrorSource.AWGNoError, (int)AWGErrorCodes.AWGNoError);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
             tracer.traceInfo("WaveformCollection", "OpenSingleWaveform(): Entering fuction");
 
             if (String.IsNullOrEmpty(fileIn))
             {
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNull));
                 return errorResult;
             }
 
@@ -202,19 +202,19 @@ namespace MelleVex.Instruments.AWG4000.Classes
             // Should check if the file exists
             if (!File.Exists(fileIn))
             {
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNotExist));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionFileNotExist));
                 return errorResult;
             }
 
             if (!System.IO.File.Exists(Application.StartupPath + "\\" + global::MelleVex.Instruments.AWG4000.Properties.Settings.Default.WorkspaceSchema))
             {
                 // File doesn't exist.
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceSchemaNotExist));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformCollectionFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceSchemaNotExist));
                 return errorResult;
             }
 
             // Chiamo la procedura che mi apre la lista di stati
-            if (errorResult.ErrorSource == (int)AWGErrorSource.AWGNoError)
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 // A single-waveform load appends to the existing list, so the last element is the
                 // one just read. Its Index is reset to its 0-based list position. With two
@@ -237,17 +237,17 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// <returns>AWGERROR - indicating if the Waveform was added succesfully or not</returns>
         public ATError Add(Waveform item)
         {
-            errorResult.SetError((int)AWGErrorSource.AWGNoError, (int)AWGErrorCodes.AWGNoError);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
 
             // A null item throws here, since item.Name is read before any null check.
             if (String.IsNullOrEmpty(item.Name))
             {
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameNull));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameNull));
                 return errorResult;
             }
             if (NameOrIdAlreadyPresent(listWaveform, item.Name))
             {
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformNameAlreadyExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameAlreadyExist));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformNameAlreadyExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameAlreadyExist));
                 return errorResult;
             }
 
@@ -262,14 +262,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// <returns>AWGERROR - indicating if the Waveform was removed succesfully or not</returns>
         public ATError Remove(Waveform item)
         {
-            errorResult.SetError((int)AWGErrorSource.AWGNoError, (int)AWGErrorCodes.AWGNoError);
+            errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
             if (item != null)
             {
                 listWaveform.Remove(item);
             }
             else
             {
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameNull));
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameNull));
             }
             return errorResult;
         }
@@ -465,12 +465,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("WaveformCollection", "SaveListWaveform(): " + ex.Message, ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             tracer.traceInfo("WaveformCollection", "SaveListWaveform(): Entering fuction");
 
-            if (errorResult.ErrorSource == (int)AWGErrorSource.AWGNoError) return true;
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone) return true;
             return false;
         }
 
@@ -521,7 +521,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("Workspace", "CreateNodesegments()" + ex.Message, ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
                 res = false;
             }
             return res;
@@ -635,7 +635,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("Workspace", "CreateNodeMarker()" + ex.Message, ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
                 res = false;
             }
             return res;
@@ -684,7 +684,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("Workspace", "CreateNodeDigitalNoise()" + ex.Message, ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
                 res = false;
             }
             return res;
@@ -745,7 +745,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("Workspace", "CreateNodeDigitalNoise()" + ex.Message, ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
                 res = false;
             }
             return res;
@@ -772,7 +772,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 if (!ValidateListWaveformXmlFile(file))
                 {
                     tracer.traceError("WaveformCollection", "OpenListWaveform(): Error validating xml workspace file");
-                    errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceFileNotValid));
+                    errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceFileNotValid));
                     return false;
                 }
 
@@ -800,11 +800,11 @@ namespace MelleVex.Instruments.AWG4000.Classes
                // by this point.
                if (nodelist.Count == 0)
                {
-                   errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionListEmpty));
+                   errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionListEmpty));
                }
 
 
-               if (errorResult.ErrorSource == (int)AWGErrorSource.AWGNoError)
+               if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
                {
                    // Waveforms are appended to listWaveform without clearing it, and duplicate
                    // names are not checked here as Add does. Call RemoveAllWaveforms first to
@@ -816,11 +816,11 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("WaveformCollection", "OpenListWaveform(): " + ex.Message, ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             tracer.traceInfo("WaveformCollection", "OpenListWaveform(): Exiting fuction");
-            if (errorResult.ErrorSource == (int)AWGErrorSource.AWGNoError) return true;
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone) return true;
             return false;
 
         }
@@ -881,7 +881,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     XmlNode node = nodelist[i].SelectSingleNode("awg:Name", xnsm);
                     if (node == null)
                     {
-                        errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WaveformNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameNull));
+                        errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WaveformNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformNameNull));
                         return false;
                     }
                     wf.Name = node.InnerText;
@@ -911,7 +911,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                             XmlNode nd = ndl[j].SelectSingleNode("awg:Name", xnsm);
                             if (nd == null)
                             {
-                                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionSegmentNameNull));
+                                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformCollectionSegmentNameNull));
                                 return false;
                             }
                             ws.Name = nd.InnerText;
@@ -988,11 +988,11 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("Workspace", "ParseWorkspaceDevices(): " + ex.Message, ex);
-                errorResult.SetError((int)AWGErrorSource.AWGInternalError, (int)AWGErrorCodes.AWGInternalError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
 
             }
 
-            if (errorResult.ErrorSource == (int)AWGErrorSource.AWGNoError) return true;
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone) return true;
             return false;
         }
 

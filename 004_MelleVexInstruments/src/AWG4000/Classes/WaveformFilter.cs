@@ -105,7 +105,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "GenerateWaveformFilter", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (errorResult);
@@ -505,12 +505,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateBesselFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateBesselFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -548,12 +548,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateButterworthFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateButterworthFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -594,12 +594,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -639,12 +639,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateInverseChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateInverseChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -685,12 +685,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEllipticFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEllipticFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -736,12 +736,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEquirippleFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEquirippleFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -782,12 +782,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -827,12 +827,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);

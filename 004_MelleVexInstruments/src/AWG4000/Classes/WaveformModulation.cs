@@ -142,7 +142,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 if (this.componentList.Remove(this.componentFound))
                 {
-                    this.errorResult.SetError(ErrorType.ERROR_OK, (int)AWGErrorCodes.AWGNoError);
+                    this.errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
                 }
                 else
                 { 
@@ -158,7 +158,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 if (this.entryList.Remove(this.entryFound))
                 {
-                    this.errorResult.SetError(ErrorType.ERROR_OK, (int)AWGErrorCodes.AWGNoError);
+                    this.errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             this.componentList.Clear();
             this.entryList.Clear();
 
-            this.errorResult.SetError(ErrorType.ERROR_OK, (int)AWGErrorCodes.AWGNoError);
+            this.errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
             return this.errorResult;
         }
 
@@ -352,7 +352,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// </summary>
         public ATError Save(string fileOut)
         {
-            this.errorResult.SetError(ErrorType.ERROR_OK, (int)AWGErrorCodes.AWGNoError);
+            this.errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
 
             this.tracer.traceInfo("WaveformModulation", "Save(): Entering fuction");
 
@@ -362,7 +362,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                                      AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WaveformModulationFileNull));
             }
 
-            if (this.errorResult.ErrorSource == ErrorType.ERROR_OK)
+            if (this.errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 SaveWaveformModulation(fileOut);
             }
@@ -405,14 +405,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 return this.errorResult;
             }
 
-            if (this.errorResult.ErrorSource == ErrorType.ERROR_OK)
+            if (this.errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 OpenWaveformModulation(fileIn);
             }
 
             // When functionality is 0, the modulation read from the file is replaced with
             // Amplitude.
-            if ((this.errorResult.ErrorSource == ErrorType.ERROR_OK) && (functionality == 0))
+            if ((this.errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone) && (functionality == 0))
             {
                 this.modulation = ModulationType.Amplitude;
             }
@@ -579,7 +579,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
             this.tracer.traceInfo("WaveformModulation", "SaveWaveformModulation(): Entering fuction");
 
-            if (this.errorResult.ErrorSource == ErrorType.ERROR_OK)
+            if (this.errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 return true;
             }
@@ -796,7 +796,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             this.tracer.traceInfo("WaveformModulation", "OpenWaveformModulation(): Exiting fuction");
 
 
-            if (this.errorResult.ErrorSource == ErrorType.ERROR_OK)
+            if (this.errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 return true;
             }

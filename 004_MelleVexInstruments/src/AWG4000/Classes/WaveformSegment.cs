@@ -42,7 +42,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// </summary>
         internal ATError GeneratePointsData(double sampleRate)
         {
-            this.errorResult.SetError(ErrorType.ERROR_OK, (int)AWGErrorCodes.AWGNoError);
+            this.errorResult.SetError((int)ErrorSource.ErrorSourceNone, (int)AWGErrorCodes.ErrorNone);
             this.tracer.traceInfo("WaveformSegment", "GeneratePointsData(): Entering fuction");
             if (GenerateSegmentData(sampleRate) == false)
             {
@@ -75,7 +75,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     // Each component is generated with the segment's duration and sample rate, so
                     // its array is expected to have the same length as the segment.
                     generateResult = component.GeneratePointsData(this.duration, sampleRate);
-                    if (generateResult.ErrorCode == (int)AWGErrorCodes.AWGNoError)
+                    if (generateResult.ErrorCode == (int)AWGErrorCodes.ErrorNone)
                     {
                         pointValues = component.WaveComponentValues;
                     }

@@ -53,14 +53,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
 		{
 			// errorResult is shared with the private helpers, which only ever set it to an error;
 			// clearing it here is what lets OpenWorkspace report success.
-			errorResult.SetError(ATAWGBase.ErrorSource.NoError, 0);
+			errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
 			tracer.traceInfo("Workspace", "Open(): Entering fuction");
 
 			// Check if the path is specified
 			if (string.IsNullOrEmpty(this.filePath))
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspacePathNull));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspacePathNull));
 				return (errorResult);
 			}
 
@@ -69,13 +69,13 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			{
 				// The error code reported is WorkspacePathNull while the message text is the one
 				// for WorkspaceNameNull, so code and description differ for a missing name.
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
 				return (errorResult);
 			}
 			// Check if file exist
 			if (!File.Exists(this.filePath + @"\" + this.fileName))
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceFileNotExist));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceFileNotExist));
 				return (errorResult);
 			}
 			// Check if file schema exist
@@ -83,7 +83,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			{
 				// The schema is looked up next to the executable, so opening fails if the schema
 				// file is not deployed beside it.
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceSchemaNotExist));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceSchemaNotExist));
 				return (errorResult);
 			}
 
@@ -92,7 +92,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			this.filePathAndName = this.FilePath + @"\" + this.FileName;
 
 			// Always true at this point, since every failed check above has already returned.
-			if (errorResult.ErrorSource == ATAWGBase.ErrorSource.NoError)
+			if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
 				this.OpenWorkspace();
 
 			// The trace text says Save() although this is Open().
@@ -106,32 +106,32 @@ namespace MelleVex.Instruments.AWG4000.Classes
 		/// </summary>
 		public ATError Save()
 		{
-			errorResult.SetError(ATAWGBase.ErrorSource.NoError, 0);
+			errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
 			tracer.traceInfo("Workspace", "Save(): Entering fuction");
 
 			// Check if the path is specified
 			if (string.IsNullOrEmpty(this.filePath))
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspacePathNull));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspacePathNull));
 				return (errorResult);
 			}
 
 			// Check if the file name is specified
 			if (string.IsNullOrEmpty(this.fileName) || string.IsNullOrEmpty(filePathAndName))
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
 				return (errorResult);
 			}
 
 			// Check if there is at least one device into the list
 			if (this.devices.Count == 0)
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceDeviceListEmpty, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceDeviceListEmpty));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceDeviceListEmpty, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceDeviceListEmpty));
 				return (errorResult);
 			}
 
-			if (errorResult.ErrorSource == ATAWGBase.ErrorSource.NoError)
+			if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
 				this.saved = SaveWorkspace();
 
 			tracer.traceInfo("Workspace", "Save(): Exiting fuction");
@@ -147,28 +147,28 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			string workspacePathAndName = string.Empty;
 			string solutionPath = string.Empty;
 
-			errorResult.SetError(ATAWGBase.ErrorSource.NoError, 0);
+			errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
 			tracer.traceInfo("Workspace", "New(): Entering fuction");
 
 			// Check if the path is specified
 			if (string.IsNullOrEmpty(this.filePath))
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspacePathNull));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspacePathNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspacePathNull));
 				return (errorResult);
 			}
 
 			// Check if the file name is specified
 			if (string.IsNullOrEmpty(this.fileName))
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceNameNull, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
 				return (errorResult);
 			}
 
 			// Check if file exist
 			if (!this.CreateSolutionDir && File.Exists(this.filePath + this.fileName + fileExtension))
 			{
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceAlreadyExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceAlreadyExist));
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceAlreadyExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceAlreadyExist));
 				return (errorResult);
 			}
 
@@ -179,7 +179,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 				// e.g. C:\Work, "Sol", "ws" give C:\Work\Sol\ws.wsp.
 				if (File.Exists(this.filePath + @"\" + this.SolutionName + @"\" + this.fileName + fileExtension))
 				{
-					errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceAlreadyExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceAlreadyExist));
+					errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceAlreadyExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceAlreadyExist));
 					return (errorResult);
 				}
 			}
@@ -241,7 +241,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 		/// </summary>
 		public ATError ChangeDevices(List<string> newSerial)
 		{
-			errorResult.SetError(ATAWGBase.ErrorSource.NoError, 0);
+			errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
 
 			tracer.traceInfo("Workspace", "ChangeDevices(): Entering fuction");
 
@@ -271,7 +271,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			catch (Exception ex)
 			{
 				tracer.traceException("Workspace", "ChangeDevices: " + ex.Message, ex);
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.AWGErrorGeneric, ex.Message);
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
 			}
 
 			tracer.traceInfo("Workspace", "ChangeDevices(): Exiting fuction");
@@ -299,7 +299,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 				if (!ValidateWorkspaceXmlFile())
 				{
 					tracer.traceError("Workspace", "OpenWorkspace(): Error validating xml workspace file");
-					errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceFileNotValid));
+					errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceFileNotValid));
 					// Returns before doc.Load, so the current devices and solution name stay as
 					// they were.
 					return false;
@@ -318,7 +318,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 				nodelist = doc.GetElementsByTagName("Name");
 				if (nodelist.Count == 0)
 				{
-					errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
+					errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceNameNull));
 					return (false);
 				}
 				solutionName = nodelist[0].InnerText;
@@ -337,7 +337,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 				// Check if node has at least one element
 				if (nodelist.Count == 0)
 				{
-					errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceDeviceListEmpty));
+					errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceDeviceListEmpty));
 					return (false);
 				}
 
@@ -347,13 +347,13 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			catch (Exception ex)
 			{
 				tracer.traceException("Workspace", "OpenWorkspace(): " + ex.Message, ex);
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.AWGErrorGeneric, ex.Message);
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
 			}
 
 			tracer.traceInfo("Workspace", "OpenWorkspace(): Exiting fuction");
 
 			// Returns true only when no helper or catch has recorded an error during this call.
-			return errorResult.ErrorSource == ATAWGBase.ErrorSource.NoError ? true : false;
+			return errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone ? true : false;
 		}
 
 		/// <summary>
@@ -464,12 +464,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			catch (Exception ex)
 			{
 				tracer.traceException("Workspace", "SaveWorkspace(): " + ex.Message, ex);
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.AWGErrorGeneric, ex.Message);
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
 			}
 
 			tracer.traceInfo("Workspace", "SaveWorkspace(): Exiting fuction");
 
-			return errorResult.ErrorSource == ATAWGBase.ErrorSource.NoError ? true : false;
+			return errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone ? true : false;
 		}
 
 		/// <summary>
@@ -569,7 +569,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			catch (Exception ex)
 			{
 				tracer.traceException("Workspace", "CreateNodeTwinChannelConf()" + ex.Message, ex);
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.AWGErrorGeneric, ex.Message);
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
 				retVal = false;
 			}
 			return retVal;
@@ -679,7 +679,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			catch (Exception ex)
 			{
 				tracer.traceException("Workspace", "CreateNodeChannels()" + ex.Message, ex);
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.AWGErrorGeneric, ex.Message);
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
 				retVal = false;
 			}
 			return retVal;
@@ -735,7 +735,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			catch (Exception ex)
 			{
 				tracer.traceException("Workspace", "CreateNodeTrigger()" + ex.Message, ex);
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.AWGErrorGeneric, ex.Message);
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
 				return null;
 			}
 			return xmlnodeChannel;
@@ -810,7 +810,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 					subnode = nodelist[i].SelectSingleNode("awg:SerialId", nsmanager);
 					if (subnode == null)
 					{
-						errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceSerialIdNull));
+						errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceSerialIdNull));
 						return (false);
 					}
 					device.ControlDevice = new MelleVex.Instruments.AWG4000.Control.Device();
@@ -832,7 +832,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 					subnode = nodelist[i].SelectSingleNode("awg:TwinChannelConfig", nsmanager);
 					if (subnode == null)
 					{
-						errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+						errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 						return (false);
 					}
 
@@ -842,7 +842,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 					// a TwinChannelConfig with no entries loads as an empty list.
 					if (nodelistSubNode == null)
 					{
-						errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+						errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 						return (false);
 					}
 					// Create twin channel configuration list
@@ -859,7 +859,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:Frequency", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						// Enum.Parse takes the number written by Save but also a name, and a
@@ -870,7 +870,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:BaseFrequency", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						confData.BaseFrequency = Double.Parse(node.InnerText);
@@ -879,7 +879,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:OperationMultiply", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						confData.MathOperationMultiply = (PairChannelMathOperation)Enum.Parse(typeof(PairChannelMathOperation), node.InnerText);
@@ -888,7 +888,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:OperationMultiplyConstant", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						confData.MathOperationMultiplyConstant = Double.Parse(node.InnerText);
@@ -897,7 +897,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:OperationAdd", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						confData.MathOperationAdd = (PairChannelMathOperation)Enum.Parse(typeof(PairChannelMathOperation), node.InnerText);
@@ -906,7 +906,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:OperationAddConstant", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						confData.MathOperationAddConstant = Double.Parse(node.InnerText);
@@ -915,7 +915,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:AddSubOperation", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						confData.MathAddOrSubOperation = (PairChannelAddSubsOperation)Enum.Parse(typeof(PairChannelAddSubsOperation), node.InnerText);
@@ -924,7 +924,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						node = nodelistSubNode[i2].SelectSingleNode("awg:ChannelLink", nsmanager);
 						if (node == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 							return (false);
 						}
 						confData.ChannelLink = (PairChannelDirection)Enum.Parse(typeof(PairChannelDirection), node.InnerText);
@@ -980,13 +980,13 @@ namespace MelleVex.Instruments.AWG4000.Classes
 					{
 						// Missing Channels is reported with the twin-channel error message, not a
 						// channel one.
-						errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+						errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 						return (false);
 					}
 					nodelistSubNode = subnode.SelectNodes("awg:Channel", nsmanager);
 					if (nodelistSubNode == null)
 					{
-						errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
+						errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.DeviceTwinChannelConfigListEmpty));
 						return (false);
 					}
 					// Create a new channels list
@@ -1007,7 +1007,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:Id", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						// ChannelConfiguration and its ChannelTrigger are used without being
@@ -1018,7 +1018,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:Enabled", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						channel.ChannelConfiguration.Enabled = bool.Parse(xmlNode.InnerText);
@@ -1027,7 +1027,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:WaveFunctionality", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						channel.ChannelConfiguration.WaveFunctionality = (Functionality)Enum.Parse(typeof(Functionality), xmlNode.InnerText);
@@ -1036,7 +1036,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:Master", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						channel.ChannelConfiguration.Master = bool.Parse(xmlNode.InnerText);
@@ -1045,7 +1045,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:FrequencyDivisionFactor", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						channel.ChannelConfiguration.FrequencyDivisionFactor = ulong.Parse(xmlNode.InnerText);
@@ -1054,7 +1054,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:ModFrequencyDivisionFactor", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						channel.ChannelConfiguration.ModFrequencyDivisionFactor = ushort.Parse(xmlNode.InnerText);
@@ -1063,7 +1063,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:Modulation", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						channel.ChannelConfiguration.Modulation = bool.Parse(xmlNode.InnerText);
@@ -1072,7 +1072,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						xmlNode = nodelistSubNode[ch].SelectSingleNode("awg:OutputImpedance", nsmanager);
 						if (xmlNode == null)
 						{
-							errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
+							errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.ChannelDataNull));
 							return (false);
 						}
 						channel.ChannelConfiguration.Impedance = (OutputImpedance)Enum.Parse(typeof(OutputImpedance), xmlNode.InnerText);
@@ -1242,12 +1242,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
 				tracer.traceException("Workspace", "ParseWorkspaceDevices(): " + ex.Message, ex);
 				// Any parse exception, such as a bad number or an unknown enum name, is reported
 				// as an invalid file with the exception text.
-				errorResult.SetError(ATAWGBase.ErrorSource.System, (int)AWGErrorCodes.WorkspaceFileNotValid, ex.Message);
+				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceFileNotValid, ex.Message);
 			}
 
 			// True only if no error was recorded earlier in this Open call either, since
 			// errorResult is shared.
-			return errorResult.ErrorSource == ATAWGBase.ErrorSource.NoError ? true : false;
+			return errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone ? true : false;
 		}
 		#endregion
 

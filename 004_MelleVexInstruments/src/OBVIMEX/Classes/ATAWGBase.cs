@@ -16,10 +16,16 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {
             tracer = new ATTracer();
             errorResult = new ATError();
-            // Every construction adds another listener to the shared Trace list, so each line is
-            // written once per instance created.
-            Trace.Listeners.Add(new TextWriterTraceListener("D:\\VSprojects\\Traces\\ATLASDK.log"));
+            // The listener on the trace file named by the settings is added by the first
+            // construction only, so each line is written once.
+            if (!listenerAdded)
+            {
+                Trace.Listeners.Add(new TextWriterTraceListener(AWG4000.Properties.Settings.Default.OBVIMEXTraceFile));
+                listenerAdded = true;
+            }
         }
+
+        private static bool listenerAdded;
 
         public ATError ErrorResult
         {

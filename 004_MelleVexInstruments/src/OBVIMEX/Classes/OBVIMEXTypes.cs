@@ -24,6 +24,15 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
     }
 
     /// <summary>
+    /// Sample values of a pattern signal: a value of 2 or more is HiZ.
+    /// </summary>
+    public enum ValueSamples_type
+    {
+        Zero = 0,
+        HiZ = 2
+    }
+
+    /// <summary>
     /// One trigger level: the two conditions A and B that are checked at that level.
     /// </summary>
     [Serializable]

@@ -61,7 +61,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {
             if (!Bus.SamplesScale)
             {
-                if (Bus.BusType == BusType_Enum.BUS)
+                if (Bus.BusType == OBVIMEXBusType.Bus)
                 {
                     foreach(Bus_Class item in Bus.ChannelList)
                     {
