@@ -246,7 +246,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://www.mellevex.com/AWG4000")]
+        [global::System.Configuration.DefaultSettingValueAttribute("urn:MelleVex:AWG4000")]
         public string NamespaceURI {
             get {
                 return ((string)(this["NamespaceURI"]));
