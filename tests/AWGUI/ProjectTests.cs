@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using MelleVex.Instruments.OBVIMEX.Classes;
+
+namespace MelleVex.Tests.AWGUI
+{
+    public class ProjectTests
+    {
+        private static TreeListViewItem Signal(string name, string channel, string tag)
+        {
+            TreeListViewItem item = new TreeListViewItem(name, 0);
+            item.Name = name;
+            item.Tag = tag;
+            item.SubItems.Add(channel);
+            item.SubItems.Add("0");
+            item.SubItems.Add("0");
+            return item;
+        }
+
+        [Fact]
+        public void PodProjectIsSavedAndLoadedBackWithItsSignalsAndSettings()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "awgpod-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "CURRENT"));
+
+            Project project = new Project();
+            project.ProjectFolder = folder;
+            project.AddLA(true);
+            project.SettingsDef.Functionality = FuncType.Pattern_Editing;
+            project.InitPatternSettings();
+            project.PatternSettingsDef[0].FreqDivision = 4;
+            project.SignalsTree.Items.Add(Signal("CLK", "CH0", "Signal"));
+            TreeListViewItem bus = new TreeListViewItem("DATA", 0);
+            bus.Name = "DATA";
+            bus.Tag = "Bus";
+            bus.SubItems.Add("");
+            bus.SubItems.Add("");
+            bus.SubItems.Add("0");
+            project.SignalsTree.Items.Add(bus);
+            bus.Items.Add(Signal("D0", "CH1", "Child"));
+            bus.Items.Add(Signal("D1", "CH2", "Child"));
+
+            project.SaveContextAS("CURRENT");
+
+            Project loaded = new Project();
+            loaded.ProjectFolder = folder;
+            loaded.LoadContext("CURRENT");
+
+            Assert.Equal(1, loaded.GetLANum());
+            Assert.Equal(4, loaded.PatternSettingsDef[0].FreqDivision);
+            Assert.Equal(2, loaded.SignalsTree.Items.Count);
+            Assert.Equal("CLK", loaded.SignalsTree.Items[0].Text);
+            Assert.Equal("CH0", loaded.SignalsTree.Items[0].SubItems[1].Text);
+            Assert.Equal("DATA", loaded.SignalsTree.Items[1].Text);
+            Assert.Equal(2, loaded.SignalsTree.Items[1].Items.Count);
+            Assert.Equal("D1", loaded.SignalsTree.Items[1].Items[1].Text);
+        }
+
+        [Fact]
+        public void SignalsFileThatFailsTheSchemaIsNotLoaded()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "awgsig-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<?xml version='1.0'?><OBVIMEXSignalDefinition xmlns='" +
+                MelleVex.Instruments.AWG4000.Properties.Settings.Default.NamespaceURI + "'><Signal/></OBVIMEXSignalDefinition>");
+
+            Project project = new Project();
+
+            Assert.False(project.LoadSignalsDefinition(file));
+            Assert.Equal(0, project.SignalsTree.Items.Count);
+        }
+    }
+}
