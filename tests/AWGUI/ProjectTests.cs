@@ -22,6 +22,7 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void PodProjectIsSavedAndLoadedBackWithItsSignalsAndSettings()
         {
+            WorkspaceTests.SchemaBesideProgram();
             string folder = Path.Combine(Path.GetTempPath(), "awgpod-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "CURRENT"));
 
@@ -61,6 +62,7 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void SignalsFileThatFailsTheSchemaIsNotLoaded()
         {
+            WorkspaceTests.SchemaBesideProgram();
             string file = Path.Combine(Path.GetTempPath(), "awgsig-" + Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(file, "<?xml version='1.0'?><OBVIMEXSignalDefinition xmlns='" +
                 MelleVex.Instruments.AWG4000.Properties.Settings.Default.NamespaceURI + "'><Signal/></OBVIMEXSignalDefinition>");

@@ -11,6 +11,18 @@ namespace MelleVex.Tests.AWGUI
 {
     public class WorkspaceTests
     {
+        // The program reads its schema beside itself (Application.StartupPath); under the test
+        // runner that is the test host's folder, so the schema the build ships is put there.
+        internal static void SchemaBesideProgram()
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AWGWorkspace.xsd");
+            string beside = Path.Combine(Application.StartupPath, "AWGWorkspace.xsd");
+            lock (typeof(WorkspaceTests))
+            {
+                File.Copy(shipped, beside, true);
+            }
+        }
+
         private static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "awgws-" + Guid.NewGuid().ToString("N"));
@@ -53,6 +65,7 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void NewWorkspaceForDemoDeviceIsSavedValidAndOpensWithItsDevicesAndChannels()
         {
+            SchemaBesideProgram();
             Workspace ws = new Workspace();
             ws.FilePath = NewFolder();
             ws.FileName = "Bench";
@@ -97,6 +110,7 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void OpeningAFileThatIsNotAWorkspaceIsRefusedAsNotValid()
         {
+            SchemaBesideProgram();
             string dir = NewFolder();
             File.WriteAllText(Path.Combine(dir, "Other.wsp"),
                 "<?xml version='1.0'?><AWGSequence xmlns='" +
