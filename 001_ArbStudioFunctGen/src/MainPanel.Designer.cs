@@ -318,7 +318,7 @@ namespace ArbStudioFunctGen
             this.knob1.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.knob1.Location = new System.Drawing.Point(597, 295);
             this.knob1.Name = "knob1";
-            this.knob1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.knob1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.knob1.PointerColor = System.Drawing.Color.Black;
             this.knob1.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.knob1.Size = new System.Drawing.Size(153, 148);
@@ -334,7 +334,7 @@ namespace ArbStudioFunctGen
             this.knob2.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.knob2.Location = new System.Drawing.Point(435, 295);
             this.knob2.Name = "knob2";
-            this.knob2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.knob2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.knob2.PointerColor = System.Drawing.Color.Black;
             this.knob2.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.knob2.Size = new System.Drawing.Size(153, 148);
@@ -1342,7 +1342,7 @@ namespace ArbStudioFunctGen
             this.pairLeftFrequency.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.pairLeftFrequency.Location = new System.Drawing.Point(23, 168);
             this.pairLeftFrequency.Name = "pairLeftFrequency";
-            this.pairLeftFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.pairLeftFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.pairLeftFrequency.Size = new System.Drawing.Size(125, 23);
             this.pairLeftFrequency.Source = this.pairLeftknobFrequency;
             this.pairLeftFrequency.TabIndex = 25;
@@ -1495,7 +1495,7 @@ namespace ArbStudioFunctGen
             this.CH2Phase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH2Phase.Location = new System.Drawing.Point(410, 509);
             this.CH2Phase.Name = "CH2Phase";
-            this.CH2Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH2Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH2Phase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH2Phase.Size = new System.Drawing.Size(75, 23);
             this.CH2Phase.Source = this.CH2KnobPhase;
@@ -1553,7 +1553,7 @@ namespace ArbStudioFunctGen
             this.CH2KnobPhase.MinorDivisions.Interval = 45D;
             this.CH2KnobPhase.MinorDivisions.TickVisible = false;
             this.CH2KnobPhase.Name = "CH2KnobPhase";
-            this.CH2KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH2KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH2KnobPhase.PointerColor = System.Drawing.Color.Black;
             this.CH2KnobPhase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH2KnobPhase.ScaleArc = new NationalInstruments.UI.Arc(270F, -360F);
@@ -1571,7 +1571,7 @@ namespace ArbStudioFunctGen
             this.CH2DutyCycle.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(3);
             this.CH2DutyCycle.Location = new System.Drawing.Point(538, 509);
             this.CH2DutyCycle.Name = "CH2DutyCycle";
-            this.CH2DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH2DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH2DutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH2DutyCycle.Size = new System.Drawing.Size(75, 23);
             this.CH2DutyCycle.Source = this.CH2KnobDutyCycle;
@@ -1591,7 +1591,7 @@ namespace ArbStudioFunctGen
             this.CH2KnobDutyCycle.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH2KnobDutyCycle.Location = new System.Drawing.Point(510, 373);
             this.CH2KnobDutyCycle.Name = "CH2KnobDutyCycle";
-            this.CH2KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH2KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH2KnobDutyCycle.PointerColor = System.Drawing.Color.Black;
             this.CH2KnobDutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH2KnobDutyCycle.Size = new System.Drawing.Size(130, 143);
@@ -1608,7 +1608,7 @@ namespace ArbStudioFunctGen
             this.CH2Offset.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH2Offset.Location = new System.Drawing.Point(281, 509);
             this.CH2Offset.Name = "CH2Offset";
-            this.CH2Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH2Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH2Offset.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH2Offset.Size = new System.Drawing.Size(75, 23);
             this.CH2Offset.Source = this.CH2KnobOffset;
@@ -1630,7 +1630,7 @@ namespace ArbStudioFunctGen
             this.CH2KnobOffset.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH2KnobOffset.Location = new System.Drawing.Point(261, 399);
             this.CH2KnobOffset.Name = "CH2KnobOffset";
-            this.CH2KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH2KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH2KnobOffset.PointerColor = System.Drawing.Color.Black;
             this.CH2KnobOffset.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.CH2KnobOffset.Size = new System.Drawing.Size(115, 115);
@@ -1647,7 +1647,7 @@ namespace ArbStudioFunctGen
             this.CH2Amplitude.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH2Amplitude.Location = new System.Drawing.Point(152, 509);
             this.CH2Amplitude.Name = "CH2Amplitude";
-            this.CH2Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH2Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH2Amplitude.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH2Amplitude.Size = new System.Drawing.Size(75, 23);
             this.CH2Amplitude.Source = this.CH2KnobAmplitude;
@@ -1684,7 +1684,7 @@ namespace ArbStudioFunctGen
             this.CH1DutyCycle.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(3);
             this.CH1DutyCycle.Location = new System.Drawing.Point(538, 347);
             this.CH1DutyCycle.Name = "CH1DutyCycle";
-            this.CH1DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH1DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH1DutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH1DutyCycle.Size = new System.Drawing.Size(75, 23);
             this.CH1DutyCycle.Source = this.CH1KnobDutyCycle;
@@ -1705,7 +1705,7 @@ namespace ArbStudioFunctGen
             this.CH1KnobDutyCycle.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH1KnobDutyCycle.Location = new System.Drawing.Point(510, 211);
             this.CH1KnobDutyCycle.Name = "CH1KnobDutyCycle";
-            this.CH1KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH1KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH1KnobDutyCycle.PointerColor = System.Drawing.Color.Black;
             this.CH1KnobDutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH1KnobDutyCycle.Size = new System.Drawing.Size(130, 143);
@@ -1722,7 +1722,7 @@ namespace ArbStudioFunctGen
             this.CH1Phase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH1Phase.Location = new System.Drawing.Point(410, 347);
             this.CH1Phase.Name = "CH1Phase";
-            this.CH1Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH1Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH1Phase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH1Phase.Size = new System.Drawing.Size(75, 23);
             this.CH1Phase.Source = this.CH1KnobPhase;
@@ -1780,7 +1780,7 @@ namespace ArbStudioFunctGen
             this.CH1KnobPhase.MinorDivisions.Interval = 45D;
             this.CH1KnobPhase.MinorDivisions.TickVisible = false;
             this.CH1KnobPhase.Name = "CH1KnobPhase";
-            this.CH1KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH1KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH1KnobPhase.PointerColor = System.Drawing.Color.Black;
             this.CH1KnobPhase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH1KnobPhase.ScaleArc = new NationalInstruments.UI.Arc(270F, -360F);
@@ -1799,7 +1799,7 @@ namespace ArbStudioFunctGen
             this.CH1Offset.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH1Offset.Location = new System.Drawing.Point(281, 347);
             this.CH1Offset.Name = "CH1Offset";
-            this.CH1Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH1Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH1Offset.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH1Offset.Size = new System.Drawing.Size(75, 23);
             this.CH1Offset.Source = this.CH1KnobOffset;
@@ -1821,7 +1821,7 @@ namespace ArbStudioFunctGen
             this.CH1KnobOffset.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH1KnobOffset.Location = new System.Drawing.Point(261, 237);
             this.CH1KnobOffset.Name = "CH1KnobOffset";
-            this.CH1KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH1KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH1KnobOffset.PointerColor = System.Drawing.Color.Black;
             this.CH1KnobOffset.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.CH1KnobOffset.Size = new System.Drawing.Size(115, 115);
@@ -1838,7 +1838,7 @@ namespace ArbStudioFunctGen
             this.CH1Amplitude.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH1Amplitude.Location = new System.Drawing.Point(152, 347);
             this.CH1Amplitude.Name = "CH1Amplitude";
-            this.CH1Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH1Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH1Amplitude.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH1Amplitude.Size = new System.Drawing.Size(75, 23);
             this.CH1Amplitude.Source = this.CH1KnobAmplitude;
@@ -2143,7 +2143,7 @@ namespace ArbStudioFunctGen
             this.pairRightFrequency.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.pairRightFrequency.Location = new System.Drawing.Point(23, 168);
             this.pairRightFrequency.Name = "pairRightFrequency";
-            this.pairRightFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.pairRightFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.pairRightFrequency.Size = new System.Drawing.Size(125, 23);
             this.pairRightFrequency.Source = this.pairRightknobFrequency;
             this.pairRightFrequency.TabIndex = 49;
@@ -2374,7 +2374,7 @@ namespace ArbStudioFunctGen
             this.CH4Phase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH4Phase.Location = new System.Drawing.Point(410, 509);
             this.CH4Phase.Name = "CH4Phase";
-            this.CH4Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH4Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH4Phase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH4Phase.Size = new System.Drawing.Size(75, 23);
             this.CH4Phase.Source = this.CH4KnobPhase;
@@ -2432,7 +2432,7 @@ namespace ArbStudioFunctGen
             this.CH4KnobPhase.MinorDivisions.Interval = 45D;
             this.CH4KnobPhase.MinorDivisions.TickVisible = false;
             this.CH4KnobPhase.Name = "CH4KnobPhase";
-            this.CH4KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH4KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH4KnobPhase.PointerColor = System.Drawing.Color.Black;
             this.CH4KnobPhase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH4KnobPhase.ScaleArc = new NationalInstruments.UI.Arc(270F, -360F);
@@ -2450,7 +2450,7 @@ namespace ArbStudioFunctGen
             this.CH4DutyCycle.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(3);
             this.CH4DutyCycle.Location = new System.Drawing.Point(538, 509);
             this.CH4DutyCycle.Name = "CH4DutyCycle";
-            this.CH4DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH4DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH4DutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH4DutyCycle.Size = new System.Drawing.Size(75, 23);
             this.CH4DutyCycle.Source = this.CH4KnobDutyCycle;
@@ -2470,7 +2470,7 @@ namespace ArbStudioFunctGen
             this.CH4KnobDutyCycle.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH4KnobDutyCycle.Location = new System.Drawing.Point(510, 373);
             this.CH4KnobDutyCycle.Name = "CH4KnobDutyCycle";
-            this.CH4KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH4KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH4KnobDutyCycle.PointerColor = System.Drawing.Color.Black;
             this.CH4KnobDutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH4KnobDutyCycle.Size = new System.Drawing.Size(130, 143);
@@ -2487,7 +2487,7 @@ namespace ArbStudioFunctGen
             this.CH4Offset.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH4Offset.Location = new System.Drawing.Point(281, 509);
             this.CH4Offset.Name = "CH4Offset";
-            this.CH4Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH4Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH4Offset.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH4Offset.Size = new System.Drawing.Size(75, 23);
             this.CH4Offset.Source = this.CH4KnobOffset;
@@ -2509,7 +2509,7 @@ namespace ArbStudioFunctGen
             this.CH4KnobOffset.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH4KnobOffset.Location = new System.Drawing.Point(261, 399);
             this.CH4KnobOffset.Name = "CH4KnobOffset";
-            this.CH4KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH4KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH4KnobOffset.PointerColor = System.Drawing.Color.Black;
             this.CH4KnobOffset.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.CH4KnobOffset.Size = new System.Drawing.Size(115, 115);
@@ -2526,7 +2526,7 @@ namespace ArbStudioFunctGen
             this.CH4Amplitude.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH4Amplitude.Location = new System.Drawing.Point(152, 509);
             this.CH4Amplitude.Name = "CH4Amplitude";
-            this.CH4Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH4Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH4Amplitude.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH4Amplitude.Size = new System.Drawing.Size(75, 23);
             this.CH4Amplitude.Source = this.CH4KnobAmplitude;
@@ -2563,7 +2563,7 @@ namespace ArbStudioFunctGen
             this.CH3DutyCycle.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(3);
             this.CH3DutyCycle.Location = new System.Drawing.Point(538, 347);
             this.CH3DutyCycle.Name = "CH3DutyCycle";
-            this.CH3DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH3DutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH3DutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH3DutyCycle.Size = new System.Drawing.Size(75, 23);
             this.CH3DutyCycle.Source = this.CH3KnobDutyCycle;
@@ -2583,7 +2583,7 @@ namespace ArbStudioFunctGen
             this.CH3KnobDutyCycle.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH3KnobDutyCycle.Location = new System.Drawing.Point(510, 211);
             this.CH3KnobDutyCycle.Name = "CH3KnobDutyCycle";
-            this.CH3KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH3KnobDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH3KnobDutyCycle.PointerColor = System.Drawing.Color.Black;
             this.CH3KnobDutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.CH3KnobDutyCycle.Size = new System.Drawing.Size(130, 143);
@@ -2600,7 +2600,7 @@ namespace ArbStudioFunctGen
             this.CH3Phase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH3Phase.Location = new System.Drawing.Point(410, 347);
             this.CH3Phase.Name = "CH3Phase";
-            this.CH3Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH3Phase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH3Phase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH3Phase.Size = new System.Drawing.Size(75, 23);
             this.CH3Phase.Source = this.CH3KnobPhase;
@@ -2658,7 +2658,7 @@ namespace ArbStudioFunctGen
             this.CH3KnobPhase.MinorDivisions.Interval = 45D;
             this.CH3KnobPhase.MinorDivisions.TickVisible = false;
             this.CH3KnobPhase.Name = "CH3KnobPhase";
-            this.CH3KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH3KnobPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH3KnobPhase.PointerColor = System.Drawing.Color.Black;
             this.CH3KnobPhase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.CH3KnobPhase.ScaleArc = new NationalInstruments.UI.Arc(270F, -360F);
@@ -2677,7 +2677,7 @@ namespace ArbStudioFunctGen
             this.CH3Offset.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH3Offset.Location = new System.Drawing.Point(281, 347);
             this.CH3Offset.Name = "CH3Offset";
-            this.CH3Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH3Offset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH3Offset.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH3Offset.Size = new System.Drawing.Size(75, 23);
             this.CH3Offset.Source = this.CH3KnobOffset;
@@ -2699,7 +2699,7 @@ namespace ArbStudioFunctGen
             this.CH3KnobOffset.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.CH3KnobOffset.Location = new System.Drawing.Point(261, 237);
             this.CH3KnobOffset.Name = "CH3KnobOffset";
-            this.CH3KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH3KnobOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH3KnobOffset.PointerColor = System.Drawing.Color.Black;
             this.CH3KnobOffset.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.CH3KnobOffset.Size = new System.Drawing.Size(115, 115);
@@ -2716,7 +2716,7 @@ namespace ArbStudioFunctGen
             this.CH3Amplitude.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.CH3Amplitude.Location = new System.Drawing.Point(152, 347);
             this.CH3Amplitude.Name = "CH3Amplitude";
-            this.CH3Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.CH3Amplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.CH3Amplitude.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.CH3Amplitude.Size = new System.Drawing.Size(75, 23);
             this.CH3Amplitude.Source = this.CH3KnobAmplitude;
@@ -2833,7 +2833,7 @@ namespace ArbStudioFunctGen
             this.numericEdit1.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.numericEdit1.Location = new System.Drawing.Point(638, 484);
             this.numericEdit1.Name = "numericEdit1";
-            this.numericEdit1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.numericEdit1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.numericEdit1.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.numericEdit1.Size = new System.Drawing.Size(89, 20);
             this.numericEdit1.Source = this.knob1;
@@ -2846,7 +2846,7 @@ namespace ArbStudioFunctGen
             this.numericEdit2.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.numericEdit2.Location = new System.Drawing.Point(471, 484);
             this.numericEdit2.Name = "numericEdit2";
-            this.numericEdit2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.numericEdit2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.numericEdit2.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.numericEdit2.Size = new System.Drawing.Size(89, 20);
             this.numericEdit2.Source = this.knob2;
@@ -2860,7 +2860,7 @@ namespace ArbStudioFunctGen
             this.numericEdit3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s1", true);
             this.numericEdit3.Location = new System.Drawing.Point(248, 484);
             this.numericEdit3.Name = "numericEdit3";
-            this.numericEdit3.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.numericEdit3.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.numericEdit3.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.numericEdit3.Size = new System.Drawing.Size(75, 20);
             this.numericEdit3.Source = this.knob3;
@@ -2873,7 +2873,7 @@ namespace ArbStudioFunctGen
             this.numericEdit4.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s", true);
             this.numericEdit4.Location = new System.Drawing.Point(53, 483);
             this.numericEdit4.Name = "numericEdit4";
-            this.numericEdit4.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.ClipToRange;
+            this.numericEdit4.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.numericEdit4.Size = new System.Drawing.Size(97, 20);
             this.numericEdit4.Source = this.knob4;
             this.numericEdit4.TabIndex = 8;

@@ -346,7 +346,7 @@ namespace ArbStudioPWMGen
                     GraphicsUnit.Point,
                     ((byte) (0)));
             this.PulseFreqRealCh4.FormatMode = NumericFormatMode.CreateEngineeringMode("s0", true);
-            this.PulseFreqRealCh4.InteractionMode = NumericEditInteractionModes.None;
+            this.PulseFreqRealCh4.InteractionMode = NumericEditInteractionModes.Indicator;
             this.PulseFreqRealCh4.Location = new Point(6, 190);
             this.PulseFreqRealCh4.Name = "PulseFreqRealCh4";
             this.PulseFreqRealCh4.OutOfRangeMode = NumericOutOfRangeMode.CoerceToRange;

@@ -39,7 +39,7 @@ namespace ArbStudioPWMGen
             this.ModDutyCycleValueCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F0");
             this.ModDutyCycleValueCh1.Location = new System.Drawing.Point(34, 106);
             this.ModDutyCycleValueCh1.Name = "ModDutyCycleValueCh1";
-            this.ModDutyCycleValueCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModDutyCycleValueCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModDutyCycleValueCh1.Range = new NationalInstruments.UI.Range(0.0000005D, double.PositiveInfinity);
             this.ModDutyCycleValueCh1.Size = new System.Drawing.Size(75, 20);
             this.ModDutyCycleValueCh1.Source = this.ModKnobDutyCycleCh1;
@@ -60,7 +60,7 @@ namespace ArbStudioPWMGen
             this.ModKnobDutyCycleCh1.MinorDivisions.TickVisible = false;
             this.ModKnobDutyCycleCh1.Name = "ModKnobDutyCycleCh1";
 
-            this.ModKnobDutyCycleCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModKnobDutyCycleCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModKnobDutyCycleCh1.Range = new NationalInstruments.UI.Range(0, 100);
 
             this.ModKnobDutyCycleCh1.Size = new System.Drawing.Size(158, 75);
@@ -202,10 +202,10 @@ namespace ArbStudioPWMGen
             this.ModFreqRealCh1.CoercionInterval = PulseFMin;
             this.ModFreqRealCh1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.ModFreqRealCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
-            this.ModFreqRealCh1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.NoEdit;
+            this.ModFreqRealCh1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.ModFreqRealCh1.Location = new System.Drawing.Point(6, 190);
             this.ModFreqRealCh1.Name = "ModFreqRealCh1";
-            this.ModFreqRealCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModFreqRealCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModFreqRealCh1.Size = new System.Drawing.Size(128, 20);
             this.ModFreqRealCh1.TabIndex = 65;
             this.ModFreqRealCh1.Tag = "4";
@@ -322,7 +322,7 @@ namespace ArbStudioPWMGen
             this.ModFreqDesCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.ModFreqDesCh1.Location = new System.Drawing.Point(6, 147);
             this.ModFreqDesCh1.Name = "ModFreqDesCh1";
-            this.ModFreqDesCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModFreqDesCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModFreqDesCh1.Range = new NationalInstruments.UI.Range(0.0000005D, double.PositiveInfinity);
             this.ModFreqDesCh1.Size = new System.Drawing.Size(128, 20);
             this.ModFreqDesCh1.Source = this.ModFreqKnobCh1;
@@ -340,7 +340,7 @@ namespace ArbStudioPWMGen
             this.ModFreqKnobCh1.MajorDivisions.TickVisible = false;
             this.ModFreqKnobCh1.MinorDivisions.TickVisible = false;
             this.ModFreqKnobCh1.Name = "ModFreqKnobCh1";
-            this.ModFreqKnobCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModFreqKnobCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModFreqKnobCh1.Range = new NationalInstruments.UI.Range(0.0000005, 2000000000000);
 
             this.ModFreqKnobCh1.Size = new System.Drawing.Size(75, 75);
@@ -425,7 +425,7 @@ namespace ArbStudioPWMGen
             this.ModPhaseCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.ModPhaseCh1.Location = new System.Drawing.Point(241, 446);
             this.ModPhaseCh1.Name = "ModPhaseCh1";
-            this.ModPhaseCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModPhaseCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModPhaseCh1.Range = new NationalInstruments.UI.Range(0, 360);
             this.ModPhaseCh1.Size = new System.Drawing.Size(57, 20);
             this.ModPhaseCh1.TabIndex = 49;
@@ -502,7 +502,7 @@ namespace ArbStudioPWMGen
             this.ModOffsetCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
             this.ModOffsetCh1.Location = new System.Drawing.Point(241, 402);
             this.ModOffsetCh1.Name = "ModOffsetCh1";
-            this.ModOffsetCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModOffsetCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModOffsetCh1.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.ModOffsetCh1.Size = new System.Drawing.Size(57, 20);
             this.ModOffsetCh1.TabIndex = 48;
@@ -519,7 +519,7 @@ namespace ArbStudioPWMGen
             this.ModAmplitudeCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
             this.ModAmplitudeCh1.Location = new System.Drawing.Point(241, 358);
             this.ModAmplitudeCh1.Name = "ModAmplitudeCh1";
-            this.ModAmplitudeCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModAmplitudeCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModAmplitudeCh1.Range = new NationalInstruments.UI.Range(0, 100);
             this.ModAmplitudeCh1.Size = new System.Drawing.Size(57, 20);
             this.ModAmplitudeCh1.TabIndex = 48;
@@ -738,10 +738,10 @@ namespace ArbStudioPWMGen
             this.PulseFreqRealCh1.CoercionInterval = PulseFMin;
             this.PulseFreqRealCh1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.PulseFreqRealCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
-            this.PulseFreqRealCh1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.NoEdit;
+            this.PulseFreqRealCh1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.PulseFreqRealCh1.Location = new System.Drawing.Point(6, 190);
             this.PulseFreqRealCh1.Name = "PulseFreqRealCh1";
-            this.PulseFreqRealCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.PulseFreqRealCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.PulseFreqRealCh1.Size = new System.Drawing.Size(128, 20);
             this.PulseFreqRealCh1.TabIndex = 63;
             this.PulseFreqRealCh1.Tag = "4";
@@ -858,7 +858,7 @@ namespace ArbStudioPWMGen
             this.PulseFreqDesCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.PulseFreqDesCh1.Location = new System.Drawing.Point(6, 147);
             this.PulseFreqDesCh1.Name = "PulseFreqDesCh1";
-            this.PulseFreqDesCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.PulseFreqDesCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.PulseFreqDesCh1.Range = new NationalInstruments.UI.Range(0D, double.PositiveInfinity);
             this.PulseFreqDesCh1.Size = new System.Drawing.Size(128, 20);
             this.PulseFreqDesCh1.Source = this.PulseFreqKnobCH1;
@@ -876,7 +876,7 @@ namespace ArbStudioPWMGen
             this.PulseFreqKnobCH1.MajorDivisions.TickVisible = false;
             this.PulseFreqKnobCH1.MinorDivisions.TickVisible = false;
             this.PulseFreqKnobCH1.Name = "PulseFreqKnobCH1";
-            this.PulseFreqKnobCH1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.PulseFreqKnobCH1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.PulseFreqKnobCH1.Range = new NationalInstruments.UI.Range(1.0, 2000000);
 
             this.PulseFreqKnobCH1.Size = new System.Drawing.Size(75, 75);

@@ -33,7 +33,7 @@ namespace ArbStudioPWMGen
                     signal = BasicFunctionGeneratorSignal.Triangle;
                     break;
                 case 2:
-                    signal = BasicFunctionGeneratorSignal.SawTooth;
+                    signal = BasicFunctionGeneratorSignal.Sawtooth;
                     break;
                 case 3:
                     signal = BasicFunctionGeneratorSignal.Sine;

@@ -148,7 +148,7 @@ namespace ArbStudioPWMGen
             this.PulseFreqRealCh3.CoercionInterval = this.PulseFMin;
             this.PulseFreqRealCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.PulseFreqRealCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
-            this.PulseFreqRealCh3.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.None;
+            this.PulseFreqRealCh3.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.PulseFreqRealCh3.Location = new System.Drawing.Point(6, 190);
             this.PulseFreqRealCh3.Name = "PulseFreqRealCh3";
             this.PulseFreqRealCh3.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
@@ -512,7 +512,7 @@ namespace ArbStudioPWMGen
             this.ModFreqRealCh4.CoercionInterval = this.PulseFMin;
             this.ModFreqRealCh4.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ModFreqRealCh4.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
-            this.ModFreqRealCh4.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.None;
+            this.ModFreqRealCh4.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.ModFreqRealCh4.Location = new System.Drawing.Point(6, 190);
             this.ModFreqRealCh4.Name = "ModFreqRealCh4";
             this.ModFreqRealCh4.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;

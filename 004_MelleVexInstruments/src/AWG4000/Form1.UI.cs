@@ -383,7 +383,7 @@ namespace MelleVex.Instruments.AWG4000
             }
             else if (e.ClickedItem.Name == fillBasePlotToolStripMenuItem.Name)
             {
-                graphConfig.PlotFillBase = NationalInstruments.UI.XYPlotFillBase.PlotOrigin;
+                graphConfig.PlotFillBase = NationalInstruments.UI.XYPlotFillBase.Plot;
             }
 
             UpdateWaveformGraphDisplay("FillBase");

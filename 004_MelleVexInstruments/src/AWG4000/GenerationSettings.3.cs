@@ -55,7 +55,7 @@ namespace MelleVex.Instruments.AWG4000
                     graphConfig.PlotFillBase = XYPlotFillBase.YValue;
                 else
                     if (e.ClickedItem.Name == fillBasePlotToolStripMenuItem.Name)
-                        graphConfig.PlotFillBase = XYPlotFillBase.PlotBase;
+                        graphConfig.PlotFillBase = XYPlotFillBase.Plot;
 
             UpdateWaveformGraphDisplay("FillBase");
             UncheckMenuItems(fillBaseToolStripMenuItem.DropDownItems, e.ClickedItem.Name);
@@ -536,8 +536,8 @@ namespace MelleVex.Instruments.AWG4000
         {
             XYCursor cursor = new XYCursor();
 
-            cursor.VerticalCrosshairMode = CursorCrosshairMode.Full;
-            cursor.HorizontalCrosshairMode = CursorCrosshairMode.Full;
+            cursor.VerticalCrosshairMode = CursorCrosshairMode.FullLength;
+            cursor.HorizontalCrosshairMode = CursorCrosshairMode.FullLength;
             cursor.Color = Color.Yellow;
             cursor.SnapMode = CursorSnapMode.ToPlot;
             cursor.LabelForeColor = Color.White;

@@ -235,7 +235,7 @@ namespace MelleVex.Instruments.AWG4000 {
             if (WaveformGraphSeq.Plots.Count == 0) return;
             //No plots, nothig to do...
 
-            if (!(WaveformGraphSeq.InteractionModeDefault == GraphDefaultInteractionMode.NoInteraction)) return;
+            if (!(WaveformGraphSeq.InteractionModeDefault == GraphDefaultInteractionMode.None)) return;
             //Just work on the instuction node
 
             if (System.Windows.Forms.Cursor.Current == System.Windows.Forms.Cursors.SizeAll) return;
@@ -289,7 +289,7 @@ namespace MelleVex.Instruments.AWG4000 {
         private void waveformGraph_PlotAreaMouseUp(object sender, MouseEventArgs e) {
             //At this moment this just work on Ineractio mode 0, with plots, no key held and the left button
             if (WaveformGraphSeq.Plots.Count != 0
-                && WaveformGraphSeq.InteractionModeDefault == GraphDefaultInteractionMode.NoInteraction
+                && WaveformGraphSeq.InteractionModeDefault == GraphDefaultInteractionMode.None
                 && System.Windows.Forms.Cursor.Current != System.Windows.Forms.Cursors.SizeAll
                 && Control.ModifierKeys == Keys.None
                 && e.Button == MouseButtons.Left) {

@@ -105,7 +105,7 @@ namespace MelleVex.Instruments.AWG4000
 			this.num_Duration.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0",true);
 			this.num_Duration.Location = new System.Drawing.Point(110, 50);
 			this.num_Duration.Name = "num_Duration";
-			this.num_Duration.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValueToInvalidValue;
+			this.num_Duration.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
 			this.num_Duration.Size = new System.Drawing.Size(120, 20);
 			this.num_Duration.TabIndex = 1;
 			this.num_Duration.ValidationMode = NationalInstruments.UI.NumericEditValidationMode.AllInputsValid;
@@ -117,7 +117,7 @@ namespace MelleVex.Instruments.AWG4000
 			this.num_rep.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
 			this.num_rep.Location = new System.Drawing.Point(110, 13);
 			this.num_rep.Name = "num_rep";
-			this.num_rep.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValueToInvalidValue;
+			this.num_rep.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
 			this.num_rep.Size = new System.Drawing.Size(120, 20);
 			this.num_rep.TabIndex = 0;
 			this.num_rep.ValidationMode = NationalInstruments.UI.NumericEditValidationMode.AllInputsValid;

@@ -95,7 +95,7 @@ namespace MelleVex.Instruments.AWG4000
             this.SlotAmplitude.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.SlotAmplitude.Location = new System.Drawing.Point(116, 36);
             this.SlotAmplitude.Name = "SlotAmplitude";
-            this.SlotAmplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToClosestValidValue;
+            this.SlotAmplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.SlotAmplitude.Range = new NationalInstruments.UI.Range(0, 100D);
             this.SlotAmplitude.Size = new System.Drawing.Size(86, 20);
             this.SlotAmplitude.TabIndex = 0;

@@ -338,7 +338,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbMultiDevDeSkewDelay.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
          this.tbMultiDevDeSkewDelay.Location = new System.Drawing.Point(141, 30);
          this.tbMultiDevDeSkewDelay.Name = "tbMultiDevDeSkewDelay";
-         this.tbMultiDevDeSkewDelay.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbMultiDevDeSkewDelay.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbMultiDevDeSkewDelay.Range = new NationalInstruments.UI.Range(0D, 16000D);
          this.tbMultiDevDeSkewDelay.Size = new System.Drawing.Size(69, 20);
          this.tbMultiDevDeSkewDelay.TabIndex = 35;
@@ -372,7 +372,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbSamplingRate2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
          this.tbSamplingRate2.Location = new System.Drawing.Point(167, 40);
          this.tbSamplingRate2.Name = "tbSamplingRate2";
-         this.tbSamplingRate2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbSamplingRate2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbSamplingRate2.Size = new System.Drawing.Size(115, 20);
          this.tbSamplingRate2.TabIndex = 34;
          this.tbSamplingRate2.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.tbSamplingRate1_AfterChangeValue);
@@ -492,7 +492,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbSamplingRate1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
          this.tbSamplingRate1.Location = new System.Drawing.Point(167, 40);
          this.tbSamplingRate1.Name = "tbSamplingRate1";
-         this.tbSamplingRate1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbSamplingRate1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbSamplingRate1.Size = new System.Drawing.Size(115, 20);
          this.tbSamplingRate1.TabIndex = 33;
          this.tbSamplingRate1.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.tbSamplingRate0_AfterChangeValue);
@@ -629,7 +629,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbExtClockFrequency.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
          this.tbExtClockFrequency.Location = new System.Drawing.Point(475, 40);
          this.tbExtClockFrequency.Name = "tbExtClockFrequency";
-         this.tbExtClockFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbExtClockFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbExtClockFrequency.Size = new System.Drawing.Size(sizePat, 20);
          this.tbExtClockFrequency.TabIndex = 35;
          this.tbExtClockFrequency.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.tbExtClockFrequency_AfterChangeValue);
@@ -866,7 +866,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbAddConst2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s1", true);
          this.tbAddConst2.Location = new System.Drawing.Point(81, 50);
          this.tbAddConst2.Name = "tbAddConst2";
-         this.tbAddConst2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbAddConst2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbAddConst2.Range = new NationalInstruments.UI.Range(-6D, 6D);
          this.tbAddConst2.Size = new System.Drawing.Size(52, 20);
          this.tbAddConst2.TabIndex = 27;
@@ -918,7 +918,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbMultiplyConst2.CoercionInterval = 0.1D;
          this.tbMultiplyConst2.Location = new System.Drawing.Point(76, 50);
          this.tbMultiplyConst2.Name = "tbMultiplyConst2";
-         this.tbMultiplyConst2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbMultiplyConst2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbMultiplyConst2.Range = new NationalInstruments.UI.Range(-12D, 12D);
          this.tbMultiplyConst2.Size = new System.Drawing.Size(52, 20);
          this.tbMultiplyConst2.TabIndex = 24;
@@ -1134,7 +1134,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbMultiplyConst1.CoercionInterval = 0.1D;
          this.tbMultiplyConst1.Location = new System.Drawing.Point(77, 50);
          this.tbMultiplyConst1.Name = "tbMultiplyConst1";
-         this.tbMultiplyConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbMultiplyConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbMultiplyConst1.Range = new NationalInstruments.UI.Range(-12D, 12D);
          this.tbMultiplyConst1.Size = new System.Drawing.Size(52, 20);
          this.tbMultiplyConst1.TabIndex = 24;
@@ -1161,7 +1161,7 @@ namespace MelleVex.Instruments.AWG4000
          this.tbAddConst1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s1", true);
          this.tbAddConst1.Location = new System.Drawing.Point(79, 50);
          this.tbAddConst1.Name = "tbAddConst1";
-         this.tbAddConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.tbAddConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.tbAddConst1.Range = new NationalInstruments.UI.Range(-6D, 6D);
          this.tbAddConst1.Size = new System.Drawing.Size(52, 20);
          this.tbAddConst1.TabIndex = 27;
@@ -1534,7 +1534,7 @@ namespace MelleVex.Instruments.AWG4000
          this.knobDigitalPatternVoltage1.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
          this.knobDigitalPatternVoltage1.Location = new System.Drawing.Point(15, 19);
          this.knobDigitalPatternVoltage1.Name = "knobDigitalPatternVoltage1";
-         this.knobDigitalPatternVoltage1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.knobDigitalPatternVoltage1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.knobDigitalPatternVoltage1.PointerColor = System.Drawing.Color.White;
          this.knobDigitalPatternVoltage1.Range = new NationalInstruments.UI.Range(1.2D, 3.6D);
          scaleRangeFill22.Range = new NationalInstruments.UI.Range(1.2D, 3.6D);
@@ -1552,7 +1552,7 @@ namespace MelleVex.Instruments.AWG4000
          this.numericEditPatternDigital2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
          this.numericEditPatternDigital2.Location = new System.Drawing.Point(74, 179);
          this.numericEditPatternDigital2.Name = "numericEditPatternDigital2";
-         this.numericEditPatternDigital2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.numericEditPatternDigital2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.numericEditPatternDigital2.Size = new System.Drawing.Size(71, 20);
          this.numericEditPatternDigital2.Source = this.knobDigitalPatternVoltage1;
          this.numericEditPatternDigital2.TabIndex = 24;
@@ -1643,7 +1643,7 @@ namespace MelleVex.Instruments.AWG4000
          this.numericEditPatternDigital1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
          this.numericEditPatternDigital1.Location = new System.Drawing.Point(71, 179);
          this.numericEditPatternDigital1.Name = "numericEditPatternDigital1";
-         this.numericEditPatternDigital1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.numericEditPatternDigital1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.numericEditPatternDigital1.Size = new System.Drawing.Size(71, 20);
          this.numericEditPatternDigital1.Source = this.knobDigitalPatternVoltage0;
          this.numericEditPatternDigital1.TabIndex = 24;
@@ -1664,7 +1664,7 @@ namespace MelleVex.Instruments.AWG4000
          this.knobDigitalPatternVoltage0.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
          this.knobDigitalPatternVoltage0.Location = new System.Drawing.Point(15, 18);
          this.knobDigitalPatternVoltage0.Name = "knobDigitalPatternVoltage0";
-         this.knobDigitalPatternVoltage0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.knobDigitalPatternVoltage0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.knobDigitalPatternVoltage0.PointerColor = System.Drawing.Color.White;
          this.knobDigitalPatternVoltage0.Range = new NationalInstruments.UI.Range(1.2D, 3.6D);
          scaleRangeFill23.Range = new NationalInstruments.UI.Range(1.2D, 3.6D);
@@ -1811,7 +1811,7 @@ namespace MelleVex.Instruments.AWG4000
          this.VectorsTextBox2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(4, true);
          this.VectorsTextBox2.Location = new System.Drawing.Point(150, 18);
          this.VectorsTextBox2.Name = "VectorsTextBox2";
-         this.VectorsTextBox2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.VectorsTextBox2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.VectorsTextBox2.Range = new NationalInstruments.UI.Range(0D, 65535D);
          this.VectorsTextBox2.Size = new System.Drawing.Size(sizePat, 20);
          this.VectorsTextBox2.TabIndex = 27;
@@ -2044,7 +2044,7 @@ namespace MelleVex.Instruments.AWG4000
          this.VectorsTextBox1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(4, true);
          this.VectorsTextBox1.Location = new System.Drawing.Point(155, 19);
          this.VectorsTextBox1.Name = "VectorsTextBox1";
-         this.VectorsTextBox1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.VectorsTextBox1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.VectorsTextBox1.Range = new NationalInstruments.UI.Range(0D, 65535D);
          this.VectorsTextBox1.Size = new System.Drawing.Size(sizePat, 20);
          this.VectorsTextBox1.TabIndex = 27;
@@ -2244,7 +2244,7 @@ namespace MelleVex.Instruments.AWG4000
          this.numericEditCh0.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
          this.numericEditCh0.Location = new System.Drawing.Point(45, 158);
          this.numericEditCh0.Name = "numericEditCh0";
-         this.numericEditCh0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.numericEditCh0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.numericEditCh0.Range = new NationalInstruments.UI.Range(-6D, 6D);
          this.numericEditCh0.Size = new System.Drawing.Size(71, 20);
          this.numericEditCh0.Source = this.knobCh0;
@@ -2301,7 +2301,7 @@ namespace MelleVex.Instruments.AWG4000
          this.numericEditCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
          this.numericEditCh3.Location = new System.Drawing.Point(41, 158);
          this.numericEditCh3.Name = "numericEditCh3";
-         this.numericEditCh3.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.numericEditCh3.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.numericEditCh3.Range = new NationalInstruments.UI.Range(-6D, 6D);
          this.numericEditCh3.Size = new System.Drawing.Size(71, 20);
          this.numericEditCh3.Source = this.knobCh3;
@@ -2358,7 +2358,7 @@ namespace MelleVex.Instruments.AWG4000
          this.numericEditCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
          this.numericEditCh1.Location = new System.Drawing.Point(44, 158);
          this.numericEditCh1.Name = "numericEditCh1";
-         this.numericEditCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.numericEditCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.numericEditCh1.Range = new NationalInstruments.UI.Range(-6D, 6D);
          this.numericEditCh1.Size = new System.Drawing.Size(71, 20);
          this.numericEditCh1.Source = this.knobCh1;
@@ -2415,7 +2415,7 @@ namespace MelleVex.Instruments.AWG4000
          this.numericEditCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
          this.numericEditCh2.Location = new System.Drawing.Point(45, 158);
          this.numericEditCh2.Name = "numericEditCh2";
-         this.numericEditCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+         this.numericEditCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
          this.numericEditCh2.Range = new NationalInstruments.UI.Range(-6D, 6D);
          this.numericEditCh2.Size = new System.Drawing.Size(71, 20);
          this.numericEditCh2.Source = this.knobCh2;

@@ -318,7 +318,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbSamplingRate1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.tbSamplingRate1.Location = new System.Drawing.Point(197, 39);
             this.tbSamplingRate1.Name = "tbSamplingRate1";
-            this.tbSamplingRate1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.tbSamplingRate1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbSamplingRate1.Size = new System.Drawing.Size(115, 20);
             this.tbSamplingRate1.TabIndex = 33;
             this.tbSamplingRate1.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.tbSamplingRate0_AfterChangeValue);
@@ -456,7 +456,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbExtClockFrequency.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.tbExtClockFrequency.Location = new System.Drawing.Point(219, 78);
             this.tbExtClockFrequency.Name = "tbExtClockFrequency";
-            this.tbExtClockFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.tbExtClockFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbExtClockFrequency.Size = new System.Drawing.Size(120, 20);
             this.tbExtClockFrequency.TabIndex = 35;
             this.tbExtClockFrequency.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.tbExtClockFrequency_AfterChangeValue);
@@ -705,7 +705,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbMultiplyConst1.CoercionInterval = 0.1D;
             this.tbMultiplyConst1.Location = new System.Drawing.Point(77, 50);
             this.tbMultiplyConst1.Name = "tbMultiplyConst1";
-            this.tbMultiplyConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.tbMultiplyConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbMultiplyConst1.Range = new NationalInstruments.UI.Range(-12D, 12D);
             this.tbMultiplyConst1.Size = new System.Drawing.Size(73, 20);
             this.tbMultiplyConst1.TabIndex = 24;
@@ -732,7 +732,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbAddConst1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s1", true);
             this.tbAddConst1.Location = new System.Drawing.Point(79, 50);
             this.tbAddConst1.Name = "tbAddConst1";
-            this.tbAddConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.tbAddConst1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbAddConst1.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.tbAddConst1.Size = new System.Drawing.Size(73, 20);
             this.tbAddConst1.TabIndex = 27;
@@ -990,7 +990,7 @@ namespace MelleVex.Instruments.AWG4000
             this.numericEditPatternDigital1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s3", true);
             this.numericEditPatternDigital1.Location = new System.Drawing.Point(71, 179);
             this.numericEditPatternDigital1.Name = "numericEditPatternDigital1";
-            this.numericEditPatternDigital1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.numericEditPatternDigital1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.numericEditPatternDigital1.Size = new System.Drawing.Size(71, 20);
             this.numericEditPatternDigital1.Source = this.knobDigitalPatternVoltage0;
             this.numericEditPatternDigital1.TabIndex = 24;
@@ -1011,7 +1011,7 @@ namespace MelleVex.Instruments.AWG4000
             this.knobDigitalPatternVoltage0.KnobStyle = NationalInstruments.UI.KnobStyle.RaisedWithThinNeedle;
             this.knobDigitalPatternVoltage0.Location = new System.Drawing.Point(15, 18);
             this.knobDigitalPatternVoltage0.Name = "knobDigitalPatternVoltage0";
-            this.knobDigitalPatternVoltage0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.knobDigitalPatternVoltage0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.knobDigitalPatternVoltage0.PointerColor = System.Drawing.Color.White;
             this.knobDigitalPatternVoltage0.Range = new NationalInstruments.UI.Range(1.2D, 3.6D);
             scaleRangeFill1.Range = new NationalInstruments.UI.Range(1.2D, 3.6D);
@@ -1157,7 +1157,7 @@ namespace MelleVex.Instruments.AWG4000
             this.VectorsTextBox1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateHexadecimalMode(4, true);
             this.VectorsTextBox1.Location = new System.Drawing.Point(155, 19);
             this.VectorsTextBox1.Name = "VectorsTextBox1";
-            this.VectorsTextBox1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.VectorsTextBox1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.VectorsTextBox1.Range = new NationalInstruments.UI.Range(0D, 65535D);
             this.VectorsTextBox1.Size = new System.Drawing.Size(120, 20);
             this.VectorsTextBox1.TabIndex = 27;
@@ -1356,7 +1356,7 @@ namespace MelleVex.Instruments.AWG4000
             this.numericEditCh0.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
             this.numericEditCh0.Location = new System.Drawing.Point(45, 158);
             this.numericEditCh0.Name = "numericEditCh0";
-            this.numericEditCh0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.numericEditCh0.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.numericEditCh0.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.numericEditCh0.Size = new System.Drawing.Size(71, 20);
             this.numericEditCh0.Source = this.knobCh0;
@@ -1413,7 +1413,7 @@ namespace MelleVex.Instruments.AWG4000
             this.numericEditCh1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
             this.numericEditCh1.Location = new System.Drawing.Point(44, 158);
             this.numericEditCh1.Name = "numericEditCh1";
-            this.numericEditCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.numericEditCh1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.numericEditCh1.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.numericEditCh1.Size = new System.Drawing.Size(71, 20);
             this.numericEditCh1.Source = this.knobCh1;

@@ -56,15 +56,15 @@ namespace MelleVex.Instruments.AWG4000
             // DDS projects place markers at a level along Y and move them freely.
             if (projectType == Functionality.WAVEFORM)
             {
-                generateCursor.VerticalCrosshairMode = CursorCrosshairMode.Normal;
+                generateCursor.VerticalCrosshairMode = CursorCrosshairMode.FullLength;
                 generateCursor.HorizontalCrosshairMode = CursorCrosshairMode.None;
                 generateCursor.LabelDisplay = XYCursorLabelDisplay.XY;
-				generateCursor.SnapMode = CursorSnapMode.Curves;
+				generateCursor.SnapMode = CursorSnapMode.ToPlot;
             }
             else
             {
                 generateCursor.VerticalCrosshairMode = CursorCrosshairMode.None;
-                generateCursor.HorizontalCrosshairMode = CursorCrosshairMode.Normal;
+                generateCursor.HorizontalCrosshairMode = CursorCrosshairMode.FullLength;
                 generateCursor.LabelDisplay = XYCursorLabelDisplay.Y;
                 generateCursor.PointStyle = PointStyle.None;
                 generateCursor.SnapMode = CursorSnapMode.Independent;

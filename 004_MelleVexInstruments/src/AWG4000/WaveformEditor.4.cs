@@ -315,7 +315,7 @@ namespace MelleVex.Instruments.AWG4000
                             cursor,
                             cursor.XPosition,
                             cursor.YPosition,
-                            NationalInstruments.UI.Action.Dragging);
+                            NationalInstruments.UI.Action.Drag);
                         // The move handler is called directly with a null sender to fill in the
                         // delta X column for this row.
                         generateCursor_AfterMove(null, e);
@@ -606,7 +606,7 @@ namespace MelleVex.Instruments.AWG4000
                     newCursor,
                     newCursor.XPosition,
                     newCursor.YPosition,
-                    NationalInstruments.UI.Action.Dragging);
+                    NationalInstruments.UI.Action.Drag);
                 // call
                 object o = new object();
                 // The move handler is called directly to fill in the delta column for the new row.

@@ -86,11 +86,11 @@ namespace MelleVex.Instruments.AWG4000
             this.tb_Repetitions.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.tb_Repetitions.Location = new System.Drawing.Point(127, 71);
             this.tb_Repetitions.Name = "tb_Repetitions";
-            this.tb_Repetitions.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.tb_Repetitions.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tb_Repetitions.Range = new NationalInstruments.UI.Range(1D, 10000D);
             this.tb_Repetitions.Size = new System.Drawing.Size(118, 20);
             this.tb_Repetitions.TabIndex = 2;
-            this.tb_Repetitions.ValidationMode = NationalInstruments.UI.NumericEditValidationMode.AcceptUpdatedIntermediateValue;
+            this.tb_Repetitions.ValidationMode = NationalInstruments.UI.NumericEditValidationMode.AcceptOnKeystroke;
             this.tb_Repetitions.Value = 1;
             this.tb_Repetitions.ValueChanged += new System.EventHandler(this.tb_Repetitions_ValueChanged);
             // 
@@ -402,7 +402,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.xPosFilterMarker2.BackColor = System.Drawing.Color.LightGray;
             this.xPosFilterMarker2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.xPosFilterMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.xPosFilterMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.xPosFilterMarker2.Location = new System.Drawing.Point(278, 42);
             this.xPosFilterMarker2.Name = "xPosFilterMarker2";
             this.xPosFilterMarker2.Size = new System.Drawing.Size(90, 20);
@@ -412,7 +412,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.yPosFilterMarker2.BackColor = System.Drawing.Color.LightGray;
             this.yPosFilterMarker2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.yPosFilterMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.yPosFilterMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.yPosFilterMarker2.Location = new System.Drawing.Point(374, 42);
             this.yPosFilterMarker2.Name = "yPosFilterMarker2";
             this.yPosFilterMarker2.Size = new System.Drawing.Size(90, 20);
@@ -422,7 +422,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.xPosFilterMarker1.BackColor = System.Drawing.Color.LightGray;
             this.xPosFilterMarker1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.xPosFilterMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.xPosFilterMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.xPosFilterMarker1.Location = new System.Drawing.Point(278, 16);
             this.xPosFilterMarker1.Name = "xPosFilterMarker1";
             this.xPosFilterMarker1.Size = new System.Drawing.Size(90, 20);
@@ -432,7 +432,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.yPosFilterMarker1.BackColor = System.Drawing.Color.LightGray;
             this.yPosFilterMarker1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.yPosFilterMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.yPosFilterMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.yPosFilterMarker1.Location = new System.Drawing.Point(374, 16);
             this.yPosFilterMarker1.Name = "yPosFilterMarker1";
             this.yPosFilterMarker1.Size = new System.Drawing.Size(90, 20);
@@ -664,7 +664,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.xPosNoiseMarker2.BackColor = System.Drawing.Color.LightGray;
             this.xPosNoiseMarker2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.xPosNoiseMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.xPosNoiseMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.xPosNoiseMarker2.Location = new System.Drawing.Point(278, 42);
             this.xPosNoiseMarker2.Name = "xPosNoiseMarker2";
             this.xPosNoiseMarker2.Size = new System.Drawing.Size(90, 20);
@@ -674,7 +674,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.yPosNoiseMarker2.BackColor = System.Drawing.Color.LightGray;
             this.yPosNoiseMarker2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.yPosNoiseMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.yPosNoiseMarker2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.yPosNoiseMarker2.Location = new System.Drawing.Point(374, 42);
             this.yPosNoiseMarker2.Name = "yPosNoiseMarker2";
             this.yPosNoiseMarker2.Size = new System.Drawing.Size(90, 20);
@@ -684,7 +684,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.xPosNoiseMarker1.BackColor = System.Drawing.Color.LightGray;
             this.xPosNoiseMarker1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.xPosNoiseMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.xPosNoiseMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.xPosNoiseMarker1.Location = new System.Drawing.Point(278, 16);
             this.xPosNoiseMarker1.Name = "xPosNoiseMarker1";
             this.xPosNoiseMarker1.Size = new System.Drawing.Size(90, 20);
@@ -694,7 +694,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.yPosNoiseMarker1.BackColor = System.Drawing.Color.LightGray;
             this.yPosNoiseMarker1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s2", false);
-            this.yPosNoiseMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.EditOnly;
+            this.yPosNoiseMarker1.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Text;
             this.yPosNoiseMarker1.Location = new System.Drawing.Point(374, 16);
             this.yPosNoiseMarker1.Name = "yPosNoiseMarker1";
             this.yPosNoiseMarker1.Size = new System.Drawing.Size(90, 20);

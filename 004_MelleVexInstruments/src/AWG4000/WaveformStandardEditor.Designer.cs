@@ -189,7 +189,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbDutyCycle.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s", true);
             this.tbDutyCycle.Location = new System.Drawing.Point(92, 155);
             this.tbDutyCycle.Name = "tbDutyCycle";
-            this.tbDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbDutyCycle.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbDutyCycle.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.tbDutyCycle.Size = new System.Drawing.Size(111, 20);
             this.tbDutyCycle.TabIndex = 5;
@@ -210,7 +210,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbPhase.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s", true);
             this.tbPhase.Location = new System.Drawing.Point(92, 116);
             this.tbPhase.Name = "tbPhase";
-            this.tbPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbPhase.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbPhase.Range = new NationalInstruments.UI.Range(0D, 360D);
             this.tbPhase.Size = new System.Drawing.Size(111, 20);
             this.tbPhase.TabIndex = 4;
@@ -221,7 +221,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbMaxValue.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
             this.tbMaxValue.Location = new System.Drawing.Point(267, 24);
             this.tbMaxValue.Name = "tbMaxValue";
-            this.tbMaxValue.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbMaxValue.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbMaxValue.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.tbMaxValue.Size = new System.Drawing.Size(111, 20);
             this.tbMaxValue.TabIndex = 3;
@@ -252,7 +252,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbMinValue.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
             this.tbMinValue.Location = new System.Drawing.Point(267, 54);
             this.tbMinValue.Name = "tbMinValue";
-            this.tbMinValue.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbMinValue.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbMinValue.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.tbMinValue.Size = new System.Drawing.Size(111, 20);
             this.tbMinValue.TabIndex = 2;
@@ -263,7 +263,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbAmplitude.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
             this.tbAmplitude.Location = new System.Drawing.Point(92, 24);
             this.tbAmplitude.Name = "tbAmplitude";
-            this.tbAmplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbAmplitude.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbAmplitude.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.tbAmplitude.Size = new System.Drawing.Size(111, 20);
             this.tbAmplitude.TabIndex = 0;
@@ -274,7 +274,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbOffset.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s4", true);
             this.tbOffset.Location = new System.Drawing.Point(92, 54);
             this.tbOffset.Name = "tbOffset";
-            this.tbOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbOffset.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbOffset.Range = new NationalInstruments.UI.Range(-6D, 6D);
             this.tbOffset.Size = new System.Drawing.Size(111, 20);
             this.tbOffset.TabIndex = 1;
@@ -417,7 +417,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbWaveLength.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.tbWaveLength.Location = new System.Drawing.Point(128, 21);
             this.tbWaveLength.Name = "tbWaveLength";
-            this.tbWaveLength.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbWaveLength.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbWaveLength.Range = new NationalInstruments.UI.Range(0D, double.PositiveInfinity);
             this.tbWaveLength.Size = new System.Drawing.Size(139, 20);
             this.tbWaveLength.TabIndex = 0;
@@ -428,7 +428,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbCycles.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.tbCycles.Location = new System.Drawing.Point(128, 81);
             this.tbCycles.Name = "tbCycles";
-            this.tbCycles.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbCycles.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbCycles.Range = new NationalInstruments.UI.Range(0D, double.PositiveInfinity);
             this.tbCycles.Size = new System.Drawing.Size(139, 20);
             this.tbCycles.TabIndex = 2;
@@ -450,7 +450,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tbFrequency.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.tbFrequency.Location = new System.Drawing.Point(128, 51);
             this.tbFrequency.Name = "tbFrequency";
-            this.tbFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.Coerce;
+            this.tbFrequency.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.tbFrequency.Range = new NationalInstruments.UI.Range(0D, 250000000D);
             this.tbFrequency.Size = new System.Drawing.Size(139, 20);
             this.tbFrequency.TabIndex = 1;

@@ -262,7 +262,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                 Plot.YAxis = XYGraph.YAxes[0];
                                 // Horizontal steps hold each value until the next point, which
                                 // gives square digital edges.
-                                Plot.LineStep = NationalInstruments.UI.LineStep.Horizontal;
+                                Plot.LineStep = NationalInstruments.UI.LineStep.XYStep;
 
                                 Plot.LineColor = OBVIMEXBus[BusCounter].PlotColor;
 
@@ -344,7 +344,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                     NationalInstruments.UI.ScatterPlot Plot = new NationalInstruments.UI.ScatterPlot();
                                     Plot.XAxis = XYGraph.XAxes[0];
                                     Plot.YAxis = XYGraph.YAxes[0];
-                                    Plot.LineStep = NationalInstruments.UI.LineStep.Horizontal;
+                                    Plot.LineStep = NationalInstruments.UI.LineStep.XYStep;
 
                                     Plot.LineColor = OBVIMEXBus[BusCounter].ChannelList[Counter].PlotColor;
 
@@ -365,7 +365,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     NationalInstruments.UI.ScatterPlot Plot = new NationalInstruments.UI.ScatterPlot();
                     Plot.XAxis = XYGraph.XAxes[0];
                     Plot.YAxis = XYGraph.YAxes[0];
-                    Plot.LineStep = NationalInstruments.UI.LineStep.Horizontal;
+                    Plot.LineStep = NationalInstruments.UI.LineStep.XYStep;
                     Plot.LineWidth = 2.0f;
                     switch (this.graphProperty.TriggerLineStyle)
                     {

@@ -804,7 +804,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 UpdateGotoMarkersItemList();
                 // Runs the same handler as a user move, flagged ByApi, so the new cursor's values
                 // are filled in.
-                AfterMoveXYCursorEventArgs args = new AfterMoveXYCursorEventArgs(cursor, cursor.XPosition, cursor.YPosition, NationalInstruments.UI.Action.ByApi);
+                AfterMoveXYCursorEventArgs args = new AfterMoveXYCursorEventArgs(cursor, cursor.XPosition, cursor.YPosition, NationalInstruments.UI.Action.Programmatic);
                 generateCursor_AfterMove(this, args);
                 if (XYGraph.Cursors.Count == 2)
                 {

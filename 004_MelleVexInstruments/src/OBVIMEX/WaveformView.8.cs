@@ -252,7 +252,7 @@ namespace MelleVex.Instruments.OBVIMEX
             newCursor.AfterMove += generateCursor_AfterMove;
             newCursor.LabelForeColor = System.Drawing.Color.White;
             newCursor.LabelBackColor = System.Drawing.Color.Transparent;
-            newCursor.LabelDisplay = NationalInstruments.UI.XYCursorLabelDisplay.Combined;
+            newCursor.LabelDisplay = NationalInstruments.UI.XYCursorLabelDisplay.XY;
             newCursor.LabelVisible = true;
             newCursor.LabelAlignment = NationalInstruments.UI.PointAlignment.Auto;
             // Starts in the middle of the visible range. FillGridMarkers overwrites this with the

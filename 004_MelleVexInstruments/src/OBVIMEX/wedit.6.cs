@@ -224,7 +224,7 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 Cursor.Color = DEFAULT_MARKER_COLOR;
             }
-            Cursor.VerticalCrosshairMode = CursorCrosshairMode.Both;
+            Cursor.VerticalCrosshairMode = CursorCrosshairMode.FullLength;
             Cursor.HorizontalCrosshairMode = CursorCrosshairMode.None;
             //we need to do auto snap because the code, after moving the cursor in a new sample point, stored the value 
             //of the cursor in a markerList object.
@@ -233,7 +233,7 @@ namespace MelleVex.Instruments.OBVIMEX
             //label attribute
             Cursor.LabelForeColor = Color.White;
             Cursor.LabelBackColor = Color.Transparent;
-            Cursor.LabelDisplay = XYCursorLabelDisplay.CursorValue;
+            Cursor.LabelDisplay = XYCursorLabelDisplay.XY;
             Cursor.LabelVisible = true;
             Cursor.LabelAlignment = NationalInstruments.UI.PointAlignment.Auto;
             //we put the x position of the cursor in the middle of the graph x axes range

@@ -29,7 +29,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         {
             base.OnAfterChangeValue(e);
 
-            if (this.InteractionMode != NumericEditInteractionModes.NoninteractiveDisplay)
+            if (this.InteractionMode != NumericEditInteractionModes.Indicator)
             {
 
                 // Determine i the For Mode value is Set to 0dps and set the Value (not text value) to 
@@ -64,7 +64,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
 
             base.OnMouseClick(e);
-            if (SelectedAll && this.InteractionMode != NumericEditInteractionModes.NoninteractiveDisplay)
+            if (SelectedAll && this.InteractionMode != NumericEditInteractionModes.Indicator)
             {
                 DialogResult d;
                 double oldvalue;
