@@ -8,7 +8,6 @@ using Common;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Threading;
-using AWG4000Control;
 using FlatTabControl;
 using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.SignalGeneration;

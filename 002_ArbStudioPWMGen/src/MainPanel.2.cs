@@ -1,8 +1,6 @@
 using Common;
 using NationalInstruments.UI;
-using AWG4000Control;
 using NationalInstruments.UI.WindowsForms;
-using Common.TextScope;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using AWG4000Control;
-using AWG4000Control.Automation;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
 using System.Net.NetworkInformation;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Control;
-using MelleVex.Instruments.AWG4000.Defs;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments;

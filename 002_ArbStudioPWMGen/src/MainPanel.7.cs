@@ -4,10 +4,8 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.Math;
 
-using AWG4000Control;
 using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000;
-using Vxi11_Client;
 
 using NationalInstruments.UI.Internal.MarkupParser;
 

@@ -3,13 +3,11 @@ namespace ArbStudioPWMGen
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using AWG4000Control;
     using System.Runtime;
     using NationalInstruments.Analysis.Conversion;
     using System.ComponentModel.Design;
     using System.Xml.Serialization;
     using Common;
-    using Common.Dialogs;
 
     public partial class MainPanel : System.Windows.Forms.Form
     {

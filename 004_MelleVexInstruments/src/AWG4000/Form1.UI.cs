@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using AWG4000Control;
 
 using MelleVex.Instruments.AWG4000.Classes;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using WeifenLuo.WinFormsUI.Docking;
-using AWGUI;
 using System.Threading;
 using MelleVex.Instruments.AWG4000.Classes;
 using System.Drawing;

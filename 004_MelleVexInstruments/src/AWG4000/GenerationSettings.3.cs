@@ -11,9 +11,7 @@ using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;
 
 using WeifenLuo.WinFormsUI.Docking;
-using MelleVex.Instruments.AWG4000.Common;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Instrument;
 
 
 namespace MelleVex.Instruments.AWG4000

@@ -7,9 +7,7 @@ using MelleVex.Instruments.AWG4000;
 using MelleVex.Instruments.AWG4000.Classes;
 using WeifenLuo.WinFormsUI.Docking;
 using NationalInstruments.UI.Internal;
-using Evaluant.Calculator.Mathematical;
 using System.DirectoryServices;
-using AWG4000Control;
 using System.Drawing.Text;
 using Evaluant.Calculator;
 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Properties;
 using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Forms.Wizard;
-using MelleVex.Instruments.AWG4000.Forms.Generation;
 
 using WeifenLuo.WinFormsUI.Docking;
 using NationalInstruments.UI;

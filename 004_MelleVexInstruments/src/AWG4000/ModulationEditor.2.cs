@@ -6,15 +6,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 
-using AWG4000.Interface;
-using AWG4000.Descriptors;
 
 using MelleVex;
-using MelleVex.Interfaces;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Descriptors;
-using MelleVex.Instruments.AWG4000.Forms;
-using MelleVex.Instruments.AWG4000.Common.Forms;
 
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;

@@ -6,7 +6,6 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments.Analysis.Conversion;
 using System.Drawing;
-using MelleVex.Modulation;
 using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.AWG4000.Properties;
 using System.ComponentModel;

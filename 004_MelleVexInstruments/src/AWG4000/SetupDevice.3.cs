@@ -1,10 +1,8 @@
 using System.Drawing.Drawing2D;
-using System.Windows.Forms.TreeListView;
 using WeifenLuo.WinFormsUI.Docking;
 using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using MelleVex.Instruments.AWG4000.CodeVector;
 using MelleVex.Instruments.AWG4000.Classes;
 using System.Reflection.Emit;
 using MelleVex.Instruments.AWG4000.Control;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Exceptions;
 using MelleVex.Instruments.AWG4000.Properties;
 using WeifenLuo.WinFormsUI.Docking;
 using NationalInstruments.UI.WindowsForms;
@@ -16,7 +15,6 @@ using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp.Filters;
-using MelleVex.Instruments.AWG4000.Utilities;
 using DevComponents.AdvTree;
 
 #endregion

@@ -8,7 +8,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Dsp.Filters;
 
-using System.Windows.Forms.TreeListView;
 using MelleVex.Instruments.AWG4000.Classes;
 using System.Runtime.Remoting.Messaging;
 using NationalInstruments.UI;
@@ -16,7 +15,6 @@ using NationalInstruments.UI.WindowsForms;
 using System.Xml.Serialization;
 using System.Drawing.Drawing2D;
 using ImageComboBox;
-using AT_Formula;
 
 
 namespace MelleVex.Instruments.AWG4000

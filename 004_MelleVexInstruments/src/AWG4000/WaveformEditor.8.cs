@@ -13,8 +13,6 @@ using System.Xml.Serialization;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using WeifenLuo.WinFormsUI.Docking;
-using Filter;
-using NoiseGenerator;
 
 namespace MelleVex.Instruments.AWG4000
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using MelleVex.Instruments.AWG4000.Helpers;
 using FlatTabControl;
 using Evaluant.Calculator;
 using MelleVex.Instruments.AWG4000.Classes;

@@ -16,11 +16,9 @@ namespace MelleVex.Instruments.AWG4000
     using DevComponents.AdvTree;
 
     using Evaluant.Calculator;
-    using Evaluant.Calculator.Extensions;
 
     using FlatTabControl;
 
-    using AWGAPICLR;
 
     using MelleVex.Instruments.AWG4000.Classes;
 	

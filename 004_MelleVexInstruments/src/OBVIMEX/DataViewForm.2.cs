@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using AWGUICommon;
-using HardwareInterface;
 
 using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.OBVIMEX.Classes;

@@ -11,7 +11,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.OBVIMEX.Classes;
-using MelleVex.Instruments.OBVIMEX.Forms;
 
 namespace MelleVex.Instruments.OBVIMEX
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using LineShape = MelleVex.Instruments.OBVIMEX.Classes.Shapes.LineShape;
 
 
 

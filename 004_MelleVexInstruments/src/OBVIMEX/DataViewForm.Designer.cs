@@ -1,24 +1,17 @@
 using System;
 using System.Collections.Generic;
-using MelleVex.GUI;
 using NationalInstruments.UI.WindowsForms;
-using MelleVex.Management;
 using MelleVex.Instruments;
 using NationalInstruments.UI;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using NationalInstruments.Analysis.Math;
-using MelleVex.GUI.Utilities.Converter;
-using DockSample.Customization;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Drawing.Imaging;
 using DataGridViewIconHeader;
 using NationalInstruments.UI.WindowsForms.DataGridViewColumns;
 using System.Drawing.Printing;
-using AWG4000Control;
-using MelleVex.Instruments.AWG.ProjectManagement;
-using MelleVex.GUI.Data;
 using MelleVex.Instruments.OBVIMEX.Classes;
 
 namespace MelleVex.Instruments.OBVIMEX

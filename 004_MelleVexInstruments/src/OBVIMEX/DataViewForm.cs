@@ -2,17 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MelleVex.Instruments.OBVIMEX.Classes;
-using AWG4000.PluginInterface.Enums;
-using AWG4000.PluginInterface.Intefaces;
 using DataGridViewIconHeader;
 using System.Collections.Generic;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
-using StrictDataGrid;
 using WeifenLuo.WinFormsUI.Docking;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using AWG4000Control;
 namespace MelleVex.Instruments.OBVIMEX
 {	
 	public partial class DataViewForm : DockContent

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.AWG4000.Control;
-using MelleVex.Instruments.AWG4000.GUI;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using AWGSettings = MelleVex.Instruments.AWG4000.Properties.Settings;

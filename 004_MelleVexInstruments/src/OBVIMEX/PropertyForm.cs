@@ -6,7 +6,6 @@ using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
 using MelleVex.Instruments.OBVIMEX.Classes;
 
-using AWGUI.Graphs;
 
 namespace MelleVex.Instruments.OBVIMEX
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using MelleVex.Instruments.AWG4000;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Forms;
 
 namespace MelleVex.Instruments.OBVIMEX
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using MelleVex.Instruments.OBVIMEX.CLPack;
 using MelleVex.Instruments.OBVIMEX.Classes;
 
 using NationalInstruments.Analysis.SignalGeneration;

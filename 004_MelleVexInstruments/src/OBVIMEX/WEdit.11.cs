@@ -7,9 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using AWG4000BasicType;
 using MelleVex.Instruments.OBVIMEX.Classes;
-using MelleVex.Instruments.OBVIMEX.ControlAWG;
 
 namespace MelleVex.Instruments.OBVIMEX
 {

@@ -10,19 +10,10 @@ using NationalInstruments.Analysis;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments;
 using WeifenLuo.WinFormsUI.Docking;
-using BoundaryLibrary;
-using DevComponents.DotNetBar.Ribbon;
 using Evaluant.Calculator;
-using IconColumnHeader;
-using MelleVex.Instruments.OBVIMEX.Exporter.PlugIn;
-using AppUpgrade;
-using AWG4000Control;
-using TreeListView;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
-using Util;
 
 
 namespace MelleVex.Instruments.OBVIMEX

@@ -16,7 +16,6 @@ namespace MelleVex.Instruments.OBVIMEX
     using System.Timers;
     using System.Windows.Forms;
     using MelleVex.Instruments.OBVIMEX.Classes;
-    using AWG4000Control;
     using NationalInstruments;
     using NationalInstruments.UI;
     using NationalInstruments.UI.WindowsForms;

@@ -11,8 +11,6 @@ using NationalInstruments.UI.WindowsForms;
 
 using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.OBVIMEX.Classes;
-using MelleVex.Instruments.OBVIMEX.External;
-using MelleVex.Instruments.OBVIMEX.Evaluations;
 using DevComponents.DotNetBar;
 
 namespace MelleVex.Instruments.OBVIMEX

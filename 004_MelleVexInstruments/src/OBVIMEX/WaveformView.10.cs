@@ -10,7 +10,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using Evaluant.Calculator;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Classes.Renderers;
 
 
 namespace MelleVex.Instruments.OBVIMEX

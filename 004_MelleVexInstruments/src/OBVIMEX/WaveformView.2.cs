@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.IO;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using PrintTool;
 using MelleVex.Instruments.OBVIMEX.Classes; 
 
 namespace MelleVex.Instruments.OBVIMEX

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using AG4000Control;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using NationalInstruments.UI;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -11,7 +10,6 @@ using System.IO;
 using System.Xml.Serialization;
 using NationalInstruments.UI.WindowsForms;
 using System.Drawing.Imaging;
-using System.Windows.Forms.TreeListView;
 
 
 namespace MelleVex.Instruments.OBVIMEX

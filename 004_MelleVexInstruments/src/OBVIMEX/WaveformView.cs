@@ -7,9 +7,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
-using MelleVex.Instruments.AWGControl;
 using MelleVex.Instruments.OBVIMEX.Classes;
-using MelleVex.Instruments.OBVIMEX.Component;
 using WeifenLuo.WinFormsUI.Docking;
 
 

@@ -7,7 +7,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using MelleVex.Instruments.OBVIMEX;
-using MelleVex.Instruments.OBVIMEX.DataEditing.ClockEdit;
 
 namespace MelleVex.Instruments.OBVIMEX
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using MelleVex.Error;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

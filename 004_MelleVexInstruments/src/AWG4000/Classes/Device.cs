@@ -4,15 +4,9 @@ using System.Windows.Forms;
 
 using NationalInstruments.UI;
 
-using MelleVex.Instruments.AWG4000.Basic;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Forms;
-using MelleVex.Instruments.AWG4000.Graphics;
-using MelleVex.Instruments.AWG4000.Messages;
 using MelleVex.Instruments.AWG4000.Properties;
-using MelleVex.Instruments.AWG4000.ResourcesClasses;
 using MelleVex.Instruments.OBVIMEX.Classes;
-using ApControls;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

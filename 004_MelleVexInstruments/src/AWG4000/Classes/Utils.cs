@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using MelleVex.Instruments.AWG4000.DataStructs;
 using System.Drawing;
 
 namespace MelleVex.Instruments.AWG4000.Classes

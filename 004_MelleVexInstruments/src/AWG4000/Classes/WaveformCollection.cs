@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MelleVex.Instruments.Tracer;
 using MelleVex.Instruments.AWG4000.Properties;
 using System.Xml;
 using System.IO;

@@ -1,9 +1,7 @@
 using System;
-using MelleVex.Instruments.AWG4000.Definitions;
 using NationalInstruments.Analysis.Dsp;
 using MelleVex.Instruments.AWG4000.Properties;
 using System.Windows.Forms;
-using MelleVex.Instruments.AWG4000.GlobalDefs;
 
 
 namespace MelleVex.Instruments.OBVIMEX.Classes

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MelleVex.Instruments.OBVIMEX.Drivers;
 using NationalInstruments.UI;
 
 

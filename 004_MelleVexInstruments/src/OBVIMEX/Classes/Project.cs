@@ -4,7 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
-using MelleVex.Instruments.AWG4000.GlobalDefs;
 using System.Runtime.Serialization.Formatters.Binary;
 using MelleVex.Instruments.AWG4000.Properties;
 using MelleVex.Instruments.OBVIMEX.Classes;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MelleVex.Instruments.OBVIMEX.Enums;
-using MelleVex.Instruments.OBVIMEX.AWGControl;
 
 namespace MelleVex.Instruments.OBVIMEX.Classes
 {

@@ -1,5 +1,4 @@
 using System;
-using MelleVex.Instruments.OBVIMEX.Enums;
 
 namespace MelleVex.Instruments.OBVIMEX.Classes
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MelleVex.Instruments.OBVIMEX.Enums;
 
 
 namespace MelleVex.Instruments.OBVIMEX.Classes

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelleVex.Utilities;
 
 
 namespace MelleVex.Instruments.OBVIMEX.Classes
