@@ -1,9 +1,11 @@
 // Stand-in for NI Measurement Studio, written from the callers in 001, 002 and 004 (not the vendor's code).
-// Digital filters. The IIR designs (Butterworth, Chebyshev, inverse Chebyshev, elliptic, Bessel) and the equiripple
-// FIR design are handed on to NWaves; the windowed FIR filters are windowed sinc designs with NWaves windows.
-// Frequencies are in Hz with the sampling frequency given; ripple and attenuation are in dB. A filter keeps its
-// state from one FilterData call to the next.
+// Digital filters. The IIR designs are handed on to NWaves (for the inverse Chebyshev filters only the analog
+// prototype is computed here, NWaves transforms it), and so is the equiripple FIR design; the windowed FIR filters are
+// windowed sinc designs with NWaves windows. Frequencies are in Hz with the sampling frequency given; ripple and
+// attenuation are in dB. A filter keeps its state from one FilterData call to the next.
 using System;
+using System.Collections.Generic;
+using System.Numerics;
 using NWaves.Filters.Base;
 using NWaves.Filters.Base64;
 using NWaves.Filters.Fda;
@@ -187,28 +189,59 @@ namespace NationalInstruments.Analysis.Dsp.Filters
             : base(new NWaves.Filters.ChebyshevI.BandStopFilter(Normalized(samplingFrequency, lowerCutoff), Normalized(samplingFrequency, upperCutoff), order, ripple).Tf) { }
     }
 
+    /// <summary>
+    /// The analog inverse Chebyshev (Chebyshev type II) prototype, stopband edge at 1 rad/s with the given attenuation:
+    /// the poles are the inverses of the Chebyshev type I poles, the zeros lie on the imaginary axis at 1/cos.
+    /// </summary>
+    internal static class InverseChebyshev
+    {
+        internal static Complex[] Poles(int order, double attenuation)
+        {
+            double eps = 1 / System.Math.Sqrt(System.Math.Pow(10, attenuation / 10) - 1);
+            double mu = System.Math.Log(1 / eps + System.Math.Sqrt(1 / (eps * eps) + 1)) / order;
+            Complex[] p = new Complex[order];
+            for (int k = 1; k <= order; k++)
+            {
+                double theta = System.Math.PI * (2 * k - 1) / (2 * order);
+                p[k - 1] = 1 / new Complex(-System.Math.Sinh(mu) * System.Math.Sin(theta), System.Math.Cosh(mu) * System.Math.Cos(theta));
+            }
+            return p;
+        }
+
+        internal static Complex[] Zeros(int order)
+        {
+            List<Complex> z = new List<Complex>();
+            for (int k = 1; k <= order; k++)
+            {
+                double c = System.Math.Cos(System.Math.PI * (2 * k - 1) / (2 * order));
+                if (System.Math.Abs(c) > 1e-12) z.Add(new Complex(0, 1 / c));
+            }
+            return z.ToArray();
+        }
+    }
+
     public class InverseChebyshevLowpassFilter : IirFilterBase
     {
         public InverseChebyshevLowpassFilter(int order, double samplingFrequency, double cutoffFrequency, double attenuation)
-            : base(new NWaves.Filters.ChebyshevII.LowPassFilter(Normalized(samplingFrequency, cutoffFrequency), order, attenuation).Tf) { }
+            : base(DesignFilter.IirLpTf(Normalized(samplingFrequency, cutoffFrequency), InverseChebyshev.Poles(order, attenuation), InverseChebyshev.Zeros(order))) { }
     }
 
     public class InverseChebyshevHighpassFilter : IirFilterBase
     {
         public InverseChebyshevHighpassFilter(int order, double samplingFrequency, double cutoffFrequency, double attenuation)
-            : base(new NWaves.Filters.ChebyshevII.HighPassFilter(Normalized(samplingFrequency, cutoffFrequency), order, attenuation).Tf) { }
+            : base(DesignFilter.IirHpTf(Normalized(samplingFrequency, cutoffFrequency), InverseChebyshev.Poles(order, attenuation), InverseChebyshev.Zeros(order))) { }
     }
 
     public class InverseChebyshevBandpassFilter : IirFilterBase
     {
         public InverseChebyshevBandpassFilter(int order, double samplingFrequency, double lowerCutoff, double upperCutoff, double attenuation)
-            : base(new NWaves.Filters.ChebyshevII.BandPassFilter(Normalized(samplingFrequency, lowerCutoff), Normalized(samplingFrequency, upperCutoff), order, attenuation).Tf) { }
+            : base(DesignFilter.IirBpTf(Normalized(samplingFrequency, lowerCutoff), Normalized(samplingFrequency, upperCutoff), InverseChebyshev.Poles(order, attenuation), InverseChebyshev.Zeros(order))) { }
     }
 
     public class InverseChebyshevBandstopFilter : IirFilterBase
     {
         public InverseChebyshevBandstopFilter(int order, double samplingFrequency, double lowerCutoff, double upperCutoff, double attenuation)
-            : base(new NWaves.Filters.ChebyshevII.BandStopFilter(Normalized(samplingFrequency, lowerCutoff), Normalized(samplingFrequency, upperCutoff), order, attenuation).Tf) { }
+            : base(DesignFilter.IirBsTf(Normalized(samplingFrequency, lowerCutoff), Normalized(samplingFrequency, upperCutoff), InverseChebyshev.Poles(order, attenuation), InverseChebyshev.Zeros(order))) { }
     }
 
     public class EllipticLowpassFilter : IirFilterBase

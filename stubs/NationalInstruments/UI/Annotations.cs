@@ -123,7 +123,10 @@ namespace NationalInstruments.UI
             rangeFillStyle.Fill(g, rangeFillColor, r);
             Pen pen = rangeLineStyle.CreatePen(Graph != null ? Graph.ForeColor : Color.White, 1);
             if (pen != null) using (pen) g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
-            DrawCaption(g, new PointF(r.Left + 2, r.Top + 2), new PointF(r.Left + r.Width / 2, r.Top + r.Height / 2));
+            // The caption sits in the top left corner of the visible part of the range.
+            RectangleF visible = RectangleF.Intersect(r, plotArea);
+            if (visible.IsEmpty) visible = r;
+            DrawCaption(g, new PointF(visible.Left + 2, visible.Top + 2), new PointF(visible.Left + visible.Width / 2, visible.Top + visible.Height / 2));
         }
     }
 
