@@ -31,8 +31,25 @@ namespace DockTheme
                         p.SetValue(Extender, part, null);
                 }
             }
+            Extender.AutoHideStripFactory = new AutoHideStripFactory(Extender.AutoHideStripFactory);
             Extender.DockPaneStripFactory = new PaneStripFactory();
             Extender.DockPaneCaptionFactory = new PaneCaptionFactory();
+        }
+
+        /// <summary>The package's auto-hide strip spans the whole panel; kept behind the docked windows it
+        /// no longer hides them (its tabs along the edges stay uncovered).</summary>
+        private class AutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory
+        {
+            private readonly DockPanelExtender.IAutoHideStripFactory inner;
+
+            public AutoHideStripFactory(DockPanelExtender.IAutoHideStripFactory inner) { this.inner = inner; }
+
+            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel)
+            {
+                AutoHideStripBase strip = inner.CreateAutoHideStrip(panel);
+                panel.ControlAdded += (s, e) => strip.SendToBack();
+                return strip;
+            }
         }
 
         private class PaneStripFactory : DockPanelExtender.IDockPaneStripFactory
