@@ -708,6 +708,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
         NoiseUniform = 0,
         NosieGaussian = 1,
         NoiseWhite = 2,
+        None = -1
     }
 
     public enum PairChannelAddSubsOperation
@@ -872,12 +873,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
         WorkspaceFileNotExist = 1004,
         WorkspaceFileNotValid = 1005,
         WorkspaceSchemaNotExist = 1006,
+        ProjectPathEmpty = 1007,
         DeviceMaxNumberReached = 2000,
         DeviceSerialIdNull = 2001,
         DeviceTwinChannelConfigListEmpty = 2002,
         DeviceChannelListEmpty = 2003,
         ChannelMaxNumberReached = 3000,
         ChannelDataNull = 3001,
+        ChannelIndexMasterNotValid = 3002,
         WaveformNameNull = 4000,
         WaveformNameAlreadyExist = 4001,
         WaveformIndexAlreadyExist = 4002,
@@ -986,4 +989,30 @@ namespace MelleVex.Instruments.AWG4000.Classes
         #endregion
 
     }    
+
+    /*-- ERROR SOURCES AND CODES SET BY THE WAVEFORM CLASSES  --*/
+    public static class AT_CONST
+    {
+        // Error sources: CLEAR (0) is "no error".
+        public const int AT_ERR_SOURCE_CLEAR = 0;
+        public const int AT_ERR_SOURCE_DVC = 1;
+        public const int AT_ERR_SOURCE_LOCAL = 2;
+
+        public const int AT_ERR_CODE_CLEAR = 0;
+        public const int AT_ERR_COMPONENT_FILE_LOAD = 1;
+        public const int AT_ERR_FILE_COMPONENT_NOT_FOUND = 2;
+        public const int AT_ERR_MEMORY_ALLOCATE = 3;
+        public const int AT_ERR_MODULATION_SIZE = 4;
+        public const int AT_ERR_PARSE_ERROR = 5;
+        public const int AT_ERR_XML_WAVEPARAM = 6;
+    }
+
+    /// <summary>
+    /// Indexes of the marker images in the waveform editor's image list.
+    /// </summary>
+    public enum ToolstripImageType
+    {
+        imgDuplicateLines = 8,
+        imgOugoingLinesRight = 11
+    }
 }

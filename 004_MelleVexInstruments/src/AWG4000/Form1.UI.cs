@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using AWG4000Control;
 
 using MelleVex.Instruments.AWG4000.Classes;
 
@@ -383,7 +382,7 @@ namespace MelleVex.Instruments.AWG4000
             }
             else if (e.ClickedItem.Name == fillBasePlotToolStripMenuItem.Name)
             {
-                graphConfig.PlotFillBase = NationalInstruments.UI.XYPlotFillBase.PlotOrigin;
+                graphConfig.PlotFillBase = NationalInstruments.UI.XYPlotFillBase.Plot;
             }
 
             UpdateWaveformGraphDisplay("FillBase");

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Exceptions;
 using MelleVex.Instruments.AWG4000.Properties;
 using WeifenLuo.WinFormsUI.Docking;
 using NationalInstruments.UI.WindowsForms;
@@ -16,7 +15,6 @@ using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp.Filters;
-using MelleVex.Instruments.AWG4000.Utilities;
 using DevComponents.AdvTree;
 
 #endregion
@@ -56,15 +54,15 @@ namespace MelleVex.Instruments.AWG4000
             // DDS projects place markers at a level along Y and move them freely.
             if (projectType == Functionality.WAVEFORM)
             {
-                generateCursor.VerticalCrosshairMode = CursorCrosshairMode.Normal;
+                generateCursor.VerticalCrosshairMode = CursorCrosshairMode.FullLength;
                 generateCursor.HorizontalCrosshairMode = CursorCrosshairMode.None;
                 generateCursor.LabelDisplay = XYCursorLabelDisplay.XY;
-				generateCursor.SnapMode = CursorSnapMode.Curves;
+				generateCursor.SnapMode = CursorSnapMode.ToPlot;
             }
             else
             {
                 generateCursor.VerticalCrosshairMode = CursorCrosshairMode.None;
-                generateCursor.HorizontalCrosshairMode = CursorCrosshairMode.Normal;
+                generateCursor.HorizontalCrosshairMode = CursorCrosshairMode.FullLength;
                 generateCursor.LabelDisplay = XYCursorLabelDisplay.Y;
                 generateCursor.PointStyle = PointStyle.None;
                 generateCursor.SnapMode = CursorSnapMode.Independent;

@@ -10,19 +10,10 @@ using NationalInstruments.Analysis;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments;
 using WeifenLuo.WinFormsUI.Docking;
-using BoundaryLibrary;
-using DevComponents.DotNetBar.Ribbon;
 using Evaluant.Calculator;
-using IconColumnHeader;
-using MelleVex.Instruments.OBVIMEX.Exporter.PlugIn;
-using AppUpgrade;
-using AWG4000Control;
-using TreeListView;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
-using Util;
 
 
 namespace MelleVex.Instruments.OBVIMEX
@@ -804,7 +795,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 UpdateGotoMarkersItemList();
                 // Runs the same handler as a user move, flagged ByApi, so the new cursor's values
                 // are filled in.
-                AfterMoveXYCursorEventArgs args = new AfterMoveXYCursorEventArgs(cursor, cursor.XPosition, cursor.YPosition, NationalInstruments.UI.Action.ByApi);
+                AfterMoveXYCursorEventArgs args = new AfterMoveXYCursorEventArgs(cursor, cursor.XPosition, cursor.YPosition, NationalInstruments.UI.Action.Programmatic);
                 generateCursor_AfterMove(this, args);
                 if (XYGraph.Cursors.Count == 2)
                 {

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using NationalInstruments.Analysis.SignalGeneration;
 using Evaluant.Calculator;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 
 using NationalInstruments.Analysis.Dsp.Filters;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000.Classes
 {
@@ -104,7 +105,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "GenerateWaveformFilter", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (errorResult);
@@ -504,12 +505,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateBesselFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateBesselFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -547,12 +548,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateButterworthFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateButterworthFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -593,12 +594,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -638,12 +639,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateInverseChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateInverseChebyshevFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -684,12 +685,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEllipticFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEllipticFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -735,12 +736,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEquirippleFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateEquirippleFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -781,12 +782,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
@@ -826,12 +827,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
             catch (System.ArgumentException ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.InvalidFilterValue, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, ex.Message);
             }
             catch (Exception ex)
             {
                 tracer.traceException("WaveformEditor", "CreateKaiserFilter(): Exception", ex);
-                errorResult.SetError((int)ATErrorLevel.Error, (int)ATErrorCodes.AWGGeneralError, ex.Message);
+                errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.ApplicationError, ex.Message);
             }
 
             return (filteredData);
