@@ -131,8 +131,13 @@ namespace System.Windows.Forms
             base.OnDrawColumnHeader(e);
         }
 
+        /// <summary>Paints the whole row first (a row may have fewer sub-items than columns); the cells follow.</summary>
         protected override void OnDrawItem(DrawListViewItemEventArgs e)
         {
+            bool selected = e.Item.Selected && (Focused || !HideSelection);
+            Color back = e.Item.BackColor.IsEmpty ? BackColor : e.Item.BackColor;
+            using (var b = new SolidBrush(selected && UseXPHighlightStyle ? SystemColors.Highlight : back))
+                e.Graphics.FillRectangle(b, e.Bounds);
             base.OnDrawItem(e);
         }
 
@@ -582,30 +587,38 @@ namespace System.Windows.Forms
         }
     }
 
-    /// <summary>The selected rows of a TreeListView.</summary>
+    /// <summary>The selected rows of a TreeListView, in row order. Read from the rows themselves, so it is right
+    /// also before the control has a window.</summary>
     public class SelectedTreeListViewItemCollection : IEnumerable<TreeListViewItem>, IEnumerable
     {
         private readonly TreeListView tree;
 
         internal SelectedTreeListViewItemCollection(TreeListView tree) { this.tree = tree; }
 
-        private ListView.SelectedListViewItemCollection Base { get { return ((ListView)tree).SelectedItems; } }
-
-        public int Count { get { return Base.Count; } }
-        public TreeListViewItem this[int index] { get { return (TreeListViewItem)Base[index]; } }
-        public bool Contains(TreeListViewItem item) { return Base.Contains(item); }
-        public int IndexOf(TreeListViewItem item) { return Base.IndexOf(item); }
-
-        /// <summary>Unselects every row.</summary>
-        public void Clear() { Base.Clear(); }
-
-        public IEnumerator<TreeListViewItem> GetEnumerator()
+        private List<TreeListViewItem> Items
         {
-            var list = new List<TreeListViewItem>();
-            foreach (ListViewItem item in Base) list.Add((TreeListViewItem)item);
-            return list.GetEnumerator();
+            get
+            {
+                var list = new List<TreeListViewItem>();
+                foreach (ListViewItem item in ((ListView)tree).Items)
+                    if (item.Selected) list.Add((TreeListViewItem)item);
+                return list;
+            }
         }
 
+        public int Count { get { return Items.Count; } }
+        public TreeListViewItem this[int index] { get { return Items[index]; } }
+        public bool Contains(TreeListViewItem item) { return Items.Contains(item); }
+        public int IndexOf(TreeListViewItem item) { return Items.IndexOf(item); }
+
+        /// <summary>Unselects every row.</summary>
+        public void Clear()
+        {
+            foreach (TreeListViewItem item in Items)
+                item.Selected = false;
+        }
+
+        public IEnumerator<TreeListViewItem> GetEnumerator() { return Items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 }
