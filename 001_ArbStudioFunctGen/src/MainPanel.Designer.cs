@@ -9,10 +9,8 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Threading;
 using FlatTabControl;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
 
 
 namespace ArbStudioFunctGen

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Common;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Enterprise;
 
 namespace ArbStudioPWMGen
 {

@@ -7,7 +7,6 @@ using NationalInstruments.Analysis.Math;
 using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000;
 
-using NationalInstruments.UI.Internal.MarkupParser;
 
 
 namespace ArbStudioPWMGen

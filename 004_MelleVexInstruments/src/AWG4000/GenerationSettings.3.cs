@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;

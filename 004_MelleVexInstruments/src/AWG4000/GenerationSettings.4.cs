@@ -6,7 +6,6 @@ using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.AWG4000;
 using MelleVex.Instruments.AWG4000.Classes;
 using WeifenLuo.WinFormsUI.Docking;
-using NationalInstruments.UI.Internal;
 using System.DirectoryServices;
 using System.Drawing.Text;
 using Evaluant.Calculator;

@@ -13,7 +13,6 @@ using NationalInstruments.UI;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp.Filters;
 using DevComponents.AdvTree;
 

@@ -3,8 +3,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Dsp.ComplexTransforms;
-using NationalInstruments.Analysis.Conversion;
 
 namespace MelleVex.Instruments.OBVIMEX
 {

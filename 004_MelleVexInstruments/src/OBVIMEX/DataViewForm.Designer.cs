@@ -10,7 +10,6 @@ using NationalInstruments.Analysis.Math;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Drawing.Imaging;
 using DataGridViewIconHeader;
-using NationalInstruments.UI.WindowsForms.DataGridViewColumns;
 using System.Drawing.Printing;
 using MelleVex.Instruments.OBVIMEX.Classes;
 

@@ -12,16 +12,10 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
 using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Dsp.FilterDesign;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Analysis.Statistics;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis.Signals;
 
 
 using MelleVex.Instruments.OBVIMEX.Classes;

@@ -8,12 +8,8 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Dsp.ComplexFilters;
-using NationalInstruments.Analysis.Monitoring;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
