@@ -359,7 +359,8 @@ namespace System.Windows.Forms
             else base.Remove();
         }
 
-        /// <summary>A copy of the item with copies of its sub-items and children, in no tree.</summary>
+        /// <summary>A copy of the item and its sub-items, in no tree and without children (callers copy the
+        /// children they want themselves).</summary>
         public override object Clone()
         {
             var copy = new TreeListViewItem(Text, ImageIndex)
@@ -380,9 +381,6 @@ namespace System.Windows.Forms
                 ListViewSubItem s = SubItems[i];
                 copy.SubItems.Add(new ListViewSubItem(copy, s.Text, s.ForeColor, s.BackColor, s.Font) { Name = s.Name, Tag = s.Tag });
             }
-            foreach (TreeListViewItem child in Items)
-                copy.Items.Add((TreeListViewItem)child.Clone());
-            copy.expanded = expanded;
             return copy;
         }
     }
