@@ -11,6 +11,7 @@ using System.Text.RegularExpressions;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
+using Settings = MelleVex.Instruments.AWG4000.Properties.Settings;
 
 
 namespace MelleVex.Instruments.OBVIMEX

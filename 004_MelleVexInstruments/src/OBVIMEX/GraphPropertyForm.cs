@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
+using Settings = MelleVex.Instruments.AWG4000.Properties.Settings;
 
 namespace MelleVex.Instruments.OBVIMEX {
     public partial class GraphPropertyForm : Form {

@@ -8,6 +8,10 @@ using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using AWGSettings = MelleVex.Instruments.AWG4000.Properties.Settings;
+using TriggerSource = MelleVex.Instruments.AWG4000.Control.TriggerSource;
+using TriggerAction = MelleVex.Instruments.AWG4000.Control.TriggerAction;
+using SensitivityEdge = MelleVex.Instruments.AWG4000.Control.SensitivityEdge;
+using Pattern_SelectionRegisterType = MelleVex.Instruments.OBVIMEX.Classes.Pattern_SelectionRegisterType;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
@@ -93,13 +97,13 @@ namespace MelleVex.Instruments.OBVIMEX
             // had before.
             if (trigInDisable.Checked == true)
             {
-                project.PatternSettingsDef[(int)LogicNumber].Action = TriggerAction.Disable;
+                project.PatternSettingsDef[(int)LogicNumber].Action = TriggerAction.NoTrigger;
             }
             else //async levels
             {
                 if (radioBNC.Checked == true)
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].TrgSource = TriggerSource.fx;
+                    project.PatternSettingsDef[(int)LogicNumber].TrgSource = TriggerSource.BNC;
                 }
                 else
                 {
@@ -108,7 +112,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
                 if (radioStart.Checked == true)
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].Action = TriggerAction.Start;
+                    project.PatternSettingsDef[(int)LogicNumber].Action = TriggerAction.StartOnTrigger;
                 }
                 else
                 {
@@ -117,7 +121,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
                 if (radioRising.Checked == true)
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].Edge = SensitivityEdge.Positive;
+                    project.PatternSettingsDef[(int)LogicNumber].Edge = SensitivityEdge.RisingEdge;
                 }
                 else
                 {
@@ -128,7 +132,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // If none of these radios is checked, TrgOutSource keeps its earlier value.
             if (radioStartTrgOut.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSource = TriggerSource.TrgIn;
+                project.PatternSettingsDef[(int)logicNumber].TrgOutSource = TriggerSource.ExternalDCTrigger;
             }
             else if (radioStopTrgOut.Checked)
             {
@@ -136,7 +140,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             else if (radioEventTrgOut.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSource = TriggerSource.Event;
+                project.PatternSettingsDef[(int)logicNumber].TrgOutSource = TriggerSource.TriggerOut_Event;
             }
 
             // Trigger Out event selection
@@ -145,7 +149,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // not stay in it.
             if (cbTriggerOutStart.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList.Add(TriggerSource.TrgIn);
+                project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList.Add(TriggerSource.ExternalDCTrigger);
             }
             if (cbTriggerOutStop.Checked)
             {
@@ -153,12 +157,12 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             if (cbTriggerOutevent.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList.Add(TriggerSource.Event);
+                project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList.Add(TriggerSource.TriggerOut_Event);
             }
 
             if (radioPosTrgOut.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutPolarity = SensitivityEdge.Positive;
+                project.PatternSettingsDef[(int)logicNumber].TrgOutPolarity = SensitivityEdge.RisingEdge;
             }
             else
             {
@@ -842,6 +846,57 @@ namespace MelleVex.Instruments.OBVIMEX
         private void radioRising_CheckedChanged(object sender, EventArgs e)
         {
 
+        }
+
+        private void groupBox1_Enter(object sender, EventArgs e)
+        {
+
+        }
+
+        private void radioDDR_OUT_EnabledChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void MasterTriggerEventEnable_CheckedChanged(object sender, EventArgs e)
+        {
+            // Row 17 is the last channel row, just before Ext Trig, as in TriggerLevelEnable.
+            ChannelTable.Rows[17].Cells[1].Value = MasterTriggerEventEnable.Checked ? "Master Trigger Event" : "Ch17";
+        }
+
+        private void labColHeader1_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.DrawRectangle(headerPen, e.ClipRectangle);
+        }
+
+        private void labColHeader2_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.DrawRectangle(headerPen, e.ClipRectangle);
+        }
+
+        private void LevelsTree_Enter(object sender, EventArgs e)
+        {
+            LevelsTree.HideSelection = false;
+        }
+
+        private void LevelsTree_Leave(object sender, EventArgs e)
+        {
+            LevelsTree.HideSelection = true;
+        }
+
+        private void BusValue_ValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void BusValue_KeyUp(object sender, KeyEventArgs e)
+        {
+
+        }
+
+        private void trigInDisable_CheckedChanged(object sender, EventArgs e)
+        {
+            gbTriggerINOptions.Enabled = !trigInDisable.Checked;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ namespace MelleVex.Instruments.OBVIMEX
 {
     partial class PatternSettingsForm
     {
-        private System.ComponentModel.IContainer components = null;
 
         private void InitializeComponent()
         {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
+using Settings = MelleVex.Instruments.AWG4000.Properties.Settings;
 using MelleVex.Instruments.OBVIMEX.Classes;
 
 
@@ -147,7 +148,7 @@ namespace MelleVex.Instruments.OBVIMEX
             SignalTree.Nodes.Clear();
             foreach (Bus_Class myChannel in OBVIMEXBus)
             {
-                if (myChannel.BusType == Bus_Type.On)
+                if (myChannel.BusType == OBVIMEXBusType.Bus)
                 {
                     System.Windows.Forms.TreeNode myNode = new System.Windows.Forms.TreeNode(myChannel.ChannelDescription);
                     myNode.BackColor = SignalTree.BackColor;
@@ -155,13 +156,13 @@ namespace MelleVex.Instruments.OBVIMEX
                     myNode.Tag = myChannel.Id;
                     if (myChannel.ChannelType == OBVIMEXChannelType.Digital_NormalFreq)
                     {
-                        myNode.ImageIndex = (int)ChannelTypes.Digital;
-                        myNode.SelectedImageIndex = (int)ChannelTypes.Digital;
+                        myNode.ImageIndex = (int)OBVIMEXChannelType.Digital_NormalFreq;
+                        myNode.SelectedImageIndex = (int)OBVIMEXChannelType.Digital_NormalFreq;
                     }
                     else
                     {
-                        myNode.ImageIndex = (int)ChannelTypes.HighSpeedDigital;
-                        myNode.SelectedImageIndex = (int)ChannelTypes.HighSpeedDigital;
+                        myNode.ImageIndex = (int)OBVIMEXChannelType.Digital_HighSpeed;
+                        myNode.SelectedImageIndex = (int)OBVIMEXChannelType.Digital_HighSpeed;
                     }
                     // Tag is this signal's index in ColorList. The index counts every shown signal
                     // in tree order, and the click and color handlers read it back as an int.
@@ -184,13 +185,13 @@ namespace MelleVex.Instruments.OBVIMEX
                         myNode.Tag = mySubCanale.Id;
                         if (mySubCanale.ChannelType == OBVIMEXChannelType.Digital_NormalFreq)
                         {
-                            myNode.ImageIndex = (int)ChannelTypes.Digital;
-                            myNode.SelectedImageIndex = (int)ChannelTypes.Digital;
+                            myNode.ImageIndex = (int)OBVIMEXChannelType.Digital_NormalFreq;
+                            myNode.SelectedImageIndex = (int)OBVIMEXChannelType.Digital_NormalFreq;
                         }
                         else
                         {
-                            myNode.ImageIndex = (int)ChannelTypes.HighSpeedDigital;
-                            myNode.SelectedImageIndex = (int)ChannelTypes.HighSpeedDigital;
+                            myNode.ImageIndex = (int)OBVIMEXChannelType.Digital_HighSpeed;
+                            myNode.SelectedImageIndex = (int)OBVIMEXChannelType.Digital_HighSpeed;
                         }
 
                         myNode.Tag = j;
@@ -211,13 +212,13 @@ namespace MelleVex.Instruments.OBVIMEX
                         myNode.Tag = myChannel.Id;
                         if (myChannel.ChannelType == OBVIMEXChannelType.Digital_NormalFreq)
                         {
-                            myNode.ImageIndex = (int)ChannelTypes.Digital;
-                            myNode.SelectedImageIndex = (int)ChannelTypes.Digital;
+                            myNode.ImageIndex = (int)OBVIMEXChannelType.Digital_NormalFreq;
+                            myNode.SelectedImageIndex = (int)OBVIMEXChannelType.Digital_NormalFreq;
                         }
                         else
                         {
-                            myNode.ImageIndex = (int)ChannelTypes.HighSpeedDigital;
-                            myNode.SelectedImageIndex = (int)ChannelTypes.HighSpeedDigital;
+                            myNode.ImageIndex = (int)OBVIMEXChannelType.Digital_HighSpeed;
+                            myNode.SelectedImageIndex = (int)OBVIMEXChannelType.Digital_HighSpeed;
                         }
                         myNode.Tag = j;
                         SignalTree.Nodes.Add(myNode);
@@ -228,8 +229,8 @@ namespace MelleVex.Instruments.OBVIMEX
                     {
                         System.Windows.Forms.TreeNode myNode = new System.Windows.Forms.TreeNode(myChannel.ChannelDescription);
                         myNode.Tag = myChannel.Id;
-                        myNode.ImageIndex = (int)ChannelTypes.Analog;
-                        myNode.SelectedImageIndex = (int)ChannelTypes.Analog;
+                        myNode.ImageIndex = (int)OBVIMEXChannelType.Analog;
+                        myNode.SelectedImageIndex = (int)OBVIMEXChannelType.Analog;
                         myNode.Tag = j;
                         SignalTree.Nodes.Add(myNode);
                         ColorList.Add(myChannel.PlotColor);
@@ -283,7 +284,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // other moves colors and formats onto the wrong signals.
             foreach (Bus_Class myChannel in OBVIMEXBus)
             {
-                if (myChannel.BusType == Bus_Type.On)
+                if (myChannel.BusType == OBVIMEXBusType.Bus)
                 {
                     myChannel.PlotColor = ColorList[i];
                     myChannel.DisplayFormat = BusFormatDisplayList[j];

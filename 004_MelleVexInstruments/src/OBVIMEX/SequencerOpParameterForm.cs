@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using MelleVex.Instruments.OBVIMEX.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
+using Settings = MelleVex.Instruments.AWG4000.Properties.Settings;
 using MelleVex.Instruments.AWG4000.Classes;
 
 
@@ -444,7 +445,7 @@ namespace MelleVex.Instruments.OBVIMEX
             foreach (int i in checkedListEvent.CheckedIndices)
             {
                 
-                EventHexNumeric.Value = (UInt16)MelleVex.Instruments.OBVIMEX.Classes.Utils.SetHighBit((UInt64)EventHexNumeric.Value, 15 - i);
+                EventHexNumeric.Value = (UInt16)MelleVex.Instruments.AWG4000.Classes.Utils.SetHighBit((UInt64)EventHexNumeric.Value, 15 - i);
                 HexValueIndicator.Text = ((UInt16)EventHexNumeric.Value).ToString("X");
             }
         }

@@ -33,6 +33,17 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
     }
 
     /// <summary>
+    /// Columns of the pattern settings channel table, in the designer's order.
+    /// </summary>
+    public enum ChannelColumns
+    {
+        Image = 0,
+        Pod,
+        TriggerCondition,
+        Signal_Name
+    }
+
+    /// <summary>
     /// One trigger level: the two conditions A and B that are checked at that level.
     /// </summary>
     [Serializable]
