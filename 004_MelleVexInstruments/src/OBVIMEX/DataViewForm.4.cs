@@ -9,7 +9,6 @@ namespace MelleVex.Instruments.OBVIMEX
 {
     public partial class DataViewForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
-        delegate void DesyncAllOutEventHandler(DataViewForm me);
         #region Control
         /// <summary>
         /// Alert current cursor position to dataform
