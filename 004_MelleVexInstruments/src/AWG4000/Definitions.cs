@@ -55,7 +55,9 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
     {
         Logic,
         Pattern_Editing,
-        Pattern_Visualize
+        Pattern_Visualize,
+        None,
+        UploadData
     }
 
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 
 using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Dsp.Filters;
@@ -14,7 +15,7 @@ using WeifenLuo.WinFormsUI.Docking;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
-    internal partial class WEdit : DockContent
+    internal partial class WaveformView : DockContent
     {
         
         private void WafeformListGrid_ModifySeletion(int RowIndex)
@@ -226,7 +227,7 @@ namespace MelleVex.Instruments.OBVIMEX
                  case 1:
                         // numericEdit1 works only as a formatter. Setting its Value changes that
                         // control. For example, row 5, offset 0 and DeltaT_normal 10 give 50.
-                        numericEdit1.Value = (ulong)(e.RowIndex + x_offset_normal) * DeltaT_normal;
+                        numericEdit1.Value = ((ulong)e.RowIndex + x_offset_normal) * DeltaT_normal;
                         e.Value = numericEdit1.FormattedValue;
                         break;
                  default:
@@ -266,7 +267,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void MakeDataGrid()
         {
             // While an error is pending, the grid keeps its current columns.
-            if (Error.ErrorSource == ErrorMask.noError)
+            if (Error.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 dataGridEdit.Columns.Clear();
                 dataGridEdit.Rows.Clear();

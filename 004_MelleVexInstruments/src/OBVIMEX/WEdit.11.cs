@@ -11,7 +11,7 @@ using MelleVex.Instruments.OBVIMEX.Classes;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
-	internal partial class WEdit : DockContent
+	internal partial class WaveformView : DockContent
 	{
 		/// <summary>
 		/// Rebuilds the editing selection after a click or drag on the grid. Clicking the top-left
@@ -229,6 +229,7 @@ namespace MelleVex.Instruments.OBVIMEX
 			}
 		}
 
+#if WEDIT_REPEATS // WEdit's copies of members WaveformView_DataGrid.cs holds stay out of the build
 		private void dataGridEdit_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
@@ -908,5 +909,6 @@ namespace MelleVex.Instruments.OBVIMEX
 		{
 			EditingExportFunction();
 		}
+#endif
 	}
 }

@@ -10,14 +10,17 @@ using MelleVex.Instruments.OBVIMEX.Classes;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
-    internal partial class WEdit : DockContent
+    internal partial class WaveformView : DockContent
     {
+#if WEDIT_REPEATS // WEdit's copy of a WaveformView member stays out of the build
         private Classes.Selection_Class Selection;
+#endif
 
         /// <summary>
         /// Returns one byte per selected signal at this sample. Each signal's samples sit in one
         /// block of SelectedWaveformLength, at the position given by its SignalsArray entry.
         /// </summary>
+#if WEDIT_REPEATS // WEdit's copy of a WaveformView member stays out of the build
         private List<byte> ReadValue(int position)
         {
             List<byte> array = new List<byte>();
@@ -26,6 +29,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
             return array;
         }
+#endif
 
         #region "Selection of SAMPLES with mouse"
 
@@ -260,6 +264,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         #region "Change Parameters Pop-up Control"
 
+#if WEDIT_REPEATS // WEdit's copy of a WaveformView member stays out of the build
         private void MTSamplesTime_Click(object sender, EventArgs e)
         {
             graphProperty.MarkerDisplay = !graphProperty.MarkerDisplay;
@@ -275,6 +280,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         private void GraphPropertyItem_Click(object sender, EventArgs e)
         { OpenGraphPropertyForm(); }
+#endif
 
         /// <summary>
         /// Range.Interval is the visible span, so this puts the cursor mid-view. The cursor index

@@ -21,7 +21,7 @@ namespace MelleVex.Instruments.OBVIMEX
     using NationalInstruments.UI.WindowsForms;
     using WeifenLuo.WinFormsUI.Docking;
 
-    partial class WEdit : DockContent
+    partial class WaveformView : DockContent
     {        
         private void SearchNext_Click(object sender, EventArgs e)
         {
@@ -35,7 +35,7 @@ namespace MelleVex.Instruments.OBVIMEX
             switch (Search.ChannelTypeSearch)
             {
                 case OBVIMEXChannelType.Digital_HighSpeed:
-                    if (Search.BusTypeSearch == BusSearchType_type.Interconnection)
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus)
                     {
                         ValueReturned = Search.SearchBusValue();
                     }
@@ -45,7 +45,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     }
                     break;
                 case OBVIMEXChannelType.Digital_NormalFreq:
-                    if (Search.BusTypeSearch == BusSearchType_type.Interconnection)
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus)
                     {
                         ValueReturned = Search.SearchBusValue();
                     }
@@ -89,7 +89,7 @@ namespace MelleVex.Instruments.OBVIMEX
             switch (Search.ChannelTypeSearch)
             {
                 case OBVIMEXChannelType.Digital_HighSpeed:
-                    if (Search.BusTypeSearch == BusSearchType_type.Interconnection)
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus)
                     {
                         ValueReturned = Search.SearchBusValue();
                     }
@@ -99,7 +99,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     }
                     break;
                 case OBVIMEXChannelType.Digital_NormalFreq:
-                    if (Search.BusTypeSearch == BusSearchType_type.Interconnection)
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus)
                     {
                         ValueReturned = Search.SearchBusValue();
                     }

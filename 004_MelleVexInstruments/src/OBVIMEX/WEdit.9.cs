@@ -13,7 +13,7 @@ using System.Resources;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
-    internal partial class WEdit : DockContent
+    internal partial class WaveformView : DockContent
     {
         private void Editing_AddWaveform_Click(object sender, EventArgs e)
         {
@@ -64,6 +64,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         }
 
+#if WEDIT_REPEATS // WEdit's copy of WaveformView.11.cs's member stays out of the build
         /// <summary>
         /// A waveform counts as referenced only when a repeat-vectors instruction names its index
         /// in VectorNumber.
@@ -79,6 +80,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             return false;
         }
+#endif
 
         private void Editing_RemoveWaveform_Click(object sender, EventArgs e)
         {
@@ -442,7 +444,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         Int32 WaveSamples = WaveformAcqSamples((Int32)(sequencerList[SIndex].VectorNumber));            // samples contained on a waveform
                         // The stored Repetitions counts extra passes, so 0 means the waveform
                         // plays once.
-                        int repetitions = sequencerList[SIndex].Repetitions + 1;   // how many times it'll be repeted
+                        int repetitions = (int)sequencerList[SIndex].Repetitions + 1;   // how many times it'll be repeted
                         int totalRepetitions = repetitions;
 
                         WaveformSequencerType WavSeqElement = new WaveformSequencerType();
@@ -476,7 +478,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     case SequencerOpcodeType.SEQ_NOP_RESET:
 
                         WavSeqElement = new WaveformSequencerType();
-                        WavSeqElement.Repetitions = sequencerList[SIndex].Repetitions;
+                        WavSeqElement.Repetitions = (int)sequencerList[SIndex].Repetitions;
                         WavSeqElement.WaveformIndex = -1;
                         WaveformSAcquired.Add(WavSeqElement);
                         LoopAnalyzer(ref SIndex, ref loopRep, ref loopBeginIndex);

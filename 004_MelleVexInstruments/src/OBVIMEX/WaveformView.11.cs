@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using WeifenLuo.WinFormsUI.Docking;
 

@@ -177,7 +177,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     {
                         if (OBVIMEXBus[i].ChannelType == Classes.OBVIMEXChannelType.Digital_NormalFreq)
                         {
-                            if (OBVIMEXBus[i].BusType == Classes.OBVIMEXChannelBusType.Bus)
+                            if (OBVIMEXBus[i].BusType == Classes.OBVIMEXBusType.Bus)
                             {
                                 // With no sample at the cursor, the bus row shows "None". When the
                                 // bus is expanded, each channel row also shows "None", which keeps
@@ -282,7 +282,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         }
                         else if (OBVIMEXBus[i].ChannelType == Classes.OBVIMEXChannelType.Digital_HighSpeed)
                         {
-                            if (OBVIMEXBus[i].BusType == Classes.OBVIMEXChannelBusType.Bus)
+                            if (OBVIMEXBus[i].BusType == Classes.OBVIMEXBusType.Bus)
                             {
                                 if (!ThereIsHiSpeedSample)
                                 {
@@ -489,7 +489,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             ByteArray.Add((byte[])Decimation.Normal_Samples_Decimated_array[ChannelsArray[i]]);
                         }
             			Display.XStart = Decimation.Normal_StartSamples;
-                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.SignalMode)
+                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.Normal)
                         {
 			                // The offset is passed as time, not samples. For example, 100 samples
 			                // at DeltaT_normal 1e-8 gives 1e-6.
@@ -515,7 +515,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         }
                         int j = (int)Input.OffsetArray[1];
             			Display.XStart = Decimation.HiSpeed_StartSamples;
-                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.SignalMode)
+                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.Normal)
                         {
 			                Display.Make_BusArray(out BusXArray, out BusValueArray, out Edges_XArray, out Edges_YArray, out Level_XArray, out Level_YArray, ByteArray, x_offset_hispeed * DeltaT_hispeed, Decimation.HiSpeedDecimationDeltaT);
                         }
@@ -535,7 +535,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             ByteArray.Add((byte[])Decimation.Analog_Samples_Decimated_array[ChannelsArray[i]]);
                         }
             			Display.XStart = Decimation.Analog_StartSamples;
-                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.SignalMode)
+                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.Normal)
                         {
 			                Display.Make_BusArray(out BusXArray, out BusValueArray, out Edges_XArray, out Edges_YArray, out Level_XArray, out Level_YArray, ByteArray, x_offset_analog * DeltaT_analog, Decimation.AnalogDecimationDeltaT);
                         }
@@ -555,7 +555,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             ByteArray.Add((byte[])Decimation.Normal_Samples_Decimated_array[ChannelsArray[i]]);
                         }
             			Display.XStart = Decimation.Normal_StartSamples;
-                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.SignalMode)
+                        if (BusDisplayMode == Classes.OBVIMEXBusDisplayMode_type.Normal)
                         {
 							Display.Make_BusArray(out BusXArray, out BusValueArray, out Edges_XArray, out Edges_YArray, out Level_XArray, out Level_YArray, ByteArray, x_offset_normal * DeltaT_normal, Decimation.NormalDecimationDeltaT);
                         }

@@ -7,13 +7,10 @@ using System.Collections.Generic;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Dsp.ComplexFilters;
-using NationalInstruments.Analysis.Monitoring;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
@@ -25,7 +22,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             // Drawing happens only when no error is pending. The "Ready" status is posted in
             // either case.
-            if (Error.ErrorSource == ErrorType.NoError)
+            if (Error.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 ci(this, "Plotting...");
 

@@ -6,6 +6,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
@@ -17,7 +18,7 @@ namespace MelleVex.Instruments.OBVIMEX
         //Graph update
         private void XYGraph_AfterDrawPlotArea(object sender, AfterDrawEventArgs e)
         {
-            if (Error.ErrorSource == ErrorSource_type.No_Error)
+            if (Error.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 g = e.Graphics;
                 //Signal labels
@@ -40,7 +41,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     for (int i = 0; i < OBVIMEXBus.Count; i++)
                     {
-                        if (OBVIMEXBus[i].BusType == OBVIMEXBusType_type.LogicBus)
+                        if (OBVIMEXBus[i].BusType == OBVIMEXBusType.Bus)
                         {
                             if (OBVIMEXBus[i].BusDisplayMode == OBVIMEXBusDisplayMode_type.Data)
                             {
@@ -252,7 +253,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 for (int i = 0; i < OBVIMEXBus.Count; i++)
                 {
                     OBVIMEXBus[i].RowHeight = graphProperty.RowHeigth;
-                    if (OBVIMEXBus[i].BusType == OBVIMEXBusType_type.LogicBus)
+                    if (OBVIMEXBus[i].BusType == OBVIMEXBusType.Bus)
                     {
                         for (int j = 0; j < OBVIMEXBus[i].ChannelList.Count; j++) { OBVIMEXBus[i].ChannelList[j].RowHeight = graphProperty.RowHeigth; }
                     }
@@ -330,7 +331,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 foreach (Bus_Class b in OBVIMEXBus)
                 {
                     // A logic bus with no channels falls through to the plain single-row branch.
-                    if (b.BusType == OBVIMEXBusType_type.LogicBus && b.ChannelList.Count > 0)
+                    if (b.BusType == OBVIMEXBusType.Bus && b.ChannelList.Count > 0)
                     {
                         if (b.RowState == OBVIMEXRowState.Collapsed)
                         {
@@ -403,7 +404,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     Bus_Class b = FindBusModified(e.RowIndex);
                     if (b != null)
-                        if (b.BusType == OBVIMEXBusType_type.LogicBus)
+                        if (b.BusType == OBVIMEXBusType.Bus)
                         {
                             this.Cursor = Cursors.WaitCursor;
                             if (b.RowState == OBVIMEXRowState.Collapsed)
@@ -462,13 +463,13 @@ namespace MelleVex.Instruments.OBVIMEX
                     {
                         case OBVIMEXChannelType.Digital_NormalFreq:
                             xEnd = EndTime_normal + x_offset_normal * DeltaT_normal;
-                            if (ClickedChannel.BusType == OBVIMEXBusType_type.LogicBus && ClickedChannel.BusDisplayMode == OBVIMEXBusDisplayMode_type.Data) { AnalogToolsEnable(false); }
+                            if (ClickedChannel.BusType == OBVIMEXBusType.Bus && ClickedChannel.BusDisplayMode == OBVIMEXBusDisplayMode_type.Data) { AnalogToolsEnable(false); }
                             else { AnalogToolsEnable(false); }
                             if (EditingToolbar.Visible) { MakeSelection(); }
                             break;
                         case OBVIMEXChannelType.Digital_HighSpeed:
                             xEnd = EndTime_hispeed + x_offset_hispeed * DeltaT_hispeed;
-                            if (ClickedChannel.BusType == OBVIMEXBusType_type.LogicBus && ClickedChannel.BusDisplayMode == OBVIMEXBusDisplayMode_type.Data)//Only for Logic Bus in Data Display Mode
+                            if (ClickedChannel.BusType == OBVIMEXBusType.Bus && ClickedChannel.BusDisplayMode == OBVIMEXBusDisplayMode_type.Data)//Only for Logic Bus in Data Display Mode
                             {
                                 AnalogToolsEnable(true);
                                 AnalogScrollBar.Size = new Size(15, ClickedChannel.RowHeight + graphProperty.SignalDy);

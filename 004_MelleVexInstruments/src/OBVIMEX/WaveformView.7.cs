@@ -8,8 +8,6 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using WeifenLuo.WinFormsUI.Docking;
 using ListView = System.Windows.Forms.ListView;
-using XYGraphItem = NationalInstruments.UI.WindowsForms.XYGraphItem;
-using XYGraphItemCollection = NationalInstruments.UI.WindowsForms.XYGraphItemCollection;
 using NumericUpDown = System.Windows.Forms.NumericUpDown;
 
 namespace MelleVex.Instruments.OBVIMEX

@@ -786,7 +786,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 case Classes.OBVIMEXChannelType.Digital_NormalFreq:
 					Search.FileName = Original_FileName_normal;
 					Search.SamplesArray = NormalSamplesArray;
-					Search.Offset = x_offset_normal;
+					Search.Offset = (long)x_offset_normal;
 					Search.DeltaT = DeltaT_normal;
 					Search.NumberOfDevice = Input.DeviceNumber;
 					break;
@@ -794,7 +794,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 case Classes.OBVIMEXChannelType.Digital_HighSpeed:
 					Search.FileName = Original_FileName_hispeed;
 					Search.SamplesArray = HiSpeedSamplesArray;
-					Search.Offset = x_offset_hispeed;
+					Search.Offset = (long)x_offset_hispeed;
 					Search.DeltaT = DeltaT_hispeed;
 					Search.NumberOfDevice = Input.DeviceNumber;
 					break;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000.Properties;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using WeifenLuo.WinFormsUI.Docking;
@@ -16,13 +17,7 @@ namespace MelleVex.Instruments.OBVIMEX
     internal partial class WaveformView : DockContent
     {
         #region delegates
-        public delegate void WaitMessageHandler(bool enWait, int progress, string text); // delegate for wait dialog
-
-        public delegate void WVMovingCursorEventOUTHandler(object sender);  // this delegate was creted to move the mouse cursor
-        // outside of the waveform field when it was not in front
-        public delegate void MarkerSyncToDVHandler(MarkersSegment_class[] markerlist, int enable);
-        public delegate void DesyncAllOutEventHandler(object sender);
-        public delegate void ModifyEventHandler(object sender, MelleVex.Instruments.OBVIMEX.Classes.Mod modified);
+        // WaveformView.11.cs declares the delegates: the set that the raise sites use.
         #endregion
 
         public event WaitMessageHandler WaitMessageEvent;

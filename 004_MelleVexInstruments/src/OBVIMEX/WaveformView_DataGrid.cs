@@ -338,7 +338,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                         strP = strP + r.ToString() + ", ";
                                         break;
                                     case 1:
-                                        NumericToFormat.Value = DeltaT_normal * (ulong)(r + x_offset_normal);
+                                        NumericToFormat.Value = DeltaT_normal * ((ulong)r + x_offset_normal);
                                         strP = strP + NumericToFormat.FormattedValue + ", ";
                                         break;
                                     default:
@@ -379,7 +379,7 @@ namespace MelleVex.Instruments.OBVIMEX
             double WantedPosition;
             if (HS)
             {
-                WantedPosition = (Position + x_offset_hispeed) * DeltaT_hispeed;
+                WantedPosition = ((ulong)Position + x_offset_hispeed) * DeltaT_hispeed;
                 Check_Postition = (int)(WantedPosition / DeltaT_hispeed) - (int)x_offset_hispeed;
 
                 while (Check_Postition != Position)
@@ -390,7 +390,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             else
             {
-                WantedPosition = (Position + x_offset_normal) * DeltaT_normal;
+                WantedPosition = ((ulong)Position + x_offset_normal) * DeltaT_normal;
                 Check_Postition = (int)(WantedPosition / DeltaT_normal) - (int)x_offset_normal;
                 while (Check_Postition != Position)
                 {
@@ -507,7 +507,7 @@ namespace MelleVex.Instruments.OBVIMEX
             if (Selection.SignalPropertyGroup[2].Property)//HiZ
             {
                 Equivalent(ModifyValue_type.ToHiZ);
-                Selection.WriteBufferForAll(AWG_ReadWriteType.WriteLW, Input.DeviceNumber, ref SelectedSamplesArray);//not an error
+                Selection.WriteBufferForAll((byte)ValueSamples_type.HiZ, Input.DeviceNumber, ref SelectedSamplesArray);//not an error
             }
             if (Selection.SignalPropertyGroup[0].Property)//AllHiZ
             {
@@ -519,11 +519,11 @@ namespace MelleVex.Instruments.OBVIMEX
                 bslst = new List<Bus_Class>();
                 FindBusByCompatibilityGroup(CompatibilityProperty_type.AllHiZ, bslst);
                 Selection.AddToSelectedList(bslst);
-                Selection.WriteBufferForAll(AWG_ReadWriteType.WriteLW, Input.DeviceNumber, ref SelectedSamplesArray);
+                Selection.WriteBufferForAll((byte)ValueSamples_type.HiZ, Input.DeviceNumber, ref SelectedSamplesArray);
                 Selection.RemoveFromSelectedList(bslst);
             }
             else
-                Selection.WriteBufferForAll(AWG_ReadWriteType.WriteLW, Input.DeviceNumber, ref SelectedSamplesArray);//not an error
+                Selection.WriteBufferForAll((byte)ValueSamples_type.HiZ, Input.DeviceNumber, ref SelectedSamplesArray);//not an error
         }
 
         private void EditingImportFunction()

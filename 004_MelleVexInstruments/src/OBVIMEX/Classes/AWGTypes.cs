@@ -82,7 +82,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
     public enum OBVIMEXBusType
     {
         Bus = 0,
-        Single
+        Single,
+        I2C,
+        Multiple,
+        Pattern
     }
 
     public enum OBVIMEXBusDisplayMode_type
