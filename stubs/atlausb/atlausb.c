@@ -3,9 +3,10 @@
  * (comma-separated serials; a serial starting with '4' is a 4-channel model, any other a
  * 2-channel model; unset or empty, none is attached). Each instrument keeps its own state and
  * every answer is computed from what was written to it: a register file, NVRAM, waveform and
- * sequence memory per channel, run state, two pattern pods and a logic analyzer that captures
- * what the pods output. Every entry point returns 1 on success (LOGIC_ANALYZER_EXT_DEVICE_OPEN:
- * 0), 0 on a bad device/channel number or argument. */
+ * sequence memory per channel, run state, two pattern pods (vectors in segments played by a
+ * sequencer program) and a logic analyzer that captures what the pods output. Every entry point
+ * returns 1 on success (LOGIC_ANALYZER_EXT_DEVICE_OPEN: 0), 0 on a bad device/channel number or
+ * argument. */
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -24,8 +25,30 @@
 #define POD_MASK 0x3FFFFu                   /* 18 output lines per pod */
 #define MAX_VECTORS 65536
 #define LA_DEPTH 8192                       /* samples per acquisition */
+#define MAX_SEGMENTS 512
+#define MAX_INSTRUCTIONS 1024
+#define MAX_PLAY 65536                      /* waveform passes of an unrolled sequence */
 
 enum { ACQ_WAITING_LEVEL = 0, ACQ_DATA_READY = 4 };
+
+/* Sequencer opcodes and loop modes, in the order of the program's SequencerOpcodeType and
+ * SequencerLoopType. */
+enum { SEQ_NOP, SEQ_SYNC_REPEAT_VECTORS, SEQ_WAIT_EVENT, SEQ_JUMP_IF_EVENT, SEQ_JUMP_TO, SEQ_LOAD_MASK,
+       SEQ_RETURN, SEQ_REPEAT_VECTORS, SEQ_NOP_RESET };
+enum { NO_LOOP, LOOP_END, LOOP_BEGIN };
+
+/* One sequencer instruction as the program passes it (SEQInstructionCodeType, sequential). */
+typedef struct {
+    int32_t opcode;
+    int32_t loop_mode;
+    uint32_t repetitions;                   /* extra passes: 0 plays the waveform once */
+    uint32_t vector_number;                 /* segment (waveform) to play */
+    uint32_t event_mask;
+    uint16_t loop_repetitions;              /* extra passes of a loop */
+    uint16_t block_address;                 /* jump target */
+    uint16_t input_event;
+    const char *file_name;
+} seq_instruction_t;
 
 typedef struct {
     int16_t *samples[MAX_WAVEFORMS];
@@ -47,7 +70,14 @@ typedef struct {
     uint32_t vectors[MAX_VECTORS];
     uint32_t vector_count;
     uint32_t segments;
+    uint32_t seg_start[MAX_SEGMENTS];
+    uint32_t seg_len[MAX_SEGMENTS];
     uint32_t blocks;
+    seq_instruction_t program[MAX_INSTRUCTIONS];
+    uint32_t program_count;
+    uint32_t play_seg[MAX_PLAY];            /* the sequence unrolled into waveform passes */
+    uint64_t play_end[MAX_PLAY];            /* output sample after each pass */
+    uint32_t play_count;
     int seq_running;
     uint8_t freq_div;
     int clock_on;
@@ -411,9 +441,63 @@ static uint32_t pod_output(const pod_t *p, uint64_t k)
 {
     if (p->hiz)
         return 0;
+    if (p->seq_running && p->play_count > 0) {
+        uint32_t lo = 0, hi = p->play_count - 1;
+        k %= p->play_end[hi];
+        while (lo < hi) {
+            uint32_t mid = (lo + hi) / 2;
+            if (p->play_end[mid] > k)
+                hi = mid;
+            else
+                lo = mid + 1;
+        }
+        k -= lo > 0 ? p->play_end[lo - 1] : 0;
+        return p->vectors[p->seg_start[p->play_seg[lo]] + k] & POD_MASK;
+    }
     if (p->seq_running && p->vector_count > 0)
         return p->vectors[k % p->vector_count] & POD_MASK;
     return p->vector & POD_MASK;
+}
+
+/* Unrolls the loaded program into waveform passes: a repeat plays its segment repetitions + 1
+ * times, a loop's body runs loop_repetitions + 1 times, a jump goes to its address, a return or
+ * a wait for an event (none arrives) ends the sequence, which then starts over; the other
+ * instructions take no output samples. */
+static void unroll_program(pod_t *p)
+{
+    uint32_t pc = 0, loop_begin = 0, steps = 0;
+    int loop_rep = 0, looping = 0;
+    uint64_t total = 0;
+
+    p->play_count = 0;
+    while (pc < p->program_count && steps++ < MAX_PLAY && p->play_count < MAX_PLAY) {
+        const seq_instruction_t *in = &p->program[pc];
+        if (in->opcode == SEQ_RETURN || in->opcode == SEQ_WAIT_EVENT)
+            break;
+        if (in->opcode == SEQ_JUMP_TO) {
+            pc = in->block_address;
+            continue;
+        }
+        if ((in->opcode == SEQ_REPEAT_VECTORS || in->opcode == SEQ_SYNC_REPEAT_VECTORS) && in->vector_number < p->segments)
+            for (uint64_t r = 0; r <= in->repetitions && p->play_count < MAX_PLAY; r++) {
+                total += p->seg_len[in->vector_number];
+                p->play_seg[p->play_count] = in->vector_number;
+                p->play_end[p->play_count++] = total;
+            }
+        if (in->loop_mode == LOOP_BEGIN && !looping) {
+            loop_rep = in->loop_repetitions;
+            loop_begin = pc;
+        }
+        looping = 0;
+        if (in->loop_mode == LOOP_END && loop_rep > 0) {
+            loop_rep--;
+            pc = loop_begin;
+            looping = 1;
+        } else
+            pc++;
+    }
+    if (total == 0)
+        p->play_count = 0;
 }
 
 EXPORT int PATTERN_GENERATOR_START_UP(uint8_t DeviceNumber)
@@ -463,28 +547,49 @@ EXPORT int PATTERN_GENERATOR_CREATE_VECT_CNTR_SEGMENTATION(const uint32_t *pSegm
         return 0;
     for (int i = 0; i < Count; i++)
         total += pSegmentDim[i];
-    if (total > MAX_VECTORS)
+    if (total > MAX_VECTORS || Count > MAX_SEGMENTS)
         return 0;
+    total = 0;
+    for (int i = 0; i < Count; i++) {
+        p->seg_start[i] = (uint32_t)total;
+        p->seg_len[i] = pSegmentDim[i];
+        total += pSegmentDim[i];
+    }
     p->segments = Count;
+    p->vector_count = (uint32_t)total;
     return 1;
 }
 
+/* With a segmentation, the vectors go to segment VectorControl; without one they replace the
+ * vector memory. */
 EXPORT int PATTERN_GENERATOR_LOAD_VECTORS_CNTRS(const uint32_t *pVectors, const uint8_t *pControls, uint32_t Count, uint16_t VectorControl, uint8_t DeviceNumber)
 {
     pod_t *p = pod(DeviceNumber);
     if (p == NULL || Count > MAX_VECTORS)
         return 0;
+    if (p->segments > 0) {
+        if (VectorControl >= p->segments || Count > p->seg_len[VectorControl])
+            return 0;
+        memcpy(p->vectors + p->seg_start[VectorControl], pVectors, Count * sizeof *pVectors);
+        return 1;
+    }
     memcpy(p->vectors, pVectors, Count * sizeof *pVectors);
     p->vector_count = Count;
     return 1;
 }
 
-/* The sequencer instructions are counted; the loaded vectors play in order. */
-EXPORT int PATTERN_GENERATOR_LOAD_BLOCK(const void *pInstructions, int32_t Count, uint16_t Block, uint8_t DeviceNumber)
+/* The instructions are kept from address Block on; the sequencer plays them (see
+ * unroll_program), or, with none loaded, the loaded vectors in order. */
+EXPORT int PATTERN_GENERATOR_LOAD_BLOCK(const seq_instruction_t *pInstructions, int32_t Count, uint16_t Block, uint8_t DeviceNumber)
 {
     pod_t *p = pod(DeviceNumber);
-    if (p == NULL || Count < 0)
+    if (p == NULL || Count < 0 || (uint32_t)Block + (uint32_t)Count > MAX_INSTRUCTIONS)
         return 0;
+    memcpy(p->program + Block, pInstructions, (size_t)Count * sizeof *pInstructions);
+    for (int32_t i = 0; i < Count; i++)
+        p->program[Block + i].file_name = NULL;
+    if ((uint32_t)Block + (uint32_t)Count > p->program_count)
+        p->program_count = (uint32_t)Block + (uint32_t)Count;
     p->blocks = (uint32_t)Block + 1 > p->blocks ? (uint32_t)Block + 1 : p->blocks;
     return 1;
 }
@@ -494,6 +599,7 @@ EXPORT int PATTERN_GENERATOR_START_SEQ(uint8_t DeviceNumber)
     pod_t *p = pod(DeviceNumber);
     if (p == NULL)
         return 0;
+    unroll_program(p);
     p->seq_running = 1;
     return 1;
 }

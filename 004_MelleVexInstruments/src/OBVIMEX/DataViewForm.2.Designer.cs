@@ -1104,5 +1104,105 @@ namespace MelleVex.Instruments.OBVIMEX
             this.ResumeLayout(false);
 
         }
+
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private System.Windows.Forms.ContextMenuStrip contextMenuDataGrid;
+        private System.Windows.Forms.ToolStripMenuItem addMarkerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveSelecetedMarkerHereToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showThisSampleOnWaveformViewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem gotoThisCursorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gotoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem goToToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        private System.Windows.Forms.ToolStripMenuItem SaveToCsv;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ToolStripMenuItem representationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem binaryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hexadecimalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem decimalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mSBItem;
+        private System.Windows.Forms.SplitContainer splitDataGrid;
+        private System.Windows.Forms.SplitContainer splitMarkes_Data;
+        private MelleVex.Instruments.AWG4000.Classes.MyNumericControl NumericToFormat;
+        private System.Windows.Forms.DataGridView gridMarkers;
+        private System.Windows.Forms.DataGridViewImageColumn Master;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MarkerID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MarkerPositionAbs;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MarkerPositionRel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MasterText;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SyncStatus;
+        private System.Windows.Forms.DataGridViewImageColumn Syncronized;
+        private System.Windows.Forms.ContextMenuStrip Markers_ContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem toolstripMarkerAdd;
+        private System.Windows.Forms.ToolStripMenuItem toolstripMarkerDelete;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMarkerSetMaster;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMarkerClearList;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem gotoThisMarkerToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripMenuItem DisplayMode;
+        private System.Windows.Forms.ToolStripMenuItem syncroItem;
+        private System.Windows.Forms.ToolStripMenuItem desyncronizeAlNormalItem;
+        private MelleVex.Instruments.OBVIMEX.Classes.MyDataGridView DataGridNormal;
+        private System.Windows.Forms.SplitContainer splitMarkers_DataHS;
+        private System.Windows.Forms.DataGridView gridMarkersHS;
+        private System.Windows.Forms.DataGridViewImageColumn MasterHS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MarkerIDHS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MarkerPositionAbsHS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MarkerPositionRelHS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MasterTextHS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SyncroState;
+        private System.Windows.Forms.DataGridViewImageColumn Syncronization;
+        private System.Windows.Forms.ContextMenuStrip Markers_ContextMenuHS;
+        private System.Windows.Forms.ToolStripMenuItem toolstripMarkerAddHS;
+        private System.Windows.Forms.ToolStripMenuItem toolstripMarkerDeleteHS;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMarkerSetMasterHS;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMarkerClearListHS;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem gotoThisMarkerToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStripMenuItem DisplayModeHS;
+        private System.Windows.Forms.ToolStripMenuItem syncroItemHS;
+        private System.Windows.Forms.ToolStripMenuItem desyncronizeAllHSItem;
+        private MelleVex.Instruments.OBVIMEX.Classes.MyDataGridView DataGridHS;
+        private System.Windows.Forms.ContextMenuStrip contextMenuDataGridHS;
+        private System.Windows.Forms.ToolStripMenuItem addMarkerToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem moveSelectedMarkerHereToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showThisSampleOnWaveformViewToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem gotoThisMarkerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gotoToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
+        private System.Windows.Forms.ToolStripMenuItem SaveToCsvHS;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.ToolStripMenuItem representationToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem binaryToolStripMenuItemHS;
+        private System.Windows.Forms.ToolStripMenuItem hexadecimalToolStripMenuItemHS;
+        private System.Windows.Forms.ToolStripMenuItem decimalToolStripMenuItemHS;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton SelectSignalsButton;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripButton SearchPrev;
+        private System.Windows.Forms.ToolStripButton SearchSettiings;
+        private System.Windows.Forms.ToolStripButton SearchNext;
+        private System.Windows.Forms.ToolStripSeparator ExportSeparator;
+        private System.Windows.Forms.ToolStripButton desyncAllButton;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
+        private System.Windows.Forms.ToolStripLabel ExportingLabel;
+        private System.Windows.Forms.ToolStripProgressBar ExportProgressBar;
+        private System.Windows.Forms.ToolStripButton ExportStop;
+        private System.Windows.Forms.ToolStripContainer toolStripContainer1;
+        private System.Windows.Forms.ImageList imageListBus;
+        private System.Windows.Forms.ImageList imageList;
+        private System.Windows.Forms.ImageList MarkersToolbarImageList;
+        private System.ComponentModel.BackgroundWorker backgroundWorker1;
     }
 }

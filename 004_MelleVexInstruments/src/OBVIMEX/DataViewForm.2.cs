@@ -20,7 +20,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             // Only bit-type columns react to a header click. Clicking one toggles the bus between
             // collapsed and expanded.
-            if ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXChannelType.Bit)
+            if ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus)
             {
                 bu(this, "Updating...");
 
@@ -253,7 +253,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         // probelm with the tag if null
                         if (DataGridNormal.Columns[e.ColumnIndex].Tag != null)
                         {
-                            if ((byte)(((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXChannelType.Bit)
+                            if ((byte)(((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus)
                             {
                                 contextMenuDataGrid.Items[11].Visible = true;
                                 contextMenuDataGrid.Items[12].Visible = true;
@@ -465,7 +465,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
                 if (e.ColumnIndex > 1)
                 {
-                    if ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXChannelType.Bit)
+                    if ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus)
                         contextMenuDataGridHS.Items[11].Visible = true;
                     else
                         contextMenuDataGridHS.Items[11].Visible = false;

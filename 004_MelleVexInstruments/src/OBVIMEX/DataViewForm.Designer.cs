@@ -38,6 +38,7 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 DataGridViewTextBoxColumn newColumn = new DataGridViewTextBoxColumn();
                 newColumn.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+                newColumn.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
                 DataGridColumnProperty_Class DataGridColumnProperty = new DataGridColumnProperty_Class();
                 newColumn.Tag = DataGridColumnProperty;
                 DataGridNormal.Columns.Add(newColumn);
@@ -45,6 +46,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
                 newColumn = new DataGridViewTextBoxColumn();
                 newColumn.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+                newColumn.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
                 DataGridColumnProperty = new DataGridColumnProperty_Class();
                 newColumn.Tag = DataGridColumnProperty;
                 DataGridHS.Columns.Add(newColumn);
@@ -421,6 +423,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     {
                         DataGridViewTextBoxColumn newColumn = new DataGridViewTextBoxColumn();
                         newColumn.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+                        newColumn.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
                         DataGridColumnProperty_Class DataGridColumnProperty = new DataGridColumnProperty_Class();
                         newColumn.Tag = DataGridColumnProperty;
                         DataGridNormal.Columns.Add(newColumn);
@@ -428,6 +431,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
                         newColumn = new DataGridViewTextBoxColumn();
                         newColumn.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+                        newColumn.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
                         DataGridColumnProperty = new DataGridColumnProperty_Class();
                         newColumn.Tag = DataGridColumnProperty;
                         DataGridHS.Columns.Add(newColumn);

@@ -240,6 +240,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
                     column.DefaultHeaderCellType = typeof(IconColumnHeader);
+                    column.HeaderCell = new IconColumnHeader();
                     DataGridColumnProperty_Class properties = new DataGridColumnProperty_Class();
                     column.Tag = properties;
                     DataGridNormal.Columns.Add(column);
@@ -247,6 +248,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     
                     column = new DataGridViewTextBoxColumn();
                     column.DefaultHeaderCellType = typeof(IconColumnHeader);
+                    column.HeaderCell = new IconColumnHeader();
                     properties = new DataGridColumnProperty_Class();
                     column.Tag = properties;
                     DataGridHS.Columns.Add( column );

@@ -34,6 +34,20 @@ namespace MelleVex.Instruments.OBVIMEX
             set { exportDataArguments = value; }
         }
 
+        private string startPath;
+        public string StartPath
+        {
+            get { return startPath; }
+            set { startPath = value; }
+        }
+
+        private bool hsEnable;
+        public bool HSEnable
+        {
+            get { return hsEnable; }
+            set { hsEnable = value; }
+        }
+
         public ExportDataViewForm()
         {
             InitializeComponent();
@@ -50,7 +64,7 @@ namespace MelleVex.Instruments.OBVIMEX
             StartColumn.Minimum = 1; StartColumn.Maximum = Math.Max(1, colMax); StartColumn.Value = 1;
             StopColumn.Minimum = 1; StopColumn.Maximum = Math.Max(1, colMax); StopColumn.Value = Math.Max(1, colMax);
             if (FilePathBox.Text.Length == 0)
-                FilePathBox.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Export.txt");
+                FilePathBox.Text = Path.Combine(startPath ?? Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Export.txt");
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -65,7 +79,7 @@ namespace MelleVex.Instruments.OBVIMEX
             exportDataArguments.startColumn = (int)StartColumn.Value - 1;
             exportDataArguments.stopColumn = (int)StopColumn.Value;
             exportDataArguments.filePath = FilePathBox.Text.Trim();
-            exportDataArguments.HS = false;
+            exportDataArguments.HS = hsEnable;
             DialogResult = DialogResult.OK;
         }
 

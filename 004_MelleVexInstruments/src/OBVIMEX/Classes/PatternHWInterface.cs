@@ -31,13 +31,8 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         [DllImport("atlausb.dll")]
         public static extern Int32 PATTERN_GENERATOR_LOAD_VECTORS_CNTRS(UInt32[] pVectors, byte[] pControls, UInt32 Count, UInt16 VectorControl, byte DeviceNumber);
 
-        /// <summary>
-        /// SizeParamIndex = 2 points at Block, not Count, so the marshaller sizes the instruction
-        /// array from the block number; Count is still passed to the native side as its own
-        /// argument.
-        /// </summary>
         [DllImport("atlausb.dll")]
-        public static extern Int32 PATTERN_GENERATOR_LOAD_BLOCK([MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] SEQInstructionCodeType[] pInstructions, Int32 Count, UInt16 Block, byte DeviceNumber);
+        public static extern Int32 PATTERN_GENERATOR_LOAD_BLOCK([MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] SEQInstructionCodeType[] pInstructions, Int32 Count, UInt16 Block, byte DeviceNumber);
 
         [DllImport("atlausb.dll")]
         public static extern Int32 PATTERN_GENERATOR_START_SEQ(byte DeviceNumber);
