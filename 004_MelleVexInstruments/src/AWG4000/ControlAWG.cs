@@ -6,6 +6,8 @@ using System.Timers;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000.Properties;
+using ChannelStatus = MelleVex.Instruments.AWG4000.Classes.ChannelStatus;
+using Functionality = MelleVex.Instruments.AWG4000.Classes.Functionality;
 
 namespace MelleVex.Instruments.AWG4000
 {
@@ -85,7 +87,7 @@ namespace MelleVex.Instruments.AWG4000
                     // were built with.
                     if (ch.ChannelConfiguration.WaveFunctionality != Functionality.PatternGenerator)
                     {
-                        if (ch.ChannelConfiguration.WaveFunctionality == Functionality.ARB)
+                        if (ch.ChannelConfiguration.WaveFunctionality == Functionality.Arbitrary)
                         {
                             if (status == ChannelStatus.Running && ch.WaveformNameSequenceList != null)
                             {
@@ -114,7 +116,7 @@ namespace MelleVex.Instruments.AWG4000
 
                         else if (status == ChannelStatus.Running && ch.ModulationDefinition != null)
                         {
-                            if (ch.ModulationDefinition.Modulation == ModulationType.FSK)
+                            if (ch.ModulationDefinition.Modulation == ModulationType.Frequency)
                             {
                                 fskChannel = (FSKChannel)ctrlCh;
                                 fskChannel.ReadModulatingFrequency(out modFrequency);
@@ -204,7 +206,7 @@ namespace MelleVex.Instruments.AWG4000
                         node.Nodes.Add(typeNode);
 
                         //Create waveform node
-                        if (ch.ChannelConfiguration.WaveFunctionality == Functionality.ARB)
+                        if (ch.ChannelConfiguration.WaveFunctionality == Functionality.Arbitrary)
                         {
                             TreeNode waveformNode = new TreeNode();
                             waveformNode.ImageIndex = imgIndex;
@@ -223,7 +225,7 @@ namespace MelleVex.Instruments.AWG4000
                                 node.Nodes.Add(ModulatingNode);
                             }
                         }
-                        else if (ch.ModulationDefinition.Modulation ==  ModulationType.FSK)
+                        else if (ch.ModulationDefinition.Modulation ==  ModulationType.Frequency)
                         {
                             TreeNode ModulatingNode = new TreeNode();
                             ModulatingNode.ImageIndex = imgIndex;

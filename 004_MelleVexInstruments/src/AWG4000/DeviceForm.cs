@@ -138,11 +138,11 @@ namespace MelleVex.Instruments.AWG4000
             // and colors.
             this.InitializeComponent();
             //Apply setting fromsettings
-            this.Font = Settings.Default.FontApp;
-            this.BackColor = Settings.Default.ColorTableBack;
+            this.Font = Properties.Settings.Default.FontApp;
+            this.BackColor = Properties.Settings.Default.ColorTableBack;
 
             //Transfer settings to channel controls
-            foreach (Control ctrl in this.Controls)
+            foreach (System.Windows.Forms.Control ctrl in this.Controls)
             {
                 Utils.ResetAllControlsBackColor(ctrl);
             }
@@ -278,7 +278,7 @@ namespace MelleVex.Instruments.AWG4000
                     node.ImageIndex = 9;
                     node.SelectedImageIndex = 9;
                     //Config settings node
-                    if (ch.ChannelConfiguration.WaveFunctionality == Functionality.ArbitraryGenerator)
+                    if (ch.ChannelConfiguration.WaveFunctionality == Functionality.Arbitrary)
                     {
                         node = new TreeNode();
                         node.Name = mainNode.Name + "ARBWaveformSequencer";
@@ -306,7 +306,7 @@ namespace MelleVex.Instruments.AWG4000
                     // The third child depends on the functionality: arbitrary channels get an
                     // amplitude-icon modulation editor, the others an amplitude profile editor.
                     node = new TreeNode();
-                    if (ch.ChannelConfiguration.WaveFunctionality == Functionality.ArbitraryGenerator)
+                    if (ch.ChannelConfiguration.WaveFunctionality == Functionality.Arbitrary)
                     {
                         node.Name = mainNode.Name + "ARBModulationEditor";
                         node.Text = "Modulation Editor";
@@ -616,7 +616,7 @@ namespace MelleVex.Instruments.AWG4000
         public event OpenDataViewHandler OpenDataView;
         public event OpenStrobeHandler OpenStrobe;
         public event OpenSequencerHandler OpenSequencer;
-        private ATTracer mytracer = new ATTracer();
+        private Control.ATTracer mytracer = new Control.ATTracer();
 
         private void treeViewChannels_MouseDown(object sender, MouseEventArgs e)
         {

@@ -84,11 +84,11 @@ namespace MelleVex.Instruments.AWG4000
                 // other count takes the 1102 type.
                 if (openedWorkspace.Devices[i].Channels.Count == 4)
                 {
-                    devicetype = InstrumentType.AWG1104device;
+                    devicetype = InstrumentType.FourChannels;
                 }
                 else
                 {
-                    devicetype = InstrumentType.AWG1102device;
+                    devicetype = InstrumentType.TwoChannels;
                 }
 
                 ComboBox conDev = (ComboBox)this.Controls["cbConnectedDevice" + (i + 1).ToString()];

@@ -519,9 +519,9 @@ namespace MelleVex.Instruments.AWG4000
                                     // The number is the position in the selection, counting
                                     // skipped devices too. Selections 1 and 3 give "1# Device" and
                                     // "3# Device" when the second is dropped.
-                                    if (awgSelDevice.AWGModelType == InstrumentType.AWG4021)
+                                    if (awgSelDevice.AWGModelType == InstrumentType.TwoChannels)
                                         device.Description = (i + 1).ToString() + "# Device";
-                                    else if(awgSelDevice.AWGModelType == InstrumentType.N5151A)
+                                    else if(awgSelDevice.AWGModelType == InstrumentType.FourChannels)
                                         device.Description = (i + 1).ToString() + "# Device";
                                     else if (awgSelDevice.AWGModelType == InstrumentType.AWG4011)
                                         device.Description = (i + 1).ToString() + "# Device";
@@ -541,14 +541,14 @@ namespace MelleVex.Instruments.AWG4000
                             // and gets no description, but the device is still added.
                             if (device.ControlDevice.SerialId[0] == '2')
                             {
-                                device.ControlDevice.AWGModelType = InstrumentType.AWG4021;
+                                device.ControlDevice.AWGModelType = InstrumentType.TwoChannels;
                                 // The prefix is always "1# " because the check above allows only
                                 // one selected device in demo mode.
                                 device.Description = "1# " + LangMessages.GetLabel(1000);
                             }  
                             else if (device.ControlDevice.SerialId[0] == '4')
                             {                               
-                                device.ControlDevice.AWGModelType = InstrumentType.N5151A;
+                                device.ControlDevice.AWGModelType = InstrumentType.FourChannels;
                                 device.Description = "1# " + LangMessages.GetLabel(1001);
                             }
                             else if (device.ControlDevice.SerialId[0] == '1')
@@ -603,7 +603,7 @@ namespace MelleVex.Instruments.AWG4000
                 do
                 {
                     devices = new DeviceSet();
-                    if (devices.ErrorResult.ErrorSource != ATErrorSource.ERRSRC_NONE)
+                    if (devices.ErrorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                     {
                         if (devices.ErrorResult.ErrorCode == 2008)
                         {
@@ -632,9 +632,9 @@ namespace MelleVex.Instruments.AWG4000
                 {
                     for (int i = 0; i < devices.DeviceList.Count; i++)
                     {
-                        if (devices.DeviceList[i].AWGModelType == InstrumentType.N5151A)
+                        if (devices.DeviceList[i].AWGModelType == InstrumentType.FourChannels)
                             listViewDevices.Items.Add(devices.DeviceList[i].SerialId, LangMessages.GetLabel(1001) + " DEV " + (i + 1).ToString(), 0);
-                        else if (devices.DeviceList[i].AWGModelType == InstrumentType.AWG4021)
+                        else if (devices.DeviceList[i].AWGModelType == InstrumentType.TwoChannels)
                             listViewDevices.Items.Add(devices.DeviceList[i].SerialId, LangMessages.GetLabel(1000) + " DEV " + (i + 1).ToString(), 0);
                         else if (devices.DeviceList[i].AWGModelType == InstrumentType.AWG4011)
                             listViewDevices.Items.Add(devices.DeviceList[i].SerialId, LangMessages.GetLabel(1002) + " DEV " + (i + 1).ToString(), 0);

@@ -7,6 +7,12 @@ using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
+using PairChannelDirection = MelleVex.Instruments.AWG4000.Classes.PairChannelDirection;
+using PairChannelMathOperation = MelleVex.Instruments.AWG4000.Classes.PairChannelMathOperation;
+using PairChannelAddSubsOperation = MelleVex.Instruments.AWG4000.Classes.PairChannelAddSubsOperation;
+using FrequencyInterpolation = MelleVex.Instruments.AWG4000.Classes.FrequencyInterpolation;
+using ClockSource = MelleVex.Instruments.AWG4000.Classes.ClockSource;
+using Functionality = MelleVex.Instruments.AWG4000.Classes.Functionality;
 
 namespace MelleVex.Instruments.AWG4000
 {
@@ -14,8 +20,8 @@ namespace MelleVex.Instruments.AWG4000
     {
         /// <summary>
         /// Copies the dialog controls into deviceSetup when OK is pressed. The first pair of
-        /// channels is always written. The second pair and the clock source are written only for an
-        /// AWG4102, or for an AWG4122 with four channels. DialogResult is set to OK only after
+        /// channels is always written. The second pair and the clock source are written only for the
+        /// four-channel model. DialogResult is set to OK only after
         /// every field has been copied.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
@@ -55,13 +61,13 @@ namespace MelleVex.Instruments.AWG4000
 
             // A checked TX radio means the operand comes from the output. Otherwise it comes from
             // the paired channel.
-            Config.MathOperationMultiply = rbTXMultyOper0.Checked ? PairChannelMathOperation.OperationOutput : PairChannelMathOperation.OperationChannel;
+            Config.MathOperationMultiply = rbTXMultyOper0.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
             Config.MathOperationMultiplyConstant = tbMultiplyConst1.Value;
-            Config.MathOperationAdd = rbTXAddOper0.Checked ? PairChannelMathOperation.OperationOutput : PairChannelMathOperation.OperationChannel;
+            Config.MathOperationAdd = rbTXAddOper0.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
             Config.MathOperationAddConstant = tbAddConst1.Value;
             // Image index 4 is the subtract glyph and index 3 is add. btnAddSubOper0_Click toggles
             // between them, so any index other than 4 reads as add.
-            Config.MathAddOrSubOperation = this.btnAddSubOper0.ImageIndex == 4 ? PairChannelAddSubsOperation.OperationSubstract : PairChannelAddSubsOperation.OperationAdd;
+            Config.MathAddOrSubOperation = this.btnAddSubOper0.ImageIndex == 4 ? PairChannelAddSubsOperation.OperationSubs : PairChannelAddSubsOperation.OperationAdd;
 
             Config.DigitalPatternEnabled = checkBoxDigitalPattern0.Checked;
             // When the pattern is disabled the voltage is left untouched, so a value stored
@@ -95,8 +101,8 @@ namespace MelleVex.Instruments.AWG4000
             deviceSetup.AdiacentChannelConfig[0] = Config;
 
             // Only for 4000
-            if ((deviceSetup.ControlDevice.AWGModelType == InstrumentType.AWG4102) ||
-                ((deviceSetup.ControlDevice.AWGModelType == InstrumentType.AWG4122) && (deviceSetup.Channels.Count == 4)))
+            if ((deviceSetup.ControlDevice.AWGModelType == InstrumentType.FourChannels) ||
+                ((deviceSetup.ControlDevice.AWGModelType == InstrumentType.FourChannels) && (deviceSetup.Channels.Count == 4)))
             {
                 // Entry 0 is guaranteed above, so a count of 1 means the second pair has no entry
                 // yet. Appending puts it at index 1.
@@ -129,11 +135,11 @@ namespace MelleVex.Instruments.AWG4000
                     }
                 }
 
-                Config.MathOperationMultiply = rbTXMultyOper1.Checked ? PairChannelMathOperation.OperationOutput : PairChannelMathOperation.OperationChannel;
+                Config.MathOperationMultiply = rbTXMultyOper1.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
                 Config.MathOperationMultiplyConstant = tbMultiplyConst2.Value;
-                Config.MathOperationAdd = rbTXAddOper1.Checked ? PairChannelMathOperation.OperationOutput : PairChannelMathOperation.OperationChannel;
+                Config.MathOperationAdd = rbTXAddOper1.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
                 Config.MathOperationAddConstant = tbAddConst2.Value;
-                Config.MathAddOrSubOperation = this.btnAddSubOper1.ImageIndex == 4 ? PairChannelAddSubsOperation.OperationSubstract : PairChannelAddSubsOperation.OperationAdd;
+                Config.MathAddOrSubOperation = this.btnAddSubOper1.ImageIndex == 4 ? PairChannelAddSubsOperation.OperationSubs : PairChannelAddSubsOperation.OperationAdd;
 
                 Config.DigitalPatternEnabled = checkBoxDigitalPattern1.Checked;
                 if (Config.DigitalPatternEnabled)
@@ -611,8 +617,8 @@ namespace MelleVex.Instruments.AWG4000
         private void UpdateFrequencyIndicator()
         {
             tbInterpolatedFreq1.Value = tbSamplingRate1.Value * GetInterpolationValue(0);
-            if ((this.deviceSetup.ControlDevice.AWGModelType == InstrumentType.AWG4102) ||
-                ((this.deviceSetup.ControlDevice.AWGModelType == InstrumentType.AWG4122) && (this.deviceSetup.Channels.Count == 4)))
+            if ((this.deviceSetup.ControlDevice.AWGModelType == InstrumentType.FourChannels) ||
+                ((this.deviceSetup.ControlDevice.AWGModelType == InstrumentType.FourChannels) && (this.deviceSetup.Channels.Count == 4)))
             {
                 tbInterpolatedFreq2.Value = tbSamplingRate2.Value * GetInterpolationValue(1);
             }
@@ -753,7 +759,7 @@ namespace MelleVex.Instruments.AWG4000
         private void btnApplyAWGSetVoltage_Click(object sender, EventArgs e)
         {
             ATError erDev = null;
-            Channel ch = null;
+            Control.Channel ch = null;
             double volt = 0;
 
             // Nothing is sent in demo mode or before the hardware is initialized.
@@ -805,7 +811,7 @@ namespace MelleVex.Instruments.AWG4000
                         erDev = ch.SetOutputVoltage((float)volt);
                         // Each failure shows its own message, and the loop carries on with the
                         // remaining channels.
-                        if (erDev.ErrorSource != ErrorSource.NoError)
+                        if (erDev.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                         {
                             MessageBox.Show("Error: " + erDev.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }

@@ -225,19 +225,6 @@ namespace MelleVex.Instruments.AWG4000
             ValueChanged(sender, e);
         }
 
-        /// <summary> 
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                    components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
 	}
 	#endregion
 }

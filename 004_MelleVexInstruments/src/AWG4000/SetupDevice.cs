@@ -94,7 +94,6 @@ namespace MelleVex.Instruments.AWG4000
 		# endregion
 
 		# region "Controls"
-		private System.ComponentModel.IContainer components;
 		private FlatTabControl.FlatTabControl tabStrobe;
 		private System.Windows.Forms.TabPage tabPageAnalogOutMath;
 		private System.Windows.Forms.TabPage tabPageTriggerOutMath;
@@ -375,7 +374,7 @@ namespace MelleVex.Instruments.AWG4000
 
 			// AdiacentChannelConfig[0] is read here before the null check below, so this line
 			// already needs it to be non-null.
-			if (deviceSetup.AdiacentChannelConfig[0].ChannelLink == PairChannelDirection.NoLink)
+			if (deviceSetup.AdiacentChannelConfig[0].ChannelLink == PairChannelDirection.LinkNone)
 			{
 				this.rbMathOperDisabled1.Checked = true;
 			}
@@ -393,11 +392,11 @@ namespace MelleVex.Instruments.AWG4000
 			// earlier, so they stay selected otherwise.
 			if (deviceSetup.AdiacentChannelConfig[0] != null)
 			{
-				if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == PairChannelMultiplyOperation.OperationTX)
+				if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == PairChannelMathOperation.WithConstant)
 				{
 					this.rbTXMultyOper0.Checked = true;
 				}
-				if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == PairChannelAddOperation.OperationTx)
+				if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == PairChannelMathOperation.WithConstant)
 				{
 					this.rbTXAddOper0.Checked = true;
 				}
@@ -444,14 +443,14 @@ namespace MelleVex.Instruments.AWG4000
 			if (deviceSetup.AdiacentChannelConfig[0].DigitalPatternEnabled)
 				knobDigitalPatternVoltage0.Value = deviceSetup.AdiacentChannelConfig[0].DigitalPatternVoltage;
 
-			// The second pair is loaded only for Model4071, or for Model4070 with four channels.
+			// The second pair is loaded only for the four-channel model.
 			// Every other model disables that pair's controls.
-			if (deviceSetup.ControlDevice.AWGModelType == global::MelleVex.Instruments.AWG4000.Control.InstrumentType.Model4071	/* new models */
-				|| (deviceSetup.ControlDevice.AWGModelType == global::MelleVex.Instruments.AWG4000.Control.InstrumentType.Model4070 && deviceSetup.Channels.Count == 4))
+			if (deviceSetup.ControlDevice.AWGModelType == global::MelleVex.Instruments.AWG4000.Control.InstrumentType.FourChannels	/* new models */
+				|| (deviceSetup.ControlDevice.AWGModelType == global::MelleVex.Instruments.AWG4000.Control.InstrumentType.FourChannels && deviceSetup.Channels.Count == 4))
 			{
 				// Same sequence as the first pair, applied to AdiacentChannelConfig[1] and
 				// channels 2 and 3.
-				if (deviceSetup.AdiacentChannelConfig[1].ChannelLink == PairChannelDirection.NoLink)
+				if (deviceSetup.AdiacentChannelConfig[1].ChannelLink == PairChannelDirection.LinkNone)
 				{
 					this.rbMathOperDisabled2.Checked = true;
 				}
@@ -467,11 +466,11 @@ namespace MelleVex.Instruments.AWG4000
 
 				if (deviceSetup.AdiacentChannelConfig[1] != null)
 				{
-					if (deviceSetup.AdiacentChannelConfig[1].MathOperationMultiply == PairChannelMultiplyOperation.OperationTX)
+					if (deviceSetup.AdiacentChannelConfig[1].MathOperationMultiply == PairChannelMathOperation.WithConstant)
 					{
 						this.rbTXMultyOper1.Checked = true;
 					}
-					if (deviceSetup.AdiacentChannelConfig[1].MathOperationAdd == PairChannelAddOperation.OperationTx)
+					if (deviceSetup.AdiacentChannelConfig[1].MathOperationAdd == PairChannelMathOperation.WithConstant)
 					{
 						this.rbTXAddOper1.Checked = true;
 					}

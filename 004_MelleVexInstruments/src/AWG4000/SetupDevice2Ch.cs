@@ -124,11 +124,11 @@ namespace MelleVex.Instruments.AWG4000
             }
             if (deviceSetup.AdiacentChannelConfig[0] != null)
             {
-                // OperMultiplyByValue is shown on the TX radio, not on the "Value [V]" radio.
+                // WithConstant is shown on the TX radio, not on the "Value [V]" radio.
                 // btnOk writes the same mapping back, so the two places must change together.
-                if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == Classes.PairChannelMathOperation.OperMultiplyByValue)
+                if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == Classes.PairChannelMathOperation.WithConstant)
                     rbTXMultyOper0.Checked = true;
-                if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == Classes.PairChannelMathOperation.OperAddValue)
+                if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == Classes.PairChannelMathOperation.WithConstant)
                     rbTXAddOper0.Checked = true;
                 // The button's image index is the only record of add versus subtract: 4 means
                 // subtract and 3 means add. btnOk reads it back.
@@ -207,11 +207,11 @@ namespace MelleVex.Instruments.AWG4000
                 else
                     pairChConfig.ChannelLink = Classes.PairChannelDirection.LinkRight;
 
-            // Mirrors SetupDevice_Shown: TX checked means OperMultiplyByValue here and
-            // OperAddValue below.
-            pairChConfig.MathOperationMultiply = rbTXMultyOper0.Checked ? Classes.PairChannelMathOperation.OperMultiplyByValue : Classes.PairChannelMathOperation.OperMultiply;
+            // Mirrors SetupDevice_Shown: TX checked means WithConstant here and
+            // below.
+            pairChConfig.MathOperationMultiply = rbTXMultyOper0.Checked ? Classes.PairChannelMathOperation.WithConstant : Classes.PairChannelMathOperation.WithChannel;
             pairChConfig.MathOperationMultiplyConstant = tbMultiplyConst1.Value;
-            pairChConfig.MathOperationAdd = rbTXAddOper0.Checked ? Classes.PairChannelMathOperation.OperAddValue : Classes.PairChannelMathOperation.OperAdd;
+            pairChConfig.MathOperationAdd = rbTXAddOper0.Checked ? Classes.PairChannelMathOperation.WithConstant : Classes.PairChannelMathOperation.WithChannel;
             pairChConfig.MathOperationAddConstant = tbAddConst1.Value;
             
             if (btnAddSubOper0.ImageIndex == 4)
@@ -551,7 +551,7 @@ namespace MelleVex.Instruments.AWG4000
                         // Each visible channel receives its knob voltage as a float. A hidden
                         // channel group or a missing channel only produces a warning.
                         ATError error = ch.SetOutputVoltage((float)volt);
-                        if (error.ErrorSource != ATError.ErrorSources.NoError)
+                        if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                             System.Windows.Forms.MessageBox.Show("Error: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);;
                     }
                     else
@@ -635,7 +635,7 @@ namespace MelleVex.Instruments.AWG4000
             if (pg != null)
             {
                 error = pg.StrobeVectors(selec[0], sel[0]);
-                if (error.ErrorSource != ATError.ErrorSources.NoError)
+                if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     System.Windows.Forms.MessageBox.Show("An error occured setting strobe: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -653,7 +653,7 @@ namespace MelleVex.Instruments.AWG4000
             byte[] pos = new byte[40];
             ATError error;
             PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
-            error = pg.SelStartHiZ(Pattern_SelectionRegisterType.HiZ);
+            error = pg.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             // The pod status is read only if selecting HiZ returned error code 0. On failure a
             // warning is shown and the field keeps its old text.
             if (error.ErrorCode == 0)
@@ -685,7 +685,7 @@ namespace MelleVex.Instruments.AWG4000
             if (demoMode) return;
             ATError error;
             PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
-            error = pg.SelStartHiZ(Pattern_SelectionRegisterType.HiZ);
+            error = pg.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             if (error.ErrorCode != 0)
             {
                 System.Windows.Forms.MessageBox.Show("An error occured setting strobe: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);

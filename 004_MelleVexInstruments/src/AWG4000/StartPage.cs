@@ -9,6 +9,7 @@ using System.IO;
 using System.Xml;
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
+using MelleVex.Instruments.AWG4000.Control;
 using System.DirectoryServices;
 
 namespace MelleVex.Instruments.AWG4000
@@ -50,7 +51,7 @@ namespace MelleVex.Instruments.AWG4000
 
             this.Font = MelleVex.Instruments.AWG4000.Properties.Settings.Default.FontApp;
             this.BackColor = MelleVex.Instruments.AWG4000.Properties.Settings.Default.ColorBackAppl;
-            foreach (Control ctrl in this.Controls)
+            foreach (System.Windows.Forms.Control ctrl in this.Controls)
             {
                 Utils.ResetAllControlsBackColor(ctrl);
             }
@@ -330,14 +331,14 @@ namespace MelleVex.Instruments.AWG4000
             ws.FileName = Path.GetFileName(filewsp);
             ws.FilePath = Path.GetDirectoryName(filewsp);
 
-            // An ErrorSource of notset means the open succeeded.
+            // An ErrorSource of ErrorSourceNone means the open succeeded.
             ATError err = ws.Open();
-            if (err.ErrorSource != ATErrorSource.notset)
+            if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
             {
                 MessageBox.Show("An error occured opening workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Only error code 2002 offers to drop the entry from the recent list; every other
+                // Only a missing workspace file offers to drop the entry from the recent list; every other
                 // error just shows the message.
-                if (err.ErrorCode == 2002)
+                if (err.ErrorCode == (int)AWGErrorCodes.WorkspaceFileNotExist)
                 {
                     if (MessageBox.Show("Remove link from recent projects?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -499,7 +500,7 @@ namespace MelleVex.Instruments.AWG4000
                         ws.FilePath = Path.GetDirectoryName(OpenDialog.FileName);
 
                         ATError err = ws.Open();
-                        if (err.ErrorSource != ATErrorSource.notset)
+                        if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                         {
                             MessageBox.Show("An error occured opening workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -545,7 +546,7 @@ namespace MelleVex.Instruments.AWG4000
                 ATError err = ws.New();
 
                 // On failure neither the recent list nor the event is touched.
-                if (err.ErrorSource != ATErrorSource.notset)
+                if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show(err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

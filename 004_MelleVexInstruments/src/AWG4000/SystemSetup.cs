@@ -67,7 +67,7 @@ namespace MelleVex.Instruments.AWG4000
             // to use the same Style Application
             Font = Settings.Default.FontApp;
             BackColor = Settings.Default.ColorBackAppl;
-            foreach (Control c in Controls)
+            foreach (System.Windows.Forms.Control c in Controls)
             {
                 Utils.ResetAllControlsBackColor(c);
             }

@@ -34,7 +34,7 @@ namespace MelleVex.Instruments.AWG4000
         private WizardStep firstStep;
         private bool demoMode;
 
-        private Classes.ATTracer mytracer = new Classes.ATTracer();
+        private Control.ATTracer mytracer = new Control.ATTracer();
 
         #endregion Private vars and objects
 
@@ -235,8 +235,8 @@ namespace MelleVex.Instruments.AWG4000
                 groupBoxFunctionalityPatternB.Location = groupBoxFunctionalityBnc1.Location;
                 groupBoxFunctionalityPatternB.Visible = false;
 
-                // Only the AWG2004 shows four analog channels.
-                if (device.ControlDevice.AWGModelType == Control.InstrumentType.AWG2004)
+                // Only the four-channel model shows four analog channels.
+                if (device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
                 {
                     groupBoxFunctionalityBnc1.Enabled = true;
                     panelFunctionalityChannel2.Visible = true;
@@ -361,8 +361,8 @@ namespace MelleVex.Instruments.AWG4000
                 }
                 pairChannelConfingurationCollection.Add(channelPairConfig);
 
-                // Only the AWG2004 has the second pair 2/3. Other models store a single pair.
-                if (device.ControlDevice.AWGModelType == Control.InstrumentType.AWG2004)
+                // Only the four-channel model has the second pair 2/3. Other models store a single pair.
+                if (device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
                 {
                     channelPairConfig = new Classes.TwinChannelConfig();
                     channelPairConfig.ChannelLink = Classes.PairChannelDirection.LinkNone;
@@ -399,7 +399,7 @@ namespace MelleVex.Instruments.AWG4000
                     mytracer.traceError("WizardSetupDevices", "Error in add channel 2");
                     return false;
                 }
-                if (device.ControlDevice.AWGModelType == Control.InstrumentType.AWG2004)
+                if (device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
                 {
                     // Channels 2 and 3 follow their pair. Pattern or mixed mode makes them pattern
                     // outputs, matching the pair 2/3 settings above.
@@ -461,7 +461,7 @@ namespace MelleVex.Instruments.AWG4000
                 }
             }
 
-            Classes.ATError ret = channelList.Add(channel);
+            Control.ATError ret = channelList.Add(channel);
 
             if (ret.ErrorSource == 0)
             {

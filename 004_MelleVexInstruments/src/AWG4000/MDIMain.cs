@@ -1,0 +1,600 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using MelleVex.Instruments.AWG4000.Classes;
+using Ctl = MelleVex.Instruments.AWG4000.Control;
+
+namespace MelleVex.Instruments.AWG4000
+{
+    /// <summary>
+    /// The main window: a dock panel that shows the start page first and, for the open
+    /// workspace, a device tree per device (left) and the channel status (bottom). The menus hold
+    /// the workspace, device and generation commands.
+    /// </summary>
+    public class MDIMain : Form
+    {
+        private DockPanel dockPanel;
+        private MenuStrip menuStrip;
+        private ToolStripMenuItem menuWorkspace;
+        private ToolStripMenuItem menuSave;
+        private ToolStripMenuItem menuRelink;
+        private ToolStripMenuItem menuExit;
+        private ToolStripMenuItem menuDevices;
+        private ToolStripMenuItem menuWizard;
+        private ToolStripMenuItem menuSystemSetup;
+        private ToolStripMenuItem menuSetMaster;
+        private ToolStripMenuItem menuRemoveMaster;
+        private ToolStripMenuItem menuChangeProjectType;
+        private ToolStripMenuItem menuExportProject;
+        private ToolStripMenuItem menuImportProject;
+        private ToolStripMenuItem menuGeneration;
+        private ToolStripMenuItem menuRun;
+        private ToolStripMenuItem menuStop;
+        private Timer timerStatus;
+        private System.ComponentModel.IContainer components;
+
+        private StartPage startPage;
+        private ControlAWG controlAWG;
+        private List<DeviceForm> deviceForms = new List<DeviceForm>();
+        private DeviceForm activeDeviceForm;
+        private Workspace workspace;
+
+        public MDIMain()
+        {
+            InitializeComponent();
+            this.Font = Properties.Settings.Default.FontApp;
+
+            startPage = new StartPage();
+            startPage.StartPageNewWorkspace += new StartPage.StartPageNewWorkspaceHandler(startPage_StartPageNewWorkspace);
+            startPage.StartPageOpenWorkspace += new StartPage.StartPageOpenWorkspaceHandler(startPage_StartPageOpenWorkspace);
+            startPage.Show(dockPanel, DockState.Document);
+            EnableWorkspaceCommands();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dockPanel = new WeifenLuo.WinFormsUI.Docking.DockPanel();
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.menuWorkspace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRelink = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDevices = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuWizard = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSystemSetup = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSetMaster = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRemoveMaster = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuChangeProjectType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuExportProject = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuImportProject = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGeneration = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRun = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStop = new System.Windows.Forms.ToolStripMenuItem();
+            this.timerStatus = new System.Windows.Forms.Timer(this.components);
+            this.menuStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dockPanel
+            // 
+            this.dockPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dockPanel.Name = "dockPanel";
+            this.dockPanel.Theme = new DockTheme.PlainTheme();
+            // 
+            // menuStrip
+            // 
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuWorkspace,
+            this.menuDevices,
+            this.menuGeneration});
+            this.menuStrip.Name = "menuStrip";
+            // 
+            // menuWorkspace
+            // 
+            this.menuWorkspace.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuSave,
+            this.menuRelink,
+            new System.Windows.Forms.ToolStripSeparator(),
+            this.menuExit});
+            this.menuWorkspace.Text = "&Workspace";
+            this.menuSave.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
+            this.menuSave.Text = "&Save Workspace";
+            this.menuSave.Click += new System.EventHandler(this.menuSave_Click);
+            this.menuRelink.Text = "&Relink Devices...";
+            this.menuRelink.Click += new System.EventHandler(this.menuRelink_Click);
+            this.menuExit.Text = "E&xit";
+            this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
+            // 
+            // menuDevices
+            // 
+            this.menuDevices.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuWizard,
+            this.menuSystemSetup,
+            new System.Windows.Forms.ToolStripSeparator(),
+            this.menuSetMaster,
+            this.menuRemoveMaster,
+            this.menuChangeProjectType,
+            this.menuExportProject,
+            this.menuImportProject});
+            this.menuDevices.Text = "&Devices";
+            this.menuWizard.Text = "Initial &Configuration Wizard...";
+            this.menuWizard.Click += new System.EventHandler(this.menuWizard_Click);
+            this.menuSystemSetup.Text = "&System Setup...";
+            this.menuSystemSetup.Click += new System.EventHandler(this.menuSystemSetup_Click);
+            this.menuSetMaster.Tag = DeviceCommands.SetMasterCommand;
+            this.menuSetMaster.Text = "Set Selected Channel as &Master";
+            this.menuSetMaster.Click += new System.EventHandler(this.menuDeviceCommand_Click);
+            this.menuRemoveMaster.Tag = DeviceCommands.RemoveMaster;
+            this.menuRemoveMaster.Text = "&Remove Master";
+            this.menuRemoveMaster.Click += new System.EventHandler(this.menuDeviceCommand_Click);
+            this.menuChangeProjectType.Tag = DeviceCommands.ChangeProjectType;
+            this.menuChangeProjectType.Text = "Change Selected Channel &Type (Arbitrary/DDS)";
+            this.menuChangeProjectType.Click += new System.EventHandler(this.menuDeviceCommand_Click);
+            this.menuExportProject.Tag = DeviceCommands.ExportProject;
+            this.menuExportProject.Text = "&Export Selected Channel Project...";
+            this.menuExportProject.Click += new System.EventHandler(this.menuDeviceCommand_Click);
+            this.menuImportProject.Tag = DeviceCommands.ImportProject;
+            this.menuImportProject.Text = "&Import Selected Channel Project...";
+            this.menuImportProject.Click += new System.EventHandler(this.menuDeviceCommand_Click);
+            // 
+            // menuGeneration
+            // 
+            this.menuGeneration.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuRun,
+            this.menuStop});
+            this.menuGeneration.Text = "&Generation";
+            this.menuRun.ShortcutKeys = System.Windows.Forms.Keys.F5;
+            this.menuRun.Text = "&Run";
+            this.menuRun.Click += new System.EventHandler(this.menuRun_Click);
+            this.menuStop.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F5;
+            this.menuStop.Text = "&Stop";
+            this.menuStop.Click += new System.EventHandler(this.menuStop_Click);
+            // 
+            // timerStatus
+            // 
+            this.timerStatus.Interval = 500;
+            this.timerStatus.Tick += new System.EventHandler(this.timerStatus_Tick);
+            // 
+            // MDIMain
+            // 
+            this.ClientSize = new System.Drawing.Size(1024, 720);
+            this.Controls.Add(this.dockPanel);
+            this.Controls.Add(this.menuStrip);
+            this.MainMenuStrip = this.menuStrip;
+            this.Name = "MDIMain";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = Application.ProductName;
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #region Workspace
+
+        private void startPage_StartPageNewWorkspace(object sender, StartPageNewWorkspaceArgs wspargs)
+        {
+            // A new workspace has devices but no channels yet: the wizard gives them their
+            // channels, then the workspace is written so it can be opened again.
+            if (!RunWizard(wspargs.Workspace))
+                return;
+            Ctl.ATError err = wspargs.Workspace.Save();
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show(err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            OpenWorkspace(wspargs.Workspace);
+        }
+
+        private void startPage_StartPageOpenWorkspace(object sender, StartPageOpenWorkspaceArgs wspargs)
+        {
+            Workspace ws = new Workspace();
+            ws.FileName = Path.GetFileName(wspargs.WorkspaceFile);
+            ws.FilePath = Path.GetDirectoryName(wspargs.WorkspaceFile);
+            Ctl.ATError err = ws.Open();
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+            {
+                MessageBox.Show("An error occured opening workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // A saved workspace whose instruments are not all attached is offered to be relinked
+            // to the attached ones; without them it runs in demo mode.
+            ws.ControlDeviceSet = new Ctl.DeviceSet();
+            for (int i = 0; i < ws.Devices.Count; i++)
+            {
+                if (ws.ControlDeviceSet.GetDeviceFromSerialId(ws.Devices[i].ControlDevice.SerialId) == null)
+                {
+                    if (ws.ControlDeviceSet.DeviceList.Count > 0)
+                        RelinkWorkspace(ws);
+                    break;
+                }
+            }
+            LinkDevices(ws);
+            OpenWorkspace(ws);
+        }
+
+        /// <summary>
+        /// Joins each device of the workspace to the attached instrument of its serial and sets
+        /// its channels to their functions. When one is not attached the workspace runs in demo
+        /// mode, the model told by its channel count.
+        /// </summary>
+        private void LinkDevices(Workspace ws)
+        {
+            for (int i = 0; i < ws.Devices.Count; i++)
+            {
+                Device device = ws.Devices[i];
+                Ctl.Device hw = ws.ControlDeviceSet.GetDeviceFromSerialId(device.ControlDevice.SerialId);
+                if (hw == null)
+                {
+                    ws.DemoMode = true;
+                    device.ControlDevice.AWGModelType = (device.Channels.Count == 4) ? Ctl.InstrumentType.FourChannels : Ctl.InstrumentType.TwoChannels;
+                    continue;
+                }
+                device.ControlDevice = hw;
+                InitializeDevice(device);
+            }
+        }
+
+        private void InitializeDevice(Device device)
+        {
+            Ctl.Functionality[] functionality = new Ctl.Functionality[device.Channels.Count];
+            for (int i = 0; i < functionality.Length; i++)
+                functionality[i] = (Ctl.Functionality)device.Channels[i].ChannelConfiguration.WaveFunctionality;
+            Ctl.ATError err = device.ControlDevice.Initialize(functionality);
+            device.DeviceHardwareInitialized = (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone);
+            if (!device.DeviceHardwareInitialized)
+                MessageBox.Show("Unable to initialize device " + device.ControlDevice.SerialId + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// Shows a device tree per device (left) and the status of the first device (bottom).
+        /// </summary>
+        private void OpenWorkspace(Workspace ws)
+        {
+            CloseWorkspace();
+            workspace = ws;
+            this.Text = Application.ProductName + " - " + ws.SolutionName + (ws.DemoMode ? " (DEMO MODE)" : "");
+
+            controlAWG = new ControlAWG();
+            controlAWG.DemoMode = ws.DemoMode;
+            controlAWG.Show(dockPanel);
+            for (int i = 0; i < ws.Devices.Count; i++)
+            {
+                DeviceForm deviceForm = new DeviceForm();
+                deviceForm.DeviceData = ws.Devices[i];
+                deviceForm.Text = ws.Devices[i].Description + " - " + ws.Devices[i].ControlDevice.SerialId;
+                deviceForm.TabText = ws.Devices[i].Description;
+                deviceForm.ActivateDeviceForm += new DeviceForm.ActivateDeviceFormHandler(deviceForm_ActivateDeviceForm);
+                deviceForm.OpenSettingsChannel += new DeviceForm.OpenSettingsChannelHandler(deviceForm_OpenSettingsChannel);
+                deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
+                deviceForms.Add(deviceForm);
+                deviceForm.Show(dockPanel);
+            }
+            timerStatus.Enabled = true;
+            EnableWorkspaceCommands();
+        }
+
+        private void CloseWorkspace()
+        {
+            timerStatus.Enabled = false;
+            foreach (DeviceForm deviceForm in deviceForms)
+                deviceForm.Dispose();
+            deviceForms.Clear();
+            activeDeviceForm = null;
+            if (controlAWG != null)
+                controlAWG.Dispose();
+            controlAWG = null;
+            workspace = null;
+        }
+
+        private void EnableWorkspaceCommands()
+        {
+            menuSave.Enabled = menuRelink.Enabled = menuDevices.Enabled = menuGeneration.Enabled = (workspace != null);
+        }
+
+        /// <summary>
+        /// Rebuilds the device trees and the status window after the devices have changed.
+        /// </summary>
+        private void UpdateDeviceWindows()
+        {
+            foreach (DeviceForm deviceForm in deviceForms)
+                deviceForm.UpdateFormFromData();
+            controlAWG.CreateChannelsStatus();
+            workspace.Saved = false;
+        }
+
+        private void ShowDeviceStatus(DeviceForm deviceForm)
+        {
+            activeDeviceForm = deviceForm;
+            controlAWG.CurrentDevice = deviceForm.DeviceData;
+            controlAWG.TabText = "Status " + deviceForm.DeviceData.Description;
+            controlAWG.CreateChannelsStatus();
+        }
+
+        private bool RunWizard(Workspace ws)
+        {
+            WizardSetupDevices wizard = new WizardSetupDevices();
+            wizard.DeviceList = ws.Devices;
+            wizard.DemoMode = ws.DemoMode;
+            return wizard.ShowDialog(this) == DialogResult.OK;
+        }
+
+        private bool RelinkWorkspace(Workspace ws)
+        {
+            DeviceRelinkProject relink = new DeviceRelinkProject();
+            relink.OpenedWorkspace = ws;
+            relink.ConnectedDevices = ws.ControlDeviceSet;
+            if (relink.ShowDialog(this) != DialogResult.OK)
+                return false;
+            Ctl.ATError err = ws.ChangeDevices(relink.NewSerial);
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+            {
+                MessageBox.Show("An error occured relinking the workspace:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
+        }
+
+        private void menuSave_Click(object sender, EventArgs e)
+        {
+            Ctl.ATError err = workspace.Save();
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show("An error occured saving workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void menuRelink_Click(object sender, EventArgs e)
+        {
+            Workspace ws = workspace;
+            ws.ControlDeviceSet = new Ctl.DeviceSet();
+            if (!RelinkWorkspace(ws))
+                return;
+            ws.DemoMode = false;
+            LinkDevices(ws);
+            OpenWorkspace(ws);
+        }
+
+        private void menuExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #endregion
+
+        #region Devices
+
+        private void menuWizard_Click(object sender, EventArgs e)
+        {
+            if (!RunWizard(workspace))
+                return;
+            foreach (Device device in workspace.Devices.ListDevices)
+            {
+                if (!workspace.DemoMode)
+                    InitializeDevice(device);
+            }
+            UpdateDeviceWindows();
+        }
+
+        private void menuSystemSetup_Click(object sender, EventArgs e)
+        {
+            SystemSetup systemSetup = new SystemSetup();
+            systemSetup.Devices = workspace.Devices;
+            if (systemSetup.ShowDialog(this) == DialogResult.OK)
+                UpdateDeviceWindows();
+        }
+
+        /// <summary>
+        /// The device commands act on the channel last chosen in the active device tree.
+        /// </summary>
+        private void menuDeviceCommand_Click(object sender, EventArgs e)
+        {
+            if (activeDeviceForm == null || activeDeviceForm.SelectedChannel == null)
+                return;
+            Device device = activeDeviceForm.DeviceData;
+            string serialId = device.ControlDevice.SerialId;
+            byte channelId = activeDeviceForm.SelectedChannel.ChannelConfiguration.Id;
+            string projectPath = workspace.FilePath + "\\" + serialId;
+            Ctl.ATError err = new Ctl.ATError();
+
+            switch ((DeviceCommands)((ToolStripMenuItem)sender).Tag)
+            {
+                case DeviceCommands.SetMasterCommand:
+                    err = workspace.Devices.SetDeviceMasterChannel(serialId, channelId);
+                    break;
+                case DeviceCommands.RemoveMaster:
+                    // No device has an empty serial, so every channel is made slave.
+                    err = workspace.Devices.RemoveMasterChannel(string.Empty, channelId);
+                    break;
+                case DeviceCommands.ChangeProjectType:
+                    err = workspace.Devices.ChangeProjectType(serialId, channelId, projectPath);
+                    if (!workspace.DemoMode)
+                        InitializeDevice(device);
+                    break;
+                case DeviceCommands.ExportProject:
+                case DeviceCommands.ImportProject:
+                    // A channel's project files are the files of its device folder named
+                    // "Project" + channel id.
+                    FolderBrowserDialog folder = new FolderBrowserDialog();
+                    if (folder.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    bool export = ((DeviceCommands)((ToolStripMenuItem)sender).Tag == DeviceCommands.ExportProject);
+                    string from = export ? projectPath : folder.SelectedPath;
+                    string to = export ? folder.SelectedPath : projectPath;
+                    foreach (string file in Directory.GetFiles(from, "Project" + channelId.ToString() + "*"))
+                        File.Copy(file, to + "\\" + Path.GetFileName(file), true);
+                    break;
+            }
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show(err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            UpdateDeviceWindows();
+        }
+
+        private void deviceForm_ActivateDeviceForm(object sender, DeviceFormArgs dve)
+        {
+            if (sender != activeDeviceForm)
+                ShowDeviceStatus((DeviceForm)sender);
+        }
+
+        /// <summary>
+        /// A docked window is not activated as a form, so a device tree brought to the front
+        /// shows its status too.
+        /// </summary>
+        private void deviceForm_VisibleChanged(object sender, EventArgs e)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            if (deviceForm.Visible && deviceForm != activeDeviceForm)
+                ShowDeviceStatus(deviceForm);
+        }
+
+        private void deviceForm_OpenSettingsChannel(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            if (device.ControlDevice.AWGModelType == Ctl.InstrumentType.FourChannels)
+            {
+                SetupDevice setup = new SetupDevice();
+                setup.DeviceSetup = device;
+                setup.DemoMode = workspace.DemoMode;
+                setup.MultiDevice = (workspace.Devices.Count > 1);
+                if (setup.ShowDialog(this) == DialogResult.OK)
+                    UpdateDeviceWindows();
+            }
+            else
+            {
+                SetupDevice2Ch setup = new SetupDevice2Ch();
+                setup.DeviceSetup = device;
+                setup.DemoMode = workspace.DemoMode;
+                if (setup.ShowDialog(this) == DialogResult.OK)
+                    UpdateDeviceWindows();
+            }
+        }
+
+        #endregion
+
+        #region Generation
+
+        /// <summary>
+        /// Downloads every ARB channel's waveform library and sequence with its device's rates and
+        /// trigger settings, then starts those channels. In demo mode nothing is sent.
+        /// </summary>
+        private void menuRun_Click(object sender, EventArgs e)
+        {
+            if (workspace.DemoMode)
+                return;
+            foreach (Device device in workspace.Devices.ListDevices)
+            {
+                List<byte> channelIds = new List<byte>();
+                Ctl.ATError err = DownloadDevice(device, channelIds);
+                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                    err = device.ControlDevice.RUN(channelIds.ToArray());
+                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                {
+                    MessageBox.Show("Error starting generation on " + device.ControlDevice.SerialId + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+            }
+        }
+
+        private void menuStop_Click(object sender, EventArgs e)
+        {
+            if (workspace.DemoMode)
+                return;
+            foreach (Device device in workspace.Devices.ListDevices)
+            {
+                Ctl.ATError err = device.ControlDevice.STOP();
+                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                    MessageBox.Show("Error stopping generation on " + device.ControlDevice.SerialId + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        /// <summary>
+        /// Loads the library of each enabled ARB channel that has a sequence (the names kept in
+        /// load order for the status window), the sequence by library index, the trigger settings
+        /// and the pair rates. The ids (1-based) of the loaded channels are added to channelIds.
+        /// </summary>
+        internal static Ctl.ATError DownloadDevice(Device device, List<byte> channelIds)
+        {
+            Ctl.ATError err = new Ctl.ATError();
+            for (int c = 0; c < device.Channels.Count; c++)
+            {
+                Channel ch = device.Channels[c];
+                ChannelSettings settings = ch.ChannelConfiguration;
+                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary || ch.WaveformSequenceDefinition == null)
+                    continue;
+                Ctl.ARBChannel arb = (Ctl.ARBChannel)device.ControlDevice.GetChannel(settings.Id);
+                arb.SampligRatePrescaler = settings.FrequencyDivisionFactor;
+                arb.SetTriggerMode(settings.TriggerWaveformGeneration == TriggerMode.Continuous ? Ctl.TriggerMode.Continuous
+                                   : settings.TriggerWaveformGeneration == TriggerMode.Burst ? Ctl.TriggerMode.TrigOnNReps : Ctl.TriggerMode.Auto);
+                arb.SetTriggerDelay((int)settings.TriggerDelaySamples);
+
+                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[ch.WaveformList.Count];
+                ch.WaveformNameSequenceList = new string[ch.WaveformList.Count];
+                for (int i = 0; i < waveforms.Length; i++)
+                {
+                    ch.WaveformList[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
+                    waveforms[i].Sample = ch.WaveformList[i].WaveformValues;
+                    ch.WaveformNameSequenceList[i] = ch.WaveformList[i].Name;
+                }
+                err = arb.LoadWaveforms(waveforms);
+                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                    return err;
+
+                Ctl.GenerationSequenceStruct[] sequence = new Ctl.GenerationSequenceStruct[ch.WaveformSequenceDefinition.Count];
+                for (int i = 0; i < sequence.Length; i++)
+                {
+                    WaveformSequence step = ch.WaveformSequenceDefinition[i];
+                    sequence[i].WaveformIndex = (uint)ch.WaveformList.IndexOf(ch.WaveformList.Find(step.Name, step.WaveformType));
+                    sequence[i].Repetitions = step.Repetitions;
+                }
+                err = arb.LoadGenerationSequence(sequence, Ctl.TransferMode.HardwareDownload, true);
+                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                    return err;
+                channelIds.Add((byte)(settings.Id + 1));
+            }
+
+            foreach (TwinChannelConfig pair in device.AdiacentChannelConfig)
+            {
+                Ctl.PairChannels hwPair = (pair.ChannelId0 == 0) ? device.ControlDevice.PairLeft : device.ControlDevice.PairRight;
+                err = hwPair.SetFrequencyInterpolation(pair.Frequency == FrequencyInterpolation.Frequency4X ? Ctl.FrequencyInterpolation.Frequency4X
+                                                       : pair.Frequency == FrequencyInterpolation.Frequency2X ? Ctl.FrequencyInterpolation.Frequency2X : Ctl.FrequencyInterpolation.Frequency1X);
+                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                    return err;
+            }
+            decimal left = (decimal)device.GetChannelFrequency(0);
+            decimal right = (decimal)device.GetChannelFrequency(2);
+            return device.ControlDevice.SetSamplingFrequency(ref left, ref right, (Ctl.ClockSource)device.ClockSourceMode, (decimal)device.ExternalClockFrequency);
+        }
+
+        /// <summary>
+        /// Reads the status of the channels of the device shown in the status window; in demo
+        /// mode they show the demo status.
+        /// </summary>
+        private void timerStatus_Tick(object sender, EventArgs e)
+        {
+            controlAWG.UpdateChannelsStatus(ReadChannelsStatus(controlAWG.CurrentDevice, workspace.DemoMode));
+        }
+
+        internal static ChannelStatus[] ReadChannelsStatus(Device device, bool demoMode)
+        {
+            ChannelStatus[] status = new ChannelStatus[device.Channels.Count];
+            for (int i = 0; i < status.Length; i++)
+            {
+                Ctl.ChannelStatus hwStatus = Ctl.ChannelStatus.Ready;
+                if (!demoMode)
+                    device.ControlDevice.GetChannel(i).ReadStatus(out hwStatus);
+                status[i] = demoMode ? ChannelStatus.Demo : (hwStatus == Ctl.ChannelStatus.Busy) ? ChannelStatus.Running : ChannelStatus.Ready;
+            }
+            return status;
+        }
+
+        #endregion
+    }
+}
