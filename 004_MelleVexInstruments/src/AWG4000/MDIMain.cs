@@ -228,7 +228,7 @@ namespace MelleVex.Instruments.AWG4000
         /// its channels to their functions. When one is not attached the workspace runs in demo
         /// mode, the model told by its channel count.
         /// </summary>
-        private void LinkDevices(Workspace ws)
+        internal static void LinkDevices(Workspace ws)
         {
             for (int i = 0; i < ws.Devices.Count; i++)
             {
@@ -245,7 +245,7 @@ namespace MelleVex.Instruments.AWG4000
             }
         }
 
-        private void InitializeDevice(Device device)
+        private static void InitializeDevice(Device device)
         {
             Ctl.Functionality[] functionality = new Ctl.Functionality[device.Channels.Count];
             for (int i = 0; i < functionality.Length; i++)
@@ -483,7 +483,8 @@ namespace MelleVex.Instruments.AWG4000
 
         /// <summary>
         /// Downloads every ARB channel's waveform library and sequence with its device's rates and
-        /// trigger settings, then starts those channels. In demo mode nothing is sent.
+        /// trigger settings, then starts those channels; a device with none is left as it is. In
+        /// demo mode nothing is sent.
         /// </summary>
         private void menuRun_Click(object sender, EventArgs e)
         {
@@ -493,7 +494,7 @@ namespace MelleVex.Instruments.AWG4000
             {
                 List<byte> channelIds = new List<byte>();
                 Ctl.ATError err = DownloadDevice(device, channelIds);
-                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && channelIds.Count > 0)
                     err = device.ControlDevice.RUN(channelIds.ToArray());
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 {

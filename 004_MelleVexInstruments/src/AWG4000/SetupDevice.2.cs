@@ -59,11 +59,11 @@ namespace MelleVex.Instruments.AWG4000
                 }
             }
 
-            // A checked TX radio means the operand comes from the output. Otherwise it comes from
-            // the paired channel.
-            Config.MathOperationMultiply = rbTXMultyOper0.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
+            // A checked TX radio (labelled with the paired channel) takes the operand from the paired
+            // channel. Otherwise it is the constant value.
+            Config.MathOperationMultiply = rbTXMultyOper0.Checked ? PairChannelMathOperation.WithChannel : PairChannelMathOperation.WithConstant;
             Config.MathOperationMultiplyConstant = tbMultiplyConst1.Value;
-            Config.MathOperationAdd = rbTXAddOper0.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
+            Config.MathOperationAdd = rbTXAddOper0.Checked ? PairChannelMathOperation.WithChannel : PairChannelMathOperation.WithConstant;
             Config.MathOperationAddConstant = tbAddConst1.Value;
             // Image index 4 is the subtract glyph and index 3 is add. btnAddSubOper0_Click toggles
             // between them, so any index other than 4 reads as add.
@@ -135,9 +135,9 @@ namespace MelleVex.Instruments.AWG4000
                     }
                 }
 
-                Config.MathOperationMultiply = rbTXMultyOper1.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
+                Config.MathOperationMultiply = rbTXMultyOper1.Checked ? PairChannelMathOperation.WithChannel : PairChannelMathOperation.WithConstant;
                 Config.MathOperationMultiplyConstant = tbMultiplyConst2.Value;
-                Config.MathOperationAdd = rbTXAddOper1.Checked ? PairChannelMathOperation.WithConstant : PairChannelMathOperation.WithChannel;
+                Config.MathOperationAdd = rbTXAddOper1.Checked ? PairChannelMathOperation.WithChannel : PairChannelMathOperation.WithConstant;
                 Config.MathOperationAddConstant = tbAddConst2.Value;
                 Config.MathAddOrSubOperation = this.btnAddSubOper1.ImageIndex == 4 ? PairChannelAddSubsOperation.OperationSubs : PairChannelAddSubsOperation.OperationAdd;
 

@@ -392,11 +392,11 @@ namespace MelleVex.Instruments.AWG4000
 			// earlier, so they stay selected otherwise.
 			if (deviceSetup.AdiacentChannelConfig[0] != null)
 			{
-				if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == PairChannelMathOperation.WithConstant)
+				if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == PairChannelMathOperation.WithChannel)
 				{
 					this.rbTXMultyOper0.Checked = true;
 				}
-				if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == PairChannelMathOperation.WithConstant)
+				if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == PairChannelMathOperation.WithChannel)
 				{
 					this.rbTXAddOper0.Checked = true;
 				}
@@ -466,11 +466,11 @@ namespace MelleVex.Instruments.AWG4000
 
 				if (deviceSetup.AdiacentChannelConfig[1] != null)
 				{
-					if (deviceSetup.AdiacentChannelConfig[1].MathOperationMultiply == PairChannelMathOperation.WithConstant)
+					if (deviceSetup.AdiacentChannelConfig[1].MathOperationMultiply == PairChannelMathOperation.WithChannel)
 					{
 						this.rbTXMultyOper1.Checked = true;
 					}
-					if (deviceSetup.AdiacentChannelConfig[1].MathOperationAdd == PairChannelMathOperation.WithConstant)
+					if (deviceSetup.AdiacentChannelConfig[1].MathOperationAdd == PairChannelMathOperation.WithChannel)
 					{
 						this.rbTXAddOper1.Checked = true;
 					}

@@ -124,11 +124,11 @@ namespace MelleVex.Instruments.AWG4000
             }
             if (deviceSetup.AdiacentChannelConfig[0] != null)
             {
-                // WithConstant is shown on the TX radio, not on the "Value [V]" radio.
+                // WithChannel is shown on the TX radio (the paired channel), not on the "Value [V]" radio.
                 // btnOk writes the same mapping back, so the two places must change together.
-                if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == Classes.PairChannelMathOperation.WithConstant)
+                if (deviceSetup.AdiacentChannelConfig[0].MathOperationMultiply == Classes.PairChannelMathOperation.WithChannel)
                     rbTXMultyOper0.Checked = true;
-                if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == Classes.PairChannelMathOperation.WithConstant)
+                if (deviceSetup.AdiacentChannelConfig[0].MathOperationAdd == Classes.PairChannelMathOperation.WithChannel)
                     rbTXAddOper0.Checked = true;
                 // The button's image index is the only record of add versus subtract: 4 means
                 // subtract and 3 means add. btnOk reads it back.
@@ -207,11 +207,11 @@ namespace MelleVex.Instruments.AWG4000
                 else
                     pairChConfig.ChannelLink = Classes.PairChannelDirection.LinkRight;
 
-            // Mirrors SetupDevice_Shown: TX checked means WithConstant here and
+            // Mirrors SetupDevice_Shown: TX checked means WithChannel here and
             // below.
-            pairChConfig.MathOperationMultiply = rbTXMultyOper0.Checked ? Classes.PairChannelMathOperation.WithConstant : Classes.PairChannelMathOperation.WithChannel;
+            pairChConfig.MathOperationMultiply = rbTXMultyOper0.Checked ? Classes.PairChannelMathOperation.WithChannel : Classes.PairChannelMathOperation.WithConstant;
             pairChConfig.MathOperationMultiplyConstant = tbMultiplyConst1.Value;
-            pairChConfig.MathOperationAdd = rbTXAddOper0.Checked ? Classes.PairChannelMathOperation.WithConstant : Classes.PairChannelMathOperation.WithChannel;
+            pairChConfig.MathOperationAdd = rbTXAddOper0.Checked ? Classes.PairChannelMathOperation.WithChannel : Classes.PairChannelMathOperation.WithConstant;
             pairChConfig.MathOperationAddConstant = tbAddConst1.Value;
             
             if (btnAddSubOper0.ImageIndex == 4)

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+using MelleVex.Instruments.AWG4000;
+using MelleVex.Instruments.AWG4000.Classes;
+using Ctl = MelleVex.Instruments.AWG4000.Control;
+
+namespace MelleVex.Tests.AWGUI
+{
+    /// <summary>
+    /// The main window's Run and Stop and the channel status it passes to the status window, on a
+    /// simulated four-channel instrument.
+    /// </summary>
+    [Collection("atlausb")]
+    public class GenerationTests
+    {
+        [DllImport("atlausb.dll")]
+        private static extern int AWG_READ_SEQUENCE(byte Channel, uint[] pWaveformIndex, ulong[] pRepetitions, uint Count, byte DeviceNumber);
+
+        private static Waveform Dc(string name, double volts, double samples)
+        {
+            WaveformComponent dc = new WaveformComponent("dc", 0);
+            dc.ListParameter.Find(p => p.Parameter == ParameterType.Offset).ParameterValue = volts;
+            WaveformSegment segment = new WaveformSegment("segment", 0);
+            segment.Duration = samples;
+            segment.ComponentList.Add(dc);
+            Waveform wave = new Waveform();
+            wave.Name = name;
+            wave.SegmentList.Add(segment);
+            return wave;
+        }
+
+        // A workspace of one attached four-channel instrument, joined as the main window joins it,
+        // with CH1's waveform library holding "First" (64 samples) and "Second" (32 samples).
+        private static Device LinkedDeviceWithLibrary(string serial)
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", serial);
+            Workspace ws = new Workspace();
+            ws.Devices.Add(MainWindowTests.WizardDevice(serial, 4));
+            ws.ControlDeviceSet = new Ctl.DeviceSet();
+            MDIMain.LinkDevices(ws);
+            Channel ch1 = ws.Devices[0].Channels[0];
+            ch1.WaveformList = new WaveformCollection();
+            ch1.WaveformList.Add(Dc("First", 1.0, 64));
+            ch1.WaveformList.Add(Dc("Second", -1.0, 32));
+            ch1.WaveformSequenceDefinition = new SequenceCollection();
+            return ws.Devices[0];
+        }
+
+        [Fact]
+        public void RunDownloadsTheSequenceAndTheStatusWindowShowsTheRunningWaveformUntilStop()
+        {
+            Device device = LinkedDeviceWithLibrary("4RUN0001");
+            // "Second" repeated long enough to be the one playing whenever the status is read.
+            SequenceCollection sequence = device.Channels[0].WaveformSequenceDefinition;
+            sequence.Add(new WaveformSequence(0, "Second", WaveformTypeEnum.WaveformComplex, 1000000000000));
+            sequence.Add(new WaveformSequence(1, "First", WaveformTypeEnum.WaveformComplex, 1));
+
+            List<byte> channelIds = new List<byte>();
+            Assert.Equal(0, MDIMain.DownloadDevice(device, channelIds).ErrorSource);
+            Assert.Equal(new byte[] { 1 }, channelIds);
+            uint[] indexes = new uint[2];
+            ulong[] repetitions = new ulong[2];
+            Assert.Equal(1, AWG_READ_SEQUENCE(0, indexes, repetitions, 2, 0));
+            Assert.Equal(new uint[] { 1, 0 }, indexes);
+            Assert.Equal(new ulong[] { 1000000000000, 1 }, repetitions);
+
+            Assert.Equal(0, device.ControlDevice.RUN(channelIds.ToArray()).ErrorSource);
+            ControlAWG status = new ControlAWG();
+            status.CurrentDevice = device;
+            status.CreateChannelsStatus();
+            TreeView tree = status.Controls.OfType<TreeView>().Single();
+            status.UpdateChannelsStatus(MDIMain.ReadChannelsStatus(device, false));
+            Assert.Equal("Waveform: Second", tree.Nodes[0].Nodes[1].Text);
+            Assert.Equal("Waveform: -", tree.Nodes[1].Nodes[1].Text);
+
+            Assert.Equal(0, device.ControlDevice.STOP().ErrorSource);
+            status.UpdateChannelsStatus(MDIMain.ReadChannelsStatus(device, false));
+            Assert.Equal("Waveform: -", tree.Nodes[0].Nodes[1].Text);
+        }
+
+        [Fact]
+        public void RunWithAnEmptySequenceIsRefusedAndNoChannelIsStarted()
+        {
+            Device device = LinkedDeviceWithLibrary("4RUN0002");
+            List<byte> channelIds = new List<byte>();
+
+            Ctl.ATError err = MDIMain.DownloadDevice(device, channelIds);
+
+            Assert.Equal(Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL, err.ErrorCode);
+            Assert.Empty(channelIds);
+        }
+
+        [Fact]
+        public void InDemoModeEveryChannelShowsTheDemoStatusWithoutAnInstrument()
+        {
+            Device device = MainWindowTests.WizardDevice("4DEM0001", 4);
+
+            Assert.All(MDIMain.ReadChannelsStatus(device, true), s => Assert.Equal(ChannelStatus.Demo, s));
+        }
+    }
+}
