@@ -490,18 +490,21 @@ namespace MelleVex.Instruments.AWG4000
         {
             if (workspace.DemoMode)
                 return;
-            foreach (Device device in workspace.Devices.ListDevices)
+            List<byte>[] channelIds = new List<byte>[workspace.Devices.Count];
+            Ctl.ATError err = new Ctl.ATError();
+            // Every device is downloaded before any is started.
+            for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
-                List<byte> channelIds = new List<byte>();
-                Ctl.ATError err = DownloadDevice(device, channelIds);
-                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && channelIds.Count > 0)
-                    err = device.ControlDevice.RUN(channelIds.ToArray());
-                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
-                {
-                    MessageBox.Show("Error starting generation on " + device.ControlDevice.SerialId + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
+                channelIds[i] = new List<byte>();
+                err = DownloadDevice(workspace.Devices[i], channelIds[i]);
             }
+            for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
+            {
+                if (channelIds[i].Count > 0)
+                    err = workspace.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
+            }
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void menuStop_Click(object sender, EventArgs e)
