@@ -13,7 +13,6 @@ using NationalInstruments.UI;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp.Filters;
 using DevComponents.AdvTree;
 
@@ -52,7 +51,7 @@ namespace MelleVex.Instruments.AWG4000
 
             // Waveform projects place markers in time along X and snap them to the plotted curve.
             // DDS projects place markers at a level along Y and move them freely.
-            if (projectType == Functionality.WAVEFORM)
+            if (projectType == Functionality.Arbitrary)
             {
                 generateCursor.VerticalCrosshairMode = CursorCrosshairMode.FullLength;
                 generateCursor.HorizontalCrosshairMode = CursorCrosshairMode.None;
@@ -145,7 +144,7 @@ namespace MelleVex.Instruments.AWG4000
 
             // While the marker is being dragged only the display is updated. The full change
             // notification waits for the final move.
-            if (e.Action != Action.Drag)
+            if (e.Action != NationalInstruments.UI.Action.Drag)
             {
                 ValueChanged(null, null);
             }
@@ -176,7 +175,7 @@ namespace MelleVex.Instruments.AWG4000
             timeUnit = 1/sampleRate;
 
             // Set interaction mode
-            if (projectType == Functionality.WAVEFORM)
+            if (projectType == Functionality.Arbitrary)
             {
                 modeTime = true;
             }
@@ -638,7 +637,7 @@ namespace MelleVex.Instruments.AWG4000
                 nodeWave.Tag = DEFAULT_NAME_WAVEFORM;
 
                 // Add filter id
-                if (wave.FilterAndNoise != FilterNoiseFunctions.Nessun_Filtro)
+                if (wave.FilterAndNoise != FilterAndNoiseApplication.None)
                 {
                     nodeWave.Cells.Add(new Cell(GetFilterNoiseString()));
                 }

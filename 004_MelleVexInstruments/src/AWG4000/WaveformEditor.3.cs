@@ -562,10 +562,10 @@ namespace MelleVex.Instruments.AWG4000
                             maxVal = 0;
                             waveformPlot = PrepareWaveformPlot(start);
 
-                            ATError err = wave.GeneratePointsData(this.sampleRate);
-                            if (err.ErrorSource != 0)
+                            Control.ATError errWave = wave.GeneratePointsData(this.sampleRate);
+                            if (errWave.ErrorSource != 0)
                             {
-                                MessageBox.Show("Error generating waveform values: " + err.ErrorDescription, Application.ProductName,
+                                MessageBox.Show("Error generating waveform values: " + errWave.ErrorDescription, Application.ProductName,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return false;
                             }
@@ -669,7 +669,7 @@ namespace MelleVex.Instruments.AWG4000
                         }
                         waveformGraph.YAxes[0].Range = new Range(-6, 6);
 
-                        ATError err = component.GeneratePointsData(segment.Duration, this.sampleRate);
+                        Control.ATError err = component.GeneratePointsData(segment.Duration, this.sampleRate);
                         if (err.ErrorSource == 0)
                         {
                             indexNaN = Array.IndexOf(component.WaveComponentValues, double.NaN);
@@ -743,7 +743,7 @@ namespace MelleVex.Instruments.AWG4000
                     else
                     {
                         segArrayComp = en.WaveComponentValues;
-                        if (en.Operation == ComponentOperationType.OperationSum)
+                        if (en.Operation == ComponentOperationType.OperationAdd)
                         {
                             for (int statusXcomponent = 0; statusXcomponent < segArraySum.Length; statusXcomponent++)
                             {

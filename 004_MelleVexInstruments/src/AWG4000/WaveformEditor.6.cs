@@ -666,7 +666,7 @@ namespace MelleVex.Instruments.AWG4000
             {
                 // The general marker list is cleared only for standalone projects, after a
                 // warning.
-                if (this.wave.MarkerList != null && this.wave.MarkerList.Count > 0 && this.ProjectType == AWGProjectType.Standalone)
+                if (this.wave.MarkerList != null && this.wave.MarkerList.Count > 0 && this.ProjectType == Functionality.Arbitrary)
                 {
                     MessageBox.Show("This operation will clear the markers list.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ClearAllMarkers(false);

@@ -13,6 +13,7 @@ using Component = MelleVex.Instruments.AWG4000.Classes.WaveformComponent;
 using DevComponents.AdvTree;
 using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.AWG4000.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 
 namespace MelleVex.Instruments.AWG4000
 {
@@ -45,7 +46,7 @@ namespace MelleVex.Instruments.AWG4000
                 // Points are generated for the whole current segment duration at the project
                 // sample rate.
                 ATError err = comp.GeneratePointsData(segment.Duration, sampleRate);
-                if (err.ErrorSource != ATErrorSource.None)
+                if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Error in formula definition: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -350,7 +351,7 @@ namespace MelleVex.Instruments.AWG4000
             {
                 
                 err = listWaveform[i].GeneratePointsData(sampleRate);
-                if (err.ErrorSource != ATErrorSource.None)
+                if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show(title + ".\nDefinitions errors found on waveform: " + listWaveform[i].Name + ".\nError Description: " + err.ErrorDescription + ".\nPlease correct waveform data before continue", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -418,7 +419,7 @@ namespace MelleVex.Instruments.AWG4000
             // The file name is built from the project name, the channel id, the extension and the
             // optional "_" suffix. Each channel therefore saves to its own file.
             err = listWaveform.Save(waveformSaveDirectory + "\\" + projectFilename + channelId.ToString() + projectFileExtension + filenameExtension);
-            if (err.ErrorSource == ATErrorSource.None)
+            if (err.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 if (!tempFile)
                 {
@@ -639,7 +640,7 @@ namespace MelleVex.Instruments.AWG4000
 
             // Tree nodes and the index counter are only updated if the list accepted the waveform.
             ATError err = listWaveform.Add(wave);
-            if (err.ErrorSource == ATErrorSource.None)
+            if (err.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 indexWave++;
                 nodeWave = new DevComponents.AdvTree.Node();
@@ -788,7 +789,7 @@ namespace MelleVex.Instruments.AWG4000
                 comp.ComponentSignal = SignalType.Formula;
                 comp.ListParameter[0].ParameterString = formula;
                 ATError err = comp.GeneratePointsData(segment.Duration, sampleRate);
-                if (err.ErrorSource != ATErrorSource.None)
+                if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Error in formula definition: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -977,7 +978,7 @@ namespace MelleVex.Instruments.AWG4000
                             // Points are generated after the file is opened. If generation fails,
                             // the file stays empty.
                             ATError err = wave.GeneratePointsData(sampleRate);
-                            if (err.ErrorSource == ATErrorSource.None)
+                            if (err.ErrorSource == (int)ErrorSource.ErrorSourceNone)
                             {
                                 write.WriteLine("# Sample rate: " + sampleRate.ToString());
                                 write.WriteLine("# Samples: " + wave.WaveformValues.Length.ToString());

@@ -373,9 +373,9 @@ namespace MelleVex.Instruments.AWG4000
                 for (int i = 0; i < wave.SegmentList.Count; i++)
                 {
                     if (wave.SegmentList[i] == segment)
-                        waveformMemoryTotalFree -= wave.SegmentList[i].Duration * (uint)this.tb_Repetitions.Value;
+                        waveformMemoryTotalFree -= (long)(wave.SegmentList[i].Duration * (uint)this.tb_Repetitions.Value);
                     else
-                        waveformMemoryTotalFree -= wave.SegmentList[i].Duration * wave.SegmentList[i].Repetitions;
+                        waveformMemoryTotalFree -= (long)(wave.SegmentList[i].Duration * wave.SegmentList[i].Repetitions);
                 }
 
                 if (waveformMemoryTotalFree < 0)
@@ -452,7 +452,7 @@ namespace MelleVex.Instruments.AWG4000
 
         private bool CheckWaveformData()
         {
-            ATError error;
+            Control.ATError error;
             double durationPoints = 0;
             double totalPoints = 0;
 
@@ -508,7 +508,7 @@ namespace MelleVex.Instruments.AWG4000
             }
 
             //Check total points
-            if (projectType == Functionality.TG)
+            if (projectType == Functionality.Arbitrary)
             {
                 // The TG limit is inclusive. With 16 bits, exactly 65536 total points is still
                 // accepted.
@@ -532,7 +532,7 @@ namespace MelleVex.Instruments.AWG4000
                 {
                     for (int i = 0; i < listWaveform[j].SegmentList.Count; i++)
                     {
-                        waveformMemoryTotalFree -= listWaveform[j].SegmentList[i].Duration * listWaveform[j].SegmentList[i].Repetitions;
+                        waveformMemoryTotalFree -= (long)(listWaveform[j].SegmentList[i].Duration * listWaveform[j].SegmentList[i].Repetitions);
                     }
                 }
 

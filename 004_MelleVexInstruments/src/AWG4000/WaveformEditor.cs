@@ -109,7 +109,7 @@ namespace MelleVex.Instruments.AWG4000
         private double xPosMasterMarker;
         private double yPosMasterMarker;
         private WaveformGraphConfig graphConfig;
-        private ATTracer mytracer = new ATTracer();
+        private Control.ATTracer mytracer = new Control.ATTracer();
         private bool drawLeafTop;
         private bool drawLeafBottom;
         private NumericEdit tbFormatValue;
@@ -125,7 +125,6 @@ namespace MelleVex.Instruments.AWG4000
         string newAdvancedWaveName;
         ushort newAdvancedWaveIndex;
 
-        private IContainer components;
         private GroupBox groupFormModal;
         private Panel panelLeft;
         private Panel panelRight;
@@ -446,7 +445,7 @@ namespace MelleVex.Instruments.AWG4000
             BackColor = Settings.Default.ColorBackAppl;
             // Only the direct children of the form are passed here; whether deeper controls are
             // reached depends on Utils.ResetAllControlsBackColor.
-            foreach (Control ctl in Controls) Utils.ResetAllControlsBackColor(ctl);
+            foreach (System.Windows.Forms.Control ctl in Controls) Utils.ResetAllControlsBackColor(ctl);
             graphConfig = new WaveformGraphConfig();
             graphConfig.PlotLineColor = Color.Yellow;
 

@@ -259,7 +259,7 @@ namespace MelleVex.Instruments.AWG4000
             this.tb_Repetitions = new MelleVex.Instruments.AWG4000.Classes.MyNumericControl();
             this.label9 = new System.Windows.Forms.Label();
             this.tb_SegmentName = new MelleVex.Instruments.AWG4000.Classes.MyTextBoxControl();
-            this.tabFilterNoise = new FlatTabControl.FlatTabControl();
+            this.tabFilterNoise = new global::FlatTabControl.FlatTabControl();
             this.tabSettings = new System.Windows.Forms.TabPage();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.label7 = new System.Windows.Forms.Label();

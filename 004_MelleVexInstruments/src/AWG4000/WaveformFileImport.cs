@@ -1,5 +1,6 @@
 using MelleVex.Instruments.AWG4000.Classes;
 using MelleVex.Instruments.AWG4000.Properties;
+using MelleVex.Instruments.AWG4000.Control;
 using NationalInstruments.Analysis.Math;
 using System;
 using System.Collections.Generic;
@@ -30,7 +31,7 @@ namespace MelleVex.Instruments.AWG4000
         private ulong maxSamples = 0;               // Maximum number of importable lines
         private ulong samples = 0;                  // Total lines of file
         private ulong maxMemorySamples = 0;           // Amount of free memory on AWG in samples
-        private ImportFileType FileType=ImportFileType.TxtTabSeparated;
+        private ImportFileType FileType=ImportFileType.TabSeparated;
         /// <summary>
         /// After a trace conversion this holds the converted text file.
         /// </summary>
@@ -51,7 +52,7 @@ namespace MelleVex.Instruments.AWG4000
             #region set Form style (Font, Colors)
             this.Font = Settings.Default.FontApp;
             this.BackColor = Settings.Default.ColorBackAppl;
-            foreach (Control myReferenceControl in this.Controls)
+            foreach (System.Windows.Forms.Control myReferenceControl in this.Controls)
             {
                 Utils.ResetAllControlsBackColor(myReferenceControl);
             }
@@ -916,7 +917,7 @@ namespace MelleVex.Instruments.AWG4000
         /// <param name="targetObj">The <see cref="Control"/> that raised the error</param>
         /// <param name="msg">Message to display</param>
         /// <param name="append">If <see langword="true"/> the message will be appended to previous</param>
-        private void SetErrorMessage(Control targetObj, string msg, bool append)
+        private void SetErrorMessage(System.Windows.Forms.Control targetObj, string msg, bool append)
         {
             errorProvider1.SetError(targetObj, msg);
             // under each object append messages 

@@ -97,7 +97,7 @@ namespace MelleVex.Instruments.AWG4000
             Font = Settings.Default.FontApp;
             BackColor = Settings.Default.ColorBackAppl;
 
-            foreach (Control child in this.Controls)
+            foreach (System.Windows.Forms.Control child in this.Controls)
             {
                 Utils.ResetAllControlsBackColor(child);
             }
@@ -304,11 +304,11 @@ namespace MelleVex.Instruments.AWG4000
             // EnableEditing runs only in the Client branch below.
             if(WavePoints > 500000) DisableEditing();
 
-            ATError result = component.GeneratePointsData(WavePoints, sampleRate);
+            Control.ATError result = component.GeneratePointsData(WavePoints, sampleRate);
 
             // The plot and the OK state are updated only when the result's source is Client; in
             // any other case the previous plot remains.
-            if (result.ErrorSource == ErrorSource.Client )
+            if (result.ErrorSource == (int)Control.ErrorSource.ErrorSourceNone )
             {
                 double maxValue = 0, minValue = 0;
                 double[] yData = component.WaveComponentValues;
