@@ -60,7 +60,7 @@ namespace MelleVex.Instruments.AWG4000
             // grid for multi-select, and double clicks are not treated as drags.
             if (e.Button == MouseButtons.Left
                 && e.Clicks == 1
-                && (int)Control.ModifierKeys == 0)
+                && (int)System.Windows.Forms.Control.ModifierKeys == 0)
             {
                 DataGridView.HitTestInfo hitinfo = dgWaveSource.HitTest(e.X, e.Y);
 
@@ -116,7 +116,7 @@ namespace MelleVex.Instruments.AWG4000
         {
             if (e.Button == MouseButtons.Left
                 && e.Clicks == 1
-                && (int)Control.ModifierKeys == 0)
+                && (int)System.Windows.Forms.Control.ModifierKeys == 0)
             {
                 DataGridView.HitTestInfo hitinfo = dgWavePredefined.HitTest(e.X, e.Y);
 

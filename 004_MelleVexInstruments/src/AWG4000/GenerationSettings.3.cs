@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;
@@ -65,7 +64,7 @@ namespace MelleVex.Instruments.AWG4000
             if (e.ClickedItem.Name == dashLineToBaseToolStripMenuItem.Name)
                 graphConfig.PlotLineToBaseStyle = LineStyle.Dash;
 
-            if (e.ClickedItem.Name == dashDotLineToolStripMenuItem.Name)
+            if (e.ClickedItem.Name == dashDotLineToBaseToolStripMenuItem.Name)
                 graphConfig.PlotLineToBaseStyle = LineStyle.DashDot;
 
             if (e.ClickedItem.Name == dashDotDotLineToBaseToolStripMenuItem.Name)

@@ -6,7 +6,6 @@ using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.AWG4000;
 using MelleVex.Instruments.AWG4000.Classes;
 using WeifenLuo.WinFormsUI.Docking;
-using NationalInstruments.UI.Internal;
 using System.DirectoryServices;
 using System.Drawing.Text;
 using Evaluant.Calculator;
@@ -238,7 +237,7 @@ namespace MelleVex.Instruments.AWG4000 {
 
             if (System.Windows.Forms.Cursor.Current == System.Windows.Forms.Cursors.SizeAll) return;
 
-            if (Control.ModifierKeys != Keys.None) return;
+            if (System.Windows.Forms.Control.ModifierKeys != Keys.None) return;
             //return if the user is holding a key
 
             if (!(e.Button == MouseButtons.Left)) return;
@@ -289,7 +288,7 @@ namespace MelleVex.Instruments.AWG4000 {
             if (WaveformGraphSeq.Plots.Count != 0
                 && WaveformGraphSeq.InteractionModeDefault == GraphDefaultInteractionMode.None
                 && System.Windows.Forms.Cursor.Current != System.Windows.Forms.Cursors.SizeAll
-                && Control.ModifierKeys == Keys.None
+                && System.Windows.Forms.Control.ModifierKeys == Keys.None
                 && e.Button == MouseButtons.Left) {
 
                 if (System.Windows.Forms.Cursor.Current != System.Windows.Forms.Cursors.SizeWE) {

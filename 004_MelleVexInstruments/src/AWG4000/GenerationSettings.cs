@@ -416,8 +416,8 @@ namespace MelleVex.Instruments.AWG4000
 					// The copy is made by a round trip through a file. The source is written under
 					// the new name and then read back as a new list entry, so the duplicate does
 					// not share objects with the source.
-					ATError status = listWaveform.SaveSingleWaveform(tempFile, cc[0].Value.ToString(), baseName);
-					if (status.ErrorSource != ErrorSourceType.SourceNone)
+					Control.ATError status = listWaveform.SaveSingleWaveform(tempFile, cc[0].Value.ToString(), baseName);
+					if (status.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
 					{
 						MessageBox.Show("Failed to duplicate waveform", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
@@ -427,7 +427,7 @@ namespace MelleVex.Instruments.AWG4000
 					status = listWaveform.OpenSingleWaveform(tempFile);
 					// If the reload fails, the function returns before File.Delete and the
 					// temporary file is left on disk.
-					if (status.ErrorSource != ErrorSourceType.SourceNone)
+					if (status.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
 					{
 						MessageBox.Show("Failed to duplicate waveform", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
@@ -878,8 +878,8 @@ namespace MelleVex.Instruments.AWG4000
 					{
 						// file name must match the waveform name
 						String newname = Path.GetFileNameWithoutExtension(predefinedFile);
-						ATError status = listWaveform.SaveSingleWaveform(predefinedFile, waveName, newname);
-						if (status.ErrorSource != ErrorSourceType.SourceNone)
+						Control.ATError status = listWaveform.SaveSingleWaveform(predefinedFile, waveName, newname);
+						if (status.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
 						{
 							MessageBox.Show("Failed to save waveform to file: " + status.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						}
@@ -947,8 +947,8 @@ namespace MelleVex.Instruments.AWG4000
 						using (StreamWriter sw = new StreamWriter(filename))
 						{
 							// generate waveform points
-							ATError status = w.GeneratePointsData(sampleRate);
-							if (status.ErrorSource == ErrorSourceType.SourceNone)
+							Control.ATError status = w.GeneratePointsData(sampleRate);
+							if (status.ErrorSource == (int)Control.ErrorSource.ErrorSourceNone)
 							{
 								// write the file
 								sw.WriteLine("# Sample rate: " + sampleRate);
@@ -993,8 +993,8 @@ namespace MelleVex.Instruments.AWG4000
 				if ((predefinedFile = dlg.FileName) != null)
 				{
 					// load the selected waveform
-					ATError status = listWaveform.OpenSingleWaveform(predefinedFile);
-					if (status.ErrorSource != ErrorSourceType.SourceNone)
+					Control.ATError status = listWaveform.OpenSingleWaveform(predefinedFile);
+					if (status.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
 					{
 						MessageBox.Show("Failed to load waveform from file: " + status.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}

@@ -491,7 +491,7 @@ namespace MelleVex.Instruments.AWG4000
         {
             // Only a plain left-button drag counts, not while a resize cursor is shown or a
             // modifier key is held.
-            if ((e.Button == MouseButtons.Left) && WaveformGraphSeq.Plots.Count > 0 && Cursor.Current != Cursors.SizeNS && Cursor.Current != Cursors.SizeWE && Control.ModifierKeys == Keys.None)
+            if ((e.Button == MouseButtons.Left) && WaveformGraphSeq.Plots.Count > 0 && Cursor.Current != Cursors.SizeNS && Cursor.Current != Cursors.SizeWE && System.Windows.Forms.Control.ModifierKeys == Keys.None)
             {
                 Dragging = true;
                 PointF vmouseLoc = new PointF(e.X, e.Y);
@@ -529,7 +529,7 @@ namespace MelleVex.Instruments.AWG4000
         private void WaveformGraphSeq_MouseLeave(object sender, EventArgs e)
         {
             // The redraw that clears the highlight runs only when a drag was started here.
-            if (WaveformGraphSeq.Plots.Count > 0 && Cursor.Current != Cursors.SizeNS && Cursor.Current != Cursors.SizeWE && Control.ModifierKeys == Keys.None && Dragging)
+            if (WaveformGraphSeq.Plots.Count > 0 && Cursor.Current != Cursors.SizeNS && Cursor.Current != Cursors.SizeWE && System.Windows.Forms.Control.ModifierKeys == Keys.None && Dragging)
             {
                 RedrawGraph();
                 Dragging = false;
@@ -538,7 +538,7 @@ namespace MelleVex.Instruments.AWG4000
 
         private void WaveformGraphSeq_MouseUp(object sender, MouseEventArgs e)
         {
-            if (WaveformGraphSeq.Plots.Count > 0 && Cursor.Current != Cursors.SizeNS && Cursor.Current != Cursors.SizeWE && Control.ModifierKeys == Keys.None && Dragging)
+            if (WaveformGraphSeq.Plots.Count > 0 && Cursor.Current != Cursors.SizeNS && Cursor.Current != Cursors.SizeWE && System.Windows.Forms.Control.ModifierKeys == Keys.None && Dragging)
             {
                 RedrawGraph();
                 Dragging = false;

@@ -647,6 +647,7 @@ namespace MelleVex.Instruments.AWG4000
                 nodeWave.Name = wave.Name;
                 nodeWave.Text = wave.Name;
                 nodeWave.Tag = DEFAULT_NAME_WAVEFORM;
+                nodeWave.ImageIndex = 0;
                 nodeWave.SetSelectedCell(nodeWave.Cells[0], DevComponents.AdvTree.eTreeAction.Code);
                 nodeWave.Expand();
                 this.treeListViewWaveManager.SelectedNodes.Clear();

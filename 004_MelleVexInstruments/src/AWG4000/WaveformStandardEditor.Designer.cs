@@ -501,7 +501,7 @@ namespace MelleVex.Instruments.AWG4000
             this.xAxis1.MinorDivisions.GridColor = System.Drawing.Color.DarkGray;
             this.xAxis1.MinorDivisions.GridVisible = true;
             this.xAxis1.MinorDivisions.TickColor = System.Drawing.Color.DarkGray;
-            this.xAxis1.Mode = NationalInstruments.UI.AxisMode.Fixed;
+            this.xAxis1.Mode = NationalInstruments.UI.AxisMode.AutoScaleLoose;
             // 
             // yAxis1
             // 

@@ -361,9 +361,9 @@ namespace MelleVex.Instruments.AWG4000
         /// </summary>
         private void tbMaxMinValue_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            // Events with Action.Up are ignored; any other action, including the None passed from
-            // Load, recalculates.
-            if (e.Action != Action.Up)//No action (Waiting for a new value)
+            // Events with Action.Up, and the programmatic changes the other pair's handler makes, are
+            // ignored; any other action, including the None passed from Load, recalculates.
+            if (e.Action != Action.Up && e.Action != Action.Programmatic)//No action (Waiting for a new value)
             {
                 // Offset is the midpoint and amplitude is half the span. Max 3 V and min -1 V give
                 // offset 1 V and amplitude 2 V. Abs keeps amplitude non-negative when min exceeds
@@ -380,7 +380,7 @@ namespace MelleVex.Instruments.AWG4000
         /// </summary>
         private void tbAmplitudeOffset_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            if (e.Action != Action.Up)//No action (Waiting for a new value)
+            if (e.Action != Action.Up && e.Action != Action.Programmatic)//No action (Waiting for a new value)
             {
                 // Offset 1 V with amplitude 2 V gives min -1 V and max 3 V. The control ranges
                 // coerce both into ±6 V.
