@@ -963,6 +963,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             // xAxis1
             // 
+            this.xAxis1.Mode = NationalInstruments.UI.AxisMode.AutoScaleLoose;
             this.xAxis1.CaptionForeColor = System.Drawing.Color.White;
             this.xAxis1.MajorDivisions.GridColor = System.Drawing.Color.DimGray;
             this.xAxis1.MajorDivisions.GridVisible = true;
@@ -973,6 +974,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             // yAxis1
             // 
+            this.yAxis1.Mode = NationalInstruments.UI.AxisMode.AutoScaleLoose;
             this.yAxis1.CaptionForeColor = System.Drawing.Color.White;
             this.yAxis1.MajorDivisions.GridColor = System.Drawing.Color.DimGray;
             this.yAxis1.MajorDivisions.GridVisible = true;

@@ -285,7 +285,7 @@ namespace MelleVex.Instruments.AWG4000
         {
             if (treeItem != null)
             {
-                string[] tokens = treeItem.FullPath.Split('\\');
+                string[] tokens = treeItem.FullPath.Split(';');
                 if (tokens.Length != 2)
                 {
                     return false;
@@ -346,7 +346,7 @@ namespace MelleVex.Instruments.AWG4000
         {
             if (treeItem != null)
             {
-                string[] tokens = treeItem.FullPath.Split('\\');
+                string[] tokens = treeItem.FullPath.Split(';');
                 if (tokens.Length != 3)
                 {
                     return false;
@@ -694,6 +694,7 @@ namespace MelleVex.Instruments.AWG4000
                         waveformGraph.XAxes[0].Range = new Range(0, segment.Duration);
                         waveformGraph.YAxes[0].Range = new Range(-6, 6);
                         waveformPlot = PrepareWaveformPlot(0);
+                        waveformPlot.DefaultIncrement = 1;
                         waveformPlot.PlotY(component.WaveComponentValues);
                         waveformGraph.Plots.Add(waveformPlot);
                         break;

@@ -526,7 +526,7 @@ namespace MelleVex.Instruments.AWG4000
             this.treeListViewWaveManager.Name = "treeListViewWaveManager";
             this.treeListViewWaveManager.NodesConnector = this.nodeConnector1;
             this.treeListViewWaveManager.NodeStyle = this.elementStyle1;
-            this.treeListViewWaveManager.PathSeparator = "\\";
+            this.treeListViewWaveManager.PathSeparator = ";";
             this.treeListViewWaveManager.SelectionBoxStyle = DevComponents.AdvTree.eSelectionStyle.FullRowSelect;
             this.treeListViewWaveManager.Size = new System.Drawing.Size(280, 205);
             this.treeListViewWaveManager.Styles.Add(this.elementStyle1);
