@@ -38,6 +38,7 @@ namespace MelleVex.Instruments.AWG4000
         private StartPage startPage;
         private ControlAWG controlAWG;
         private List<DeviceForm> deviceForms = new List<DeviceForm>();
+        private List<GenerationSettings> generationForms = new List<GenerationSettings>();
         private DeviceForm activeDeviceForm;
         private Workspace workspace;
 
@@ -276,6 +277,8 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.TabText = ws.Devices[i].Description;
                 deviceForm.ActivateDeviceForm += new DeviceForm.ActivateDeviceFormHandler(deviceForm_ActivateDeviceForm);
                 deviceForm.OpenSettingsChannel += new DeviceForm.OpenSettingsChannelHandler(deviceForm_OpenSettingsChannel);
+                deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
+                LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
                 deviceForms.Add(deviceForm);
                 deviceForm.Show(dockPanel);
@@ -289,6 +292,8 @@ namespace MelleVex.Instruments.AWG4000
             timerStatus.Enabled = false;
             foreach (DeviceForm deviceForm in deviceForms)
                 deviceForm.Dispose();
+            foreach (GenerationSettings generation in generationForms.ToArray())
+                generation.Dispose();
             deviceForms.Clear();
             activeDeviceForm = null;
             if (controlAWG != null)
@@ -475,6 +480,76 @@ namespace MelleVex.Instruments.AWG4000
                 if (setup.ShowDialog(this) == DialogResult.OK)
                     UpdateDeviceWindows();
             }
+        }
+
+        /// <summary>
+        /// Opens the waveform sequencer of the chosen ARB channel on the channel's own waveform
+        /// library and sequence, which are written to the channel's project files on each change.
+        /// </summary>
+        private void deviceForm_OpenGenerationSettings(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            byte channelId = ch.ChannelConfiguration.Id;
+            string projectPath = workspace.FilePath + "\\" + dve.SerialId;
+            LoadChannelSequences(device, projectPath);
+            foreach (GenerationSettings open in generationForms)
+            {
+                if (open.Tag == ch)
+                {
+                    open.Activate();
+                    return;
+                }
+            }
+
+            GenerationSettings generation = new GenerationSettings(channelId, ch.ChannelConfiguration.WaveFunctionality, device.GetChannelFrequency(channelId),
+                ch.WaveformList, ch.WaveformSequenceDefinition, projectPath, projectPath + "\\Project" + channelId.ToString() + ".seq");
+            generation.Text = device.Description + " CH" + (channelId + 1).ToString() + " Waveform Sequencer";
+            generation.TabText = generation.Text;
+            generation.Tag = ch;
+            generation.GenerationSettingsChanged += delegate { SaveChannelSequence(ch, projectPath); };
+            generation.LibraryWaveChanged += delegate(object s, EventArgs ev)
+            {
+                foreach (GenerationSettings other in generationForms)
+                    if (other != s)
+                        other.UpdateLibraryAndSequencerNotified();
+            };
+            generation.FormClosed += delegate { generationForms.Remove(generation); };
+            generationForms.Add(generation);
+            generation.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// Reads the waveform library and the sequence of each ARB channel from its project files
+        /// ("Project" + channel id, .prj and .seq, in the device folder); a channel without them
+        /// starts empty.
+        /// </summary>
+        private static void LoadChannelSequences(Device device, string projectPath)
+        {
+            for (int i = 0; i < device.Channels.Count; i++)
+            {
+                Channel ch = device.Channels[i];
+                if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
+                    continue;
+                string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
+                ch.WaveformList = new WaveformCollection();
+                ch.WaveformList.ChannelId = ch.ChannelConfiguration.Id;
+                ch.WaveformSequenceDefinition = new SequenceCollection();
+                if (File.Exists(file + ".prj"))
+                    ch.WaveformList.Open(file + ".prj");
+                if (File.Exists(file + ".seq"))
+                    ch.WaveformSequenceDefinition.Open(file + ".seq");
+            }
+        }
+
+        private static void SaveChannelSequence(Channel ch, string projectPath)
+        {
+            string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
+            ch.WaveformList.Save(file + ".prj");
+            if (ch.WaveformSequenceDefinition.Count > 0)
+                ch.WaveformSequenceDefinition.Save(file + ".seq");
+            else
+                File.Delete(file + ".seq");
         }
 
         #endregion
