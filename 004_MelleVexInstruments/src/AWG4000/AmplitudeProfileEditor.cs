@@ -8,6 +8,8 @@ using System.IO;
 
 
 using MelleVex.Instruments.AWG4000.Classes;
+using ATTracer = MelleVex.Instruments.AWG4000.Control.ATTracer;
+using ATError = MelleVex.Instruments.AWG4000.Control.ATError;
 
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
@@ -190,7 +192,7 @@ namespace MelleVex.Instruments.AWG4000
             this.Font = Properties.Settings.Default.FontApp;
             this.BackColor = Properties.Settings.Default.ColorBackAppl;
             //reset all child controls
-            foreach (Control c in Controls)
+            foreach (System.Windows.Forms.Control c in Controls)
             {
                 Utils.ResetAllControlsBackColor(c);
             }
@@ -237,7 +239,7 @@ namespace MelleVex.Instruments.AWG4000
 				return false;				
 			}
 			result = ampProfile.GeneratePointsData(segmentPoints);
-			if (result.ErrorSource != ATErrors.eATErrorSource.NoError)
+			if (result.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
 			{
 				MessageBox.Show(caption + "\nError: " + result.ErrorDescription + "\nPlease correct errors before saving data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return false;
@@ -666,7 +668,7 @@ namespace MelleVex.Instruments.AWG4000
 			ATError result = ampProfile.GeneratePointsData(segmentPoints);
 			// On failure only the lead-in plot remains and false is returned. The caller still
 			// sees the cleared cursor and the partial chart.
-			if (result.ErrorSource != ATErrors.eATErrorSource.NoError)
+			if (result.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
 			{
 				return false;
 			}

@@ -4,7 +4,6 @@ using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Conversion;
 using System.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.AWG4000.Properties;

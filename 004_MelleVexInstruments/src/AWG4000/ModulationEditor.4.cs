@@ -339,7 +339,7 @@ namespace MelleVex.Instruments.AWG4000
     {
       ulong[] nArrayRepetitionValues = new ulong[0];
       double[] dArrarrayWavVals = new double[0];
-      ATError m5;
+      Control.ATError m5;
       // Free memory is counted again from the full capacity of 2^pointsResolutionBits - 1 points,
       // less every point already held by segments and entries, before the new import is checked
       // against it.
