@@ -1051,6 +1051,7 @@ namespace MelleVex.Instruments.AWG4000
                 return true;
             if (groupBoxComponentParam.Visible)
             {
+                ValueChanged(null, null);
                 // The duplicate-name check applies only when renaming the component loaded from
                 // the grid. After Add, component is null, so the check is skipped.
                 if ((component != null) && (component.Name != tbComponentName.Text))
