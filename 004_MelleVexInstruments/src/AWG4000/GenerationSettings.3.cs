@@ -64,7 +64,7 @@ namespace MelleVex.Instruments.AWG4000
             if (e.ClickedItem.Name == dashLineToBaseToolStripMenuItem.Name)
                 graphConfig.PlotLineToBaseStyle = LineStyle.Dash;
 
-            if (e.ClickedItem.Name == dashDotLineToolStripMenuItem.Name)
+            if (e.ClickedItem.Name == dashDotLineToBaseToolStripMenuItem.Name)
                 graphConfig.PlotLineToBaseStyle = LineStyle.DashDot;
 
             if (e.ClickedItem.Name == dashDotDotLineToBaseToolStripMenuItem.Name)
