@@ -278,9 +278,44 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
 			return (errorResult);
 		}
+
+		/// <summary>
+		/// The pattern project of a device's pod (pod 0 is Pod A on channels 0/1, pod 1 is Pod B on
+		/// channels 2/3), kept in Device.PatternChannels: read from the pod's folder when it was
+		/// saved there, else a new project with one pattern generator.
+		/// </summary>
+		internal OBVIMEX.Classes.Project PodProject(Device device, int pod)
+		{
+			if (device.PatternChannels == null)
+				device.PatternChannels = new List<OBVIMEX.Classes.Project>();
+			while (device.PatternChannels.Count <= pod)
+				device.PatternChannels.Add(null);
+			if (device.PatternChannels[pod] == null)
+			{
+				OBVIMEX.Classes.Project project = new OBVIMEX.Classes.Project();
+				project.ProjectFolder = PodProjectFolder(device, pod);
+				if (File.Exists(project.ProjectFolder + @"\CURRENT\ListLA.bin"))
+				{
+					project.LoadContext("CURRENT");
+				}
+				else
+				{
+					project.AddLA(true);
+					project.SettingsDef.Functionality = OBVIMEX.Classes.FuncType.Pattern_Editing;
+					project.InitPatternSettings();
+				}
+				device.PatternChannels[pod] = project;
+			}
+			return device.PatternChannels[pod];
+		}
 		#endregion
 
 		#region "Private Methods"
+		private string PodProjectFolder(Device device, int pod)
+		{
+			return this.filePath + @"\" + device.ControlDevice.SerialId + @"\Pod" + (pod == 0 ? "A" : "B");
+		}
+
 		/// <summary>
 		/// Open the workspace. Load xml data and decode to get awg configurations
 		/// </summary>
@@ -457,6 +492,19 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
 					// Append new device
 					root.AppendChild(nodeDevice);
+
+					// Save the pattern project of each pod beside the device
+					for (int ch = 0; ch < Devices[i].Channels.Count; ch++)
+					{
+						if (Devices[i].Channels[ch].ChannelConfiguration.WaveFunctionality == Functionality.PatternGenerator)
+						{
+							int pod = Devices[i].Channels[ch].ChannelConfiguration.Id / 2;
+							OBVIMEX.Classes.Project project = PodProject(Devices[i], pod);
+							project.ProjectFolder = PodProjectFolder(Devices[i], pod);
+							Directory.CreateDirectory(project.ProjectFolder + @"\CURRENT");
+							project.SaveContextAS("CURRENT");
+						}
+					}
 				}
                 // Save xml file
                 doc.Save(this.filePathAndName);
@@ -1231,6 +1279,15 @@ namespace MelleVex.Instruments.AWG4000.Classes
 						// UInt32.Parse rejects negative or out-of-range delays, which makes the
 						// whole file invalid.
 						device.MultiDeviceDeSkewDelay = UInt32.Parse(subnode.InnerText);
+					}
+
+					// Load the pattern project of each pod
+					for (int ch = 0; ch < device.Channels.Count; ch++)
+					{
+						if (device.Channels[ch].ChannelConfiguration.WaveFunctionality == Functionality.PatternGenerator)
+						{
+							PodProject(device, device.Channels[ch].ChannelConfiguration.Id / 2);
+						}
 					}
 
 					// Append new device to devices list
