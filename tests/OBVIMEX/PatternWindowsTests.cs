@@ -264,6 +264,27 @@ namespace MelleVex.Tests.OBVIMEX
         }
 
         [Fact]
+        public void RemovingATriggerLevelRenumbersTheRestAndTheLastLevelStays()
+        {
+            Workspace ws = PatternWorkspace();
+            PatternSettingsForm form = ShowPatternSettings(ws.PodProject(ws.Devices[0], 0));
+            TreeListView levels = Find<TreeListView>(form, "LevelsTree");
+            Run(form, "Add_Click");
+            Run(form, "Add_Click");
+
+            SelectItem(Item(levels.Items, "Level1"));
+            Run(form, "Remove_Click");
+            Assert.Equal(new[] { "Level0", "Level1" }, new[] { levels.Items[0].Text, levels.Items[1].Text });
+            SelectItem(Item(levels.Items, "Level0"));
+            Run(form, "Remove_Click");
+
+            SelectItem(Item(levels.Items, "Level0"));
+            Assert.Equal(1, MessageBoxesShownBy(() => Run(form, "Remove_Click")));
+            Assert.Equal(1, levels.Items.Count);
+            form.Close();
+        }
+
+        [Fact]
         public void PatternSettingsMadeInTheWindowAreSavedWithThePodAndReadBack()
         {
             Workspace ws = PatternWorkspace();
