@@ -303,7 +303,8 @@ namespace MelleVex.Tests.OBVIMEX
             Find<ComboBox>(form, "ComboAction").SelectedIndex = 2;
             SelectRows(form, 0, 1, 2, 3);
             Find<NumericUpDown>(form, "BusValue").Value = 5;
-            Run(form, "SetValue_Click");
+            form.GetType().GetMethod("BusValue_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { null, new KeyEventArgs(Keys.D5) });
             SelectRows(form, 4);
             Run(form, "SetRisingEdge_Click");
             // Clock generator

@@ -889,9 +889,13 @@ namespace MelleVex.Instruments.OBVIMEX
 
         }
 
+        /// <summary>
+        /// The designer hides SetValue, so a bus value typed in the HEX box is applied to the
+        /// selected rows as SetValue would.
+        /// </summary>
         private void BusValue_KeyUp(object sender, KeyEventArgs e)
         {
-
+            SetValue_Click(sender, e);
         }
 
         private void trigInDisable_CheckedChanged(object sender, EventArgs e)
