@@ -228,7 +228,7 @@ namespace MelleVex.Instruments.AWG4000
         /// its channels to their functions. When one is not attached the workspace runs in demo
         /// mode, the model told by its channel count.
         /// </summary>
-        private void LinkDevices(Workspace ws)
+        internal static void LinkDevices(Workspace ws)
         {
             for (int i = 0; i < ws.Devices.Count; i++)
             {
@@ -245,7 +245,7 @@ namespace MelleVex.Instruments.AWG4000
             }
         }
 
-        private void InitializeDevice(Device device)
+        private static void InitializeDevice(Device device)
         {
             Ctl.Functionality[] functionality = new Ctl.Functionality[device.Channels.Count];
             for (int i = 0; i < functionality.Length; i++)
@@ -528,24 +528,28 @@ namespace MelleVex.Instruments.AWG4000
 
         /// <summary>
         /// Downloads every ARB channel's waveform library and sequence with its device's rates and
-        /// trigger settings, then starts those channels. In demo mode nothing is sent.
+        /// trigger settings, then starts those channels; a device with none is left as it is. In
+        /// demo mode nothing is sent.
         /// </summary>
         private void menuRun_Click(object sender, EventArgs e)
         {
             if (workspace.DemoMode)
                 return;
-            foreach (Device device in workspace.Devices.ListDevices)
+            List<byte>[] channelIds = new List<byte>[workspace.Devices.Count];
+            Ctl.ATError err = new Ctl.ATError();
+            // Every device is downloaded before any is started.
+            for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
-                List<byte> channelIds = new List<byte>();
-                Ctl.ATError err = DownloadDevice(device, channelIds);
-                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
-                    err = device.ControlDevice.RUN(channelIds.ToArray());
-                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
-                {
-                    MessageBox.Show("Error starting generation on " + device.ControlDevice.SerialId + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
+                channelIds[i] = new List<byte>();
+                err = DownloadDevice(workspace.Devices[i], channelIds[i]);
             }
+            for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
+            {
+                if (channelIds[i].Count > 0)
+                    err = workspace.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
+            }
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void menuStop_Click(object sender, EventArgs e)
