@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using MelleVex.Instruments.AWG4000.Classes;
@@ -32,6 +33,9 @@ namespace MelleVex.Instruments.AWG4000
         private ToolStripMenuItem menuGeneration;
         private ToolStripMenuItem menuRun;
         private ToolStripMenuItem menuStop;
+        private ToolStripMenuItem menuRunPattern;
+        private ToolStripMenuItem menuStopPattern;
+        private ToolStripMenuItem menuAcquire;
         private Timer timerStatus;
         private System.ComponentModel.IContainer components;
 
@@ -41,6 +45,8 @@ namespace MelleVex.Instruments.AWG4000
         private List<GenerationSettings> generationForms = new List<GenerationSettings>();
         private DeviceForm activeDeviceForm;
         private Workspace workspace;
+        private Dictionary<OBVIMEX.Classes.Project, OBVIMEX.DataViewForm> dataViews = new Dictionary<OBVIMEX.Classes.Project, OBVIMEX.DataViewForm>();
+        private Dictionary<OBVIMEX.Classes.Project, OBVIMEX.WaveformView> acquisitionViews = new Dictionary<OBVIMEX.Classes.Project, OBVIMEX.WaveformView>();
 
         public MDIMain()
         {
@@ -83,6 +89,9 @@ namespace MelleVex.Instruments.AWG4000
             this.menuGeneration = new System.Windows.Forms.ToolStripMenuItem();
             this.menuRun = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStop = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRunPattern = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStopPattern = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAcquire = new System.Windows.Forms.ToolStripMenuItem();
             this.timerStatus = new System.Windows.Forms.Timer(this.components);
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
@@ -153,7 +162,11 @@ namespace MelleVex.Instruments.AWG4000
             // 
             this.menuGeneration.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuRun,
-            this.menuStop});
+            this.menuStop,
+            new System.Windows.Forms.ToolStripSeparator(),
+            this.menuRunPattern,
+            this.menuStopPattern,
+            this.menuAcquire});
             this.menuGeneration.Text = "&Generation";
             this.menuRun.ShortcutKeys = System.Windows.Forms.Keys.F5;
             this.menuRun.Text = "&Run";
@@ -161,6 +174,15 @@ namespace MelleVex.Instruments.AWG4000
             this.menuStop.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F5;
             this.menuStop.Text = "&Stop";
             this.menuStop.Click += new System.EventHandler(this.menuStop_Click);
+            this.menuRunPattern.ShortcutKeys = System.Windows.Forms.Keys.F6;
+            this.menuRunPattern.Text = "Run &Pattern";
+            this.menuRunPattern.Click += new System.EventHandler(this.menuRunPattern_Click);
+            this.menuStopPattern.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F6;
+            this.menuStopPattern.Text = "Stop P&attern";
+            this.menuStopPattern.Click += new System.EventHandler(this.menuStopPattern_Click);
+            this.menuAcquire.ShortcutKeys = System.Windows.Forms.Keys.F7;
+            this.menuAcquire.Text = "A&cquire Selected Pod";
+            this.menuAcquire.Click += new System.EventHandler(this.menuAcquire_Click);
             // 
             // timerStatus
             // 
@@ -281,6 +303,7 @@ namespace MelleVex.Instruments.AWG4000
                 LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.OpenSettings += new DeviceForm.OpenSettingsHandler(deviceForm_OpenSettings);
                 deviceForm.OpenSignalsDefinition += new DeviceForm.OpenSignalsDefinitionHandler(deviceForm_OpenSignalsDefinition);
+                deviceForm.OpenDataView += new DeviceForm.OpenDataViewHandler(deviceForm_OpenDataView);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
                 deviceForms.Add(deviceForm);
                 deviceForm.Show(dockPanel);
@@ -296,6 +319,10 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.Dispose();
             foreach (GenerationSettings generation in generationForms.ToArray())
                 generation.Dispose();
+            foreach (OBVIMEX.DataViewForm dataView in new List<OBVIMEX.DataViewForm>(dataViews.Values))
+                dataView.Close();
+            foreach (OBVIMEX.WaveformView view in new List<OBVIMEX.WaveformView>(acquisitionViews.Values))
+                view.Close();
             deviceForms.Clear();
             activeDeviceForm = null;
             if (controlAWG != null)
@@ -597,6 +624,15 @@ namespace MelleVex.Instruments.AWG4000
             }
         }
 
+        /// <summary>
+        /// The state listing of the chosen pod's last acquisition (in demo mode, of the demo data).
+        /// </summary>
+        private void deviceForm_OpenDataView(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            OpenDataView(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2, dve.Function);
+        }
+
         #endregion
 
         #region Generation
@@ -717,6 +753,396 @@ namespace MelleVex.Instruments.AWG4000
                 status[i] = demoMode ? ChannelStatus.Demo : (hwStatus == Ctl.ChannelStatus.Busy) ? ChannelStatus.Running : ChannelStatus.Ready;
             }
             return status;
+        }
+
+        #endregion
+
+        #region Pattern pods
+
+        /// <summary>
+        /// The pods of the device that are pattern generators: 0 is Pod A (channels 0/1), 1 is
+        /// Pod B (channels 2/3).
+        /// </summary>
+        private static List<int> PatternPods(Device device)
+        {
+            List<int> pods = new List<int>();
+            for (int c = 0; c < device.Channels.Count; c++)
+            {
+                ChannelSettings settings = device.Channels[c].ChannelConfiguration;
+                if (settings.Enabled && settings.WaveFunctionality == Functionality.PatternGenerator && !pods.Contains(settings.Id / 2))
+                    pods.Add(settings.Id / 2);
+            }
+            return pods;
+        }
+
+        /// <summary>
+        /// The pattern generator number of a pod: two per instrument, in the instruments' order.
+        /// </summary>
+        private static byte PodDevice(Device device, int pod)
+        {
+            return (byte)(device.ControlDevice.DeviceUsbId * 2 + pod);
+        }
+
+        /// <summary>
+        /// The folder where the pod's waveform sequencer keeps its waveforms (wav.dat) and its
+        /// sequencer list (seq.dat).
+        /// </summary>
+        internal static string PodPatternFolder(OBVIMEX.Classes.Project project)
+        {
+            return project.ProjectFolder + "\\CURRENT\\";
+        }
+
+        /// <summary>
+        /// The folder the logic analyzer writes the pod's acquisition to (Samples.dat); the
+        /// acquisition windows keep their view state there too.
+        /// </summary>
+        internal static string PodAcquisitionFolder(OBVIMEX.Classes.Project project)
+        {
+            return project.ProjectFolder + "\\CURRENT\\LASTACQUISITION\\";
+        }
+
+        /// <summary>
+        /// Downloads the pattern of every pod of the workspace that has one (the waveforms and the
+        /// sequencer list its waveform sequencer saved) with the pod's pattern settings, then
+        /// starts the pod's sequencer. In demo mode nothing is sent.
+        /// </summary>
+        private void menuRunPattern_Click(object sender, EventArgs e)
+        {
+            if (workspace.DemoMode)
+                return;
+            OBVIMEX.Classes.PatternHWInterface hw = new OBVIMEX.Classes.PatternHWInterface();
+            foreach (Device device in workspace.Devices.ListDevices)
+            {
+                foreach (int pod in PatternPods(device))
+                {
+                    OBVIMEX.Classes.Project project = workspace.PodProject(device, pod);
+                    string folder = PodPatternFolder(project);
+                    if (!File.Exists(folder + "wav.dat") || !File.Exists(folder + "seq.dat"))
+                        continue;
+                    BinaryFormatter formatter = new BinaryFormatter();
+                    List<OBVIMEX.Classes.SingleWaveform_Class> waveforms;
+                    List<OBVIMEX.Classes.SEQInstructionCodeType> sequencer;
+                    using (FileStream fs = new FileStream(folder + "wav.dat", FileMode.Open, FileAccess.Read))
+                        waveforms = (List<OBVIMEX.Classes.SingleWaveform_Class>)formatter.Deserialize(fs);
+                    using (FileStream fs = new FileStream(folder + "seq.dat", FileMode.Open, FileAccess.Read))
+                        sequencer = (List<OBVIMEX.Classes.SEQInstructionCodeType>)formatter.Deserialize(fs);
+
+                    Ctl.ATError err = DownloadPod(hw, PodDevice(device, pod), project.PatternSettingsDef[0], waveforms, sequencer);
+                    if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                        err = hw.StartSeq(PodDevice(device, pod));
+                    if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                    {
+                        MessageBox.Show("Error starting the pattern of " + device.ControlDevice.SerialId + " Pod " + (pod == 0 ? "A" : "B") + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                }
+            }
+        }
+
+        private void menuStopPattern_Click(object sender, EventArgs e)
+        {
+            if (workspace.DemoMode)
+                return;
+            OBVIMEX.Classes.PatternHWInterface hw = new OBVIMEX.Classes.PatternHWInterface();
+            foreach (Device device in workspace.Devices.ListDevices)
+            {
+                foreach (int pod in PatternPods(device))
+                {
+                    Ctl.ATError err = hw.StopSeq(PodDevice(device, pod));
+                    if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                    {
+                        MessageBox.Show("Error stopping the pattern of " + device.ControlDevice.SerialId + " Pod " + (pod == 0 ? "A" : "B") + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sends a pod's pattern to its pattern generator: the pattern settings (vector rate
+        /// division; start, vector clock, memory and update modes; clock generator; trigger
+        /// condition), one vector segment per waveform (bit n of a vector is line n, set where the
+        /// sample is 1) and the sequencer list as block 0.
+        /// </summary>
+        internal static Ctl.ATError DownloadPod(OBVIMEX.Classes.PatternHWInterface hw, byte podDevice, OBVIMEX.Classes.PatternSettings settings,
+                                                List<OBVIMEX.Classes.SingleWaveform_Class> waveforms, List<OBVIMEX.Classes.SEQInstructionCodeType> sequencer)
+        {
+            hw.SetFreqDiv(settings.FreqDivision, podDevice);
+            hw.SelectionRegisterUpdate(new OBVIMEX.Classes.Pattern_SelectionRegisterType[] { settings.StrobeHiZ, settings.VectorClock, settings.WriteMemoryMode, settings.OutputMode, settings.VectorUpdateMode }, podDevice);
+            hw.ClockGenEnable(settings.ClockGen_Enable, podDevice);
+            if (settings.ClockGen_Enable)
+            {
+                hw.ClockGenSetFreq(settings.ClockGen_Frequency, settings.ClockGen_DutyCycle, podDevice);
+                hw.ClockGenSetStrobeOp(settings.ClockGen_StrobeOp, podDevice);
+                hw.ClockGenSetSyncDelay(settings.ClockGen_Delay, podDevice);
+            }
+            hw.SetTriggerCond(settings.TriggerConditionArray, settings.TriggerCond, settings.LevelCond, 0, podDevice);
+
+            uint[] segments = new uint[waveforms.Count];
+            for (int i = 0; i < segments.Length; i++)
+                segments[i] = (uint)waveforms[i].Length;
+            hw.CreateVectCntrSegmentation(segments, (ushort)segments.Length, podDevice);
+            for (int i = 0; i < waveforms.Count; i++)
+            {
+                long length = waveforms[i].Length;
+                long lines = waveforms[i].SamplesArray.Length / length;
+                uint[] vectors = new uint[length];
+                for (int n = 0; n < lines; n++)
+                    for (long k = 0; k < length; k++)
+                        if (waveforms[i].SamplesArray[n * length + k] == 1)
+                            vectors[k] |= 1u << n;
+                hw.LoadVectorsControls(vectors, new byte[length], (uint)length, (ushort)i, podDevice);
+            }
+            OBVIMEX.Classes.SEQInstructionCodeType[] program = sequencer.ToArray();
+            return hw.LoadBlock(program, program.Length, 0, podDevice);
+        }
+
+        /// <summary>
+        /// Acquires the pod chosen in the active device tree (else the device's first pod) and
+        /// opens its state listing and waveform view on the acquisition; in demo mode they open on
+        /// the demo data.
+        /// </summary>
+        private void menuAcquire_Click(object sender, EventArgs e)
+        {
+            if (activeDeviceForm == null)
+                return;
+            Device device = activeDeviceForm.DeviceData;
+            List<int> pods = PatternPods(device);
+            if (pods.Count == 0)
+            {
+                MessageBox.Show("The device has no pattern pod.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Channel ch = activeDeviceForm.SelectedChannel;
+            int pod = (ch != null && ch.ChannelConfiguration.WaveFunctionality == Functionality.PatternGenerator) ? ch.ChannelConfiguration.Id / 2 : pods[0];
+            OBVIMEX.Classes.Project project = workspace.PodProject(device, pod);
+            if (!workspace.DemoMode)
+            {
+                Ctl.ATError err = Acquire(project);
+                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                {
+                    MessageBox.Show("Error acquiring " + device.ControlDevice.SerialId + " Pod " + (pod == 0 ? "A" : "B") + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                workspace.Saved = false;
+            }
+            OpenDataView(device, pod, OBVIMEX.Classes.FuncType.Pattern_Visualize);
+            OpenAcquisitionView(device, pod);
+        }
+
+        /// <summary>
+        /// One acquisition of the logic analyzers with the pod project's analyzer settings and
+        /// trigger (the project's analyzer list is read from the instruments): started, polled
+        /// until the data are ready, stopped, and read into the pod's acquisition folder.
+        /// </summary>
+        internal static Ctl.ATError Acquire(OBVIMEX.Classes.Project project)
+        {
+            OBVIMEX.Classes.DeviceHWInterface la = new OBVIMEX.Classes.DeviceHWInterface();
+            byte analyzers = 0;
+            la.StartUpSequence(ref analyzers);
+            la.InitializeProject(ref project);
+            Directory.CreateDirectory(PodAcquisitionFolder(project));
+            Ctl.ATError err = la.StartAcquisition(project);
+            string info = "";
+            bool dataReady = false;
+            while (!dataReady && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                err = la.LV_POLL_ACQUISITION_STATUS(ref info, ref dataReady);
+            bool skipDataRead = false;
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                err = la.LV_STOP_ACQUISITION(ref skipDataRead);
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && !skipDataRead)
+                err = la.LV_READ_ACQUISITION_DATA(project.ProjectFolder);
+            return err;
+        }
+
+        /// <summary>
+        /// What the acquisition windows of a pod show: the analyzer's samples file in the pod's
+        /// acquisition folder (in demo mode the demo data, DemoData\Samples.dat under the program
+        /// folder), one sample per pattern vector (the pod's vector rate divided by the analyzer's
+        /// division), and the protocol the analyzer settings decode. samples holds the pod's 18
+        /// lines as bits 0..17 of 5-byte records (null when there is no samples file).
+        /// </summary>
+        private OBVIMEX.Classes.Input_Class AcquisitionInput(Device device, int pod, out byte[] samples)
+        {
+            OBVIMEX.Classes.Project project = workspace.PodProject(device, pod);
+            OBVIMEX.Classes.Input_Class input = new OBVIMEX.Classes.Input_Class();
+            input.BasePath = PodAcquisitionFolder(project);
+            Directory.CreateDirectory(input.BasePath);
+            input.PathArray.Add(workspace.DemoMode ? Application.StartupPath + "\\DemoData\\Samples.dat" : input.BasePath + "Samples.dat");
+            input.FreqArray.Add(project.PatternSettingsDef[0].FreqDivision * Math.Max(1u, project.SettingsDef.NormalFDF) / device.GetChannelFrequency((byte)(pod * 2)));
+            input.OffsetArray.Add(0);
+            if (project.SettingsDef.Method > 1)
+                input.ProtocolToAnalyze = (OBVIMEX.Classes.ProtocolAnalyze_Type)(project.SettingsDef.Method - 1);
+            samples = null;
+            if (File.Exists(input.PathArray[0]))
+            {
+                byte[] analyzerSamples = File.ReadAllBytes(input.PathArray[0]);
+                samples = workspace.DemoMode ? PodSamples(analyzerSamples, 1, 0, pod)
+                                             : PodSamples(analyzerSamples, project.LAList.Count, device.ControlDevice.DeviceUsbId, pod);
+            }
+            return input;
+        }
+
+        /// <summary>
+        /// The records of one pod out of the analyzers' samples file: one block of 5-byte records
+        /// per analyzer (instrument), whose 36 lines are probe A (Pod A) on bits 0..17 and probe B
+        /// (Pod B) on bits 18..35.
+        /// </summary>
+        internal static byte[] PodSamples(byte[] samples, int analyzers, int analyzer, int pod)
+        {
+            int records = samples.Length / 5 / analyzers;
+            byte[] podSamples = new byte[5 * records];
+            for (int k = 0; k < records; k++)
+            {
+                int r = 5 * (analyzer * records + k);
+                ulong value = 0;
+                for (int b = 0; b < 5; b++)
+                    value |= (ulong)samples[r + b] << (8 * b);
+                value = (value >> (18 * pod)) & 0x3FFFF;
+                for (int b = 0; b < 5; b++)
+                    podSamples[5 * k + b] = (byte)(value >> (8 * b));
+            }
+            return podSamples;
+        }
+
+        /// <summary>
+        /// Opens the state listing of a pod on its last acquisition (again, when it is open, so it
+        /// shows the newest data with its saved view state), linked with the pod's waveform view.
+        /// </summary>
+        private void OpenDataView(Device device, int pod, OBVIMEX.Classes.FuncType function)
+        {
+            OBVIMEX.Classes.Project project = workspace.PodProject(device, pod);
+            byte[] samples;
+            OBVIMEX.Classes.Input_Class input = AcquisitionInput(device, pod, out samples);
+            if (samples == null)
+            {
+                MessageBox.Show("Samples file not found. You have to acquire data to update it.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            OBVIMEX.DataViewForm dataView;
+            if (dataViews.TryGetValue(project, out dataView))
+                dataView.Close();
+
+            dataView = new OBVIMEX.DataViewForm();
+            dataView.Input = input;
+            dataView.PBuffer = samples;
+            dataView.NumberOfPod = 18;
+            dataView.MainSignalsTree = project.SignalsTree;
+            dataView.ProjectSettings = project.SettingsDef;
+            dataView.Text = device.Description + " Pod " + (pod == 0 ? "A" : "B") + " State Listing";
+            dataView.TabText = dataView.Text;
+            dataView.WaitMessageEvent += new OBVIMEX.DataViewForm.WaitMessageHandler(acquisitionWindow_WaitMessage);
+            dataView.ModifyEvent += new OBVIMEX.DataViewForm.ModifyEventHandler(acquisitionWindow_Modify);
+            dataView.WVMovingCursorEventOUT += delegate(object s, int position, int cursorIndex, bool hs)
+            {
+                OBVIMEX.WaveformView view;
+                if (acquisitionViews.TryGetValue(project, out view))
+                    view.MovingCursorIn(position, cursorIndex, hs);
+            };
+            dataView.MarkerSyncToWVEvent += delegate(object s, int cursorIndex, bool sync, ref bool result)
+            {
+                OBVIMEX.WaveformView view;
+                result = acquisitionViews.TryGetValue(project, out view) && (sync ? view.Sync(cursorIndex) : view.Desync(cursorIndex));
+            };
+            dataView.DesyncAllOutEvent += delegate(object s)
+            {
+                OBVIMEX.WaveformView view;
+                if (acquisitionViews.TryGetValue(project, out view))
+                    view.DesyncAll();
+            };
+            dataView.ToMain_WaveformEvent += delegate(object s, double time)
+            {
+                OBVIMEX.WaveformView view;
+                if (acquisitionViews.TryGetValue(project, out view))
+                    view.gotoTime(time);
+            };
+            dataView.FormClosed += delegate(object s, FormClosedEventArgs ev)
+            {
+                if (dataViews.ContainsKey(project) && dataViews[project] == s)
+                    dataViews.Remove(project);
+            };
+            dataViews[project] = dataView;
+            dataView.Show(dockPanel, DockState.Document);
+
+            bool signalChanged = false;
+            if (dataView.Init(!File.Exists(input.BasePath + OBVIMEX.DataViewForm.PROPERTY_FILE_NAME), ref signalChanged, function))
+            {
+                OBVIMEX.WaveformView view;
+                if (acquisitionViews.TryGetValue(project, out view))
+                    dataView.LoadSyncro(view.GetSyncIndex());
+            }
+        }
+
+        /// <summary>
+        /// Opens the waveform view of a pod (Pattern_Visualize) on its last acquisition, linked
+        /// with the pod's state listing.
+        /// </summary>
+        private void OpenAcquisitionView(Device device, int pod)
+        {
+            OBVIMEX.Classes.Project project = workspace.PodProject(device, pod);
+            byte[] samples;
+            OBVIMEX.Classes.Input_Class input = AcquisitionInput(device, pod, out samples);
+            if (samples == null)
+                return;
+            OBVIMEX.WaveformView view;
+            if (acquisitionViews.TryGetValue(project, out view))
+                view.Close();
+
+            view = new OBVIMEX.WaveformView();
+            view.Input = input;
+            view.PBuffer = samples;
+            view.NumberOfPod = 18;
+            view.MainSignalsTree = project.SignalsTree;
+            view.ProjectSettings = project.SettingsDef;
+            view.Text = device.Description + " Pod " + (pod == 0 ? "A" : "B") + " Waveform View";
+            view.TabText = view.Text;
+            view.WaitMessageEvent += new OBVIMEX.WaveformView.WaitMessageHandler(acquisitionWindow_WaitMessage);
+            view.ModifyEvent += new OBVIMEX.WaveformView.ModifyEventHandler(acquisitionWindow_Modify);
+            view.WVMovingCursorEventOUT += delegate(object s, int nCursor, int hCursor, int cursorIndex)
+            {
+                OBVIMEX.DataViewForm dataView;
+                if (dataViews.TryGetValue(project, out dataView))
+                    dataView.MovingCursorIn(nCursor, hCursor, cursorIndex);
+            };
+            view.MarkerSyncToDVEvent += delegate(object s, int cursorIndex, bool sync, ref bool result)
+            {
+                OBVIMEX.DataViewForm dataView;
+                result = dataViews.TryGetValue(project, out dataView) && (sync ? dataView.Sync(cursorIndex) : dataView.Desync(cursorIndex));
+            };
+            view.DesyncAllOutEvent += delegate(object s)
+            {
+                OBVIMEX.DataViewForm dataView;
+                if (dataViews.TryGetValue(project, out dataView))
+                    dataView.DesyncAll();
+            };
+            view.FormClosed += delegate(object s, FormClosedEventArgs ev)
+            {
+                if (acquisitionViews.ContainsKey(project) && acquisitionViews[project] == s)
+                    acquisitionViews.Remove(project);
+            };
+            acquisitionViews[project] = view;
+            view.Show(dockPanel, DockState.Document);
+
+            if (view.Init(true, OBVIMEX.Classes.FuncType.Pattern_Visualize))
+            {
+                OBVIMEX.DataViewForm dataView;
+                if (dataViews.TryGetValue(project, out dataView))
+                    view.LoadSyncro(dataView.GetSyncIndex());
+            }
+        }
+
+        /// <summary>
+        /// An acquisition window tells what it is doing on its caption.
+        /// </summary>
+        private void acquisitionWindow_WaitMessage(object sender, string mes)
+        {
+            DockContent window = (DockContent)sender;
+            window.Text = window.TabText + " - " + mes;
+        }
+
+        private void acquisitionWindow_Modify(object sender, byte ModType)
+        {
+            workspace.Saved = false;
         }
 
         #endregion
