@@ -666,10 +666,10 @@ namespace MelleVex.Instruments.OBVIMEX
             StreamWriter outfile = new StreamWriter(arguments.filePath);
             try
             {
-                // Columns run from startColumn to stopColumn inclusive, and hidden columns are
+                // Columns run from startColumn up to but not including stopColumn, and hidden columns are
                 // skipped, so the header lines up with each data line. Each field, the last one
                 // too, is followed by ", ".
-                for (int i = arguments.startColumn; i <= arguments.stopColumn; i++)
+                for (int i = arguments.startColumn; i < arguments.stopColumn; i++)
                 {
                     if (!arguments.HS)
                     {
@@ -702,7 +702,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     if (!arguments.HS) //if export normal speed channls
                     {
                         //loop through each column
-                        for (int column = arguments.startColumn; column <= arguments.stopColumn; column++)
+                        for (int column = arguments.startColumn; column < arguments.stopColumn; column++)
                         {
                             if (DataGridNormal.Columns[column].Visible)
                             {
@@ -752,7 +752,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     else //if export HS speed channels
                     {
                         //loop through each column
-                        for (int column = arguments.startColumn; column <= arguments.stopColumn; column++)
+                        for (int column = arguments.startColumn; column < arguments.stopColumn; column++)
                         {
                             if (DataGridHS.Columns[column].Visible)
                             {

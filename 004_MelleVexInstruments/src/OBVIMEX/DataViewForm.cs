@@ -674,6 +674,8 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
             }
             InitDataGrid();
+            DataGridNormal.FirstDisplayedCell = DataGridNormal[0, 0];
+            DataGridHS.FirstDisplayedCell = DataGridHS[0, 0];
 
             if (UpdateDataGrid() == true)
             {
