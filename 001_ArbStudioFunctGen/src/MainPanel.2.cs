@@ -47,7 +47,7 @@ namespace ArbStudioFunctGen
                 device = conndevices.DeviceList[0];
 
                 //special case for ArbStudio1102
-                if (device.AWGModelType == InstrumentType.A1102)
+                if (device.AWGModelType == InstrumentType.TwoChannels)
                 {
                     functionality = new Functionality[2];
                     this.tabControl1.TabPages.RemoveAt(1);
@@ -69,31 +69,33 @@ namespace ArbStudioFunctGen
                 // Initialize how many channels to set up.
                 for (int i = 0; i < functionality.Length; i++)
                 {
-                    functionality[i] = Functionality.FunctionGenerator;
+                    functionality[i] = Functionality.ARB;
                 }
 
                 errorIni = device.Initialize(functionality);
-                if (errorIni.ErrorSource != ErrSource.Off)
+                if (errorIni.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Unable to initialize device: " + errorIni.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     demoMode = true;
                     // Returns here in demo mode, so the charts are not redrawn and the labels are
                     // not set to "Ready".
+                    btnStartStop.Enabled = false;
                     return;
                 }
 
-                errorIni = device.PairLeft.SetFrequencyInterpolation(FrequencyInterpolation.Full);
-                if (errorIni.ErrorSource != ErrSource.Off)
+                errorIni = device.PairLeft.SetFrequencyInterpolation(FrequencyInterpolation.Frequency4X);
+                if (errorIni.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Unable to set frequency interpolation: " + errorIni.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     demoMode = true;
+                    btnStartStop.Enabled = false;
                     return;
                 }
 
                 // Only the four-channel model has a right pair to configure.
-                if (device.AWGModelType == InstrumentType.A1104)
+                if (device.AWGModelType == InstrumentType.FourChannels)
                 {                    
-                    device.PairRight.SetFrequencyInterpolation(FrequencyInterpolation.Full);
+                    device.PairRight.SetFrequencyInterpolation(FrequencyInterpolation.Frequency4X);
                 }
 
             }
@@ -141,15 +143,15 @@ namespace ArbStudioFunctGen
             {
                 // The frequencies go by ref, so the device may hand back adjusted values. These
                 // are not read back into the form fields.
-                error = device.SetSamplingFrequency(ref FreqLeft, ref FreqRight, ClockSource.Onboard, 0);
-                if (error.ErrorSource != ErrSource.Off)
+                error = device.SetSamplingFrequency(ref FreqLeft, ref FreqRight, ClockSource.Internal, 0);
+                if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Error setting frequency: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
 
                 error = device.RUN(channelId);
-                if (error.ErrorSource != ErrSource.Off)
+                if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Error starting generation: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -158,7 +160,7 @@ namespace ArbStudioFunctGen
             else
             {
                 error = device.STOP();
-                if (error.ErrorSource != ErrSource.Off)
+                if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Error stopping generation: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -201,7 +203,7 @@ namespace ArbStudioFunctGen
             // model.
             if (device == null)
             {
-                instrumentType = InstrumentType.A1104;
+                instrumentType = InstrumentType.FourChannels;
             }
             else
             {

@@ -58,7 +58,7 @@ namespace ArbStudioFunctGen
 
             // Channels 3 and 4 count only on the AWG4022, so their boxes are ignored on other
             // models even if checked.
-            if (device.AWGModelType == InstrumentType.AWG4022)
+            if (device.AWGModelType == InstrumentType.FourChannels)
             {
                 if (chCH3StartStop.Checked)
                     selectedChannelList.Add(3);
@@ -106,7 +106,7 @@ namespace ArbStudioFunctGen
 
                     // Channels 3 and 4 are enabled again only on the AWG4022 and stay disabled on
                     // other models.
-                    if (device.AWGModelType == InstrumentType.AWG4022)
+                    if (device.AWGModelType == InstrumentType.FourChannels)
                     {
                         chCH3StartStop.Enabled = true;
                         chCH4StartStop.Enabled = true;
@@ -131,7 +131,7 @@ namespace ArbStudioFunctGen
                 if (chCH2StartStop.Checked)
                     channelList.Add(2);
 
-                if (device.AWGModelType == InstrumentType.AWG4022)
+                if (device.AWGModelType == InstrumentType.FourChannels)
                 {
                     if (chCH3StartStop.Checked)
                         channelList.Add(3);
@@ -161,7 +161,7 @@ namespace ArbStudioFunctGen
                 channelA = (MelleVex.Instruments.AWG4000.Control.ARBChannel)device.GetChannel(0);
                 channelB = (MelleVex.Instruments.AWG4000.Control.ARBChannel)device.GetChannel(1);
             }
-            else if (device.AWGModelType == InstrumentType.AWG4022)    // AWG4022 only
+            else if (device.AWGModelType == InstrumentType.FourChannels)    // AWG4022 only
             {
                 channelA = (MelleVex.Instruments.AWG4000.Control.ARBChannel)device.GetChannel(2);
                 channelB = (MelleVex.Instruments.AWG4000.Control.ARBChannel)device.GetChannel(3);
@@ -175,12 +175,12 @@ namespace ArbStudioFunctGen
            
             MelleVex.Instruments.AWG4000.Control.ATError err;
             err = channelA.ReadStatus(out MelleVex.Instruments.AWG4000.Control.ChannelStatus channelStatus);
-            if (err.ErrorSource != MelleVex.Instruments.AWG4000.Control.ErrorSource.None)
+            if (err.ErrorSource != (int)MelleVex.Instruments.AWG4000.Control.ErrorSource.ErrorSourceNone)
             {
                 MessageBox.Show("Error reading channel status: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            if (channelStatus == MelleVex.Instruments.AWG4000.Control.ChannelStatus.Outputting)
+            if (channelStatus == MelleVex.Instruments.AWG4000.Control.ChannelStatus.Busy)
             {
                 if ((channelId == 1) || (channelId == 2))
                     channelList.Add(1);
@@ -188,12 +188,12 @@ namespace ArbStudioFunctGen
                     channelList.Add(3);
             }
             err = channelB.ReadStatus(out channelStatus);
-            if (err.ErrorSource != MelleVex.Instruments.AWG4000.Control.ErrorSource.None)
+            if (err.ErrorSource != (int)MelleVex.Instruments.AWG4000.Control.ErrorSource.ErrorSourceNone)
             {
                 MessageBox.Show("Error reading channel status: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            if (channelStatus == MelleVex.Instruments.AWG4000.Control.ChannelStatus.Outputting)
+            if (channelStatus == MelleVex.Instruments.AWG4000.Control.ChannelStatus.Busy)
             {
                 if ((channelId == 1) || (channelId == 2))
                     channelList.Add(2);
@@ -556,7 +556,7 @@ namespace ArbStudioFunctGen
                 ReadTextFile2Columns(1);
                 ReadTextFile2Columns(2);
                 // Channels 3 and 4 exist only on the AWG4022.
-                if (device.AWGModelType == InstrumentType.AWG4022)
+                if (device.AWGModelType == InstrumentType.FourChannels)
                 {
                     ReadTextFile2Columns(3);
                     ReadTextFile2Columns(4);

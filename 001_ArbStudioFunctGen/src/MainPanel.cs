@@ -99,7 +99,7 @@ namespace ArbStudioFunctGen {
       GenSequence[0].Repetitions = 1;
 
       ATError ret = null;
-      FrequencyInterpolation interpolationMode = FrequencyInterpolation.Bessel;
+      FrequencyInterpolation interpolationMode = FrequencyInterpolation.Frequency4X;
 
       // The old error is cleared before the noDraw check, so a suppressed redraw still removes a
       // stale error icon.
@@ -151,7 +151,7 @@ namespace ArbStudioFunctGen {
         case 3:
           // Channels 3 and 4 are not handled at all on an AWG401 connected instrument. In demo
           // mode they are still drawn.
-          if (!(demoMode) && device.AWGModelType == InstrumentType.AWG401) {
+          if (!(demoMode) && device.AWGModelType == InstrumentType.TwoChannels) {
             return;
           }
           Itemp = pairRightFrequency.Value;
@@ -171,7 +171,7 @@ namespace ArbStudioFunctGen {
           }
           break;
         case 4:
-          if (!(demoMode) && device.AWGModelType == InstrumentType.AWG401) {
+          if (!(demoMode) && device.AWGModelType == InstrumentType.TwoChannels) {
             return;
           }
           Itemp = pairRightFrequency.Value;
@@ -283,7 +283,7 @@ namespace ArbStudioFunctGen {
       // channel pair. Only channels 1 and 3 send it, so channels 2 and 4 rely on their partner's
       // last call.
       if (signal != BasicFunctionGeneratorSignal.Sine) {
-        interpolationMode = FrequencyInterpolation.Linear;
+        interpolationMode = FrequencyInterpolation.Frequency1X;
       }
 
       var FreqComp = GetUserCompensationFactor(channelId, Itemp);
@@ -298,7 +298,7 @@ namespace ArbStudioFunctGen {
           waveformPlotCH1.LineStep = lineStep;
           if (!(demoMode)) {
             ret = device.PairLeft.SetFrequencyInterpolation(interpolationMode);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error setting interpolation: " + ret.ErrorDescription);
               return;
             }
@@ -333,14 +333,14 @@ namespace ArbStudioFunctGen {
               Ch1.SetAmplitudeVsFrequencyCorrectionFactor(0);
             }
             ret = Ch1.LoadWaveforms(waveformarray);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading samples: " + ret.ErrorDescription);
               return;
             }
 
             // The single sequence entry plays waveform 0 once.
             ret = Ch1.LoadGenerationSequence(GenSequence, TransferMode.TransferWithoutDataValidation, true);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading waveform sequence: " + ret.ErrorDescription);
               return;
             }
@@ -377,13 +377,13 @@ namespace ArbStudioFunctGen {
               Ch2.SetAmplitudeVsFrequencyCorrectionFactor(0);
             }
             ret = Ch2.LoadWaveforms(waveformarray);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading samples: " + ret.ErrorDescription);
               return;
             }
 
             ret = Ch2.LoadGenerationSequence(GenSequence, TransferMode.TransferWithoutDataValidation, true);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading waveform sequence: " + ret.ErrorDescription);
               return;
             }
@@ -396,9 +396,9 @@ namespace ArbStudioFunctGen {
 
           waveformPlotCH3.PlotY(DispSamples);
           waveformPlotCH3.LineStep = lineStep;
-          if (!(demoMode) && device.AWGModelType != InstrumentType.AWG401) {
+          if (!(demoMode) && device.AWGModelType != InstrumentType.TwoChannels) {
             ret = device.PairRight.SetFrequencyInterpolation(interpolationMode);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error setting interpolation: " + ret.ErrorDescription);
               return;
             }
@@ -425,13 +425,13 @@ namespace ArbStudioFunctGen {
               Ch3.SetAmplitudeVsFrequencyCorrectionFactor(0);
             }
             ret = Ch3.LoadWaveforms(waveformarray);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading samples: " + ret.ErrorDescription);
               return;
             }
 
             ret = Ch3.LoadGenerationSequence(GenSequence, TransferMode.TransferWithoutDataValidation, true);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading waveform sequence: " + ret.ErrorDescription);
               return;
             }
@@ -444,7 +444,7 @@ namespace ArbStudioFunctGen {
 
           waveformPlotCH4.PlotY(DispSamples);
           waveformPlotCH4.LineStep = lineStep;
-          if (!(demoMode) && device.AWGModelType != InstrumentType.AWG401) {
+          if (!(demoMode) && device.AWGModelType != InstrumentType.TwoChannels) {
             var Ch4 = device.GetChannel(3) as ARBChannel;
             Ch4?.SetTriggerMode(TriggerMode.TrigOnNReps);
             Ch4?.SetTriggerDelay(signal != BasicFunctionGeneratorSignal.Sine ? TDelay : 4);
@@ -469,13 +469,13 @@ namespace ArbStudioFunctGen {
               Ch4.SetAmplitudeVsFrequencyCorrectionFactor(0);
             }
             ret = Ch4.LoadWaveforms(waveformarray);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading samples: " + ret.ErrorDescription);
               return;
             }
 
             ret = Ch4.LoadGenerationSequence(GenSequence, TransferMode.TransferWithoutDataValidation, true);
-            if (ret.ErrorSource != MelleVex.Instruments.AWG4000.GeneralErrorSource.NoError) {
+            if (ret.ErrorSource != (int)ErrorSource.ErrorSourceNone) {
               SetErrorProvider(false, channelId, "Error uploading waveform sequence: " + ret.ErrorDescription);
             }
           }
@@ -546,15 +546,15 @@ namespace ArbStudioFunctGen {
 
       UpdateChannelsColors();
 
-      Font = Settings.Default.FontApp;
-      BackColor = Settings.Default.ColorBackAppl;
+      Font = Properties.Settings.Default.FontApp;
+      BackColor = Properties.Settings.Default.ColorBackAppl;
       foreach (Control c in Controls) {
-        Common.ResetAllControlsBackColor(c);
+        MelleVex.Instruments.AWG4000.Classes.Utils.ResetAllControlsBackColor(c);
       }
       label1.BackColor = BackColor;
       label5.BackColor = BackColor;
-      label5.ForeColor = Settings.Default.ColorGroupBoxFore;
-      label1.ForeColor = Settings.Default.ColorGroupBoxFore;
+      label5.ForeColor = Properties.Settings.Default.ColorGroupBoxFore;
+      label1.ForeColor = Properties.Settings.Default.ColorGroupBoxFore;
 
       pairLeftQuarterLabel.BackColor = Color.Transparent;
       pairRightQuarterLabel.BackColor = Color.Transparent;
@@ -565,7 +565,7 @@ namespace ArbStudioFunctGen {
     private void SetSquareFrequencyDivisions(Knob knob, NumericEdit edit) {
       // The lower bound 4 / MaxSamples matches the plan's minimum. The upper limit for square is
       // 62.5 MHz, against 125 MHz for sine and 31.25 MHz for triangle.
-      var range = new Range(4d / Settings.Default.MaxSamples, 12500000 * 5);
+      var range = new Range(4d / Properties.Settings.Default.MaxSamples, 12500000 * 5);
       edit.Range = range;//Seleziono minimo e massimo dai parametri
       knob.Range = range;
       // Changing the range resets the frequency to 1 MHz.
@@ -575,7 +575,7 @@ namespace ArbStudioFunctGen {
     }
 
     private void SetTriangleFrequencyDivisions(Knob knob, NumericEdit edit) {
-      var range = new Range(4d / Settings.Default.MaxSamples, 3.125E7);
+      var range = new Range(4d / Properties.Settings.Default.MaxSamples, 3.125E7);
       edit.Range = range;//Seleziono minimo e massimo dai parametri
       knob.Range = range;
       edit.Value = 1000000;
@@ -639,7 +639,7 @@ namespace ArbStudioFunctGen {
 
     private void SetSineFrequencyDivisions(Knob knob, NumericEdit edit) {
       // 125 MHz is the same limit that the frequency plan rejects above.
-      var range = new Range(4d / Settings.Default.MaxSamples, 125000000);
+      var range = new Range(4d / Properties.Settings.Default.MaxSamples, 125000000);
       edit.Range = range;//Seleziono minimo e massimo dai parametri
       knob.Range = range;
       edit.Value = 1000000;
@@ -669,7 +669,7 @@ namespace ArbStudioFunctGen {
         return 1;
       }
 
-      if (Fin < (7629.8 / Settings.Default.MaxSamples)) {
+      if (Fin < (7629.8 / Properties.Settings.Default.MaxSamples)) {
         return 1;
       }
 
@@ -693,8 +693,8 @@ namespace ArbStudioFunctGen {
       }
 
       // Very low frequencies are capped at MaxSamples, so SamplingFreq falls below 250 MHz.
-      if (Samples > Settings.Default.MaxSamples) {
-        Samples = Settings.Default.MaxSamples;
+      if (Samples > Properties.Settings.Default.MaxSamples) {
+        Samples = Properties.Settings.Default.MaxSamples;
       }
 
       SamplingFreq = Samples * Fin;
@@ -711,7 +711,7 @@ namespace ArbStudioFunctGen {
     /// sine.
     /// </summary>
     private int FunctionGeneratorFreequencyPlan(double Fout, int MaxRestoringPeriods, out double Fsampling, out ulong Samples, out ulong Periods) {
-      ulong mSamples = Settings.Default.MaxSamples;
+      ulong mSamples = Properties.Settings.Default.MaxSamples;
       ulong MaxPracticalSamples = mSamples;
       Periods = 0;
       Samples = 0;
