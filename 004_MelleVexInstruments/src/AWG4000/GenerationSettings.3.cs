@@ -5,15 +5,12 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;
 
 using WeifenLuo.WinFormsUI.Docking;
-using MelleVex.Instruments.AWG4000.Common;
 using MelleVex.Instruments.AWG4000.Classes;
-using MelleVex.Instruments.AWG4000.Instrument;
 
 
 namespace MelleVex.Instruments.AWG4000

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AWG4000Control;
-using MelleVex.Controls.XYGraph_LinePlotStyles_Renderer;
 using MelleVex.Instruments.OBVIMEX.Classes;
-using MelleVex.Instruments.OBVIMEX.DataGridViewCustom;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using TreeListView;
 using WeifenLuo.WinFormsUI.Docking;
 using ListView = System.Windows.Forms.ListView;
-using XYGraphItem = NationalInstruments.UI.WindowsForms.XYGraphItem;
-using XYGraphItemCollection = NationalInstruments.UI.WindowsForms.XYGraphItemCollection;
 using NumericUpDown = System.Windows.Forms.NumericUpDown;
 
 namespace MelleVex.Instruments.OBVIMEX
