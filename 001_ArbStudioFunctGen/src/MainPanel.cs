@@ -544,13 +544,13 @@ namespace ArbStudioFunctGen {
       pairRightFrequency.Value = 1000000;
 
 
-      UpdateChannelsColors();
 
       Font = Properties.Settings.Default.FontApp;
       BackColor = Properties.Settings.Default.ColorBackAppl;
       foreach (Control c in Controls) {
         MelleVex.Instruments.AWG4000.Classes.Utils.ResetAllControlsBackColor(c);
       }
+      UpdateChannelsColors();
       label1.BackColor = BackColor;
       label5.BackColor = BackColor;
       label5.ForeColor = Properties.Settings.Default.ColorGroupBoxFore;

@@ -45,7 +45,7 @@ namespace ArbStudioFunctGen.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Control")]
         public global::System.Drawing.Color ColorBackAppl
         {
             get
@@ -59,7 +59,7 @@ namespace ArbStudioFunctGen.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Yellow")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ControlText")]
         public global::System.Drawing.Color ColorGroupBoxFore
         {
             get
