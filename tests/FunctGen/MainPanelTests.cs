@@ -176,22 +176,26 @@ namespace MelleVex.Tests.FunctGen
         }
 
         [Fact]
-        public void FrequencyKnobDragReplansOnlyWhenReleased()
+        public void FrequencyKnobDragReplansAndSetsThePhaseAndDutyStepsWhenReleased()
         {
             using (MainPanel panel = Start(null))
             {
                 Knob knob = Get<Knob>(panel, "pairLeftknobFrequency");
-                NumericEdit edit = Get<NumericEdit>(panel, "pairLeftFrequency");
                 MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                Get<RadioButton>(panel, "pairLeftbtnTriangle").Checked = true;
 
                 Call(panel, "CH_Knob_MouseDown", knob, mouse);
                 knob.Value = 2e6;
-                Assert.Equal(2e6, edit.Value);
+                Assert.Equal(2e6, Get<NumericEdit>(panel, "pairLeftFrequency").Value);
                 Call(panel, "CH_KnobFrequency_MouseUp", knob, mouse);
 
-                // 2 MHz: 125 samples a period, made even by doubling to 250 samples over 2 periods
-                Assert.Equal(250, PlotData(Get<WaveformPlot>(panel, "waveformPlotCH2")).Length);
+                // 2 MHz triangle: 124 samples a period at 248 MHz, previewed twice
+                Assert.Equal(248e6, Get<double>(panel, "leftFrequency"));
+                Assert.Equal(248, PlotData(Get<WaveformPlot>(panel, "waveformPlotCH2")).Length);
                 Assert.Equal(100000, knob.CoercionInterval);
+                // one sample of the period: 720 * 2 MHz / 248 MHz degrees for a triangle, 100 * 2 / 248 % duty
+                Assert.Equal(720 * 2 / 248.0, Get<Knob>(panel, "CH2KnobPhase").CoercionInterval, 4);
+                Assert.Equal(100 * 2 / 248.0, Get<Knob>(panel, "CH1KnobDutyCycle").CoercionInterval, 4);
             }
         }
 
