@@ -279,7 +279,7 @@ namespace ArbStudioFunctGen {
         SetErrorProvider(false, channelId, "Samples are out of accettable amplitude range.");
         return;
       }
-      // Sine is interpolated with Bessel and the other shapes linearly. The setting applies to a
+      // Sine is interpolated 4X in the DAC (smoothed), the other shapes 1X (edges kept). The setting applies to a
       // channel pair. Only channels 1 and 3 send it, so channels 2 and 4 rely on their partner's
       // last call.
       if (signal != BasicFunctionGeneratorSignal.Sine) {
