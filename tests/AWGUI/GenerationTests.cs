@@ -34,8 +34,9 @@ namespace MelleVex.Tests.AWGUI
         }
 
         // A workspace of one attached four-channel instrument, joined as the main window joins it,
-        // with CH1's waveform library holding "First" (64 samples) and "Second" (32 samples).
-        private static Device LinkedDeviceWithLibrary(string serial)
+        // with CH1's waveform library holding "First" (64 samples) and "Second" (32 samples) and
+        // every ARB channel an empty sequence, as the sequencer leaves them.
+        private static Workspace LinkedWorkspaceWithLibrary(string serial)
         {
             Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", serial);
             Workspace ws = new Workspace();
@@ -46,29 +47,28 @@ namespace MelleVex.Tests.AWGUI
             ch1.WaveformList = new WaveformCollection();
             ch1.WaveformList.Add(Dc("First", 1.0, 64));
             ch1.WaveformList.Add(Dc("Second", -1.0, 32));
-            ch1.WaveformSequenceDefinition = new SequenceCollection();
-            return ws.Devices[0];
+            for (int i = 0; i < 4; i++)
+                ws.Devices[0].Channels[i].WaveformSequenceDefinition = new SequenceCollection();
+            return ws;
         }
 
         [Fact]
         public void RunDownloadsTheSequenceAndTheStatusWindowShowsTheRunningWaveformUntilStop()
         {
-            Device device = LinkedDeviceWithLibrary("4RUN0001");
+            Workspace ws = LinkedWorkspaceWithLibrary("4RUN0001");
+            Device device = ws.Devices[0];
             // "Second" repeated long enough to be the one playing whenever the status is read.
             SequenceCollection sequence = device.Channels[0].WaveformSequenceDefinition;
             sequence.Add(new WaveformSequence(0, "Second", WaveformTypeEnum.WaveformComplex, 1000000000000));
             sequence.Add(new WaveformSequence(1, "First", WaveformTypeEnum.WaveformComplex, 1));
 
-            List<byte> channelIds = new List<byte>();
-            Assert.Equal(0, MDIMain.DownloadDevice(device, channelIds).ErrorSource);
-            Assert.Equal(new byte[] { 1 }, channelIds);
+            Assert.Equal(0, MDIMain.RunWorkspace(ws).ErrorSource);
+
             uint[] indexes = new uint[2];
             ulong[] repetitions = new ulong[2];
             Assert.Equal(1, AWG_READ_SEQUENCE(0, indexes, repetitions, 2, 0));
             Assert.Equal(new uint[] { 1, 0 }, indexes);
             Assert.Equal(new ulong[] { 1000000000000, 1 }, repetitions);
-
-            Assert.Equal(0, device.ControlDevice.RUN(channelIds.ToArray()).ErrorSource);
             ControlAWG status = new ControlAWG();
             status.CurrentDevice = device;
             status.CreateChannelsStatus();
@@ -83,15 +83,14 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
-        public void RunWithAnEmptySequenceIsRefusedAndNoChannelIsStarted()
+        public void RunWithOnlyEmptySequencesIsRefusedAndNoChannelIsStarted()
         {
-            Device device = LinkedDeviceWithLibrary("4RUN0002");
-            List<byte> channelIds = new List<byte>();
+            Workspace ws = LinkedWorkspaceWithLibrary("4RUN0002");
 
-            Ctl.ATError err = MDIMain.DownloadDevice(device, channelIds);
+            Ctl.ATError err = MDIMain.RunWorkspace(ws);
 
             Assert.Equal(Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL, err.ErrorCode);
-            Assert.Empty(channelIds);
+            Assert.All(MDIMain.ReadChannelsStatus(ws.Devices[0], false), s => Assert.Equal(ChannelStatus.Ready, s));
         }
 
         [Fact]

@@ -352,6 +352,14 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuSave_Click(object sender, EventArgs e)
         {
+            // The open modulation and amplitude-profile editors are saved with the workspace.
+            foreach (IDockContent document in dockPanel.Documents)
+            {
+                if (document is ModulationEditor)
+                    ((ModulationEditor)document).Save();
+                else if (document is AmplitudeProfileEditor)
+                    ((AmplitudeProfileEditor)document).Save();
+            }
             Ctl.ATError err = workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 MessageBox.Show("An error occured saving workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -557,29 +565,42 @@ namespace MelleVex.Instruments.AWG4000
         #region Generation
 
         /// <summary>
-        /// Downloads every ARB channel's waveform library and sequence with its device's rates and
-        /// trigger settings, then starts those channels; a device with none is left as it is. In
-        /// demo mode nothing is sent.
+        /// Downloads and starts the workspace; in demo mode nothing is sent.
         /// </summary>
         private void menuRun_Click(object sender, EventArgs e)
         {
             if (workspace.DemoMode)
                 return;
-            List<byte>[] channelIds = new List<byte>[workspace.Devices.Count];
+            Ctl.ATError err = RunWorkspace(workspace);
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Downloads every ARB channel that has a sequence, with its device's rates and trigger
+        /// settings, on every device before any is started, then starts those channels. When no
+        /// channel has a sequence the run is refused as the library refuses an empty sequence.
+        /// </summary>
+        internal static Ctl.ATError RunWorkspace(Workspace ws)
+        {
+            List<byte>[] channelIds = new List<byte>[ws.Devices.Count];
             Ctl.ATError err = new Ctl.ATError();
-            // Every device is downloaded before any is started.
+            int channels = 0;
             for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
                 channelIds[i] = new List<byte>();
-                err = DownloadDevice(workspace.Devices[i], channelIds[i]);
+                err = DownloadDevice(ws.Devices[i], channelIds[i]);
+                channels += channelIds[i].Count;
             }
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && channels == 0)
+                err.SetError((int)Ctl.ErrorSource.ErrorSourceApplication, Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL,
+                             Ctl.ErrorCodes.ErrorDescription(Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL));
             for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
                 if (channelIds[i].Count > 0)
-                    err = workspace.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
+                    err = ws.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
             }
-            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
-                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return err;
         }
 
         private void menuStop_Click(object sender, EventArgs e)
@@ -595,9 +616,11 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Loads the library of each enabled ARB channel that has a sequence (the names kept in
-        /// load order for the status window), the sequence by library index, the trigger settings
-        /// and the pair rates. The ids (1-based) of the loaded channels are added to channelIds.
+        /// Loads the library of each enabled ARB channel that has a sequence: the channel's own
+        /// waveforms, then the library (predefined) waveforms the sequence names, read from their
+        /// files; the names are kept in load order for the status window. Then the sequence by
+        /// library index, the trigger settings and the pair rates. The ids (1-based) of the loaded
+        /// channels are added to channelIds.
         /// </summary>
         internal static Ctl.ATError DownloadDevice(Device device, List<byte> channelIds)
         {
@@ -606,7 +629,8 @@ namespace MelleVex.Instruments.AWG4000
             {
                 Channel ch = device.Channels[c];
                 ChannelSettings settings = ch.ChannelConfiguration;
-                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary || ch.WaveformSequenceDefinition == null)
+                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary
+                    || ch.WaveformSequenceDefinition == null || ch.WaveformSequenceDefinition.Count == 0)
                     continue;
                 Ctl.ARBChannel arb = (Ctl.ARBChannel)device.ControlDevice.GetChannel(settings.Id);
                 arb.SampligRatePrescaler = settings.FrequencyDivisionFactor;
@@ -614,13 +638,25 @@ namespace MelleVex.Instruments.AWG4000
                                    : settings.TriggerWaveformGeneration == TriggerMode.Burst ? Ctl.TriggerMode.TrigOnNReps : Ctl.TriggerMode.Auto);
                 arb.SetTriggerDelay((int)settings.TriggerDelaySamples);
 
-                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[ch.WaveformList.Count];
-                ch.WaveformNameSequenceList = new string[ch.WaveformList.Count];
+                List<Waveform> library = new List<Waveform>();
+                for (int i = 0; i < ch.WaveformList.Count; i++)
+                    library.Add(ch.WaveformList[i]);
+                WaveformCollection predefined = new WaveformCollection();
+                for (int i = 0; i < ch.WaveformSequenceDefinition.Count; i++)
+                {
+                    WaveformSequence step = ch.WaveformSequenceDefinition[i];
+                    if (step.WaveformType == WaveformTypeEnum.WaveformPredefined && predefined.Find(step.Name) == null
+                        && predefined.OpenSingleWaveform(Properties.Settings.Default.PredefinedWaveformsPath + "\\" + step.Name + ".wlf").ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                        library.Add(predefined[predefined.Count - 1]);
+                }
+
+                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[library.Count];
+                ch.WaveformNameSequenceList = new string[library.Count];
                 for (int i = 0; i < waveforms.Length; i++)
                 {
-                    ch.WaveformList[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
-                    waveforms[i].Sample = ch.WaveformList[i].WaveformValues;
-                    ch.WaveformNameSequenceList[i] = ch.WaveformList[i].Name;
+                    library[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
+                    waveforms[i].Sample = library[i].WaveformValues;
+                    ch.WaveformNameSequenceList[i] = library[i].Name;
                 }
                 err = arb.LoadWaveforms(waveforms);
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
@@ -630,7 +666,8 @@ namespace MelleVex.Instruments.AWG4000
                 for (int i = 0; i < sequence.Length; i++)
                 {
                     WaveformSequence step = ch.WaveformSequenceDefinition[i];
-                    sequence[i].WaveformIndex = (uint)ch.WaveformList.IndexOf(ch.WaveformList.Find(step.Name, step.WaveformType));
+                    Waveform wave = (step.WaveformType == WaveformTypeEnum.WaveformPredefined) ? predefined.Find(step.Name) : ch.WaveformList.Find(step.Name, step.WaveformType);
+                    sequence[i].WaveformIndex = (uint)library.IndexOf(wave);
                     sequence[i].Repetitions = step.Repetitions;
                 }
                 err = arb.LoadGenerationSequence(sequence, Ctl.TransferMode.HardwareDownload, true);
