@@ -38,6 +38,7 @@ namespace MelleVex.Instruments.AWG4000
         private StartPage startPage;
         private ControlAWG controlAWG;
         private List<DeviceForm> deviceForms = new List<DeviceForm>();
+        private List<GenerationSettings> generationForms = new List<GenerationSettings>();
         private DeviceForm activeDeviceForm;
         private Workspace workspace;
 
@@ -278,6 +279,8 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.OpenSettingsChannel += new DeviceForm.OpenSettingsChannelHandler(deviceForm_OpenSettingsChannel);
                 deviceForm.OpenSettings += new DeviceForm.OpenSettingsHandler(deviceForm_OpenSettings);
                 deviceForm.OpenSignalsDefinition += new DeviceForm.OpenSignalsDefinitionHandler(deviceForm_OpenSignalsDefinition);
+                deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
+                LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
                 deviceForms.Add(deviceForm);
                 deviceForm.Show(dockPanel);
@@ -291,6 +294,8 @@ namespace MelleVex.Instruments.AWG4000
             timerStatus.Enabled = false;
             foreach (DeviceForm deviceForm in deviceForms)
                 deviceForm.Dispose();
+            foreach (GenerationSettings generation in generationForms.ToArray())
+                generation.Dispose();
             deviceForms.Clear();
             activeDeviceForm = null;
             if (controlAWG != null)
@@ -349,6 +354,14 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuSave_Click(object sender, EventArgs e)
         {
+            // The open modulation and amplitude-profile editors are saved with the workspace.
+            foreach (IDockContent document in dockPanel.Documents)
+            {
+                if (document is ModulationEditor)
+                    ((ModulationEditor)document).Save();
+                else if (document is AmplitudeProfileEditor)
+                    ((AmplitudeProfileEditor)document).Save();
+            }
             Ctl.ATError err = workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 MessageBox.Show("An error occured saving workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -522,34 +535,116 @@ namespace MelleVex.Instruments.AWG4000
             }
         }
 
+        /// Opens the waveform sequencer of the chosen ARB channel on the channel's own waveform
+        /// library and sequence, which are written to the channel's project files on each change.
+        /// </summary>
+        private void deviceForm_OpenGenerationSettings(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            byte channelId = ch.ChannelConfiguration.Id;
+            string projectPath = workspace.FilePath + "\\" + dve.SerialId;
+            LoadChannelSequences(device, projectPath);
+            foreach (GenerationSettings open in generationForms)
+            {
+                if (open.Tag == ch)
+                {
+                    open.Activate();
+                    return;
+                }
+            }
+
+            GenerationSettings generation = new GenerationSettings(channelId, ch.ChannelConfiguration.WaveFunctionality, device.GetChannelFrequency(channelId),
+                ch.WaveformList, ch.WaveformSequenceDefinition, projectPath, projectPath + "\\Project" + channelId.ToString() + ".seq");
+            generation.Text = device.Description + " CH" + (channelId + 1).ToString() + " Waveform Sequencer";
+            generation.TabText = generation.Text;
+            generation.Tag = ch;
+            generation.GenerationSettingsChanged += delegate { SaveChannelSequence(ch, projectPath); };
+            generation.LibraryWaveChanged += delegate(object s, EventArgs ev)
+            {
+                foreach (GenerationSettings other in generationForms)
+                    if (other != s)
+                        other.UpdateLibraryAndSequencerNotified();
+            };
+            generation.FormClosed += delegate { generationForms.Remove(generation); };
+            generationForms.Add(generation);
+            generation.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// Reads the waveform library and the sequence of each ARB channel from its project files
+        /// ("Project" + channel id, .prj and .seq, in the device folder); a channel without them
+        /// starts empty.
+        /// </summary>
+        private static void LoadChannelSequences(Device device, string projectPath)
+        {
+            for (int i = 0; i < device.Channels.Count; i++)
+            {
+                Channel ch = device.Channels[i];
+                if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
+                    continue;
+                string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
+                ch.WaveformList = new WaveformCollection();
+                ch.WaveformList.ChannelId = ch.ChannelConfiguration.Id;
+                ch.WaveformSequenceDefinition = new SequenceCollection();
+                if (File.Exists(file + ".prj"))
+                    ch.WaveformList.Open(file + ".prj");
+                if (File.Exists(file + ".seq"))
+                    ch.WaveformSequenceDefinition.Open(file + ".seq");
+            }
+        }
+
+        private static void SaveChannelSequence(Channel ch, string projectPath)
+        {
+            string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
+            ch.WaveformList.Save(file + ".prj");
+            if (ch.WaveformSequenceDefinition.Count > 0)
+                ch.WaveformSequenceDefinition.Save(file + ".seq");
+            else
+                File.Delete(file + ".seq");
+        }
+
         #endregion
 
         #region Generation
 
         /// <summary>
-        /// Downloads every ARB channel's waveform library and sequence with its device's rates and
-        /// trigger settings, then starts those channels; a device with none is left as it is. In
-        /// demo mode nothing is sent.
+        /// Downloads and starts the workspace; in demo mode nothing is sent.
         /// </summary>
         private void menuRun_Click(object sender, EventArgs e)
         {
             if (workspace.DemoMode)
                 return;
-            List<byte>[] channelIds = new List<byte>[workspace.Devices.Count];
+            Ctl.ATError err = RunWorkspace(workspace);
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Downloads every ARB channel that has a sequence, with its device's rates and trigger
+        /// settings, on every device before any is started, then starts those channels. When no
+        /// channel has a sequence the run is refused as the library refuses an empty sequence.
+        /// </summary>
+        internal static Ctl.ATError RunWorkspace(Workspace ws)
+        {
+            List<byte>[] channelIds = new List<byte>[ws.Devices.Count];
             Ctl.ATError err = new Ctl.ATError();
-            // Every device is downloaded before any is started.
+            int channels = 0;
             for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
                 channelIds[i] = new List<byte>();
-                err = DownloadDevice(workspace.Devices[i], channelIds[i]);
+                err = DownloadDevice(ws.Devices[i], channelIds[i]);
+                channels += channelIds[i].Count;
             }
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && channels == 0)
+                err.SetError((int)Ctl.ErrorSource.ErrorSourceApplication, Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL,
+                             Ctl.ErrorCodes.ErrorDescription(Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL));
             for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
                 if (channelIds[i].Count > 0)
-                    err = workspace.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
+                    err = ws.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
             }
-            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
-                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return err;
         }
 
         private void menuStop_Click(object sender, EventArgs e)
@@ -565,9 +660,11 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Loads the library of each enabled ARB channel that has a sequence (the names kept in
-        /// load order for the status window), the sequence by library index, the trigger settings
-        /// and the pair rates. The ids (1-based) of the loaded channels are added to channelIds.
+        /// Loads the library of each enabled ARB channel that has a sequence: the channel's own
+        /// waveforms, then the library (predefined) waveforms the sequence names, read from their
+        /// files; the names are kept in load order for the status window. Then the sequence by
+        /// library index, the trigger settings and the pair rates. The ids (1-based) of the loaded
+        /// channels are added to channelIds.
         /// </summary>
         internal static Ctl.ATError DownloadDevice(Device device, List<byte> channelIds)
         {
@@ -576,7 +673,8 @@ namespace MelleVex.Instruments.AWG4000
             {
                 Channel ch = device.Channels[c];
                 ChannelSettings settings = ch.ChannelConfiguration;
-                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary || ch.WaveformSequenceDefinition == null)
+                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary
+                    || ch.WaveformSequenceDefinition == null || ch.WaveformSequenceDefinition.Count == 0)
                     continue;
                 Ctl.ARBChannel arb = (Ctl.ARBChannel)device.ControlDevice.GetChannel(settings.Id);
                 arb.SampligRatePrescaler = settings.FrequencyDivisionFactor;
@@ -584,13 +682,25 @@ namespace MelleVex.Instruments.AWG4000
                                    : settings.TriggerWaveformGeneration == TriggerMode.Burst ? Ctl.TriggerMode.TrigOnNReps : Ctl.TriggerMode.Auto);
                 arb.SetTriggerDelay((int)settings.TriggerDelaySamples);
 
-                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[ch.WaveformList.Count];
-                ch.WaveformNameSequenceList = new string[ch.WaveformList.Count];
+                List<Waveform> library = new List<Waveform>();
+                for (int i = 0; i < ch.WaveformList.Count; i++)
+                    library.Add(ch.WaveformList[i]);
+                WaveformCollection predefined = new WaveformCollection();
+                for (int i = 0; i < ch.WaveformSequenceDefinition.Count; i++)
+                {
+                    WaveformSequence step = ch.WaveformSequenceDefinition[i];
+                    if (step.WaveformType == WaveformTypeEnum.WaveformPredefined && predefined.Find(step.Name) == null
+                        && predefined.OpenSingleWaveform(Properties.Settings.Default.PredefinedWaveformsPath + "\\" + step.Name + ".wlf").ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                        library.Add(predefined[predefined.Count - 1]);
+                }
+
+                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[library.Count];
+                ch.WaveformNameSequenceList = new string[library.Count];
                 for (int i = 0; i < waveforms.Length; i++)
                 {
-                    ch.WaveformList[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
-                    waveforms[i].Sample = ch.WaveformList[i].WaveformValues;
-                    ch.WaveformNameSequenceList[i] = ch.WaveformList[i].Name;
+                    library[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
+                    waveforms[i].Sample = library[i].WaveformValues;
+                    ch.WaveformNameSequenceList[i] = library[i].Name;
                 }
                 err = arb.LoadWaveforms(waveforms);
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
@@ -600,7 +710,8 @@ namespace MelleVex.Instruments.AWG4000
                 for (int i = 0; i < sequence.Length; i++)
                 {
                     WaveformSequence step = ch.WaveformSequenceDefinition[i];
-                    sequence[i].WaveformIndex = (uint)ch.WaveformList.IndexOf(ch.WaveformList.Find(step.Name, step.WaveformType));
+                    Waveform wave = (step.WaveformType == WaveformTypeEnum.WaveformPredefined) ? predefined.Find(step.Name) : ch.WaveformList.Find(step.Name, step.WaveformType);
+                    sequence[i].WaveformIndex = (uint)library.IndexOf(wave);
                     sequence[i].Repetitions = step.Repetitions;
                 }
                 err = arb.LoadGenerationSequence(sequence, Ctl.TransferMode.HardwareDownload, true);
