@@ -267,5 +267,32 @@ namespace MelleVex.Tests.AWGUI
                 Assert.True(raised > 0);
             }
         }
+
+        [Fact]
+        public void DeviceTreeOpensTheEditorOnTheChannelLawAndItsChangesMarkTheTitle()
+        {
+            Device device = MainWindowTests.WizardDevice("4SIM0001", 4);
+            device.Channels[0].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
+            Workspace ws = new Workspace();
+            ws.FilePath = EditorAccess.NewFolder();
+            using (MDIMain main = new MDIMain())
+            using (DeviceForm tree = new DeviceForm())
+            {
+                EditorAccess.SetField(main, "workspace", ws);
+                tree.DeviceData = device;
+                tree.SelectedChannel = device.Channels[0];
+                main.Show();
+                EditorAccess.Call(main, "deviceForm_OpenModulationEditor", tree, new DeviceFormArgs("4SIM0001"));
+
+                ModulationEditor editor = EditorAccess.Field<WeifenLuo.WinFormsUI.Docking.DockPanel>(main, "dockPanel").Documents.OfType<ModulationEditor>().Single();
+                Assert.Same(device.Channels[0].ModulationDefinition, editor.ModulationDefinition);
+                Assert.Equal(device.GetChannelFrequency(0), editor.SampleRate);
+                Assert.EndsWith("Project0.mod", editor.ModulationFilename);
+
+                EditorAccess.Click(editor, "toolStripOperations", "toolStripBtnAddEntry");
+                Assert.Single(device.Channels[0].ModulationDefinition.EntryList);
+                Assert.EndsWith("*", editor.TabText);
+            }
+        }
     }
 }

@@ -276,6 +276,8 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.TabText = ws.Devices[i].Description;
                 deviceForm.ActivateDeviceForm += new DeviceForm.ActivateDeviceFormHandler(deviceForm_ActivateDeviceForm);
                 deviceForm.OpenSettingsChannel += new DeviceForm.OpenSettingsChannelHandler(deviceForm_OpenSettingsChannel);
+                deviceForm.OpenModulationEditor += new DeviceForm.OpenModulationEditorHandler(deviceForm_OpenModulationEditor);
+                deviceForm.OpenAmplitudeProfileEditor += new DeviceForm.OpenAmplitudeProfileEditorHandler(deviceForm_OpenAmplitudeProfileEditor);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
                 deviceForms.Add(deviceForm);
                 deviceForm.Show(dockPanel);
@@ -475,6 +477,67 @@ namespace MelleVex.Instruments.AWG4000
                 if (setup.ShowDialog(this) == DialogResult.OK)
                     UpdateDeviceWindows();
             }
+        }
+
+        /// <summary>
+        /// Opens the modulation law of the channel chosen in the device tree. The editor works on
+        /// the channel's law, read from the channel's project file the first time.
+        /// </summary>
+        private void deviceForm_OpenModulationEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            ModulationEditor editor = new ModulationEditor();
+            editor.ModulationFilename = workspace.FilePath + "\\" + dve.SerialId + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".mod";
+            if (ch.ModulationDefinition == null)
+            {
+                ch.ModulationDefinition = new WaveformModulation();
+                if (File.Exists(editor.ModulationFilename))
+                    ch.ModulationDefinition.Open(editor.ModulationFilename, ch.ChannelConfiguration.WaveFunctionality);
+            }
+            editor.ModulationDefinition = ch.ModulationDefinition;
+            editor.FunctionalityMode = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.Text = "Modulation Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.ModulationEditorChanged += new ModulationEditor.ModulationEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// Opens the amplitude profile of the DDS channel chosen in the device tree, read from
+        /// the channel's project file the first time.
+        /// </summary>
+        private void deviceForm_OpenAmplitudeProfileEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            AmplitudeProfileEditor editor = new AmplitudeProfileEditor();
+            editor.AmplitudeFilename = workspace.FilePath + "\\" + dve.SerialId + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".amp";
+            if (ch.AmplitudeProfileDefinition == null)
+            {
+                ch.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
+                if (File.Exists(editor.AmplitudeFilename))
+                    ch.AmplitudeProfileDefinition.Open(editor.AmplitudeFilename);
+            }
+            editor.AmplitudeProfile = ch.AmplitudeProfileDefinition;
+            editor.FunctionalityMode = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.Text = "Amplitude Profile Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.AmplitudeEditorChangedEvent += new AmplitudeProfileEditor.AmplitudeEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// An editor's data changed: its title shows a '*' until it is saved.
+        /// </summary>
+        private void editor_Changed(object sender, EventArgs e)
+        {
+            DockContent editor = (DockContent)sender;
+            if (!editor.Text.EndsWith("*"))
+                editor.Text = editor.Text + "*";
+            editor.TabText = editor.Text;
         }
 
         #endregion

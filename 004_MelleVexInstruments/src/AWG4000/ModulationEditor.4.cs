@@ -574,7 +574,7 @@ namespace MelleVex.Instruments.AWG4000
       if ((e.RowIndex >= 0) && (dataGridModulation.SelectedRows.Count > 0))
       {
         WaveformModulation.ElementType se;
-        DataGridViewCellCollection cells = dataGridModulation.SelectedRows[0].Cells;
+        DataGridViewCellCollection cells = dataGridModulation.Rows[e.RowIndex].Cells;
         ulong index = ((ulong)cells[0].Value);
         // Free memory is counted again before the duration ranges are set from it.
         UpdateMemoryTotalFree(0);

@@ -57,6 +57,8 @@ namespace MelleVex.Instruments.AWG4000
             SetToolstripImages();
             this.toolStripOperations.Renderer = new Renderers.WindowsVistaRenderer();
             this.toolStripGraphControls.Renderer = new Renderers.WindowsVistaRenderer();
+            this.toolStripOperations.AutoSize = true;
+            this.toolStripGraphControls.AutoSize = true;
         }
         #endregion
 
