@@ -269,7 +269,7 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
-        public void DeviceTreeOpensTheEditorOnTheChannelLawAndItsChangesMarkTheTitle()
+        public void DeviceTreeOpensTheEditorsOnTheChannelLawAndProfileAndChangesMarkTheTitle()
         {
             Device device = MainWindowTests.WizardDevice("4SIM0001", 4);
             device.Channels[0].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
@@ -292,6 +292,11 @@ namespace MelleVex.Tests.AWGUI
                 EditorAccess.Click(editor, "toolStripOperations", "toolStripBtnAddEntry");
                 Assert.Single(device.Channels[0].ModulationDefinition.EntryList);
                 Assert.EndsWith("*", editor.TabText);
+
+                EditorAccess.Call(main, "deviceForm_OpenAmplitudeProfileEditor", tree, new DeviceFormArgs("4SIM0001"));
+                AmplitudeProfileEditor profileEditor = EditorAccess.Field<WeifenLuo.WinFormsUI.Docking.DockPanel>(main, "dockPanel").Documents.OfType<AmplitudeProfileEditor>().Single();
+                Assert.Same(device.Channels[0].AmplitudeProfileDefinition, profileEditor.AmplitudeProfile);
+                Assert.EndsWith("Project0.amp", profileEditor.AmplitudeFilename);
             }
         }
     }
