@@ -963,6 +963,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             // xAxis1
             // 
+            this.xAxis1.Mode = NationalInstruments.UI.AxisMode.AutoScaleLoose;
             this.xAxis1.CaptionForeColor = System.Drawing.Color.White;
             this.xAxis1.MajorDivisions.GridColor = System.Drawing.Color.DimGray;
             this.xAxis1.MajorDivisions.GridVisible = true;
@@ -973,6 +974,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             // yAxis1
             // 
+            this.yAxis1.Mode = NationalInstruments.UI.AxisMode.AutoScaleLoose;
             this.yAxis1.CaptionForeColor = System.Drawing.Color.White;
             this.yAxis1.MajorDivisions.GridColor = System.Drawing.Color.DimGray;
             this.yAxis1.MajorDivisions.GridVisible = true;
@@ -1333,12 +1335,12 @@ namespace MelleVex.Instruments.AWG4000
             this.btnAdd.HoverBorderColor = System.Drawing.Color.MediumVioletRed;
             this.btnAdd.HoverColorA = System.Drawing.Color.MediumVioletRed;
             this.btnAdd.HoverColorB = System.Drawing.Color.White;
-            this.btnAdd.Location = new System.Drawing.Point(4, 8);
+            this.btnAdd.Location = new System.Drawing.Point(4, 4);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.NormalBorderColor = System.Drawing.Color.Green;
             this.btnAdd.NormalColorA = System.Drawing.Color.Green;
             this.btnAdd.NormalColorB = System.Drawing.Color.Honeydew;
-            this.btnAdd.Size = new System.Drawing.Size(76, 26);
+            this.btnAdd.Size = new System.Drawing.Size(76, 24);
             this.btnAdd.SmoothingQuality = MelleVex.Instruments.AWG4000.Classes.ColorButton.SmoothingQualities.AntiAlias;
             this.btnAdd.TabIndex = 0;
             this.btnAdd.Text = "Add";
@@ -1353,12 +1355,12 @@ namespace MelleVex.Instruments.AWG4000
             this.btnAddAll.HoverBorderColor = System.Drawing.Color.MediumVioletRed;
             this.btnAddAll.HoverColorA = System.Drawing.Color.MediumVioletRed;
             this.btnAddAll.HoverColorB = System.Drawing.Color.White;
-            this.btnAddAll.Location = new System.Drawing.Point(4, 40);
+            this.btnAddAll.Location = new System.Drawing.Point(4, 30);
             this.btnAddAll.Name = "btnAddAll";
             this.btnAddAll.NormalBorderColor = System.Drawing.Color.Green;
             this.btnAddAll.NormalColorA = System.Drawing.Color.Green;
             this.btnAddAll.NormalColorB = System.Drawing.Color.Honeydew;
-            this.btnAddAll.Size = new System.Drawing.Size(76, 26);
+            this.btnAddAll.Size = new System.Drawing.Size(76, 24);
             this.btnAddAll.SmoothingQuality = MelleVex.Instruments.AWG4000.Classes.ColorButton.SmoothingQualities.AntiAlias;
             this.btnAddAll.TabIndex = 1;
             this.btnAddAll.Text = "Add All";
@@ -1373,12 +1375,12 @@ namespace MelleVex.Instruments.AWG4000
             this.btn_Remove.HoverBorderColor = System.Drawing.Color.MediumVioletRed;
             this.btn_Remove.HoverColorA = System.Drawing.Color.MediumVioletRed;
             this.btn_Remove.HoverColorB = System.Drawing.Color.White;
-            this.btn_Remove.Location = new System.Drawing.Point(4, 90);
+            this.btn_Remove.Location = new System.Drawing.Point(4, 62);
             this.btn_Remove.Name = "btn_Remove";
             this.btn_Remove.NormalBorderColor = System.Drawing.Color.Green;
             this.btn_Remove.NormalColorA = System.Drawing.Color.Green;
             this.btn_Remove.NormalColorB = System.Drawing.Color.Honeydew;
-            this.btn_Remove.Size = new System.Drawing.Size(76, 26);
+            this.btn_Remove.Size = new System.Drawing.Size(76, 24);
             this.btn_Remove.SmoothingQuality = MelleVex.Instruments.AWG4000.Classes.ColorButton.SmoothingQualities.AntiAlias;
             this.btn_Remove.TabIndex = 2;
             this.btn_Remove.Text = "Remove";
@@ -1393,12 +1395,12 @@ namespace MelleVex.Instruments.AWG4000
             this.btn_RemoveAll.HoverBorderColor = System.Drawing.Color.MediumVioletRed;
             this.btn_RemoveAll.HoverColorA = System.Drawing.Color.MediumVioletRed;
             this.btn_RemoveAll.HoverColorB = System.Drawing.Color.White;
-            this.btn_RemoveAll.Location = new System.Drawing.Point(4, 122);
+            this.btn_RemoveAll.Location = new System.Drawing.Point(4, 88);
             this.btn_RemoveAll.Name = "btn_RemoveAll";
             this.btn_RemoveAll.NormalBorderColor = System.Drawing.Color.Green;
             this.btn_RemoveAll.NormalColorA = System.Drawing.Color.Green;
             this.btn_RemoveAll.NormalColorB = System.Drawing.Color.Honeydew;
-            this.btn_RemoveAll.Size = new System.Drawing.Size(76, 26);
+            this.btn_RemoveAll.Size = new System.Drawing.Size(76, 24);
             this.btn_RemoveAll.SmoothingQuality = MelleVex.Instruments.AWG4000.Classes.ColorButton.SmoothingQualities.AntiAlias;
             this.btn_RemoveAll.TabIndex = 3;
             this.btn_RemoveAll.Text = "Remove All";
@@ -1413,12 +1415,12 @@ namespace MelleVex.Instruments.AWG4000
             this.btnMoveUp.HoverBorderColor = System.Drawing.Color.MediumVioletRed;
             this.btnMoveUp.HoverColorA = System.Drawing.Color.MediumVioletRed;
             this.btnMoveUp.HoverColorB = System.Drawing.Color.White;
-            this.btnMoveUp.Location = new System.Drawing.Point(4, 172);
+            this.btnMoveUp.Location = new System.Drawing.Point(4, 120);
             this.btnMoveUp.Name = "btnMoveUp";
             this.btnMoveUp.NormalBorderColor = System.Drawing.Color.Green;
             this.btnMoveUp.NormalColorA = System.Drawing.Color.Green;
             this.btnMoveUp.NormalColorB = System.Drawing.Color.Honeydew;
-            this.btnMoveUp.Size = new System.Drawing.Size(76, 26);
+            this.btnMoveUp.Size = new System.Drawing.Size(76, 24);
             this.btnMoveUp.SmoothingQuality = MelleVex.Instruments.AWG4000.Classes.ColorButton.SmoothingQualities.AntiAlias;
             this.btnMoveUp.TabIndex = 4;
             this.btnMoveUp.Text = "Up";
@@ -1433,12 +1435,12 @@ namespace MelleVex.Instruments.AWG4000
             this.btnMoveDown.HoverBorderColor = System.Drawing.Color.MediumVioletRed;
             this.btnMoveDown.HoverColorA = System.Drawing.Color.MediumVioletRed;
             this.btnMoveDown.HoverColorB = System.Drawing.Color.White;
-            this.btnMoveDown.Location = new System.Drawing.Point(4, 204);
+            this.btnMoveDown.Location = new System.Drawing.Point(4, 146);
             this.btnMoveDown.Name = "btnMoveDown";
             this.btnMoveDown.NormalBorderColor = System.Drawing.Color.Green;
             this.btnMoveDown.NormalColorA = System.Drawing.Color.Green;
             this.btnMoveDown.NormalColorB = System.Drawing.Color.Honeydew;
-            this.btnMoveDown.Size = new System.Drawing.Size(76, 26);
+            this.btnMoveDown.Size = new System.Drawing.Size(76, 24);
             this.btnMoveDown.SmoothingQuality = MelleVex.Instruments.AWG4000.Classes.ColorButton.SmoothingQualities.AntiAlias;
             this.btnMoveDown.TabIndex = 5;
             this.btnMoveDown.Text = "Down";
