@@ -153,8 +153,12 @@ namespace MelleVex.Instruments.AWG4000
 
         private void ModulationEditor_Shown(object sender, EventArgs e)
         {
-            // Nothing is in edit when the form opens, so no row shows as selected.
-            dataGridModulation.ClearSelection();
+            // The first element of the law opens in the editor panel.
+            if (dataGridModulation.Rows.Count > 0)
+            {
+                dataGridModulation.Rows[0].Selected = true;
+                dataGridModulation_CellClick(dataGridModulation, new DataGridViewCellEventArgs(0, 0));
+            }
         }
 
         private void cbModulationType_SelectionChangeCommitted(object sender, EventArgs e)
