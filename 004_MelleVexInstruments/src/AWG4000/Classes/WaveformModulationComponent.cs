@@ -554,13 +554,13 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 }
             }
 
-            // A zero remainder leaves the last slot as the preceding chunk.
+            // A zero remainder leaves no run after the last full chunk, so its slot is not counted.
             if (reps > 0)
             {
                 DataOutRepetitions[r] = reps;
             }
 
-            DataOutLength = r + 1;
+            DataOutLength = (reps > 0) ? r + 1 : r;
 
             return DataOutLength;
         }

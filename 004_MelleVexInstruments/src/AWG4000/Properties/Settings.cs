@@ -10,6 +10,11 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
+        public Settings() {
+            // Mono saves a user setting that was never read as empty; reading it here keeps its default.
+            object predefinedWaveforms = this["PredefinedWaveformsPath"];
+        }
+        
         public static Settings Default {
             get {
                 return defaultInstance;
@@ -36,7 +41,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Control")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color ColorBackAppl {
             get {
                 return ((global::System.Drawing.Color)(this["ColorBackAppl"]));
@@ -45,7 +50,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ControlText")]
+        [global::System.Configuration.DefaultSettingValueAttribute("LemonChiffon")]
         public global::System.Drawing.Color ColorForeText {
             get {
                 return ((global::System.Drawing.Color)(this["ColorForeText"]));
@@ -63,7 +68,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ControlText")]
+        [global::System.Configuration.DefaultSettingValueAttribute("LemonChiffon")]
         public global::System.Drawing.Color ColorGroupBoxFore {
             get {
                 return ((global::System.Drawing.Color)(this["ColorGroupBoxFore"]));
@@ -72,7 +77,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ControlText")]
+        [global::System.Configuration.DefaultSettingValueAttribute("LemonChiffon")]
         public global::System.Drawing.Color ColorInactiveTabText {
             get {
                 return ((global::System.Drawing.Color)(this["ColorInactiveTabText"]));
@@ -81,7 +86,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Control")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color ColorIndicatorBack {
             get {
                 return ((global::System.Drawing.Color)(this["ColorIndicatorBack"]));
@@ -144,7 +149,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Control")]
+        [global::System.Configuration.DefaultSettingValueAttribute("DimGray")]
         public global::System.Drawing.Color ColorTabInactive {
             get {
                 return ((global::System.Drawing.Color)(this["ColorTabInactive"]));
