@@ -2,7 +2,7 @@ namespace ArbStudioPWMGen
 {
     using ArbStudioPWMGen.Properties;
 
-    using Common;
+    using MelleVex.Instruments.AWG4000.Classes;
 
     using NationalInstruments.UI;
     using NationalInstruments.UI.WindowsForms;

@@ -1,8 +1,7 @@
-using Common;
+using MelleVex.Instruments.AWG4000.Classes;
+using Common = MelleVex.Instruments.AWG4000.Classes;
 using NationalInstruments.UI;
-using AWG4000Control;
 using NationalInstruments.UI.WindowsForms;
-using Common.TextScope;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

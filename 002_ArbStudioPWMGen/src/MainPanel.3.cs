@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using AWG4000Control;
-using AWG4000Control.Automation;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
 using System.Net.NetworkInformation;
 
-using Common;
+using MelleVex.Instruments.AWG4000.Classes;
+using Common = MelleVex.Instruments.AWG4000.Classes;
 
 namespace ArbStudioPWMGen
 {
@@ -101,7 +100,7 @@ namespace ArbStudioPWMGen
             this.btn_FreqPer_Ch2.CheckedChanged += new System.EventHandler(this.btn_FreqPer_Ch2_CheckedChanged);
 
             this.PulseFreqDesCh2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.PulseFreqDesCh2.CoercionInterval = this.PulseFMin;
+            this.PulseFreqDesCh2.CoercionInterval = PulseFMin;
             this.PulseFreqDesCh2.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulseFreqDesCh2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.PulseFreqDesCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
@@ -133,7 +132,7 @@ namespace ArbStudioPWMGen
             this.PulseFreqKnobCH2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CH_KnobFrequency_MouseUp);
 
             this.PulsePhaseCh2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.PulsePhaseCh2.CoercionInterval = this.PulseFMin;
+            this.PulsePhaseCh2.CoercionInterval = PulseFMin;
             this.PulsePhaseCh2.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulsePhaseCh2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.PulsePhaseCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
@@ -161,7 +160,7 @@ namespace ArbStudioPWMGen
             this.PulseOffsetCh2.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.CH_NumericEditAfterChangeValue);
 
             this.PulseFallTimeCh2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.PulseFallTimeCh2.CoercionInterval = this.PulseFMin;
+            this.PulseFallTimeCh2.CoercionInterval = PulseFMin;
             this.PulseFallTimeCh2.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulseFallTimeCh2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.PulseFallTimeCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
@@ -175,7 +174,7 @@ namespace ArbStudioPWMGen
             this.PulseFallTimeCh2.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.CH_NumericEditAfterChangeValue);
 
             this.PulseRiseTimeCh2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.PulseRiseTimeCh2.CoercionInterval = this.PulseFMin;
+            this.PulseRiseTimeCh2.CoercionInterval = PulseFMin;
             this.PulseRiseTimeCh2.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulseRiseTimeCh2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.PulseRiseTimeCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
@@ -253,7 +252,7 @@ namespace ArbStudioPWMGen
 
             this.myNumericControl12.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | 
             System.Windows.Forms.AnchorStyles.Left)));
-            this.myNumericControl12.CoercionInterval = this.PulseFMin;
+            this.myNumericControl12.CoercionInterval = PulseFMin;
             this.myNumericControl12.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.myNumericControl12.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular,
                                                                    System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -452,7 +451,7 @@ namespace ArbStudioPWMGen
             
             this.ModFreqRealCh3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.ModFreqRealCh3.BackColor = System.Drawing.SystemColors.Control;
-            this.ModFreqRealCh3.CoercionInterval = this.PulseFMin;
+            this.ModFreqRealCh3.CoercionInterval = PulseFMin;
             this.ModFreqRealCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ModFreqRealCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.ModFreqRealCh3.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
@@ -498,7 +497,7 @@ namespace ArbStudioPWMGen
             this.btn_FreqPerModCh3.CheckedChanged += new System.EventHandler(this.btn_FreqPerModCh3_CheckedChanged);
 
             this.ModFreqDesCh3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.ModFreqDesCh3.CoercionInterval = this.PulseFMin;
+            this.ModFreqDesCh3.CoercionInterval = PulseFMin;
             this.ModFreqDesCh3.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.ModFreqDesCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ModFreqDesCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
@@ -645,7 +644,7 @@ namespace ArbStudioPWMGen
             this.yAxis8.Mode = NationalInstruments.UI.AxisMode.Fixed;
 
             this.ModOffsetCh3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.ModOffsetCh3.CoercionInterval = this.PulseFMin;
+            this.ModOffsetCh3.CoercionInterval = PulseFMin;
             this.ModOffsetCh3.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.ModOffsetCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ModOffsetCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
@@ -660,7 +659,7 @@ namespace ArbStudioPWMGen
             this.ModOffsetCh3.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.CH_ModNumericEditAfterChangeValue);
 
             this.ModAmplitudeCh3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.ModAmplitudeCh3.CoercionInterval = this.PulseFMin;
+            this.ModAmplitudeCh3.CoercionInterval = PulseFMin;
             this.ModAmplitudeCh3.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.ModAmplitudeCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ModAmplitudeCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Control;
+using Utils = MelleVex.Instruments.AWG4000.Classes.Utils;
 
 namespace ArbStudioPWMGen
 {
@@ -72,7 +73,7 @@ namespace ArbStudioPWMGen
                 Functionality[] functionArray;
                 // The two-channel model gets a two-element function array and loses the CH3 and
                 // CH4 tabs. Any other model is treated as four-channel.
-                if (device.AWGModelType == InstrumentType.AWG_Arb_Studio_1102)
+                if (device.AWGModelType == InstrumentType.TwoChannels)
                 {
                     functionArray = new Functionality[2];                    
                     // Index 2 is used twice on purpose: after CH3 at index 2 is removed, CH4
@@ -95,29 +96,31 @@ namespace ArbStudioPWMGen
                 {
                     // Every channel is set to arbitrary-waveform output; the array length tells
                     // Initialize how many channels to set up.
-                    functionArray[i] = Functionality.ARBITRARY;
+                    functionArray[i] = Functionality.ARB;
                 }
                 SuccesOrError = device.Initialize(functionArray);
-                if (SuccesOrError.ErrorSource != ATError.ErrorSources.SUCCESS)
+                if (SuccesOrError.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     System.Windows.Forms.MessageBox.Show("Unable to initialize device: " + SuccesOrError.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     demoMode = true;
+                    btnStartStop.Enabled = false;
                     // This early return skips Init() and leaves the status labels at "Initilizing
                     // device...". The one below does the same.
                     return;
                 }
-                SuccesOrError = device.PairLeft.SetFrequencyInterpolation(FrequencyInterpolation.SINGLE_SLOPE);
-                if (SuccesOrError.ErrorSource != ATError.ErrorSources.SUCCESS)
+                SuccesOrError = device.PairLeft.SetFrequencyInterpolation(FrequencyInterpolation.Frequency1X);
+                if (SuccesOrError.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     System.Windows.Forms.MessageBox.Show("Unable to set frequency interpolation: " + SuccesOrError.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     demoMode = true;
+                    btnStartStop.Enabled = false;
                     return;
                 }
                 // The right pair is set only on the four-channel model, and its result is not
                 // checked.
-                if (device.AWGModelType == InstrumentType.AWG_Arb_Studio_1104)
+                if (device.AWGModelType == InstrumentType.FourChannels)
                 {
-                    device.PairRight.SetFrequencyInterpolation(FrequencyInterpolation.SINGLE_SLOPE);
+                    device.PairRight.SetFrequencyInterpolation(FrequencyInterpolation.Frequency1X);
                 }
             }
             // Demo mode is reached only from the no-device branch, because the failure branches
@@ -143,7 +146,7 @@ namespace ArbStudioPWMGen
             this.Font = Properties.Settings.Default.FontApp;
             this.BackColor = Properties.Settings.Default.ColorBackAppl;
             foreach (Control ctl in this.Controls)
-                Common.ResetAllControlsBackColor(ctl);
+                Utils.ResetAllControlsBackColor(ctl);
             UpdateAnchor(true);
 
             // *** Storing the original width of the tab panel

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using Common;
+using MelleVex.Instruments.AWG4000.Classes;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.Enterprise;

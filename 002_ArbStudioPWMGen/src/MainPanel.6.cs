@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Control;
-using MelleVex.Instruments.AWG4000.Defs;
+using Common = MelleVex.Instruments.AWG4000.Classes;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments;
@@ -34,7 +34,7 @@ namespace ArbStudioPWMGen
             float pulsePhase;
             float modSampleRate = 0;
             double modAchivedFrequency = 1;
-            // These starting values are what the triangle case uses, because it skips
+            // These starting values are what the manual case uses, because it skips
             // ModulationPlanning. For channel 1 or 3 that gives a 10-sample modulation buffer. For
             // channel 2 or 4 the buffer keeps whatever the paired channel left behind.
             UInt64 modDesiredCounter = 1, modSamplingRateCounter = 10, modPhaseCounter = 0;
@@ -136,7 +136,7 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.None;
                             break;
                         case 1:
-                            niSignal = BasicFunctionGeneratorSignal.Square;
+                            niSignal = BasicFunctionGeneratorSignal.Triangle;
                             noiseType = Common.NoiseType.None;
                             break;
                         case 2:
@@ -148,9 +148,9 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.White;
                             break;
                         case 4:
-                            niSignal = BasicFunctionGeneratorSignal.Triangle;
+                            niSignal = BasicFunctionGeneratorSignal.Square;
                             noiseType = Common.NoiseType.None;
-                            // A triangle selection means no modulation. The plot shows a flat line
+                            // A manual selection means no modulation. The plot shows a flat line
                             // at the knob duty cycle, so the Y axis is fixed to the full 0 to 100
                             // percent range.
                             ModPlotCh1.YAxis.Range = new Range(0, 100.0);
@@ -158,7 +158,7 @@ namespace ArbStudioPWMGen
                     }
 
                     //No modulation
-                    if (niSignal != BasicFunctionGeneratorSignal.Triangle)
+                    if (niSignal != BasicFunctionGeneratorSignal.Square)
                         globeError = Pwm.ModulationPlanning(
                                 pulseAchievedFrequencyLeft,
                                 modDesiredFrequency,
@@ -298,7 +298,7 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.None;
                             break;
                         case 1:
-                            niSignal = BasicFunctionGeneratorSignal.Square;
+                            niSignal = BasicFunctionGeneratorSignal.Triangle;
                             noiseType = Common.NoiseType.None;
                             break;
                         case 2:
@@ -310,14 +310,14 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.White;
                             break;
                         case 4:
-                            niSignal = BasicFunctionGeneratorSignal.Triangle;
+                            niSignal = BasicFunctionGeneratorSignal.Square;
                             noiseType = Common.NoiseType.None;
                             ModPlotCh2.YAxis.Range = new Range(0, 100.0);
                             break;
                     }
 
                     //No modulation
-                    if (niSignal != BasicFunctionGeneratorSignal.Triangle)
+                    if (niSignal != BasicFunctionGeneratorSignal.Square)
                         globeError = Pwm.ModulationPlanning(
                                 pulseAchievedFrequencyRight,
                                 modDesiredFrequency,
@@ -414,7 +414,7 @@ namespace ArbStudioPWMGen
                 case 4:
                     // On an AWG210 with a real device attached there are no channels 3 and 4, so
                     // nothing is drawn. Demo mode always draws all four.
-                    if ((!demoMode) && (device.AWGModelType == InstrumentType.AWG210))
+                    if ((!demoMode) && (device.AWGModelType == InstrumentType.TwoChannels))
                         return;
 
                     //
@@ -481,7 +481,7 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.None;
                             break;
                         case 1:
-                            niSignal = BasicFunctionGeneratorSignal.Square;
+                            niSignal = BasicFunctionGeneratorSignal.Triangle;
                             noiseType = Common.NoiseType.None;
                             break;
                         case 2:
@@ -493,14 +493,14 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.White;
                             break;
                         case 4:
-                            niSignal = BasicFunctionGeneratorSignal.Triangle;
+                            niSignal = BasicFunctionGeneratorSignal.Square;
                             noiseType = Common.NoiseType.None;
                             ModPlotCh3.YAxis.Range = new Range(0, 100.0);
                             break;
                     }
 
                     //No modulation
-                    if (niSignal != BasicFunctionGeneratorSignal.Triangle)
+                    if (niSignal != BasicFunctionGeneratorSignal.Square)
                         globeError = Pwm.ModulationPlanning(
                                 pulseAchievedFrequencyLeft,
                                 modDesiredFrequency,
@@ -616,7 +616,7 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.None;
                             break;
                         case 1:
-                            niSignal = BasicFunctionGeneratorSignal.Square;
+                            niSignal = BasicFunctionGeneratorSignal.Triangle;
                             noiseType = Common.NoiseType.None;
                             break;
                         case 2:
@@ -628,14 +628,14 @@ namespace ArbStudioPWMGen
                             noiseType = Common.NoiseType.White;
                             break;
                         case 4:
-                            niSignal = BasicFunctionGeneratorSignal.Triangle;
+                            niSignal = BasicFunctionGeneratorSignal.Square;
                             noiseType = Common.NoiseType.None;
                             ModPlotCh4.YAxis.Range = new Range(0, 100.0);
                             break;
                     }
 
                     //No modulation
-                    if (niSignal != BasicFunctionGeneratorSignal.Triangle)
+                    if (niSignal != BasicFunctionGeneratorSignal.Square)
                         globeError = Pwm.ModulationPlanning(
                                 pulseAchievedFrequencyRight,
                                 modDesiredFrequency,
@@ -733,7 +733,7 @@ namespace ArbStudioPWMGen
 
         /// <summary>
         /// This builds one modulation period of the given number of samples. Sawtooth becomes a
-        /// ramp, triangle becomes a constant, and a noise type replaces the shape with offset
+        /// ramp, square becomes a constant, and a noise type replaces the shape with offset
         /// noise. Only frequency-free sample indices are used, so the frequency argument does not
         /// change the output.
         /// </summary>
@@ -750,9 +750,9 @@ namespace ArbStudioPWMGen
                     // full span rather than a half-swing.
                     data = PatternGeneration.Ramp((int)samples, (double)(offset), (double)(amplitude + offset));
                 }
-                else if (niSignal == BasicFunctionGeneratorSignal.Triangle) //analog signal (no dutycycle)
+                else if (niSignal == BasicFunctionGeneratorSignal.Square) //analog signal (no dutycycle)
                 {
-                    // The triangle choice yields a flat buffer at the duty-cycle value, one per
+                    // The square choice yields a flat buffer at the duty-cycle value, one per
                     // sample. Its minimum and maximum are therefore equal, and all three pulse
                     // plots match.
                     data = new double[samples];

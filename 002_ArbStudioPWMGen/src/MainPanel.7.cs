@@ -4,10 +4,9 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.Math;
 
-using AWG4000Control;
 using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000;
-using Vxi11_Client;
+using Utils = MelleVex.Instruments.AWG4000.Classes.Utils;
 
 using NationalInstruments.UI.Internal.MarkupParser;
 
@@ -28,7 +27,7 @@ namespace ArbStudioPWMGen
 		private void CheckImpedance()
 		{
 
-			OutputImpedance tmpOutputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
+			OutputImpedance tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -44,7 +43,7 @@ namespace ArbStudioPWMGen
 					chCH1StartStop.Text = "CH1 (50Ohm)";
 					break;
 			}
-			tmpOutputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
+			tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -60,7 +59,7 @@ namespace ArbStudioPWMGen
 					chCH2StartStop.Text = "CH2 (50Ohm)";
 					break;
 			}
-			tmpOutputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
+			tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -76,7 +75,7 @@ namespace ArbStudioPWMGen
 					chCH3StartStop.Text = "CH3 (50Ohm)";
 					break;
 			}
-			tmpOutputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
+			tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -106,15 +105,15 @@ namespace ArbStudioPWMGen
 			Settings fr = new Settings();
 			// With no instrument connected, the settings dialog is shown for the AWG4005 model.
 			if (device == null)
-				fr.ModelType = InstrumentType.AWG4005;
+				fr.ModelType = InstrumentType.FourChannels;
 			else
 				fr.ModelType = device.AWGModelType;
 			// The impedances are captured before the dialog is shown so that, after OK, only
 			// channels whose impedance actually changed get their amplitude range recomputed.
-			OutputImpedance fromImp1 = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
-			OutputImpedance fromImp2 = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
-			OutputImpedance fromImp3 = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
-			OutputImpedance fromImp4 = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
+			OutputImpedance fromImp1 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
+			OutputImpedance fromImp2 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
+			OutputImpedance fromImp3 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
+			OutputImpedance fromImp4 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
 
 			if (fr.ShowDialog()==DialogResult.OK)
 			{
@@ -123,13 +122,13 @@ namespace ArbStudioPWMGen
 				// update colors
 				UpdateChannelsColors();
 
-				if (fromImp1 != Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1))
+				if (fromImp1 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1))
 					UpdateValueChange(1, true); // update also amp range                
-				if (fromImp2 != Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2))
+				if (fromImp2 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2))
 					UpdateValueChange(2, true);
-				if (fromImp3 != Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3))
+				if (fromImp3 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3))
 					UpdateValueChange(3, true);
-				if (fromImp4 != Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4))
+				if (fromImp4 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4))
 					UpdateValueChange(4, true);
 
 				// This runs after the per-channel updates so that maximums and labels reflect the
@@ -275,7 +274,7 @@ namespace ArbStudioPWMGen
 				TempOutput.ReadStatus(out iStatus);
 
 				// Is this channel outputing?
-				if (iStatus == ChannelStatus.Outputing)
+				if (iStatus == ChannelStatus.Busy)
 				{
 					// yeah, load new generation sequence
 
@@ -295,7 +294,7 @@ namespace ArbStudioPWMGen
 					// A single-entry sequence with one repetition replaces the running sequence in
 					// hardware. A load error is not reported to the user here.
 					oATError = TempOutput.LoadGenerationSequence(GenSeq, TransferMode.HardwareDownload, false);
-					if (oATError.ErrorSource != ErrorSource.None)
+					if (oATError.ErrorSource != (int)ErrorSource.ErrorSourceNone)
 					{
 						// Error loading
 					}
@@ -565,7 +564,7 @@ namespace ArbStudioPWMGen
 			if (start == true)
 			{
 				ATError oATError =device.RUN(channelId); ;
-				if (oATError.ErrorSource != ErrorSource.None)
+				if (oATError.ErrorSource != (int)ErrorSource.ErrorSourceNone)
 				{
 					MessageBox.Show("Error starting generation: " + oATError.ErrorDescription, System.Windows.Forms.Application.ProductName,
 					MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -578,7 +577,7 @@ namespace ArbStudioPWMGen
 				// Controls are unlocked even when stopping reports an error, so the panel is not
 				// left locked.
 				EnableDisableControls(true, channelId);
-				if (oATError.ErrorSource != ErrorSource.None)
+				if (oATError.ErrorSource != (int)ErrorSource.ErrorSourceNone)
 				{
 					MessageBox.Show("Error stopping generation: " + oATError.ErrorDescription, System.Windows.Forms.Application.ProductName,
 					MessageBoxButtons.OK, MessageBoxIcon.Warning);

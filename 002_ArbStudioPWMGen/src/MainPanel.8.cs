@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Control;
 using NationalInstruments.Analysis.SignalGeneration;
+using Common = MelleVex.Instruments.AWG4000.Classes;
+using Utils = MelleVex.Instruments.AWG4000.Classes.Utils;
 
 namespace ArbStudioPWMGen
 {
@@ -33,7 +35,7 @@ namespace ArbStudioPWMGen
                     signal = BasicFunctionGeneratorSignal.Triangle;
                     break;
                 case 2:
-                    signal = BasicFunctionGeneratorSignal.SawTooth;
+                    signal = BasicFunctionGeneratorSignal.Sawtooth;
                     break;
                 case 3:
                     signal = BasicFunctionGeneratorSignal.Sine;
@@ -68,7 +70,7 @@ namespace ArbStudioPWMGen
         {
             BasicFunctionGeneratorSignal modSignal = BasicFunctionGeneratorSignal.Sine;
             Common.NoiseType noise = Common.NoiseType.None;
-            OutputImpedance outputImpedance = OutputImpedance.FiftyOhms;
+            OutputImpedance outputImpedance = OutputImpedance.Ohm50;
             double leftFreq, rightFreq;
             ulong leftPeriodPoints = 0, rightPeriodPoints = 0;
             ulong leftPrescaler = 0, rightPrescaler = 0;
@@ -108,7 +110,7 @@ namespace ArbStudioPWMGen
 
                     if (channelId == 1)
                     {
-                        outputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
+                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
                         channel.SampligRatePrescaler = leftPrescaler;
                         riseTime = (float)PulseRiseTimeCh1.Value;
                         fallTime = (float)PulseFallTimeCh1.Value;
@@ -144,7 +146,7 @@ namespace ArbStudioPWMGen
                     }
                     else if (channelId == 2)
                     {
-                        outputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
+                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
                         channel.SampligRatePrescaler = rightPrescaler;
                         riseTime = (float)PulseRiseTimeCh2.Value;
                         fallTime = (float)PulseFallTimeCh2.Value;
@@ -192,7 +194,7 @@ namespace ArbStudioPWMGen
 
                     if (channelId == 3)
                     {
-                        outputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
+                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
                         channel.SampligRatePrescaler = leftPrescaler;
                         riseTime = (float)PulseRiseTimeCh3.Value;
                         fallTime = (float)PulseFallTimeCh3.Value;
@@ -222,7 +224,7 @@ namespace ArbStudioPWMGen
                     }
                     else if (channelId == 4)
                     {
-                        outputImpedance = Common.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
+                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
                         channel.SampligRatePrescaler = rightPrescaler;
                         riseTime = (float)PulseRiseTimeCh4.Value;
                         fallTime = (float)PulseFallTimeCh4.Value;
@@ -318,14 +320,14 @@ namespace ArbStudioPWMGen
                     // With a high impedance load the output doubles, so halving the samples keeps
                     // the levels set for a 50 ohm load; every table entry, including the 100
                     // percent one, must be treated the same way.
-                    if (OutImp == OutputImpedance.HighImpedance)
+                    if (OutImp == OutputImpedance.HiZ)
                         HalveSamples(samples, SamplesCount);
                     waveforms[i].Sample = samples;
                 }
 
                 samples = new double[SamplesCount];
                 Pwm.CreatePWMPulse(SamplesCount, ref samples, RiseTime, FallTime, Vh, Vl, 100f, Phase);
-                if (OutImp == OutputImpedance.HighImpedance)
+                if (OutImp == OutputImpedance.HiZ)
                     HalveSamples(samples, SamplesCount);
                 waveforms[510].Sample = samples;
 
@@ -388,17 +390,6 @@ namespace ArbStudioPWMGen
 
             if (btnStartStop.Text == "START")
             {
-                // Both sampling rates must be set before any upload, because the uploads and
-                // prescalers were planned against them.
-                decimal leftSamplingFrequency = (decimal)(double)leftFrequency;
-                decimal rightSamplingFrequency = (decimal)(double)rightFrequency;
-                ATError error = device.SetSamplingFrequency(ref leftSamplingFrequency, ref rightSamplingFrequency, ClockSource.Internal, 0m);
-                if (error.ErrorSource != 0)
-                {
-                    MessageBox.Show("Error setting frequency: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return;
-                }
-
                 chCH1StartStop.Enabled = false;
                 chCH2StartStop.Enabled = false;
                 chCH3StartStop.Enabled = false;
@@ -443,7 +434,17 @@ namespace ArbStudioPWMGen
                     }
                 }
 
-                if (StartStopChannel(channels.ToArray(), true))
+                // Both sampling rates are set after the uploads, because each upload plans its
+                // pair's rate again from the current settings.
+                decimal leftSamplingFrequency = (decimal)(double)leftFrequency;
+                decimal rightSamplingFrequency = (decimal)(double)rightFrequency;
+                ATError error = device.SetSamplingFrequency(ref leftSamplingFrequency, ref rightSamplingFrequency, ClockSource.Internal, 0m);
+                if (error.ErrorSource != 0)
+                {
+                    MessageBox.Show("Error setting frequency: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+
+                if (error.ErrorSource == 0 && StartStopChannel(channels.ToArray(), true))
                 {
                     btnStartStop.Text = "STOP";
                     btnStartStop.ForeColor = Color.Red;
@@ -462,6 +463,7 @@ namespace ArbStudioPWMGen
                 chCH2StartStop.Enabled = true;
                 chCH3StartStop.Enabled = true;
                 chCH4StartStop.Enabled = true;
+                btnStartStop.Enabled = true;
                 EnableDisableControls(true, channels.ToArray());
                 MessageLabel1.Text = "Starting";
                 MessageLabel2.Text = "error";
@@ -558,7 +560,7 @@ namespace ArbStudioPWMGen
                 MessageBox.Show("Error reading channel status: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            if (status == ChannelStatus.Running)
+            if (status == ChannelStatus.Busy)
                 channelList.Add(firstPair ? (byte)1 : (byte)3);
 
             error = secondChannel.ReadStatus(out status);
@@ -567,7 +569,7 @@ namespace ArbStudioPWMGen
                 MessageBox.Show("Error reading channel status: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            if (status == ChannelStatus.Running)
+            if (status == ChannelStatus.Busy)
                 channelList.Add(firstPair ? (byte)2 : (byte)4);
 
             return true;

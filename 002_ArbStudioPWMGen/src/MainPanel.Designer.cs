@@ -3,13 +3,12 @@ namespace ArbStudioPWMGen
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using AWG4000Control;
     using System.Runtime;
     using NationalInstruments.Analysis.Conversion;
     using System.ComponentModel.Design;
     using System.Xml.Serialization;
-    using Common;
-    using Common.Dialogs;
+    using MelleVex.Instruments.AWG4000.Classes;
+    using Common = MelleVex.Instruments.AWG4000.Classes;
 
     public partial class MainPanel : System.Windows.Forms.Form
     {
@@ -145,7 +144,7 @@ namespace ArbStudioPWMGen
             this.PWMDesValueLabelCh3.Text = "Desired freq. [Hz]";
             this.PulseFreqRealCh3.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.PulseFreqRealCh3.BackColor = System.Drawing.SystemColors.Control;
-            this.PulseFreqRealCh3.CoercionInterval = this.PulseFMin;
+            this.PulseFreqRealCh3.CoercionInterval = PulseFMin;
             this.PulseFreqRealCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.PulseFreqRealCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.PulseFreqRealCh3.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.None;
@@ -188,7 +187,7 @@ namespace ArbStudioPWMGen
             this.btn_FreqPer_Ch3.UseVisualStyleBackColor = true;
             this.btn_FreqPer_Ch3.CheckedChanged += new System.EventHandler(this.btn_FreqPer_Ch3_CheckedChanged);
             this.PulseFreqDesCh3.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.PulseFreqDesCh3.CoercionInterval = this.PulseFMin;
+            this.PulseFreqDesCh3.CoercionInterval = PulseFMin;
             this.PulseFreqDesCh3.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulseFreqDesCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.PulseFreqDesCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
@@ -218,7 +217,7 @@ namespace ArbStudioPWMGen
             this.PulseFreqKnobCH3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CH_Knob_MouseDown);
             this.PulseFreqKnobCH3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CH_KnobFrequency_MouseUp);
             this.PulsePhaseCh3.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.PulsePhaseCh3.CoercionInterval = this.PulseFMin;
+            this.PulsePhaseCh3.CoercionInterval = PulseFMin;
             this.PulsePhaseCh3.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulsePhaseCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.PulsePhaseCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
@@ -244,7 +243,7 @@ namespace ArbStudioPWMGen
             this.PulseOffsetCh3.Tag = "3";
             this.PulseOffsetCh3.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.CH_NumericEditAfterChangeValue);
             this.PulseFallTimeCh3.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.PulseFallTimeCh3.CoercionInterval = this.PulseFMin;
+            this.PulseFallTimeCh3.CoercionInterval = PulseFMin;
             this.PulseFallTimeCh3.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulseFallTimeCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.PulseFallTimeCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
@@ -257,7 +256,7 @@ namespace ArbStudioPWMGen
             this.PulseFallTimeCh3.Tag = "3";
             this.PulseFallTimeCh3.AfterChangeValue += new NationalInstruments.UI.AfterChangeNumericValueEventHandler(this.CH_NumericEditAfterChangeValue);
             this.PulseRiseTimeCh3.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.PulseRiseTimeCh3.CoercionInterval = this.PulseFMin;
+            this.PulseRiseTimeCh3.CoercionInterval = PulseFMin;
             this.PulseRiseTimeCh3.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.PulseRiseTimeCh3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.PulseRiseTimeCh3.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
@@ -328,7 +327,7 @@ namespace ArbStudioPWMGen
             this.ModDutyCycleGroupBoxCh4.TabStop = false;
             this.ModDutyCycleGroupBoxCh4.Text = "Duty Cycle[%]";
             this.myNumericControl23.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.myNumericControl23.CoercionInterval = this.PulseFMin;
+            this.myNumericControl23.CoercionInterval = PulseFMin;
             this.myNumericControl23.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.myNumericControl23.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.myNumericControl23.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F0");
@@ -509,7 +508,7 @@ namespace ArbStudioPWMGen
             this.ModResValueLabelCh4.Text = "Resulting freq. [Hz]";
             this.ModFreqRealCh4.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.ModFreqRealCh4.BackColor = System.Drawing.SystemColors.Control;
-            this.ModFreqRealCh4.CoercionInterval = this.PulseFMin;
+            this.ModFreqRealCh4.CoercionInterval = PulseFMin;
             this.ModFreqRealCh4.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ModFreqRealCh4.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.ModFreqRealCh4.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.None;
@@ -554,7 +553,7 @@ namespace ArbStudioPWMGen
             this.btn_FreqPerModCh4.UseVisualStyleBackColor = true;
             this.btn_FreqPerModCh4.CheckedChanged += new System.EventHandler(this.btn_FreqPerModCh4_CheckedChanged);
             this.ModFreqDesCh4.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.ModFreqDesCh4.CoercionInterval = this.PulseFMin;
+            this.ModFreqDesCh4.CoercionInterval = PulseFMin;
             this.ModFreqDesCh4.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.ModFreqDesCh4.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ModFreqDesCh4.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
@@ -688,7 +687,7 @@ namespace ArbStudioPWMGen
             this.yAxis10.MinorDivisions.TickVisible = true;
             this.yAxis10.Mode = NationalInstruments.UI.AxisMode.AutoScaleLoose;
             this.ModOffsetCh4.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.ModOffsetCh4.CoercionInterval = this.PulseFMin;
+            this.ModOffsetCh4.CoercionInterval = PulseFMin;
             this.ModOffsetCh4.CoercionMode = NationalInstruments.UI.NumericCoercionMode.ToInterval;
             this.ModOffsetCh4.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.DirectoryServices;
-using Common;
+using Common = MelleVex.Instruments.AWG4000.Classes;
+using ColorCheckBox = MelleVex.Instruments.AWG4000.Classes.ColorCheckBox;
+using MyNumericControl = MelleVex.Instruments.AWG4000.Classes.MyNumericControl;
 using MelleVex.Instruments.AWG4000.Control;
 
 namespace ArbStudioPWMGen

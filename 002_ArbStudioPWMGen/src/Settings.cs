@@ -4,6 +4,8 @@ namespace ArbStudioPWMGen
     using System;
     using System.Windows.Forms;
     using System.Collections.Generic;
+    using Common = MelleVex.Instruments.AWG4000.Classes;
+    using Utils = MelleVex.Instruments.AWG4000.Classes.Utils;
     #endregion
 
     /// <summary>
@@ -569,7 +571,7 @@ namespace ArbStudioPWMGen
             // retreve all the application controls
             foreach (Control control in this.Controls)
             {
-                Common.ResetAllControlsBackColor(control);
+                Utils.ResetAllControlsBackColor(control);
             }
             // Channel colours are set after the reset loop, so whatever that loop does to these
             // labels is overwritten here.
@@ -682,7 +684,7 @@ namespace ArbStudioPWMGen
             // ModelType can only be assigned after the constructor has run, so the channel count
             // is checked here on Shown rather than at load. Hidden channel 3 and 4 controls keep
             // their loaded values, and OK still saves them.
-            if (modelType == MelleVex.Instruments.AWG4000.Control.InstrumentType.ArbStudio1102)
+            if (modelType == MelleVex.Instruments.AWG4000.Control.InstrumentType.TwoChannels)
             {
                 labelImpCh3.Visible = false;
                 ImpCh3.Visible = false;
