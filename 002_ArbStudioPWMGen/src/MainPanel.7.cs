@@ -27,7 +27,7 @@ namespace ArbStudioPWMGen
 		private void CheckImpedance()
 		{
 
-			OutputImpedance tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
+			OutputImpedance tmpOutputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -43,7 +43,7 @@ namespace ArbStudioPWMGen
 					chCH1StartStop.Text = "CH1 (50Ohm)";
 					break;
 			}
-			tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
+			tmpOutputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -59,7 +59,7 @@ namespace ArbStudioPWMGen
 					chCH2StartStop.Text = "CH2 (50Ohm)";
 					break;
 			}
-			tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
+			tmpOutputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -75,7 +75,7 @@ namespace ArbStudioPWMGen
 					chCH3StartStop.Text = "CH3 (50Ohm)";
 					break;
 			}
-			tmpOutputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
+			tmpOutputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
 			switch (tmpOutputImpedance)
 			{
 				case OutputImpedance.LowZ:
@@ -110,10 +110,10 @@ namespace ArbStudioPWMGen
 				fr.ModelType = device.AWGModelType;
 			// The impedances are captured before the dialog is shown so that, after OK, only
 			// channels whose impedance actually changed get their amplitude range recomputed.
-			OutputImpedance fromImp1 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
-			OutputImpedance fromImp2 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
-			OutputImpedance fromImp3 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
-			OutputImpedance fromImp4 = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
+			OutputImpedance fromImp1 = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
+			OutputImpedance fromImp2 = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
+			OutputImpedance fromImp3 = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
+			OutputImpedance fromImp4 = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
 
 			if (fr.ShowDialog()==DialogResult.OK)
 			{
@@ -122,13 +122,13 @@ namespace ArbStudioPWMGen
 				// update colors
 				UpdateChannelsColors();
 
-				if (fromImp1 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1))
+				if (fromImp1 != (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1))
 					UpdateValueChange(1, true); // update also amp range                
-				if (fromImp2 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2))
+				if (fromImp2 != (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2))
 					UpdateValueChange(2, true);
-				if (fromImp3 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3))
+				if (fromImp3 != (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3))
 					UpdateValueChange(3, true);
-				if (fromImp4 != Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4))
+				if (fromImp4 != (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4))
 					UpdateValueChange(4, true);
 
 				// This runs after the per-channel updates so that maximums and labels reflect the

@@ -110,7 +110,7 @@ namespace ArbStudioPWMGen
 
                     if (channelId == 1)
                     {
-                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
+                        outputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh1);
                         channel.SampligRatePrescaler = leftPrescaler;
                         riseTime = (float)PulseRiseTimeCh1.Value;
                         fallTime = (float)PulseFallTimeCh1.Value;
@@ -146,7 +146,7 @@ namespace ArbStudioPWMGen
                     }
                     else if (channelId == 2)
                     {
-                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
+                        outputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh2);
                         channel.SampligRatePrescaler = rightPrescaler;
                         riseTime = (float)PulseRiseTimeCh2.Value;
                         fallTime = (float)PulseFallTimeCh2.Value;
@@ -194,7 +194,7 @@ namespace ArbStudioPWMGen
 
                     if (channelId == 3)
                     {
-                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
+                        outputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh3);
                         channel.SampligRatePrescaler = leftPrescaler;
                         riseTime = (float)PulseRiseTimeCh3.Value;
                         fallTime = (float)PulseFallTimeCh3.Value;
@@ -224,7 +224,7 @@ namespace ArbStudioPWMGen
                     }
                     else if (channelId == 4)
                     {
-                        outputImpedance = Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
+                        outputImpedance = (OutputImpedance)Utils.OutputImpedanceString2Value(Properties.Settings.Default.OutputImpedanceCh4);
                         channel.SampligRatePrescaler = rightPrescaler;
                         riseTime = (float)PulseRiseTimeCh4.Value;
                         fallTime = (float)PulseFallTimeCh4.Value;
