@@ -509,7 +509,7 @@ namespace ArbStudioPWMGen
             // panelLCH2
             //
             this.panelLCH2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelLCH2.BackColor = System.Drawing.Color.Gold;
+            this.panelLCH2.BackColor = System.Drawing.Color.Red;
             this.panelLCH2.Controls.Add(this.panel21);
             this.panelLCH2.Location = new System.Drawing.Point(656, 60);
             this.panelLCH2.Name = "panelLCH2";
@@ -541,7 +541,7 @@ namespace ArbStudioPWMGen
             // panelLCH3
             //
             this.panelLCH3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelLCH3.BackColor = System.Drawing.Color.Gold;
+            this.panelLCH3.BackColor = System.Drawing.Color.MediumTurquoise;
             this.panelLCH3.Controls.Add(this.panel22);
             this.panelLCH3.Location = new System.Drawing.Point(656, 94);
             this.panelLCH3.Name = "panelLCH3";
@@ -573,7 +573,7 @@ namespace ArbStudioPWMGen
             // panelLCH4
             //
             this.panelLCH4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelLCH4.BackColor = System.Drawing.Color.Gold;
+            this.panelLCH4.BackColor = System.Drawing.Color.LimeGreen;
             this.panelLCH4.Controls.Add(this.panel23);
             this.panelLCH4.Location = new System.Drawing.Point(656, 128);
             this.panelLCH4.Name = "panelLCH4";

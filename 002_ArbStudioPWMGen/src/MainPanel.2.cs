@@ -491,6 +491,7 @@ namespace ArbStudioPWMGen
             this.yAxis4.MinorDivisions.TickColor = System.Drawing.Color.White;
             this.yAxis4.MinorDivisions.TickVisible = true;
             this.yAxis4.Mode = NationalInstruments.UI.AxisMode.Fixed;
+            this.yAxis4.Range = new NationalInstruments.UI.Range(0, 100);
             //
             // ModOffsetCh1
             //

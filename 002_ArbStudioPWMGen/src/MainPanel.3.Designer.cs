@@ -151,7 +151,7 @@ namespace ArbStudioPWMGen
             this.myNumericControl1.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F0");
             this.myNumericControl1.Location = new System.Drawing.Point(34, 106);
             this.myNumericControl1.Name = "myNumericControl1";
-            this.myNumericControl1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.myNumericControl1.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.myNumericControl1.Range = new NationalInstruments.UI.Range(0.0000005D, double.PositiveInfinity);
             this.myNumericControl1.Size = new System.Drawing.Size(75, 20);
             this.myNumericControl1.Source = this.ModKnobDutyCycleCh2;
@@ -172,7 +172,7 @@ namespace ArbStudioPWMGen
             this.ModKnobDutyCycleCh2.MinorDivisions.TickVisible = false;
             this.ModKnobDutyCycleCh2.Name = "ModKnobDutyCycleCh2";
 
-            this.ModKnobDutyCycleCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModKnobDutyCycleCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModKnobDutyCycleCh2.Range = new NationalInstruments.UI.Range(0, 100);
 
             this.ModKnobDutyCycleCh2.Size = new System.Drawing.Size(158, 75);
@@ -314,10 +314,10 @@ namespace ArbStudioPWMGen
             this.ModFreqRealCh2.CoercionInterval = PulseFMin;
             this.ModFreqRealCh2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.ModFreqRealCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
-            this.ModFreqRealCh2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.NoEdit;
+            this.ModFreqRealCh2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.ModFreqRealCh2.Location = new System.Drawing.Point(6, 190);
             this.ModFreqRealCh2.Name = "ModFreqRealCh2";
-            this.ModFreqRealCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModFreqRealCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModFreqRealCh2.Size = new System.Drawing.Size(128, 20);
             this.ModFreqRealCh2.TabIndex = 65;
             this.ModFreqRealCh2.Tag = "2";
@@ -434,7 +434,7 @@ namespace ArbStudioPWMGen
             this.ModFreqDesCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
             this.ModFreqDesCh2.Location = new System.Drawing.Point(6, 147);
             this.ModFreqDesCh2.Name = "ModFreqDesCh2";
-            this.ModFreqDesCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModFreqDesCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModFreqDesCh2.Range = new NationalInstruments.UI.Range(0.0000005D, double.PositiveInfinity);
             this.ModFreqDesCh2.Size = new System.Drawing.Size(128, 20);
             this.ModFreqDesCh2.Source = this.ModFreqKnobCh2;
@@ -452,7 +452,7 @@ namespace ArbStudioPWMGen
             this.ModFreqKnobCh2.MajorDivisions.TickVisible = false;
             this.ModFreqKnobCh2.MinorDivisions.TickVisible = false;
             this.ModFreqKnobCh2.Name = "ModFreqKnobCh2";
-            this.ModFreqKnobCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModFreqKnobCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModFreqKnobCh2.Range = new NationalInstruments.UI.Range(0.0000005, 2000000000000);
 
             this.ModFreqKnobCh2.Size = new System.Drawing.Size(75, 75);
@@ -537,7 +537,7 @@ namespace ArbStudioPWMGen
             this.ModPhaseCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateSimpleDoubleMode(0);
             this.ModPhaseCh2.Location = new System.Drawing.Point(241, 446);
             this.ModPhaseCh2.Name = "ModPhaseCh2";
-            this.ModPhaseCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModPhaseCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModPhaseCh2.Range = new NationalInstruments.UI.Range(0, 360);
             this.ModPhaseCh2.Size = new System.Drawing.Size(57, 20);
             this.ModPhaseCh2.TabIndex = 49;
@@ -604,6 +604,7 @@ namespace ArbStudioPWMGen
             this.yAxis5.MinorDivisions.TickColor = System.Drawing.Color.White;
             this.yAxis5.MinorDivisions.TickVisible = true;
             this.yAxis5.Mode = NationalInstruments.UI.AxisMode.Fixed;
+            this.yAxis5.Range = new NationalInstruments.UI.Range(0, 100);
             //
             // ModOffsetCh2
             //
@@ -614,7 +615,7 @@ namespace ArbStudioPWMGen
             this.ModOffsetCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
             this.ModOffsetCh2.Location = new System.Drawing.Point(241, 402);
             this.ModOffsetCh2.Name = "ModOffsetCh2";
-            this.ModOffsetCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModOffsetCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModOffsetCh2.Range = new NationalInstruments.UI.Range(0D, 100D);
             this.ModOffsetCh2.Size = new System.Drawing.Size(57, 20);
             this.ModOffsetCh2.TabIndex = 48;
@@ -631,7 +632,7 @@ namespace ArbStudioPWMGen
             this.ModAmplitudeCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateGenericMode("F1");
             this.ModAmplitudeCh2.Location = new System.Drawing.Point(241, 358);
             this.ModAmplitudeCh2.Name = "ModAmplitudeCh2";
-            this.ModAmplitudeCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.ModAmplitudeCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.ModAmplitudeCh2.Range = new NationalInstruments.UI.Range(0, 100);
             this.ModAmplitudeCh2.Size = new System.Drawing.Size(57, 20);
             this.ModAmplitudeCh2.TabIndex = 48;
@@ -850,10 +851,10 @@ namespace ArbStudioPWMGen
             this.PulseFreqRealCh2.CoercionInterval = PulseFMin;
             this.PulseFreqRealCh2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.PulseFreqRealCh2.FormatMode = NationalInstruments.UI.NumericFormatMode.CreateEngineeringMode("s0", true);
-            this.PulseFreqRealCh2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.NoEdit;
+            this.PulseFreqRealCh2.InteractionMode = NationalInstruments.UI.NumericEditInteractionModes.Indicator;
             this.PulseFreqRealCh2.Location = new System.Drawing.Point(6, 190);
             this.PulseFreqRealCh2.Name = "PulseFreqRealCh2";
-            this.PulseFreqRealCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceValue;
+            this.PulseFreqRealCh2.OutOfRangeMode = NationalInstruments.UI.NumericOutOfRangeMode.CoerceToRange;
             this.PulseFreqRealCh2.Size = new System.Drawing.Size(128, 20);
             this.PulseFreqRealCh2.TabIndex = 63;
             this.PulseFreqRealCh2.Tag = "2";

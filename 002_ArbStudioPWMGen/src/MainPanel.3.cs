@@ -642,6 +642,7 @@ namespace ArbStudioPWMGen
             this.yAxis8.MinorDivisions.TickColor = System.Drawing.Color.White;
             this.yAxis8.MinorDivisions.TickVisible = true;
             this.yAxis8.Mode = NationalInstruments.UI.AxisMode.Fixed;
+            this.yAxis8.Range = new NationalInstruments.UI.Range(0, 100);
 
             this.ModOffsetCh3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.ModOffsetCh3.CoercionInterval = PulseFMin;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Classes;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Enterprise;
 
 namespace ArbStudioPWMGen
 {

@@ -8,7 +8,6 @@ using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000;
 using Utils = MelleVex.Instruments.AWG4000.Classes.Utils;
 
-using NationalInstruments.UI.Internal.MarkupParser;
 
 
 namespace ArbStudioPWMGen

@@ -4,7 +4,6 @@ namespace ArbStudioPWMGen
     using System.Drawing;
     using System.Windows.Forms;
     using System.Runtime;
-    using NationalInstruments.Analysis.Conversion;
     using System.ComponentModel.Design;
     using System.Xml.Serialization;
     using MelleVex.Instruments.AWG4000.Classes;
