@@ -145,7 +145,7 @@ namespace ArbStudioPWMGen
                             break;
                         case 3:
                             niSignal = BasicFunctionGeneratorSignal.Sine;
-                            noiseType = Common.NoiseType.White;
+                            noiseType = Common.NoiseType.NoiseWhite;
                             break;
                         case 4:
                             niSignal = BasicFunctionGeneratorSignal.Square;
@@ -307,7 +307,7 @@ namespace ArbStudioPWMGen
                             break;
                         case 3:
                             niSignal = BasicFunctionGeneratorSignal.Sine;
-                            noiseType = Common.NoiseType.White;
+                            noiseType = Common.NoiseType.NoiseWhite;
                             break;
                         case 4:
                             niSignal = BasicFunctionGeneratorSignal.Square;
@@ -490,7 +490,7 @@ namespace ArbStudioPWMGen
                             break;
                         case 3:
                             niSignal = BasicFunctionGeneratorSignal.Sine;
-                            noiseType = Common.NoiseType.White;
+                            noiseType = Common.NoiseType.NoiseWhite;
                             break;
                         case 4:
                             niSignal = BasicFunctionGeneratorSignal.Square;
@@ -625,7 +625,7 @@ namespace ArbStudioPWMGen
                             break;
                         case 3:
                             niSignal = BasicFunctionGeneratorSignal.Sine;
-                            noiseType = Common.NoiseType.White;
+                            noiseType = Common.NoiseType.NoiseWhite;
                             break;
                         case 4:
                             niSignal = BasicFunctionGeneratorSignal.Square;
@@ -782,7 +782,7 @@ namespace ArbStudioPWMGen
             else
             {
                 // Any noise type other than white falls through to Gaussian noise.
-                if (NoiseType == Common.NoiseType.White)
+                if (NoiseType == Common.NoiseType.NoiseWhite)
                 {
                     var whiteNoiseSignal = new WhiteNoiseSignal((float)amplitude);
                     data = whiteNoiseSignal.Generate(1, (Int64)samples);

@@ -39,7 +39,7 @@ namespace ArbStudioPWMGen
                     break;
                 case 3:
                     signal = BasicFunctionGeneratorSignal.Sine;
-                    noise = Common.NoiseType.White;
+                    noise = Common.NoiseType.NoiseWhite;
                     break;
                 case 4:
                     signal = BasicFunctionGeneratorSignal.Square;
