@@ -277,7 +277,7 @@ namespace ArbStudioPWMGen
 				{
 					// yeah, load new generation sequence
 
-					float tmpQuanta = 0.19607843f;
+					double tmpQuanta = 0.19607843;
 
 					// Load segment
 					GenerationSequenceStruct[] GenSeq = new GenerationSequenceStruct[1];

@@ -273,7 +273,7 @@ namespace ArbStudioPWMGen
             // dutyStep is 100 / 510, so 510 equal steps span 0 to 100 percent; the sequence
             // builder divides a duty cycle in percent by this same value to get a waveform index,
             // so the two must stay in step.
-            float dutyStep = 0.19607843f;
+            double dutyStep = 0.19607843;
             bool updateWaveforms = false;
             int waveformIndex;
 
@@ -316,7 +316,7 @@ namespace ArbStudioPWMGen
                 {
                     samples = new double[SamplesCount];
                     Pwm.CreatePWMPulse(SamplesCount, ref samples, RiseTime, FallTime, Vh, Vl, dutyCycle, Phase);
-                    dutyCycle += dutyStep;
+                    dutyCycle += (float)dutyStep;
                     // With a high impedance load the output doubles, so halving the samples keeps
                     // the levels set for a 50 ohm load; every table entry, including the 100
                     // percent one, must be treated the same way.
