@@ -141,12 +141,12 @@ namespace ArbStudioPWMGen
         /// </summary>
         private void MainPanel_Load(object sender, EventArgs e)
         {
-            UpdateChannelsColors();
 
             this.Font = Properties.Settings.Default.FontApp;
             this.BackColor = Properties.Settings.Default.ColorBackAppl;
             foreach (Control ctl in this.Controls)
                 Utils.ResetAllControlsBackColor(ctl);
+            UpdateChannelsColors();
             UpdateAnchor(true);
 
             // *** Storing the original width of the tab panel

@@ -135,6 +135,9 @@ namespace MelleVex.Tests.PWMGen
                 Assert.True(Get<CheckBox>(panel, "chCH4StartStop").Enabled);
                 Assert.Equal("Ready", Get<Label>(panel, "MessageLabel1").Text);
                 Assert.Equal("CH1 (50Ohm)", Get<CheckBox>(panel, "chCH1StartStop").Text);
+                // the saved channel colours survive the control colour reset
+                Assert.Equal(Color.Gold, Get<Panel>(panel, "panelLCH1").BackColor);
+                Assert.Equal(Color.Gold, Get<Knob>(panel, "PulseFreqKnobCH1").PointerColor);
             }
         }
 
