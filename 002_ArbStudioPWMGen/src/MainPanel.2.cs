@@ -1,4 +1,3 @@
-using MelleVex.Instruments.AWG4000.Classes;
 using Common = MelleVex.Instruments.AWG4000.Classes;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;

@@ -1,5 +1,3 @@
-using System;
-using System.Windows.Forms;
 using Common = MelleVex.Instruments.AWG4000.Classes;
 
 namespace ArbStudioPWMGen

@@ -7,7 +7,6 @@ using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
 using System.Net.NetworkInformation;
 
-using MelleVex.Instruments.AWG4000.Classes;
 using Common = MelleVex.Instruments.AWG4000.Classes;
 
 namespace ArbStudioPWMGen

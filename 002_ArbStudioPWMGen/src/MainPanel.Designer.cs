@@ -6,7 +6,6 @@ namespace ArbStudioPWMGen
     using System.Runtime;
     using System.ComponentModel.Design;
     using System.Xml.Serialization;
-    using MelleVex.Instruments.AWG4000.Classes;
     using Common = MelleVex.Instruments.AWG4000.Classes;
 
     public partial class MainPanel : System.Windows.Forms.Form
