@@ -1,4 +1,4 @@
-using Common;
+using Common = MelleVex.Instruments.AWG4000.Classes;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System;
@@ -490,6 +490,7 @@ namespace ArbStudioPWMGen
             this.yAxis4.MinorDivisions.TickColor = System.Drawing.Color.White;
             this.yAxis4.MinorDivisions.TickVisible = true;
             this.yAxis4.Mode = NationalInstruments.UI.AxisMode.Fixed;
+            this.yAxis4.Range = new NationalInstruments.UI.Range(0, 100);
             //
             // ModOffsetCh1
             //
