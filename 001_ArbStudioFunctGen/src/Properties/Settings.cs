@@ -45,7 +45,7 @@ namespace ArbStudioFunctGen.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Control")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color ColorBackAppl
         {
             get
@@ -59,7 +59,7 @@ namespace ArbStudioFunctGen.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("ControlText")]
+        [global::System.Configuration.DefaultSettingValueAttribute("LemonChiffon")]
         public global::System.Drawing.Color ColorGroupBoxFore
         {
             get

@@ -339,7 +339,7 @@ namespace MelleVex.Instruments.AWG4000
     {
       ulong[] nArrayRepetitionValues = new ulong[0];
       double[] dArrarrayWavVals = new double[0];
-      ATError m5;
+      Control.ATError m5;
       // Free memory is counted again from the full capacity of 2^pointsResolutionBits - 1 points,
       // less every point already held by segments and entries, before the new import is checked
       // against it.
@@ -574,7 +574,7 @@ namespace MelleVex.Instruments.AWG4000
       if ((e.RowIndex >= 0) && (dataGridModulation.SelectedRows.Count > 0))
       {
         WaveformModulation.ElementType se;
-        DataGridViewCellCollection cells = dataGridModulation.SelectedRows[0].Cells;
+        DataGridViewCellCollection cells = dataGridModulation.Rows[e.RowIndex].Cells;
         ulong index = ((ulong)cells[0].Value);
         // Free memory is counted again before the duration ranges are set from it.
         UpdateMemoryTotalFree(0);
