@@ -10,7 +10,7 @@ namespace NationalInstruments.UI
     public class Scale : Component
     {
         private Range range = new Range(0, 10);
-        private AxisMode mode = AxisMode.Fixed;
+        private AxisMode mode = AxisMode.AutoScaleLoose;
         internal System.Action OnChanged;
         internal Action<Scale> OnRangeChanged;
         internal Action<Scale> OnModeChanged;
@@ -24,7 +24,7 @@ namespace NationalInstruments.UI
             InteractionMode = ScaleInteractionMode.EditRange;
         }
 
-        /// <summary>Fixed keeps the range as set; the AutoScale modes fit it to the plotted data.</summary>
+        /// <summary>Fixed keeps the range as set; the AutoScale modes (AutoScaleLoose unless set) fit it to the plotted data.</summary>
         public AxisMode Mode
         {
             get { return mode; }

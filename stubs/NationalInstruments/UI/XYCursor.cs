@@ -50,9 +50,13 @@ namespace NationalInstruments.UI
             set { yPosition = value; Changed(); }
         }
 
-        public void MoveCursor(double xPosition)
+        /// <summary>Moves the cursor onto point index of its plot (unset, the graph's first plot); no plot, no move.</summary>
+        public void MoveCursor(int index)
         {
-            XPosition = xPosition;
+            XYPlot p = SnapPlot();
+            if (p == null || p.Count == 0) return;
+            index = Math.Max(0, Math.Min(p.Count - 1, index));
+            MoveCursor(p.X(index), p.Y(index));
         }
 
         public void MoveCursor(double xPosition, double yPosition)

@@ -151,12 +151,17 @@ namespace NationalInstruments.UI.WindowsForms
             set
             {
                 Knob old = source as Knob;
-                if (old != null) old.ValueChanged -= SourceValueChanged;
+                if (old != null)
+                {
+                    old.ValueChanged -= SourceValueChanged;
+                    old.Initialized -= SourceInitialized;
+                }
                 source = value;
                 Knob k = source as Knob;
                 if (k != null)
                 {
                     k.ValueChanged += SourceValueChanged;
+                    k.Initialized += SourceInitialized;
                     SourceValueChanged(k, EventArgs.Empty);
                 }
             }
@@ -175,6 +180,14 @@ namespace NationalInstruments.UI.WindowsForms
             {
                 fromSource = false;
             }
+        }
+
+        /// <summary>The knob's designer value is set after the binding: take it once both are initialized, silently.</summary>
+        private void SourceInitialized(object sender, EventArgs e)
+        {
+            if (initializing) return;
+            value = Coerce(((Knob)sender).Value);
+            RefreshText();
         }
 
         private void PushToSource(Action action)
@@ -350,7 +363,8 @@ namespace NationalInstruments.UI.WindowsForms
         public void EndInit()
         {
             initializing = false;
-            value = Coerce(value);
+            Knob k = source as Knob;
+            value = Coerce(k != null ? k.Value : value);
             RefreshText();
         }
 
