@@ -179,7 +179,8 @@ namespace MelleVex.Tests.PWMGen
                 Edit(panel, "PulseFreqDesCh1").Value = 3e6;
 
                 Assert.Equal(3e6, Get<Knob>(panel, "PulseFreqKnobCH1").Value);
-                Assert.InRange(Edit(panel, "PulseFreqRealCh1").Value, 2.99e6, 3.01e6);
+                // planned together with CH2 (1 MHz) on one pair clock: within 1 %
+                Assert.InRange(Edit(panel, "PulseFreqRealCh1").Value, 2.97e6, 3.03e6);
                 // modulation up to a third of the pulse frequency
                 Assert.Equal(1e6, Get<Knob>(panel, "ModFreqKnobCh1").Range.Maximum, 3);
             }
