@@ -113,6 +113,27 @@ namespace MelleVex.Tests.AWGUI
             return text == null ? "" : (string)text.GetValue(box);
         }
 
+        /// <summary>Answers every message box with OK until disposed; their texts go to seen.</summary>
+        internal static IDisposable AnswerAllMessageBoxes(System.Collections.Generic.List<string> seen)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 20;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None)
+                    {
+                        seen.Add(MessageText(f));
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Sets the repetitions of the next repetitions dialog and confirms it.</summary>
         internal static void AnswerRepetitions(double repetitions)
         {

@@ -761,8 +761,9 @@ namespace MelleVex.Instruments.AWG4000
                 for (int i = 0; i < waveformGraph.Cursors.Count; i++)
                 {
                     // The selected marker is drawn dashed and all others solid. Rows and cursors
-                    // are matched by tag.
-                    if (waveformGraph.Cursors[i].Tag.ToString() == selrow.Cells[1].Value.ToString())
+                    // are matched by tag. Mono raises this while a row is being added, before
+                    // its cells hold their values.
+                    if (waveformGraph.Cursors[i].Tag.ToString() == Convert.ToString(selrow.Cells[1].Value))
                     {
                         waveformGraph.Cursors[i].LineStyle = LineStyle.Dash;
                     }
