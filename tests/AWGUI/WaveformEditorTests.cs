@@ -240,6 +240,35 @@ namespace MelleVex.Tests.AWGUI
             Application.DoEvents();
         }
 
+        // Values a user gives the filter parameters shown for the chosen kind (sample rate 1 MS/s,
+        // a 4 kHz sine).
+        private static void FillFilterParameters(WaveformEditor ed)
+        {
+            for (int i = 0; i <= 4; i++)
+            {
+                NumericEdit field = Forms.Field<NumericEdit>(ed, "numericEditF" + i);
+                if (!field.Visible || field.Tag == null)
+                    continue;
+                switch ((FilterParameterType)field.Tag)
+                {
+                    case FilterParameterType.FilterOrder: field.Value = 4; break;
+                    case FilterParameterType.NumberOfCoefficients: field.Value = 31; break;
+                    case FilterParameterType.LowerCutoffFrequency: field.Value = 2000; break;
+                    case FilterParameterType.UpperCutoffFrequency: field.Value = 8000; break;
+                    case FilterParameterType.CutoffFrequency: field.Value = 3000; break;
+                    case FilterParameterType.StopbandRipple: field.Value = 1; break;
+                    case FilterParameterType.StopbandAttenuation: field.Value = 40; break;
+                    case FilterParameterType.LowerStopbandFrequency: field.Value = 1000; break;
+                    case FilterParameterType.LowerPassbandFrequency: field.Value = 2000; break;
+                    case FilterParameterType.UpperPassbandFrequency: field.Value = 8000; break;
+                    case FilterParameterType.UpperStopbandFrequency: field.Value = 16000; break;
+                    case FilterParameterType.LowestPassbandFrequency: field.Value = 2000; break;
+                    case FilterParameterType.HighestStopbandFrequency: field.Value = 8000; break;
+                    default: field.Value = 1; break;
+                }
+            }
+        }
+
         [Fact]
         public void DigitalFilterOfEachKindIsAppliedToTheWaveform()
         {
@@ -247,8 +276,6 @@ namespace MelleVex.Tests.AWGUI
             using (Forms.AnswerAllMessageBoxes(messages))
             {
                 WaveformEditor ed = Editor();
-                Select(ed, 0, 0);
-                SetType(ed, SignalType.Rectangle);
                 Select(ed);
                 double[] plain = Samples(ed);
                 Effects(ed, FilterAndNoiseApplication.Filter, 1);
@@ -263,9 +290,10 @@ namespace MelleVex.Tests.AWGUI
                     {
                         topology.Text = t;
                         Application.DoEvents();
+                        FillFilterParameters(ed);
                         Forms.Click(ed, "btnApplyFilter_Click");
                         Assert.Equal(Utils.FilterTopologyString2Value(t), Wave(ed).WaveformDigitalFilter.WaveformFilterTopology);
-                        Assert.NotEqual(plain, Samples(ed));
+                        Assert.False(plain.SequenceEqual(Samples(ed)), t);
                     }
                 }
                 Assert.Empty(messages);
@@ -276,9 +304,10 @@ namespace MelleVex.Tests.AWGUI
                 {
                     type.Text = Utils.FilterTypeValue2String(f);
                     Application.DoEvents();
+                    FillFilterParameters(ed);
                     Forms.Click(ed, "btnApplyFilter_Click");
                     Assert.Equal(f, Wave(ed).WaveformDigitalFilter.WaveformFilterType);
-                    Assert.NotEqual(plain, Samples(ed));
+                    Assert.False(plain.SequenceEqual(Samples(ed)), f.ToString());
                 }
                 Assert.Empty(messages);
                 Assert.Equal(FilterAndNoiseApplication.Filter, Wave(ed).FilterAndNoise);
@@ -295,11 +324,13 @@ namespace MelleVex.Tests.AWGUI
             Parameter(ed, ParameterType.Offset).Value = 1;
             Select(ed);
             Effects(ed, FilterAndNoiseApplication.Noise, 2);
+            Forms.Field<NumericEdit>(ed, "tbScaleFactor").Value = 1;
             ComboBox noise = Forms.Field<ComboBox>(ed, "cbNoiseType");
             foreach (NoiseType type in new[] { NoiseType.NosieGaussian, NoiseType.NoiseUniform, NoiseType.NoiseWhite })
             {
                 noise.Text = Utils.NoiseTypeValue2String(type);
                 Application.DoEvents();
+                Forms.Field<NumericEdit>(ed, "numericEditN0").Value = 0.1;
                 Forms.Click(ed, "btnApplyNoise_Click");
                 Assert.Equal(type, Wave(ed).WaveformDigitalNoise.WaveformNoiseType);
                 Assert.Equal(250, Samples(ed).Count(v => v != 1.0));
