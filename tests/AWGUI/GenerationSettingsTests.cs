@@ -242,6 +242,8 @@ namespace MelleVex.Tests.AWGUI
         public void AddedStandardWaveformIsTheComponentOfTheStandardEditor()
         {
             GenerationSettings gs = Sequencer();
+            int changes = 0;
+            gs.GenerationSettingsChanged += delegate { changes++; };
             Forms.When<WaveformStandardEditor>(ed =>
             {
                 Forms.Field<ComboBox>(ed, "cbFunctionType").SelectedIndex = 5;
@@ -255,6 +257,7 @@ namespace MelleVex.Tests.AWGUI
             Assert.Equal(SignalType.Rectangle, w.SegmentList[0].ComponentList[0].ComponentSignal);
             Assert.Equal(250, w.SegmentList[0].Duration);
             Assert.Equal(1, Forms.Field<DataGridView>(gs, "dgWaveSource").Rows.Count);
+            Assert.Equal(1, changes);
             gs.Close();
         }
 

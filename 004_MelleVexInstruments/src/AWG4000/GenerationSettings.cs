@@ -839,6 +839,7 @@ namespace MelleVex.Instruments.AWG4000
 
 				// the grids are suspended - update them to reflect the changes
 				UpdateGridWavesSource(true);
+				ValueChanged(sender, e);
 				UpdateButtonEnabling();
 			}
 		}
