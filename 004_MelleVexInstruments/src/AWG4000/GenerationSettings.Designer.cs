@@ -1478,7 +1478,7 @@ namespace MelleVex.Instruments.AWG4000
             this.dgWaveSequence.ContextMenuStrip = this.contextMenuStripSequencer;
             this.dgWaveSequence.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgWaveSequence.Location = new System.Drawing.Point(0, 0);
-            this.dgWaveSequence.MultiSelect = true;
+            this.dgWaveSequence.MultiSelect = false;
             this.dgWaveSequence.Name = "dgWaveSequence";
             this.dgWaveSequence.ReadOnly = true;
             this.dgWaveSequence.RowHeadersVisible = false;

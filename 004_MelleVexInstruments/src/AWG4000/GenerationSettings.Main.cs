@@ -403,8 +403,14 @@ namespace MelleVex.Instruments.AWG4000
 
         private void btn_RemoveAll_Click(object sender, EventArgs e)
         {
-            dgWaveSequence.SelectAll();
-            btnRemove_Click(sender, e);
+            waveSequence.Clear();
+            SeqWavArray.Clear();
+            WaveformSelected = -1;
+            UpdateGridSequencer();
+            UpdateGraphSeq();
+            CheckSeqMemOccupancy();
+            ValueChanged(sender, e);
+            UpdateButtonEnabling();
         }
 
         /// <summary>

@@ -493,6 +493,12 @@ namespace MelleVex.Instruments.AWG4000
             byte channelId = ch.ChannelConfiguration.Id;
             string projectPath = workspace.FilePath + "\\" + dve.SerialId;
             LoadChannelSequences(device, projectPath);
+            if (ch.WaveformList == null)
+            {
+                ch.WaveformList = new WaveformCollection();
+                ch.WaveformList.ChannelId = channelId;
+                ch.WaveformSequenceDefinition = new SequenceCollection();
+            }
             foreach (GenerationSettings open in generationForms)
             {
                 if (open.Tag == ch)
@@ -520,9 +526,8 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Reads the waveform library and the sequence of each ARB channel from its project files
-        /// ("Project" + channel id, .prj and .seq, in the device folder); a channel without them
-        /// starts empty.
+        /// Reads the waveform library and the sequence of each ARB channel that has project files
+        /// ("Project" + channel id, .prj and .seq, in the device folder).
         /// </summary>
         private static void LoadChannelSequences(Device device, string projectPath)
         {
@@ -532,6 +537,8 @@ namespace MelleVex.Instruments.AWG4000
                 if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
                     continue;
                 string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
+                if (!File.Exists(file + ".prj") && !File.Exists(file + ".seq"))
+                    continue;
                 ch.WaveformList = new WaveformCollection();
                 ch.WaveformList.ChannelId = ch.ChannelConfiguration.Id;
                 ch.WaveformSequenceDefinition = new SequenceCollection();
