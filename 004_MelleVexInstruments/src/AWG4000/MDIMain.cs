@@ -229,7 +229,7 @@ namespace MelleVex.Instruments.AWG4000
         /// its channels to their functions. When one is not attached the workspace runs in demo
         /// mode, the model told by its channel count.
         /// </summary>
-        private void LinkDevices(Workspace ws)
+        internal static void LinkDevices(Workspace ws)
         {
             for (int i = 0; i < ws.Devices.Count; i++)
             {
@@ -246,7 +246,7 @@ namespace MelleVex.Instruments.AWG4000
             }
         }
 
-        private void InitializeDevice(Device device)
+        private static void InitializeDevice(Device device)
         {
             Ctl.Functionality[] functionality = new Ctl.Functionality[device.Channels.Count];
             for (int i = 0; i < functionality.Length; i++)
@@ -277,6 +277,10 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.TabText = ws.Devices[i].Description;
                 deviceForm.ActivateDeviceForm += new DeviceForm.ActivateDeviceFormHandler(deviceForm_ActivateDeviceForm);
                 deviceForm.OpenSettingsChannel += new DeviceForm.OpenSettingsChannelHandler(deviceForm_OpenSettingsChannel);
+                deviceForm.OpenSettings += new DeviceForm.OpenSettingsHandler(deviceForm_OpenSettings);
+                deviceForm.OpenSignalsDefinition += new DeviceForm.OpenSignalsDefinitionHandler(deviceForm_OpenSignalsDefinition);
+                deviceForm.OpenModulationEditor += new DeviceForm.OpenModulationEditorHandler(deviceForm_OpenModulationEditor);
+                deviceForm.OpenAmplitudeProfileEditor += new DeviceForm.OpenAmplitudeProfileEditorHandler(deviceForm_OpenAmplitudeProfileEditor);
                 deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
                 LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
@@ -352,6 +356,14 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuSave_Click(object sender, EventArgs e)
         {
+            // The open modulation and amplitude-profile editors are saved with the workspace.
+            foreach (IDockContent document in dockPanel.Documents)
+            {
+                if (document is ModulationEditor)
+                    ((ModulationEditor)document).Save();
+                else if (document is AmplitudeProfileEditor)
+                    ((AmplitudeProfileEditor)document).Save();
+            }
             Ctl.ATError err = workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 MessageBox.Show("An error occured saving workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -483,6 +495,110 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
+        /// The pattern settings of the chosen pod, edited in its project (pod A on channel 0, pod B
+        /// on channel 2), which the workspace saves.
+        /// </summary>
+        private void deviceForm_OpenSettings(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            Channel pod = deviceForm.SelectedChannel;
+            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, pod.ChannelConfiguration.Id / 2);
+            OBVIMEX.PatternSettingsForm settings = new OBVIMEX.PatternSettingsForm();
+            settings.Project = project;
+            settings.LogicNumber = 0;
+            settings.Master = pod.ChannelConfiguration.Master;
+            settings.podID = (pod.ChannelConfiguration.Id == 0) ? "A" : "B";
+            settings.BaseFrequency = deviceForm.SelectedChannelTwinConfig.BaseFrequency;
+            settings.MaxWavLength = (int)project.LAList[0].HardwareProperties.MemLength;
+            settings.HWinterface = new OBVIMEX.Classes.PatternHWInterface();
+            settings.MainsignalTree = project.SignalsTree;
+            if (settings.ShowDialog(this) == DialogResult.OK)
+                workspace.Saved = false;
+        }
+
+        /// <summary>
+        /// The signals and buses of the chosen pod's 18 lines (Ch0-Ch17); the tree the dialog
+        /// returns becomes the pod project's signal tree.
+        /// </summary>
+        private void deviceForm_OpenSignalsDefinition(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
+            OBVIMEX.DefineSignals signals = new OBVIMEX.DefineSignals();
+            signals.MainSignalsTree = project.SignalsTree;
+            signals.LANumber = project.GetLANum();
+            signals.NumberOfPod = 18;
+            signals.Editmode = (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing);
+            signals.Functionality = dve.Function;
+            if (signals.ShowDialog(this) == DialogResult.OK)
+            {
+                project.SignalsTree = signals.MainSignalsTree;
+                workspace.Saved = false;
+            }
+        }
+
+        /// <summary>
+        /// Opens the modulation law of the channel chosen in the device tree. The editor works on
+        /// the channel's law, read from the channel's project file the first time.
+        /// </summary>
+        private void deviceForm_OpenModulationEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            ModulationEditor editor = new ModulationEditor();
+            editor.ModulationFilename = workspace.FilePath + "\\" + dve.SerialId + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".mod";
+            if (ch.ModulationDefinition == null)
+            {
+                ch.ModulationDefinition = new WaveformModulation();
+                if (File.Exists(editor.ModulationFilename))
+                    ch.ModulationDefinition.Open(editor.ModulationFilename, ch.ChannelConfiguration.WaveFunctionality);
+            }
+            editor.ModulationDefinition = ch.ModulationDefinition;
+            editor.FunctionalityMode = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.Text = "Modulation Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.ModulationEditorChanged += new ModulationEditor.ModulationEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// Opens the amplitude profile of the DDS channel chosen in the device tree, read from
+        /// the channel's project file the first time.
+        /// </summary>
+        private void deviceForm_OpenAmplitudeProfileEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            AmplitudeProfileEditor editor = new AmplitudeProfileEditor();
+            editor.AmplitudeFilename = workspace.FilePath + "\\" + dve.SerialId + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".amp";
+            if (ch.AmplitudeProfileDefinition == null)
+            {
+                ch.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
+                if (File.Exists(editor.AmplitudeFilename))
+                    ch.AmplitudeProfileDefinition.Open(editor.AmplitudeFilename);
+            }
+            editor.AmplitudeProfile = ch.AmplitudeProfileDefinition;
+            editor.FunctionalityMode = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.Text = "Amplitude Profile Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.AmplitudeEditorChangedEvent += new AmplitudeProfileEditor.AmplitudeEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// An editor's data changed: its title shows a '*' until it is saved.
+        /// </summary>
+        private void editor_Changed(object sender, EventArgs e)
+        {
+            DockContent editor = (DockContent)sender;
+            if (!editor.Text.EndsWith("*"))
+                editor.Text = editor.Text + "*";
+            editor.TabText = editor.Text;
+        }
+
+        /// <summary>
         /// Opens the waveform sequencer of the chosen ARB channel on the channel's own waveform
         /// library and sequence, which are written to the channel's project files on each change.
         /// </summary>
@@ -564,25 +680,42 @@ namespace MelleVex.Instruments.AWG4000
         #region Generation
 
         /// <summary>
-        /// Downloads every ARB channel's waveform library and sequence with its device's rates and
-        /// trigger settings, then starts those channels. In demo mode nothing is sent.
+        /// Downloads and starts the workspace; in demo mode nothing is sent.
         /// </summary>
         private void menuRun_Click(object sender, EventArgs e)
         {
             if (workspace.DemoMode)
                 return;
-            foreach (Device device in workspace.Devices.ListDevices)
+            Ctl.ATError err = RunWorkspace(workspace);
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Downloads every ARB channel that has a sequence, with its device's rates and trigger
+        /// settings, on every device before any is started, then starts those channels. When no
+        /// channel has a sequence the run is refused as the library refuses an empty sequence.
+        /// </summary>
+        internal static Ctl.ATError RunWorkspace(Workspace ws)
+        {
+            List<byte>[] channelIds = new List<byte>[ws.Devices.Count];
+            Ctl.ATError err = new Ctl.ATError();
+            int channels = 0;
+            for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
-                List<byte> channelIds = new List<byte>();
-                Ctl.ATError err = DownloadDevice(device, channelIds);
-                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
-                    err = device.ControlDevice.RUN(channelIds.ToArray());
-                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
-                {
-                    MessageBox.Show("Error starting generation on " + device.ControlDevice.SerialId + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
+                channelIds[i] = new List<byte>();
+                err = DownloadDevice(ws.Devices[i], channelIds[i]);
+                channels += channelIds[i].Count;
             }
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && channels == 0)
+                err.SetError((int)Ctl.ErrorSource.ErrorSourceApplication, Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL,
+                             Ctl.ErrorCodes.ErrorDescription(Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL));
+            for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
+            {
+                if (channelIds[i].Count > 0)
+                    err = ws.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
+            }
+            return err;
         }
 
         private void menuStop_Click(object sender, EventArgs e)
@@ -598,9 +731,11 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Loads the library of each enabled ARB channel that has a sequence (the names kept in
-        /// load order for the status window), the sequence by library index, the trigger settings
-        /// and the pair rates. The ids (1-based) of the loaded channels are added to channelIds.
+        /// Loads the library of each enabled ARB channel that has a sequence: the channel's own
+        /// waveforms, then the library (predefined) waveforms the sequence names, read from their
+        /// files; the names are kept in load order for the status window. Then the sequence by
+        /// library index, the trigger settings and the pair rates. The ids (1-based) of the loaded
+        /// channels are added to channelIds.
         /// </summary>
         internal static Ctl.ATError DownloadDevice(Device device, List<byte> channelIds)
         {
@@ -609,7 +744,8 @@ namespace MelleVex.Instruments.AWG4000
             {
                 Channel ch = device.Channels[c];
                 ChannelSettings settings = ch.ChannelConfiguration;
-                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary || ch.WaveformSequenceDefinition == null)
+                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary
+                    || ch.WaveformSequenceDefinition == null || ch.WaveformSequenceDefinition.Count == 0)
                     continue;
                 Ctl.ARBChannel arb = (Ctl.ARBChannel)device.ControlDevice.GetChannel(settings.Id);
                 arb.SampligRatePrescaler = settings.FrequencyDivisionFactor;
@@ -617,13 +753,25 @@ namespace MelleVex.Instruments.AWG4000
                                    : settings.TriggerWaveformGeneration == TriggerMode.Burst ? Ctl.TriggerMode.TrigOnNReps : Ctl.TriggerMode.Auto);
                 arb.SetTriggerDelay((int)settings.TriggerDelaySamples);
 
-                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[ch.WaveformList.Count];
-                ch.WaveformNameSequenceList = new string[ch.WaveformList.Count];
+                List<Waveform> library = new List<Waveform>();
+                for (int i = 0; i < ch.WaveformList.Count; i++)
+                    library.Add(ch.WaveformList[i]);
+                WaveformCollection predefined = new WaveformCollection();
+                for (int i = 0; i < ch.WaveformSequenceDefinition.Count; i++)
+                {
+                    WaveformSequence step = ch.WaveformSequenceDefinition[i];
+                    if (step.WaveformType == WaveformTypeEnum.WaveformPredefined && predefined.Find(step.Name) == null
+                        && predefined.OpenSingleWaveform(Properties.Settings.Default.PredefinedWaveformsPath + "\\" + step.Name + ".wlf").ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                        library.Add(predefined[predefined.Count - 1]);
+                }
+
+                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[library.Count];
+                ch.WaveformNameSequenceList = new string[library.Count];
                 for (int i = 0; i < waveforms.Length; i++)
                 {
-                    ch.WaveformList[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
-                    waveforms[i].Sample = ch.WaveformList[i].WaveformValues;
-                    ch.WaveformNameSequenceList[i] = ch.WaveformList[i].Name;
+                    library[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
+                    waveforms[i].Sample = library[i].WaveformValues;
+                    ch.WaveformNameSequenceList[i] = library[i].Name;
                 }
                 err = arb.LoadWaveforms(waveforms);
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
@@ -633,7 +781,8 @@ namespace MelleVex.Instruments.AWG4000
                 for (int i = 0; i < sequence.Length; i++)
                 {
                     WaveformSequence step = ch.WaveformSequenceDefinition[i];
-                    sequence[i].WaveformIndex = (uint)ch.WaveformList.IndexOf(ch.WaveformList.Find(step.Name, step.WaveformType));
+                    Waveform wave = (step.WaveformType == WaveformTypeEnum.WaveformPredefined) ? predefined.Find(step.Name) : ch.WaveformList.Find(step.Name, step.WaveformType);
+                    sequence[i].WaveformIndex = (uint)library.IndexOf(wave);
                     sequence[i].Repetitions = step.Repetitions;
                 }
                 err = arb.LoadGenerationSequence(sequence, Ctl.TransferMode.HardwareDownload, true);
