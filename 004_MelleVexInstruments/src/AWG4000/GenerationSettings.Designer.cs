@@ -927,8 +927,8 @@ namespace MelleVex.Instruments.AWG4000
             // 
             // toolStripContainer2
             // 
-            this.toolStripContainer2.ContentPanel.Controls.Add(this.dgWaveformData);
             this.toolStripContainer2.ContentPanel.Controls.Add(this.waveformGraph);
+            this.toolStripContainer2.ContentPanel.Controls.Add(this.dgWaveformData);
             this.toolStripContainer2.ContentPanel.Size = new System.Drawing.Size(1000, 225);
             this.toolStripContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolStripContainer2.Location = new System.Drawing.Point(0, 0);
@@ -939,9 +939,7 @@ namespace MelleVex.Instruments.AWG4000
             // 
             // waveformGraph
             // 
-            this.waveformGraph.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.waveformGraph.Dock = System.Windows.Forms.DockStyle.Fill;
             this.waveformGraph.BackColor = System.Drawing.Color.Black;
             this.waveformGraph.Location = new System.Drawing.Point(0, 0);
             this.waveformGraph.Name = "waveformGraph";
@@ -988,8 +986,7 @@ namespace MelleVex.Instruments.AWG4000
             this.dgWaveformData.AllowUserToAddRows = false;
             this.dgWaveformData.AllowUserToDeleteRows = false;
             this.dgWaveformData.AllowUserToResizeRows = false;
-            this.dgWaveformData.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgWaveformData.Dock = System.Windows.Forms.DockStyle.Right;
             this.dgWaveformData.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colDataName,
             this.colDataValue});
