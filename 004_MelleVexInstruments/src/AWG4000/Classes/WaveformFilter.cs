@@ -351,10 +351,9 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 case FilterType.FilterLowpass:
                 case FilterType.FilterHighpass:
-                    // Enables positions 1, 2 and 3. The Windowed low/high constructors read
-                    // list[0] to list[3], so list[3] is out of range and the call reports
-                    // InvalidFilterValue.
-                    buildSequence = "011100000000000000";
+                    // Enables positions 1, 2, 16 and 17, for list[0] to list[3] in the Windowed
+                    // low/high constructors (coefficients, cutoff, window type, window parameter).
+                    buildSequence = "011000000000000011";
                     break;
                 case FilterType.FilterBandpass:
                 case FilterType.FilterBandstop:
