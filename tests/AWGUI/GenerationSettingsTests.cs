@@ -113,6 +113,27 @@ namespace MelleVex.Tests.AWGUI
             return text == null ? "" : (string)text.GetValue(box);
         }
 
+        /// <summary>Answers every message box with OK until disposed; their texts go to seen.</summary>
+        internal static IDisposable AnswerAllMessageBoxes(System.Collections.Generic.List<string> seen)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 20;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None)
+                    {
+                        seen.Add(MessageText(f));
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Sets the repetitions of the next repetitions dialog and confirms it.</summary>
         internal static void AnswerRepetitions(double repetitions)
         {
@@ -221,6 +242,8 @@ namespace MelleVex.Tests.AWGUI
         public void AddedStandardWaveformIsTheComponentOfTheStandardEditor()
         {
             GenerationSettings gs = Sequencer();
+            int changes = 0;
+            gs.GenerationSettingsChanged += delegate { changes++; };
             Forms.When<WaveformStandardEditor>(ed =>
             {
                 Forms.Field<ComboBox>(ed, "cbFunctionType").SelectedIndex = 5;
@@ -234,6 +257,7 @@ namespace MelleVex.Tests.AWGUI
             Assert.Equal(SignalType.Rectangle, w.SegmentList[0].ComponentList[0].ComponentSignal);
             Assert.Equal(250, w.SegmentList[0].Duration);
             Assert.Equal(1, Forms.Field<DataGridView>(gs, "dgWaveSource").Rows.Count);
+            Assert.Equal(1, changes);
             gs.Close();
         }
 
