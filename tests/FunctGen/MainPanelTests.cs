@@ -90,7 +90,11 @@ namespace MelleVex.Tests.FunctGen
                 Assert.True(Get<bool>(panel, "demoMode"));
                 Assert.False(Get<Button>(panel, "btnStartStop").Enabled);
                 // 1 MHz sine: one period of 250 samples, previewed twice
-                Assert.Equal(500, PlotData(Get<WaveformPlot>(panel, "waveformPlotCH1")).Length);
+                double[] ch1 = PlotData(Get<WaveformPlot>(panel, "waveformPlotCH1"));
+                Assert.Equal(500, ch1.Length);
+                // the designer's 1 V at 90 degrees: the preview starts at its peak
+                Assert.Equal(1, ch1[0], 6);
+                Assert.Equal(-1, Min(ch1), 6);
                 Assert.Equal(500, PlotData(Get<WaveformPlot>(panel, "waveformPlotCH4")).Length);
                 Assert.Equal(250e6, Get<double>(panel, "leftFrequency"));
             }
