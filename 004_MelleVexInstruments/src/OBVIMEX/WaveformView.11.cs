@@ -641,7 +641,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         private ATError CheckSequencerIntegrity()
         {
-            ATError Error = null;
+            ATError Error = new ATError();
             try
             {
                 Error.SetError(0, 0);

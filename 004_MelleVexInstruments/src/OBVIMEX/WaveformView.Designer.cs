@@ -1858,8 +1858,8 @@ namespace MelleVex.Instruments.OBVIMEX
             this.WaveformGraphOnOff.ToolTipText = "Graph";
             this.WaveformGraphOnOff.CheckOnClick = true;
             this.WaveformGraphOnOff.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.WaveformGraphOnOff.CheckedChanged += new System.EventHandler(this.WaveformGraphOnOff_CheckedChanged);
             this.WaveformGraphOnOff.Checked = true;
+            this.WaveformGraphOnOff.CheckedChanged += new System.EventHandler(this.WaveformGraphOnOff_CheckedChanged);
             // 
             // SequencerOnOff
             // 
@@ -1868,8 +1868,8 @@ namespace MelleVex.Instruments.OBVIMEX
             this.SequencerOnOff.ToolTipText = "Sequencer";
             this.SequencerOnOff.CheckOnClick = true;
             this.SequencerOnOff.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.SequencerOnOff.CheckedChanged += new System.EventHandler(this.SequencerOnOff_CheckedChanged);
             this.SequencerOnOff.Checked = true;
+            this.SequencerOnOff.CheckedChanged += new System.EventHandler(this.SequencerOnOff_CheckedChanged);
             // 
             // WaveformListOnOff
             // 
