@@ -281,6 +281,7 @@ namespace MelleVex.Instruments.AWG4000
                 LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.OpenSettings += new DeviceForm.OpenSettingsHandler(deviceForm_OpenSettings);
                 deviceForm.OpenSignalsDefinition += new DeviceForm.OpenSignalsDefinitionHandler(deviceForm_OpenSignalsDefinition);
+                deviceForm.OpenWaveformView += new DeviceForm.OpenWaveformViewHandler(deviceForm_OpenWaveformView);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
                 deviceForms.Add(deviceForm);
                 deviceForm.Show(dockPanel);
@@ -603,6 +604,42 @@ namespace MelleVex.Instruments.AWG4000
                 project.SignalsTree = signals.MainSignalsTree;
                 workspace.Saved = false;
             }
+        }
+
+        /// <summary>
+        /// The pattern waveform window of the chosen pod, on the pod project's acquisition folder:
+        /// the waveform editor and sequencer (Pattern_Editing) or the view of the acquired
+        /// samples (Pattern_Visualize), at the pod's sample period (FreqDivision / base rate).
+        /// </summary>
+        private void deviceForm_OpenWaveformView(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
+            string folder = project.ProjectFolder + "\\" + dve.Acquisition + "\\";
+            Directory.CreateDirectory(folder);
+            OBVIMEX.WaveformView view = new OBVIMEX.WaveformView();
+            view.Input.BasePath = folder;
+            view.Input.DeviceNumber = 1;
+            view.Input.FreqArray.Add(project.PatternSettingsDef[0].FreqDivision / deviceForm.SelectedChannelTwinConfig.BaseFrequency);
+            view.Input.OffsetArray.Add(0);
+            view.Input.PathArray.Add(folder + "ReadSamples0.dat");
+            if (File.Exists(folder + "ReadSamples0.dat"))
+                view.PBuffer = File.ReadAllBytes(folder + "ReadSamples0.dat");
+            view.ProjectSettings = project.SettingsDef;
+            view.MainSignalsTree = project.SignalsTree;
+            view.NumberOfPod = 18;
+            view.GeneralWaveformClass.MaxWavLength = (long)project.LAList[0].HardwareProperties.MemLength;
+            view.WaitMessageEvent += delegate(object s, string mes) { Cursor = (mes == "Ready") ? Cursors.Default : Cursors.WaitCursor; };
+            view.ModifyEvent += delegate { workspace.Saved = false; };
+            // The marker synchronisation goes to an open State Listing; with none, nothing answers.
+            view.MarkerSyncToDVEvent += delegate(object s, int cursorIndex, bool sync, ref bool result) { };
+            view.DesyncAllOutEvent += delegate { };
+            view.WVMovingCursorEventOUT += delegate { };
+            view.Text = deviceForm.DeviceData.Description + " Pod " + ((deviceForm.SelectedChannel.ChannelConfiguration.Id / 2 == 0) ? "A" : "B")
+                + (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing ? " Waveform Sequencer" : " Waveform View");
+            view.TabText = view.Text;
+            if (view.Init(true, dve.Function))
+                view.Show(dockPanel, DockState.Document);
         }
 
         #endregion
