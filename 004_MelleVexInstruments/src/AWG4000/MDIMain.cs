@@ -638,8 +638,9 @@ namespace MelleVex.Instruments.AWG4000
             view.Text = deviceForm.DeviceData.Description + " Pod " + ((deviceForm.SelectedChannel.ChannelConfiguration.Id / 2 == 0) ? "A" : "B")
                 + (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing ? " Waveform Sequencer" : " Waveform View");
             view.TabText = view.Text;
-            if (view.Init(true, dve.Function))
-                view.Show(dockPanel, DockState.Document);
+            // Shown first: its Load reads the sample period and the memory size that Init uses.
+            view.Show(dockPanel, DockState.Document);
+            view.Init(true, dve.Function);
         }
 
         #endregion
