@@ -628,6 +628,7 @@ namespace MelleVex.Instruments.AWG4000
             view.ProjectSettings = project.SettingsDef;
             view.MainSignalsTree = project.SignalsTree;
             view.NumberOfPod = 18;
+            view.HiZGroupNumber = 18;     // one compatibility group per pod line
             view.GeneralWaveformClass.MaxWavLength = (long)project.LAList[0].HardwareProperties.MemLength;
             view.WaitMessageEvent += delegate(object s, string mes) { Cursor = (mes == "Ready") ? Cursors.Default : Cursors.WaitCursor; };
             view.ModifyEvent += delegate { workspace.Saved = false; };

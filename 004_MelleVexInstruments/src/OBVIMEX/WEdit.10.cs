@@ -254,6 +254,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             DataGridViewTextBoxColumn Column = new DataGridViewTextBoxColumn();
             Column.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+            Column.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
 
             Column.HeaderText = Text;
             Column.DataPropertyName = Text;
@@ -293,6 +294,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             DataGridViewTextBoxColumn Column = new DataGridViewTextBoxColumn();
 
                             Column.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+                            Column.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
 
                             Column.HeaderText = OBVIMEXBus[i].ChannelDescription;
                             Column.DataPropertyName = OBVIMEXBus[i].ChannelDescription;

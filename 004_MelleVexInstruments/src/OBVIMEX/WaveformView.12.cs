@@ -160,6 +160,18 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             updateAvailableWaveformNameList();
 
+            // The compatibility groups (HiZGroupNumber... set by the host) tag the lines of the
+            // signal trees, as LoadWaveform does for the saved selections.
+            if (groupList.Count == 0)
+                InitGroupList();
+            UpdateGroup_Class updateGroup = new UpdateGroup_Class();
+            updateGroup.AWGPatternUpdateGroup(ref mainsignalTree, groupList);
+            for (int j = 0; j < selectedSignalsList.Count; j++)
+            {
+                TreeListView tlView = selectedSignalsList[j];
+                updateGroup.AWGPatternUpdateGroup(ref tlView, groupList);
+            }
+
             WaveformListGrid.Rows.Clear();
             foreach (SingleWaveform_Class waveform in waveformList)
             {
