@@ -34,7 +34,7 @@ namespace MelleVex.Instruments.OBVIMEX
         Classes.Settings projectSettings = new Classes.Settings();
         Mod modified = new Mod();
         List<Bus_Class> OBVIMEXBus = new List<Bus_Class>();
-        List<WaveformMarker_Class> markerList = new List<WaveformMarker_Class>();
+        List<WaveformMarker_Class> markerList;      // null until the first marker is made
         Color[] AnalogColorArray = new Color[] { Color.Violet, Color.Red, Color.White, Color.Yellow, Color.Orange };
 
         int numberOfPod;
