@@ -170,7 +170,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
             if (channel < Decimation.SignalsArray.Count && samples < step)
             {
-                byte val = data[(Byte)Decimation.SignalsArray[channel] * step + samples];
+                byte val = data[(int)Decimation.SignalsArray[channel] * step + samples];
                 // A stored byte of 0x02 marks high impedance. Every other byte is shown as its
                 // plain number.
                 if (val == 0x02)
@@ -194,7 +194,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 // members, so the Display helpers see only real channels.
                 for (Int32 i = 0; i < bus.ChannelList.Count; i++)
                     if (!bus.ChannelList[i].SamplesScale)
-                        d.Add(data[(Byte)Decimation.SignalsArray[bus.ChannelList[i].ChannelNumber] * step + row]);
+                        d.Add(data[(int)Decimation.SignalsArray[bus.ChannelList[i].ChannelNumber] * step + row]);
 
                 switch (DisplayFormat)
                 {
