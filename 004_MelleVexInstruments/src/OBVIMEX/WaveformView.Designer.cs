@@ -289,7 +289,8 @@ namespace MelleVex.Instruments.OBVIMEX
             this.splitGeneral.Name = "splitGeneral";
             this.splitGeneral.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitGeneral.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitGeneral.SplitterDistance = 220;
+            this.splitGeneral.Size = new System.Drawing.Size(1000, 675);
+            this.splitGeneral.SplitterDistance = 250;
             this.splitGeneral.Panel1.Controls.Add(this.splitWlist_Seq);
             this.splitGeneral.Panel1.Controls.Add(this.panel3);
             this.splitGeneral.Panel2.Controls.Add(this.splitGraph_EditGrid);
@@ -300,7 +301,8 @@ namespace MelleVex.Instruments.OBVIMEX
             this.splitGraph_EditGrid.Name = "splitGraph_EditGrid";
             this.splitGraph_EditGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitGraph_EditGrid.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitGraph_EditGrid.SplitterDistance = 300;
+            this.splitGraph_EditGrid.Size = new System.Drawing.Size(1000, 420);
+            this.splitGraph_EditGrid.SplitterDistance = 280;
             this.splitGraph_EditGrid.Panel1.Controls.Add(this.toolStripContainer2);
             this.splitGraph_EditGrid.Panel2.Controls.Add(this.dataGridEdit);
             this.splitGraph_EditGrid.Panel2.Controls.Add(this.panel6);
@@ -463,7 +465,8 @@ namespace MelleVex.Instruments.OBVIMEX
             this.splitSegnaliMarkers.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitSegnaliMarkers.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitSegnaliMarkers.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.splitSegnaliMarkers.SplitterDistance = 250;
+            this.splitSegnaliMarkers.Size = new System.Drawing.Size(1000, 250);
+            this.splitSegnaliMarkers.SplitterDistance = 170;
             this.splitSegnaliMarkers.Panel2Collapsed = true;
             this.splitSegnaliMarkers.IsSplitterFixed = true;
             this.splitSegnaliMarkers.Panel1.Controls.Add(this.splitTabelleGrafico);
@@ -544,6 +547,7 @@ namespace MelleVex.Instruments.OBVIMEX
             this.splitTabelleGrafico.Name = "splitTabelleGrafico";
             this.splitTabelleGrafico.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitTabelleGrafico.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitTabelleGrafico.Size = new System.Drawing.Size(1000, 250);
             this.splitTabelleGrafico.SplitterDistance = 200;
             this.splitTabelleGrafico.Panel1.Controls.Add(this.gridData);
             this.splitTabelleGrafico.Panel1.Controls.Add(this.textBox1);
@@ -1383,7 +1387,8 @@ namespace MelleVex.Instruments.OBVIMEX
             // 
             this.splitWlist_Seq.Name = "splitWlist_Seq";
             this.splitWlist_Seq.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitWlist_Seq.SplitterDistance = 300;
+            this.splitWlist_Seq.Size = new System.Drawing.Size(1000, 250);
+            this.splitWlist_Seq.SplitterDistance = 400;
             this.splitWlist_Seq.Panel1.Controls.Add(this.seqOpTab);
             this.splitWlist_Seq.Panel1.Controls.Add(this.panel1);
             this.splitWlist_Seq.Panel2.Controls.Add(this.splitWaveformTabella);
@@ -1393,6 +1398,7 @@ namespace MelleVex.Instruments.OBVIMEX
             this.splitWaveformTabella.Name = "splitWaveformTabella";
             this.splitWaveformTabella.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitWaveformTabella.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitWaveformTabella.Size = new System.Drawing.Size(600, 250);
             this.splitWaveformTabella.SplitterDistance = 90;
             this.splitWaveformTabella.Panel1.Controls.Add(this.btnAdd);
             this.splitWaveformTabella.Panel1.Controls.Add(this.btnAddAll);
