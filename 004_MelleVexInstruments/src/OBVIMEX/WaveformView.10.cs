@@ -876,6 +876,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // The highest valid jump address is the last existing index, which the dialog receives
             // before this instruction is added.
             form.MaxAddress = (sequencerList.Count - 1);
+            SaveSequencer();                    // writes the waveform files whose names the dialog offers
             updateAvailableWaveformNameList();
             form.Init(ref availableWaveformNameList);
 
