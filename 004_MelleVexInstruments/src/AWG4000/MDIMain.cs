@@ -283,6 +283,7 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.OpenAmplitudeProfileEditor += new DeviceForm.OpenAmplitudeProfileEditorHandler(deviceForm_OpenAmplitudeProfileEditor);
                 deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
                 LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
+                deviceForm.OpenWaveformView += new DeviceForm.OpenWaveformViewHandler(deviceForm_OpenWaveformView);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
                 deviceForms.Add(deviceForm);
                 deviceForm.Show(dockPanel);
@@ -673,6 +674,87 @@ namespace MelleVex.Instruments.AWG4000
                 ch.WaveformSequenceDefinition.Save(file + ".seq");
             else
                 File.Delete(file + ".seq");
+        }
+
+        /// <summary>
+        /// The pattern settings of the chosen pod, edited in its project (pod A on channel 0, pod B
+        /// on channel 2), which the workspace saves.
+        /// </summary>
+        private void deviceForm_OpenSettings(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            Channel pod = deviceForm.SelectedChannel;
+            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, pod.ChannelConfiguration.Id / 2);
+            OBVIMEX.PatternSettingsForm settings = new OBVIMEX.PatternSettingsForm();
+            settings.Project = project;
+            settings.LogicNumber = 0;
+            settings.Master = pod.ChannelConfiguration.Master;
+            settings.podID = (pod.ChannelConfiguration.Id == 0) ? "A" : "B";
+            settings.BaseFrequency = deviceForm.SelectedChannelTwinConfig.BaseFrequency;
+            settings.MaxWavLength = (int)project.LAList[0].HardwareProperties.MemLength;
+            settings.HWinterface = new OBVIMEX.Classes.PatternHWInterface();
+            settings.MainsignalTree = project.SignalsTree;
+            if (settings.ShowDialog(this) == DialogResult.OK)
+                workspace.Saved = false;
+        }
+
+        /// <summary>
+        /// The signals and buses of the chosen pod's 18 lines (Ch0-Ch17); the tree the dialog
+        /// returns becomes the pod project's signal tree.
+        /// </summary>
+        private void deviceForm_OpenSignalsDefinition(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
+            OBVIMEX.DefineSignals signals = new OBVIMEX.DefineSignals();
+            signals.MainSignalsTree = project.SignalsTree;
+            signals.LANumber = project.GetLANum();
+            signals.NumberOfPod = 18;
+            signals.Editmode = (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing);
+            signals.Functionality = dve.Function;
+            if (signals.ShowDialog(this) == DialogResult.OK)
+            {
+                project.SignalsTree = signals.MainSignalsTree;
+                workspace.Saved = false;
+            }
+        }
+
+        /// <summary>
+        /// The pattern waveform window of the chosen pod, on the pod project's acquisition folder:
+        /// the waveform editor and sequencer (Pattern_Editing) or the view of the acquired
+        /// samples (Pattern_Visualize), at the pod's sample period (FreqDivision / base rate).
+        /// </summary>
+        private void deviceForm_OpenWaveformView(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
+            string folder = project.ProjectFolder + "\\" + dve.Acquisition + "\\";
+            Directory.CreateDirectory(folder);
+            OBVIMEX.WaveformView view = new OBVIMEX.WaveformView();
+            view.Input.BasePath = folder;
+            view.Input.DeviceNumber = 1;
+            view.Input.FreqArray.Add(project.PatternSettingsDef[0].FreqDivision / deviceForm.SelectedChannelTwinConfig.BaseFrequency);
+            view.Input.OffsetArray.Add(0);
+            view.Input.PathArray.Add(folder + "ReadSamples0.dat");
+            if (File.Exists(folder + "ReadSamples0.dat"))
+                view.PBuffer = File.ReadAllBytes(folder + "ReadSamples0.dat");
+            view.ProjectSettings = project.SettingsDef;
+            view.MainSignalsTree = project.SignalsTree;
+            view.NumberOfPod = 18;
+            view.HiZGroupNumber = 18;     // one compatibility group per pod line
+            view.GeneralWaveformClass.MaxWavLength = (long)project.LAList[0].HardwareProperties.MemLength;
+            view.WaitMessageEvent += delegate(object s, string mes) { Cursor = (mes == "Ready") ? Cursors.Default : Cursors.WaitCursor; };
+            view.ModifyEvent += delegate { workspace.Saved = false; };
+            // The marker synchronisation goes to an open State Listing; with none, nothing answers.
+            view.MarkerSyncToDVEvent += delegate(object s, int cursorIndex, bool sync, ref bool result) { };
+            view.DesyncAllOutEvent += delegate { };
+            view.WVMovingCursorEventOUT += delegate { };
+            view.Text = deviceForm.DeviceData.Description + " Pod " + ((deviceForm.SelectedChannel.ChannelConfiguration.Id / 2 == 0) ? "A" : "B")
+                + (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing ? " Waveform Sequencer" : " Waveform View");
+            view.TabText = view.Text;
+            // Shown first: its Load reads the sample period and the memory size that Init uses.
+            view.Show(dockPanel, DockState.Document);
+            view.Init(true, dve.Function);
         }
 
         #endregion

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 
 using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Dsp.Filters;
@@ -14,7 +15,7 @@ using WeifenLuo.WinFormsUI.Docking;
 
 namespace MelleVex.Instruments.OBVIMEX
 {
-    internal partial class WEdit : DockContent
+    internal partial class WaveformView : DockContent
     {
         
         private void WafeformListGrid_ModifySeletion(int RowIndex)
@@ -169,7 +170,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
             if (channel < Decimation.SignalsArray.Count && samples < step)
             {
-                byte val = data[(Byte)Decimation.SignalsArray[channel] * step + samples];
+                byte val = data[(int)Decimation.SignalsArray[channel] * step + samples];
                 // A stored byte of 0x02 marks high impedance. Every other byte is shown as its
                 // plain number.
                 if (val == 0x02)
@@ -193,7 +194,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 // members, so the Display helpers see only real channels.
                 for (Int32 i = 0; i < bus.ChannelList.Count; i++)
                     if (!bus.ChannelList[i].SamplesScale)
-                        d.Add(data[(Byte)Decimation.SignalsArray[bus.ChannelList[i].ChannelNumber] * step + row]);
+                        d.Add(data[(int)Decimation.SignalsArray[bus.ChannelList[i].ChannelNumber] * step + row]);
 
                 switch (DisplayFormat)
                 {
@@ -226,7 +227,7 @@ namespace MelleVex.Instruments.OBVIMEX
                  case 1:
                         // numericEdit1 works only as a formatter. Setting its Value changes that
                         // control. For example, row 5, offset 0 and DeltaT_normal 10 give 50.
-                        numericEdit1.Value = (ulong)(e.RowIndex + x_offset_normal) * DeltaT_normal;
+                        numericEdit1.Value = ((ulong)e.RowIndex + x_offset_normal) * DeltaT_normal;
                         e.Value = numericEdit1.FormattedValue;
                         break;
                  default:
@@ -253,6 +254,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             DataGridViewTextBoxColumn Column = new DataGridViewTextBoxColumn();
             Column.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+            Column.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
 
             Column.HeaderText = Text;
             Column.DataPropertyName = Text;
@@ -266,7 +268,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void MakeDataGrid()
         {
             // While an error is pending, the grid keeps its current columns.
-            if (Error.ErrorSource == ErrorMask.noError)
+            if (Error.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 dataGridEdit.Columns.Clear();
                 dataGridEdit.Rows.Clear();
@@ -292,6 +294,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             DataGridViewTextBoxColumn Column = new DataGridViewTextBoxColumn();
 
                             Column.DefaultHeaderCellType = typeof(DataGridViewIconHeader.IconColumnHeader);
+                            Column.HeaderCell = new DataGridViewIconHeader.IconColumnHeader();
 
                             Column.HeaderText = OBVIMEXBus[i].ChannelDescription;
                             Column.DataPropertyName = OBVIMEXBus[i].ChannelDescription;

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MelleVex.Instruments.AWG4000.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.OBVIMEX.Classes;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -640,7 +641,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         private ATError CheckSequencerIntegrity()
         {
-            ATError Error = null;
+            ATError Error = new ATError();
             try
             {
                 Error.SetError(0, 0);

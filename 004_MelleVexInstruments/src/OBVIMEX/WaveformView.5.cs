@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Control;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Dsp.Filters;
@@ -21,7 +22,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             // Drawing happens only when no error is pending. The "Ready" status is posted in
             // either case.
-            if (Error.ErrorSource == ErrorType.NoError)
+            if (Error.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
                 ci(this, "Plotting...");
 
