@@ -677,49 +677,6 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// The pattern settings of the chosen pod, edited in its project (pod A on channel 0, pod B
-        /// on channel 2), which the workspace saves.
-        /// </summary>
-        private void deviceForm_OpenSettings(object sender, DeviceFormPatternArgs dve)
-        {
-            DeviceForm deviceForm = (DeviceForm)sender;
-            Channel pod = deviceForm.SelectedChannel;
-            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, pod.ChannelConfiguration.Id / 2);
-            OBVIMEX.PatternSettingsForm settings = new OBVIMEX.PatternSettingsForm();
-            settings.Project = project;
-            settings.LogicNumber = 0;
-            settings.Master = pod.ChannelConfiguration.Master;
-            settings.podID = (pod.ChannelConfiguration.Id == 0) ? "A" : "B";
-            settings.BaseFrequency = deviceForm.SelectedChannelTwinConfig.BaseFrequency;
-            settings.MaxWavLength = (int)project.LAList[0].HardwareProperties.MemLength;
-            settings.HWinterface = new OBVIMEX.Classes.PatternHWInterface();
-            settings.MainsignalTree = project.SignalsTree;
-            if (settings.ShowDialog(this) == DialogResult.OK)
-                workspace.Saved = false;
-        }
-
-        /// <summary>
-        /// The signals and buses of the chosen pod's 18 lines (Ch0-Ch17); the tree the dialog
-        /// returns becomes the pod project's signal tree.
-        /// </summary>
-        private void deviceForm_OpenSignalsDefinition(object sender, DeviceFormPatternArgs dve)
-        {
-            DeviceForm deviceForm = (DeviceForm)sender;
-            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
-            OBVIMEX.DefineSignals signals = new OBVIMEX.DefineSignals();
-            signals.MainSignalsTree = project.SignalsTree;
-            signals.LANumber = project.GetLANum();
-            signals.NumberOfPod = 18;
-            signals.Editmode = (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing);
-            signals.Functionality = dve.Function;
-            if (signals.ShowDialog(this) == DialogResult.OK)
-            {
-                project.SignalsTree = signals.MainSignalsTree;
-                workspace.Saved = false;
-            }
-        }
-
-        /// <summary>
         /// The pattern waveform window of the chosen pod, on the pod project's acquisition folder:
         /// the waveform editor and sequencer (Pattern_Editing) or the view of the acquired
         /// samples (Pattern_Visualize), at the pod's sample period (FreqDivision / base rate).
