@@ -26,7 +26,7 @@ namespace MelleVex.Instruments.AWG4000
 
             ATError err;
             UInt32 bits = (UInt32)VectorsTextBox1.Value;
-            PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(0);
+            Control.PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(0);
             // The warning does not stop the handler. The word is still built, and the null check
             // is repeated before strobing.
             if (Pod != null)
@@ -76,7 +76,7 @@ namespace MelleVex.Instruments.AWG4000
 
             ATError err;
             UInt32 bits = (UInt32)VectorsTextBox2.Value;
-            PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(1);
+            Control.PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(1);
             if (Pod != null)
                 err = Pod.SelStartHiZ(Pattern_SelectionRegisterType.Requested_Status);
             else
@@ -121,7 +121,7 @@ namespace MelleVex.Instruments.AWG4000
             
             byte[] values = new byte[40]; ATError err;
 
-            PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(0);
+            Control.PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(0);
             err = Pod.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             if (err.ErrorCode == 0)
                 {
@@ -160,7 +160,7 @@ namespace MelleVex.Instruments.AWG4000
 
             byte[] values = new byte[40]; ATError err;
 
-            PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(1);
+            Control.PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(1);
             err = Pod.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             if (err.ErrorCode == 0)
             {
@@ -195,7 +195,7 @@ namespace MelleVex.Instruments.AWG4000
                 return;
 
             ATError err; 
-            PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(0);
+            Control.PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(0);
             err = Pod.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             if (err.ErrorCode != 0)
                 MessageBox.Show("An error occured setting strobe: " + err.ErrorDescription, Application.ProductName, 
@@ -211,7 +211,7 @@ namespace MelleVex.Instruments.AWG4000
                 return;
 
             ATError err; 
-            PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(1);
+            Control.PatternGenerator Pod = deviceSetup.ControlDevice.GetPatternGenerator(1);
             err = Pod.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             if (err.ErrorCode != 0)
                 MessageBox.Show("An error occured setting strobe: " + err.ErrorDescription, Application.ProductName, 

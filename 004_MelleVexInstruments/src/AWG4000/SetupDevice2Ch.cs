@@ -604,7 +604,7 @@ namespace MelleVex.Instruments.AWG4000
             // The vector field is limited to 0 to 65535, so it supplies only bits 15 to 0 before
             // the flag bits are applied.
             uint selction = (uint)VectorsTextBox1.Value;
-            PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
+            Control.PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
             if (pg != null)
             {
                 error = pg.SelStartHiZ(0);
@@ -652,7 +652,7 @@ namespace MelleVex.Instruments.AWG4000
             if (demoMode) return;
             byte[] pos = new byte[40];
             ATError error;
-            PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
+            Control.PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
             error = pg.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             // The pod status is read only if selecting HiZ returned error code 0. On failure a
             // warning is shown and the field keeps its old text.
@@ -684,7 +684,7 @@ namespace MelleVex.Instruments.AWG4000
         {
             if (demoMode) return;
             ATError error;
-            PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
+            Control.PatternGenerator pg = deviceSetup.ControlDevice.GetPatternGenerator(0);
             error = pg.SelStartHiZ(Pattern_SelectionRegisterType.Programmed_Status);
             if (error.ErrorCode != 0)
             {
