@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Dsp.Filters;
-using Common;
+using Common = MelleVex.Instruments.AWG4000.Classes;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Threading;

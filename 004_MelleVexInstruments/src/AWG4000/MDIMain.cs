@@ -299,10 +299,13 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.TabText = ws.Devices[i].Description;
                 deviceForm.ActivateDeviceForm += new DeviceForm.ActivateDeviceFormHandler(deviceForm_ActivateDeviceForm);
                 deviceForm.OpenSettingsChannel += new DeviceForm.OpenSettingsChannelHandler(deviceForm_OpenSettingsChannel);
-                deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
-                LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.OpenSettings += new DeviceForm.OpenSettingsHandler(deviceForm_OpenSettings);
                 deviceForm.OpenSignalsDefinition += new DeviceForm.OpenSignalsDefinitionHandler(deviceForm_OpenSignalsDefinition);
+                deviceForm.OpenModulationEditor += new DeviceForm.OpenModulationEditorHandler(deviceForm_OpenModulationEditor);
+                deviceForm.OpenAmplitudeProfileEditor += new DeviceForm.OpenAmplitudeProfileEditorHandler(deviceForm_OpenAmplitudeProfileEditor);
+                deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
+                LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
+                deviceForm.OpenWaveformView += new DeviceForm.OpenWaveformViewHandler(deviceForm_OpenWaveformView);
                 deviceForm.OpenDataView += new DeviceForm.OpenDataViewHandler(deviceForm_OpenDataView);
                 deviceForm.VisibleChanged += new EventHandler(deviceForm_VisibleChanged);
                 deviceForms.Add(deviceForm);
@@ -381,6 +384,14 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuSave_Click(object sender, EventArgs e)
         {
+            // The open modulation and amplitude-profile editors are saved with the workspace.
+            foreach (IDockContent document in dockPanel.Documents)
+            {
+                if (document is ModulationEditor)
+                    ((ModulationEditor)document).Save();
+                else if (document is AmplitudeProfileEditor)
+                    ((AmplitudeProfileEditor)document).Save();
+            }
             Ctl.ATError err = workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 MessageBox.Show("An error occured saving workspace file:\n" + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -512,76 +523,6 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Opens the waveform sequencer of the chosen ARB channel on the channel's own waveform
-        /// library and sequence, which are written to the channel's project files on each change.
-        /// </summary>
-        private void deviceForm_OpenGenerationSettings(object sender, DeviceFormArgs dve)
-        {
-            Device device = ((DeviceForm)sender).DeviceData;
-            Channel ch = ((DeviceForm)sender).SelectedChannel;
-            byte channelId = ch.ChannelConfiguration.Id;
-            string projectPath = workspace.FilePath + "\\" + dve.SerialId;
-            LoadChannelSequences(device, projectPath);
-            foreach (GenerationSettings open in generationForms)
-            {
-                if (open.Tag == ch)
-                {
-                    open.Activate();
-                    return;
-                }
-            }
-
-            GenerationSettings generation = new GenerationSettings(channelId, ch.ChannelConfiguration.WaveFunctionality, device.GetChannelFrequency(channelId),
-                ch.WaveformList, ch.WaveformSequenceDefinition, projectPath, projectPath + "\\Project" + channelId.ToString() + ".seq");
-            generation.Text = device.Description + " CH" + (channelId + 1).ToString() + " Waveform Sequencer";
-            generation.TabText = generation.Text;
-            generation.Tag = ch;
-            generation.GenerationSettingsChanged += delegate { SaveChannelSequence(ch, projectPath); };
-            generation.LibraryWaveChanged += delegate(object s, EventArgs ev)
-            {
-                foreach (GenerationSettings other in generationForms)
-                    if (other != s)
-                        other.UpdateLibraryAndSequencerNotified();
-            };
-            generation.FormClosed += delegate { generationForms.Remove(generation); };
-            generationForms.Add(generation);
-            generation.Show(dockPanel, DockState.Document);
-        }
-
-        /// <summary>
-        /// Reads the waveform library and the sequence of each ARB channel from its project files
-        /// ("Project" + channel id, .prj and .seq, in the device folder); a channel without them
-        /// starts empty.
-        /// </summary>
-        private static void LoadChannelSequences(Device device, string projectPath)
-        {
-            for (int i = 0; i < device.Channels.Count; i++)
-            {
-                Channel ch = device.Channels[i];
-                if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
-                    continue;
-                string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
-                ch.WaveformList = new WaveformCollection();
-                ch.WaveformList.ChannelId = ch.ChannelConfiguration.Id;
-                ch.WaveformSequenceDefinition = new SequenceCollection();
-                if (File.Exists(file + ".prj"))
-                    ch.WaveformList.Open(file + ".prj");
-                if (File.Exists(file + ".seq"))
-                    ch.WaveformSequenceDefinition.Open(file + ".seq");
-            }
-        }
-
-        private static void SaveChannelSequence(Channel ch, string projectPath)
-        {
-            string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
-            ch.WaveformList.Save(file + ".prj");
-            if (ch.WaveformSequenceDefinition.Count > 0)
-                ch.WaveformSequenceDefinition.Save(file + ".seq");
-            else
-                File.Delete(file + ".seq");
-        }
-
-        /// <summary>
         /// The pattern settings of the chosen pod, edited in its project (pod A on channel 0, pod B
         /// on channel 2), which the workspace saves.
         /// </summary>
@@ -625,6 +566,182 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
+        /// Opens the modulation law of the channel chosen in the device tree. The editor works on
+        /// the channel's law, read from the channel's project file the first time.
+        /// </summary>
+        private void deviceForm_OpenModulationEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            ModulationEditor editor = new ModulationEditor();
+            editor.ModulationFilename = workspace.FilePath + "\\" + dve.SerialId + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".mod";
+            if (ch.ModulationDefinition == null)
+            {
+                ch.ModulationDefinition = new WaveformModulation();
+                if (File.Exists(editor.ModulationFilename))
+                    ch.ModulationDefinition.Open(editor.ModulationFilename, ch.ChannelConfiguration.WaveFunctionality);
+            }
+            editor.ModulationDefinition = ch.ModulationDefinition;
+            editor.FunctionalityMode = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.Text = "Modulation Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.ModulationEditorChanged += new ModulationEditor.ModulationEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// Opens the amplitude profile of the DDS channel chosen in the device tree, read from
+        /// the channel's project file the first time.
+        /// </summary>
+        private void deviceForm_OpenAmplitudeProfileEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            AmplitudeProfileEditor editor = new AmplitudeProfileEditor();
+            editor.AmplitudeFilename = workspace.FilePath + "\\" + dve.SerialId + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".amp";
+            if (ch.AmplitudeProfileDefinition == null)
+            {
+                ch.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
+                if (File.Exists(editor.AmplitudeFilename))
+                    ch.AmplitudeProfileDefinition.Open(editor.AmplitudeFilename);
+            }
+            editor.AmplitudeProfile = ch.AmplitudeProfileDefinition;
+            editor.FunctionalityMode = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.Text = "Amplitude Profile Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.AmplitudeEditorChangedEvent += new AmplitudeProfileEditor.AmplitudeEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// An editor's data changed: its title shows a '*' until it is saved.
+        /// </summary>
+        private void editor_Changed(object sender, EventArgs e)
+        {
+            DockContent editor = (DockContent)sender;
+            if (!editor.Text.EndsWith("*"))
+                editor.Text = editor.Text + "*";
+            editor.TabText = editor.Text;
+        }
+
+        /// <summary>
+        /// Opens the waveform sequencer of the chosen ARB channel on the channel's own waveform
+        /// library and sequence, which are written to the channel's project files on each change.
+        /// </summary>
+        private void deviceForm_OpenGenerationSettings(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            byte channelId = ch.ChannelConfiguration.Id;
+            string projectPath = workspace.FilePath + "\\" + dve.SerialId;
+            LoadChannelSequences(device, projectPath);
+            if (ch.WaveformList == null)
+            {
+                ch.WaveformList = new WaveformCollection();
+                ch.WaveformList.ChannelId = channelId;
+                ch.WaveformSequenceDefinition = new SequenceCollection();
+            }
+            foreach (GenerationSettings open in generationForms)
+            {
+                if (open.Tag == ch)
+                {
+                    open.Activate();
+                    return;
+                }
+            }
+
+            GenerationSettings generation = new GenerationSettings(channelId, ch.ChannelConfiguration.WaveFunctionality, device.GetChannelFrequency(channelId),
+                ch.WaveformList, ch.WaveformSequenceDefinition, projectPath, projectPath + "\\Project" + channelId.ToString() + ".seq");
+            generation.Text = device.Description + " CH" + (channelId + 1).ToString() + " Waveform Sequencer";
+            generation.TabText = generation.Text;
+            generation.Tag = ch;
+            generation.GenerationSettingsChanged += delegate { SaveChannelSequence(ch, projectPath); };
+            generation.LibraryWaveChanged += delegate(object s, EventArgs ev)
+            {
+                foreach (GenerationSettings other in generationForms)
+                    if (other != s)
+                        other.UpdateLibraryAndSequencerNotified();
+            };
+            generation.FormClosed += delegate { generationForms.Remove(generation); };
+            generationForms.Add(generation);
+            generation.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
+        /// Reads the waveform library and the sequence of each ARB channel that has project files
+        /// ("Project" + channel id, .prj and .seq, in the device folder).
+        /// </summary>
+        private static void LoadChannelSequences(Device device, string projectPath)
+        {
+            for (int i = 0; i < device.Channels.Count; i++)
+            {
+                Channel ch = device.Channels[i];
+                if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
+                    continue;
+                string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
+                if (!File.Exists(file + ".prj") && !File.Exists(file + ".seq"))
+                    continue;
+                ch.WaveformList = new WaveformCollection();
+                ch.WaveformList.ChannelId = ch.ChannelConfiguration.Id;
+                ch.WaveformSequenceDefinition = new SequenceCollection();
+                if (File.Exists(file + ".prj"))
+                    ch.WaveformList.Open(file + ".prj");
+                if (File.Exists(file + ".seq"))
+                    ch.WaveformSequenceDefinition.Open(file + ".seq");
+            }
+        }
+
+        private static void SaveChannelSequence(Channel ch, string projectPath)
+        {
+            string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
+            ch.WaveformList.Save(file + ".prj");
+            if (ch.WaveformSequenceDefinition.Count > 0)
+                ch.WaveformSequenceDefinition.Save(file + ".seq");
+            else
+                File.Delete(file + ".seq");
+        }
+
+        /// <summary>
+        /// The pattern waveform window of the chosen pod, on the pod project's acquisition folder:
+        /// the waveform editor and sequencer (Pattern_Editing) or the view of the acquired
+        /// samples (Pattern_Visualize), at the pod's sample period (FreqDivision / base rate).
+        /// </summary>
+        private void deviceForm_OpenWaveformView(object sender, DeviceFormPatternArgs dve)
+        {
+            DeviceForm deviceForm = (DeviceForm)sender;
+            OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
+            string folder = project.ProjectFolder + "\\" + dve.Acquisition + "\\";
+            Directory.CreateDirectory(folder);
+            OBVIMEX.WaveformView view = new OBVIMEX.WaveformView();
+            view.Input.BasePath = folder;
+            view.Input.DeviceNumber = 1;
+            view.Input.FreqArray.Add(project.PatternSettingsDef[0].FreqDivision / deviceForm.SelectedChannelTwinConfig.BaseFrequency);
+            view.Input.OffsetArray.Add(0);
+            view.Input.PathArray.Add(folder + "ReadSamples0.dat");
+            if (File.Exists(folder + "ReadSamples0.dat"))
+                view.PBuffer = File.ReadAllBytes(folder + "ReadSamples0.dat");
+            view.ProjectSettings = project.SettingsDef;
+            view.MainSignalsTree = project.SignalsTree;
+            view.NumberOfPod = 18;
+            view.HiZGroupNumber = 18;     // one compatibility group per pod line
+            view.GeneralWaveformClass.MaxWavLength = (long)project.LAList[0].HardwareProperties.MemLength;
+            view.WaitMessageEvent += delegate(object s, string mes) { Cursor = (mes == "Ready") ? Cursors.Default : Cursors.WaitCursor; };
+            view.ModifyEvent += delegate { workspace.Saved = false; };
+            // The marker synchronisation goes to an open State Listing; with none, nothing answers.
+            view.MarkerSyncToDVEvent += delegate(object s, int cursorIndex, bool sync, ref bool result) { };
+            view.DesyncAllOutEvent += delegate { };
+            view.WVMovingCursorEventOUT += delegate { };
+            view.Text = deviceForm.DeviceData.Description + " Pod " + ((deviceForm.SelectedChannel.ChannelConfiguration.Id / 2 == 0) ? "A" : "B")
+                + (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing ? " Waveform Sequencer" : " Waveform View");
+            view.TabText = view.Text;
+            // Shown first: its Load reads the sample period and the memory size that Init uses.
+            view.Show(dockPanel, DockState.Document);
+            view.Init(true, dve.Function);
+        }
+
+        /// <summary>
         /// The state listing of the chosen pod's last acquisition (in demo mode, of the demo data).
         /// </summary>
         private void deviceForm_OpenDataView(object sender, DeviceFormPatternArgs dve)
@@ -638,29 +755,42 @@ namespace MelleVex.Instruments.AWG4000
         #region Generation
 
         /// <summary>
-        /// Downloads every ARB channel's waveform library and sequence with its device's rates and
-        /// trigger settings, then starts those channels; a device with none is left as it is. In
-        /// demo mode nothing is sent.
+        /// Downloads and starts the workspace; in demo mode nothing is sent.
         /// </summary>
         private void menuRun_Click(object sender, EventArgs e)
         {
             if (workspace.DemoMode)
                 return;
-            List<byte>[] channelIds = new List<byte>[workspace.Devices.Count];
+            Ctl.ATError err = RunWorkspace(workspace);
+            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Downloads every ARB channel that has a sequence, with its device's rates and trigger
+        /// settings, on every device before any is started, then starts those channels. When no
+        /// channel has a sequence the run is refused as the library refuses an empty sequence.
+        /// </summary>
+        internal static Ctl.ATError RunWorkspace(Workspace ws)
+        {
+            List<byte>[] channelIds = new List<byte>[ws.Devices.Count];
             Ctl.ATError err = new Ctl.ATError();
-            // Every device is downloaded before any is started.
+            int channels = 0;
             for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
                 channelIds[i] = new List<byte>();
-                err = DownloadDevice(workspace.Devices[i], channelIds[i]);
+                err = DownloadDevice(ws.Devices[i], channelIds[i]);
+                channels += channelIds[i].Count;
             }
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && channels == 0)
+                err.SetError((int)Ctl.ErrorSource.ErrorSourceApplication, Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL,
+                             Ctl.ErrorCodes.ErrorDescription(Ctl.ErrorCodes.E_CHANNEL_GENERATION_SEQUENCE_NULL));
             for (int i = 0; i < channelIds.Length && err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone; i++)
             {
                 if (channelIds[i].Count > 0)
-                    err = workspace.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
+                    err = ws.Devices[i].ControlDevice.RUN(channelIds[i].ToArray());
             }
-            if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
-                MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return err;
         }
 
         private void menuStop_Click(object sender, EventArgs e)
@@ -676,9 +806,11 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Loads the library of each enabled ARB channel that has a sequence (the names kept in
-        /// load order for the status window), the sequence by library index, the trigger settings
-        /// and the pair rates. The ids (1-based) of the loaded channels are added to channelIds.
+        /// Loads the library of each enabled ARB channel that has a sequence: the channel's own
+        /// waveforms, then the library (predefined) waveforms the sequence names, read from their
+        /// files; the names are kept in load order for the status window. Then the sequence by
+        /// library index, the trigger settings and the pair rates. The ids (1-based) of the loaded
+        /// channels are added to channelIds.
         /// </summary>
         internal static Ctl.ATError DownloadDevice(Device device, List<byte> channelIds)
         {
@@ -687,7 +819,8 @@ namespace MelleVex.Instruments.AWG4000
             {
                 Channel ch = device.Channels[c];
                 ChannelSettings settings = ch.ChannelConfiguration;
-                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary || ch.WaveformSequenceDefinition == null)
+                if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary
+                    || ch.WaveformSequenceDefinition == null || ch.WaveformSequenceDefinition.Count == 0)
                     continue;
                 Ctl.ARBChannel arb = (Ctl.ARBChannel)device.ControlDevice.GetChannel(settings.Id);
                 arb.SampligRatePrescaler = settings.FrequencyDivisionFactor;
@@ -695,13 +828,25 @@ namespace MelleVex.Instruments.AWG4000
                                    : settings.TriggerWaveformGeneration == TriggerMode.Burst ? Ctl.TriggerMode.TrigOnNReps : Ctl.TriggerMode.Auto);
                 arb.SetTriggerDelay((int)settings.TriggerDelaySamples);
 
-                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[ch.WaveformList.Count];
-                ch.WaveformNameSequenceList = new string[ch.WaveformList.Count];
+                List<Waveform> library = new List<Waveform>();
+                for (int i = 0; i < ch.WaveformList.Count; i++)
+                    library.Add(ch.WaveformList[i]);
+                WaveformCollection predefined = new WaveformCollection();
+                for (int i = 0; i < ch.WaveformSequenceDefinition.Count; i++)
+                {
+                    WaveformSequence step = ch.WaveformSequenceDefinition[i];
+                    if (step.WaveformType == WaveformTypeEnum.WaveformPredefined && predefined.Find(step.Name) == null
+                        && predefined.OpenSingleWaveform(Properties.Settings.Default.PredefinedWaveformsPath + "\\" + step.Name + ".wlf").ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                        library.Add(predefined[predefined.Count - 1]);
+                }
+
+                Ctl.WaveformStruct[] waveforms = new Ctl.WaveformStruct[library.Count];
+                ch.WaveformNameSequenceList = new string[library.Count];
                 for (int i = 0; i < waveforms.Length; i++)
                 {
-                    ch.WaveformList[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
-                    waveforms[i].Sample = ch.WaveformList[i].WaveformValues;
-                    ch.WaveformNameSequenceList[i] = ch.WaveformList[i].Name;
+                    library[i].GeneratePointsData(device.GetChannelFrequency(settings.Id));
+                    waveforms[i].Sample = library[i].WaveformValues;
+                    ch.WaveformNameSequenceList[i] = library[i].Name;
                 }
                 err = arb.LoadWaveforms(waveforms);
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
@@ -711,7 +856,8 @@ namespace MelleVex.Instruments.AWG4000
                 for (int i = 0; i < sequence.Length; i++)
                 {
                     WaveformSequence step = ch.WaveformSequenceDefinition[i];
-                    sequence[i].WaveformIndex = (uint)ch.WaveformList.IndexOf(ch.WaveformList.Find(step.Name, step.WaveformType));
+                    Waveform wave = (step.WaveformType == WaveformTypeEnum.WaveformPredefined) ? predefined.Find(step.Name) : ch.WaveformList.Find(step.Name, step.WaveformType);
+                    sequence[i].WaveformIndex = (uint)library.IndexOf(wave);
                     sequence[i].Repetitions = step.Repetitions;
                 }
                 err = arb.LoadGenerationSequence(sequence, Ctl.TransferMode.HardwareDownload, true);
@@ -1092,6 +1238,8 @@ namespace MelleVex.Instruments.AWG4000
             view.Input = input;
             view.PBuffer = samples;
             view.NumberOfPod = 18;
+            view.HiZGroupNumber = 18;
+            view.GeneralWaveformClass.MaxWavLength = (long)project.LAList[0].HardwareProperties.MemLength;
             view.MainSignalsTree = project.SignalsTree;
             view.ProjectSettings = project.SettingsDef;
             view.Text = device.Description + " Pod " + (pod == 0 ? "A" : "B") + " Waveform View";

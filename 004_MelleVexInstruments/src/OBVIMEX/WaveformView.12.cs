@@ -34,7 +34,7 @@ namespace MelleVex.Instruments.OBVIMEX
         Classes.Settings projectSettings = new Classes.Settings();
         Mod modified = new Mod();
         List<Bus_Class> OBVIMEXBus = new List<Bus_Class>();
-        List<WaveformMarker_Class> markerList = new List<WaveformMarker_Class>();
+        List<WaveformMarker_Class> markerList;      // null until the first marker is made
         Color[] AnalogColorArray = new Color[] { Color.Violet, Color.Red, Color.White, Color.Yellow, Color.Orange };
 
         int numberOfPod;
@@ -159,6 +159,18 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
             }
             updateAvailableWaveformNameList();
+
+            // The compatibility groups (HiZGroupNumber... set by the host) tag the lines of the
+            // signal trees, as LoadWaveform does for the saved selections.
+            if (groupList.Count == 0)
+                InitGroupList();
+            UpdateGroup_Class updateGroup = new UpdateGroup_Class();
+            updateGroup.AWGPatternUpdateGroup(ref mainsignalTree, groupList);
+            for (int j = 0; j < selectedSignalsList.Count; j++)
+            {
+                TreeListView tlView = selectedSignalsList[j];
+                updateGroup.AWGPatternUpdateGroup(ref tlView, groupList);
+            }
 
             WaveformListGrid.Rows.Clear();
             foreach (SingleWaveform_Class waveform in waveformList)
