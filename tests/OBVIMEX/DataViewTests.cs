@@ -14,18 +14,9 @@ using MelleVex.Instruments.OBVIMEX.Classes;
 namespace MelleVex.Tests.OBVIMEX
 {
     /// <summary>
-    /// The listing's message loops (its modal dialogs) run apart from the other windows' tests.
-    /// </summary>
-    [CollectionDefinition("state listing", DisableParallelization = true)]
-    public class StateListingCollection
-    {
-    }
-
-    /// <summary>
     /// The state listing of an acquisition, driven as the user drives it (its menu and header
     /// handlers run), and the classes it reads and decodes the samples with.
     /// </summary>
-    [Collection("state listing")]
     public class DataViewTests
     {
         // Sample k of the acquisitions below: SDA (line 0) is k & 1, the bus CNT (lines 2..5, C0 on
