@@ -705,12 +705,18 @@ namespace MelleVex.Instruments.AWG4000
 
         /// <summary>
         /// The pattern waveform window of the chosen pod, on the pod project's acquisition folder:
-        /// the waveform editor and sequencer (Pattern_Editing) or the view of the acquired
-        /// samples (Pattern_Visualize), at the pod's sample period (FreqDivision / base rate).
+        /// the waveform editor and sequencer (Pattern_Editing), at the pod's sample period
+        /// (FreqDivision / base rate); the view of the acquired samples (Pattern_Visualize) opens
+        /// on the pod's last acquisition, linked with its state listing.
         /// </summary>
         private void deviceForm_OpenWaveformView(object sender, DeviceFormPatternArgs dve)
         {
             DeviceForm deviceForm = (DeviceForm)sender;
+            if (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Visualize)
+            {
+                OpenAcquisitionView(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
+                return;
+            }
             OBVIMEX.Classes.Project project = workspace.PodProject(deviceForm.DeviceData, deviceForm.SelectedChannel.ChannelConfiguration.Id / 2);
             string folder = project.ProjectFolder + "\\" + dve.Acquisition + "\\";
             Directory.CreateDirectory(folder);
