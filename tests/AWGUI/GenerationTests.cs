@@ -94,6 +94,21 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void TheStatusWindowListsADdsChannelBesideTheOthers()
+        {
+            Device device = MainWindowTests.WizardDevice("4DEM0002", 4);
+            device.Channels[1].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
+            MDIMain.LoadChannelSequences(device, System.IO.Path.GetTempPath());
+
+            using (ControlAWG status = new ControlAWG())
+            {
+                status.CurrentDevice = device;
+                status.CreateChannelsStatus();
+                Assert.Equal(4, ((TreeView)status.Controls.Find("treeViewChannels", true)[0]).Nodes.Count);
+            }
+        }
+
+        [Fact]
         public void InDemoModeEveryChannelShowsTheDemoStatusWithoutAnInstrument()
         {
             Device device = MainWindowTests.WizardDevice("4DEM0001", 4);

@@ -461,6 +461,7 @@ namespace MelleVex.Instruments.AWG4000
                     break;
                 case DeviceCommands.ChangeProjectType:
                     err = workspace.Devices.ChangeProjectType(serialId, channelId, projectPath);
+                    LoadChannelSequences(device, projectPath);
                     if (!workspace.DemoMode)
                         InitializeDevice(device);
                     break;
@@ -673,11 +674,19 @@ namespace MelleVex.Instruments.AWG4000
         /// Reads the waveform library and the sequence of each ARB channel that has project files
         /// ("Project" + channel id, .prj and .seq, in the device folder).
         /// </summary>
-        private static void LoadChannelSequences(Device device, string projectPath)
+        internal static void LoadChannelSequences(Device device, string projectPath)
         {
             for (int i = 0; i < device.Channels.Count; i++)
             {
                 Channel ch = device.Channels[i];
+                if (ch.ChannelConfiguration.WaveFunctionality == Functionality.DDS && ch.ModulationDefinition == null)
+                {
+                    // A DDS channel always has its modulation law, as the status window reads it.
+                    ch.ModulationDefinition = new WaveformModulation();
+                    string law = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".mod";
+                    if (File.Exists(law))
+                        ch.ModulationDefinition.Open(law, ch.ChannelConfiguration.WaveFunctionality);
+                }
                 if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
                     continue;
                 string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
