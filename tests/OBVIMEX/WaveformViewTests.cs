@@ -120,6 +120,41 @@ namespace MelleVex.Tests.OBVIMEX
         }
 
         [Fact]
+        public void SampleGridShowsABusValueAndWritesOneTypedInItsCell()
+        {
+            // signal CLK on line 0 and a bus of lines 1 and 2, four samples
+            WorkspaceTests.SchemaBesideProgram();
+            WaveformView view = new WaveformView();
+            view.NumberOfPod = 3;
+            Bus_Class clk = new Bus_Class { Id = 1, ChannelNumber = 0, BusType = OBVIMEXBusType.Single, ChannelType = OBVIMEXChannelType.Digital_NormalFreq, ChannelDescription = "CLK" };
+            Bus_Class bus = new Bus_Class { Id = 2, BusType = OBVIMEXBusType.Bus, ChannelType = OBVIMEXChannelType.Digital_NormalFreq, ChannelDescription = "BUS", DisplayFormat = DisplayFormat_type.Decimal, ChannelList = new List<Bus_Class>() };
+            bus.ChannelList.Add(new Bus_Class { Id = 3, ChannelNumber = 1, BusType = OBVIMEXBusType.Single, ChannelType = OBVIMEXChannelType.Digital_NormalFreq, ChannelDescription = "BUS(01)" });
+            bus.ChannelList.Add(new Bus_Class { Id = 4, ChannelNumber = 2, BusType = OBVIMEXBusType.Single, ChannelType = OBVIMEXChannelType.Digital_NormalFreq, ChannelDescription = "BUS(00)" });
+            ((List<Bus_Class>)Field(view, "OBVIMEXBus")).AddRange(new[] { clk, bus });
+            view.Decimation.SignalsArray = new ArrayList { 0, 1, 2 };
+            ((Selection_Class)Field(view, "Selection")).NumberOfPod = 3;
+            byte[] samples = new byte[3 * 4];
+            samples[4 + 3] = 1;                     // line 1, sample 3: the bus reads 2 there
+            view.GetType().GetField("NormalSamplesArray", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, samples);
+            view.GetType().GetField("SelectedWaveformLength", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, 4);
+            Call(view, "MakeDataGrid");
+            DataGridView grid = (DataGridView)Field(view, "dataGridEdit");
+            Assert.Equal(4, grid.Columns.Count);
+            Assert.Equal("BUS", grid.Columns[3].HeaderText);
+
+            DataGridViewCellValueEventArgs cell = new DataGridViewCellValueEventArgs(3, 3);
+            Call(view, "dataGridView1_CellValueNeeded", grid, cell);
+            Assert.Equal("2", cell.Value);
+
+            // a click on the bus cell of sample 1 selects the bus's lines; the value typed there goes to them
+            grid.Rows[1].Cells[3].Selected = true;
+            Call(view, "dataGridEdit_CellMouseUp", grid, new DataGridViewCellMouseEventArgs(3, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            view.ModifyEvent += delegate { };
+            ClosingMessageBoxes(() => Call(view, "dataGridEdit_CellParsing", grid, new DataGridViewCellParsingEventArgs(1, 3, "1", typeof(string), null)));
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, 0, 0 }, samples);
+        }
+
+        [Fact]
         public void PatternCsvExportAndImportKeepTheSamplesAndTheHiZIntervals()
         {
             string folder = TempFolder();

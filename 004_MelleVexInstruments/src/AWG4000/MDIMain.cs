@@ -384,13 +384,16 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuSave_Click(object sender, EventArgs e)
         {
-            // The open modulation and amplitude-profile editors are saved with the workspace.
+            // The open modulation and amplitude-profile editors and pattern waveform sequencers
+            // are saved with the workspace.
             foreach (IDockContent document in dockPanel.Documents)
             {
                 if (document is ModulationEditor)
                     ((ModulationEditor)document).Save();
                 else if (document is AmplitudeProfileEditor)
                     ((AmplitudeProfileEditor)document).Save();
+                else if (document is OBVIMEX.WaveformView && ((OBVIMEX.WaveformView)document).Mode == OBVIMEX.Classes.FuncType.Pattern_Editing)
+                    ((OBVIMEX.WaveformView)document).SaveWaveform();
             }
             Ctl.ATError err = workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)

@@ -240,7 +240,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             else
                             {
                                 Bus_Class bus;
-                                FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[e.ColumnIndex].Tag).Channel, out bus);
+                                bus = FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[e.ColumnIndex].Tag).Channel, out bus);
                                 e.Value = CalcBusValue(bus, e.RowIndex, ((DataGridColumnProperty_Class)dataGridEdit.Columns[e.ColumnIndex].Tag).DisplayFormat, ref NormalSamplesArray);
                             }
                         }
@@ -389,7 +389,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     Int32 column = dataGridEdit.FirstDisplayedCell.ColumnIndex;
 
                     Bus_Class actual;
-                    FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[e.ColumnIndex].Tag).Channel, out actual);
+                    actual = FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[e.ColumnIndex].Tag).Channel, out actual);
                     if (actual.RowState == MelleVex.Instruments.OBVIMEX.Classes.OBVIMEXRowState.Collapsed)
                     {
                         actual.RowState = MelleVex.Instruments.OBVIMEX.Classes.OBVIMEXRowState.Expandend;

@@ -142,9 +142,9 @@ namespace MelleVex.Instruments.OBVIMEX
 										Bus_Class bus = new Bus_Class();
 										bus = FindBusById(Id, out bus);
 
-										// For a Single column, every channel in the ChannelList of
-										// the found bus is added, not only the clicked one.
-										if (((DataGridColumnProperty_Class)dataGridEdit.Columns[i].Tag).ChannelType == OBVIMEXBusType.Single)
+										// A bus column adds every channel in the ChannelList of the
+										// found bus, as MakeDataGridEditSelection does.
+										if (((DataGridColumnProperty_Class)dataGridEdit.Columns[i].Tag).ChannelType == OBVIMEXBusType.Bus)
 										{
 											for (int j = 0; j < bus.ChannelList.Count; j++)
 											{
@@ -592,7 +592,7 @@ namespace MelleVex.Instruments.OBVIMEX
 									else
 									{
 										Bus_Class currentBus;
-										FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).Channel, out currentBus);
+										currentBus = FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).Channel, out currentBus);
 										Value = CalcBusValue(currentBus, i, ((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).DisplayFormat, ref NormalSamplesArray);
 									}
 									

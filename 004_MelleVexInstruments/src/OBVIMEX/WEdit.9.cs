@@ -55,7 +55,8 @@ namespace MelleVex.Instruments.OBVIMEX
 
                 waveformList.Add(newWaveform);
 
-                WaveformListGrid.Rows.Add(new object[] { generalWaveformClass.Name });
+                UpdateWaveformListGrid();
+                WaveformListGrid.CurrentCell = WaveformListGrid.Rows[WaveformListGrid.Rows.Count - 1].Cells[0];
                 WafeformListGrid_ModifySeletion( WaveformListGrid.SelectedRows[0].Index );
 
                 CheckWaveform();
@@ -191,6 +192,8 @@ namespace MelleVex.Instruments.OBVIMEX
                     localWaveform.UpdateGroupSignalIndex(tBus, GroupList);
 
                 ResetSignal(index, tempArray);
+                UpdateWaveformListGrid();
+                WaveformListGrid.CurrentCell = WaveformListGrid.Rows[index].Cells[0];
                 WafeformListGrid_ModifySeletion( WaveformListGrid.SelectedRows[0].Index );
 
                 PatternModify();

@@ -29,7 +29,7 @@ namespace MelleVex.Instruments.OBVIMEX
         #endregion
 
         #region state
-        FuncType Mode;
+        internal FuncType Mode;
 
         Classes.Settings projectSettings = new Classes.Settings();
         Mod modified = new Mod();
@@ -266,5 +266,15 @@ namespace MelleVex.Instruments.OBVIMEX
             updateAvailableWaveformNameList();
         }
         #endregion
+
+        /// <summary>
+        /// Mono's grid raises no CellParsing: a value typed in the sample grid comes only through
+        /// CellValuePushed, and is written as CellParsing writes it.
+        /// </summary>
+        private void dataGridEdit_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null && e.Value is string)
+                dataGridEdit_CellParsing(sender, new DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, e.Value, typeof(string), null));
+        }
     }
 }

@@ -104,9 +104,9 @@ namespace MelleVex.Instruments.OBVIMEX
                 for (int r = 0; r < OBVIMEXBus.Count; r++)
                 {
                     #region Display Main Channel
-                    // A pattern bus first gets its combined bus row. Channels flagged SamplesScale
+                    // A bus first gets its combined bus row. Channels flagged SamplesScale
                     // are left out of that row.
-                    if (OBVIMEXBus[r].BusType == OBVIMEXBusType.Pattern)
+                    if (OBVIMEXBus[r].BusType == OBVIMEXBusType.Bus)
                     {
                         ArrayList iii = new ArrayList();
                         for (int ee = 0; ee < OBVIMEXBus[r].ChannelList.Count; ee++)

@@ -336,6 +336,7 @@ namespace MelleVex.Instruments.OBVIMEX
             this.dataGridEdit.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridEdit_EditingControlShowing);
             this.dataGridEdit.SelectionChanged += new System.EventHandler(this.dataGridEdit_SelectionChanged);
             this.dataGridEdit.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridView1_CellValueNeeded);
+            this.dataGridEdit.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridEdit_CellValuePushed);
             // 
             // DataGridEditing_contextMenu
             // 
@@ -583,6 +584,8 @@ namespace MelleVex.Instruments.OBVIMEX
             this.XYGraph.Dock = System.Windows.Forms.DockStyle.Fill;
             this.XYGraph.ContextMenuStrip = this.PlotAreaContextMenu;
             this.XYGraph.InteractionMode = ((NationalInstruments.UI.GraphInteractionModes)(((NationalInstruments.UI.GraphInteractionModes.ZoomX | NationalInstruments.UI.GraphInteractionModes.PanX) | NationalInstruments.UI.GraphInteractionModes.DragCursor)));
+            this.XYGraph.YAxes[0].Inverted = true;
+            this.XYGraph.InteractionModeDefault = NationalInstruments.UI.GraphDefaultInteractionMode.ZoomX;
             this.XYGraph.AfterDrawPlotArea += new NationalInstruments.UI.AfterDrawEventHandler(this.XYGraph_AfterDrawPlotArea);
             this.XYGraph.AfterMoveCursor += new NationalInstruments.UI.AfterMoveXYCursorEventHandler(this.XYGraph_AfterMoveCursor);
             this.XYGraph.DoubleClick += new System.EventHandler(this.XYGraph_DoubleClick);

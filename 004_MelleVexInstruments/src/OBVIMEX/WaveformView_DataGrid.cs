@@ -325,7 +325,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                 else
                                 {
                                     Bus_Class selectedBus;
-                                    FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).Channel, out selectedBus);
+                                    selectedBus = FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).Channel, out selectedBus);
                                     cellvalue = CalcBusValue(selectedBus, r, (DisplayFormat_type)((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).DisplayFormat, ref NormalSamplesArray);
                                 }
                                 strP = strP + cellvalue + ", ";

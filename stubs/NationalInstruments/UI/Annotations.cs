@@ -111,7 +111,7 @@ namespace NationalInstruments.UI
             YAxis ya = EffectiveYAxis;
             if (xa == null || ya == null) return RectangleF.Empty;
             float x0 = XYCursor.MapX(plotArea, xa.Range, xRange.Minimum), x1 = XYCursor.MapX(plotArea, xa.Range, xRange.Maximum);
-            float y0 = XYCursor.MapY(plotArea, ya.Range, yRange.Maximum), y1 = XYCursor.MapY(plotArea, ya.Range, yRange.Minimum);
+            float y0 = XYCursor.MapY(plotArea, ya.Range, yRange.Maximum, ya.Inverted), y1 = XYCursor.MapY(plotArea, ya.Range, yRange.Minimum, ya.Inverted);
             return RectangleF.FromLTRB(Math.Min(x0, x1), Math.Min(y0, y1), Math.Max(x0, x1), Math.Max(y0, y1));
         }
 
@@ -161,7 +161,7 @@ namespace NationalInstruments.UI
             XAxis xa = EffectiveXAxis;
             YAxis ya = EffectiveYAxis;
             if (xa == null || ya == null) return PointF.Empty;
-            return new PointF(XYCursor.MapX(plotArea, xa.Range, x), XYCursor.MapY(plotArea, ya.Range, y));
+            return new PointF(XYCursor.MapX(plotArea, xa.Range, x), XYCursor.MapY(plotArea, ya.Range, y, ya.Inverted));
         }
 
         internal override RectangleF Area(Rectangle plotArea)

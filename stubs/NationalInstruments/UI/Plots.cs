@@ -202,7 +202,9 @@ namespace NationalInstruments.UI
         {
             Range xr = XRange, yr = YRange;
             x = bounds.Width <= 0 ? xr.Minimum : xr.Minimum + (point.X - bounds.Left) / (double)bounds.Width * xr.Interval;
-            y = bounds.Height <= 0 ? yr.Minimum : yr.Maximum - (point.Y - bounds.Top) / (double)bounds.Height * yr.Interval;
+            bool inverted = YAxis != null && YAxis.Inverted;
+            y = bounds.Height <= 0 ? yr.Minimum : inverted ? yr.Minimum + (point.Y - bounds.Top) / (double)bounds.Height * yr.Interval
+                                                           : yr.Maximum - (point.Y - bounds.Top) / (double)bounds.Height * yr.Interval;
         }
 
         internal Range XRange { get { XAxis a = XAxis; return a != null ? a.Range : new Range(0, 10); } }
@@ -219,7 +221,8 @@ namespace NationalInstruments.UI
         {
             Range r = YRange;
             double span = r.Interval == 0 ? 1 : r.Interval;
-            return (float)Clamp(b.Top + (r.Maximum - y) / span * b.Height);
+            bool inverted = YAxis != null && YAxis.Inverted;
+            return (float)Clamp(b.Top + (inverted ? y - r.Minimum : r.Maximum - y) / span * b.Height);
         }
 
         /// <summary>GDI+ cannot draw far outside its coordinate space: keep pixels in a safe band.</summary>

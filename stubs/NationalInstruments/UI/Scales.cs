@@ -61,6 +61,11 @@ namespace NationalInstruments.UI
         /// <summary>The format of the box in which the user types a new end of the range.</summary>
         public NumericFormatMode EditRangeNumericFormatMode { get; set; }
 
+        private bool inverted;
+
+        /// <summary>An inverted scale runs the other way: a Y axis from its minimum at the top to its maximum at the bottom.</summary>
+        public bool Inverted { get { return inverted; } set { inverted = value; Changed(); } }
+
         /// <summary>EditRange lets the user type a new minimum or maximum by double-clicking an end label.</summary>
         public ScaleInteractionMode InteractionMode { get; set; }
 

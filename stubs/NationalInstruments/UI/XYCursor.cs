@@ -168,7 +168,7 @@ namespace NationalInstruments.UI
         {
             if (!visible || xAxis == null || yAxis == null) return;
             float px = MapX(area, xAxis.Range, xPosition);
-            float py = MapY(area, yAxis.Range, yPosition);
+            float py = MapY(area, yAxis.Range, yPosition, yAxis.Inverted);
             Pen pen = lineStyle.CreatePen(color, lineWidth);
             if (pen != null)
             {
@@ -203,10 +203,10 @@ namespace NationalInstruments.UI
             return (float)Math.Max(-1e6, Math.Min(1e6, area.Left + (x - r.Minimum) / span * area.Width));
         }
 
-        internal static float MapY(Rectangle area, Range r, double y)
+        internal static float MapY(Rectangle area, Range r, double y, bool inverted = false)
         {
             double span = r.Interval == 0 ? 1 : r.Interval;
-            return (float)Math.Max(-1e6, Math.Min(1e6, area.Top + (r.Maximum - y) / span * area.Height));
+            return (float)Math.Max(-1e6, Math.Min(1e6, area.Top + (inverted ? y - r.Minimum : r.Maximum - y) / span * area.Height));
         }
 
         /// <summary>Disposing a cursor takes it out of its graph.</summary>

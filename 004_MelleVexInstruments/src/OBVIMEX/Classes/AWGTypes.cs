@@ -84,8 +84,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         Bus = 0,
         Single,
         I2C,
-        Multiple,
-        Pattern
+        Multiple
     }
 
     public enum OBVIMEXBusDisplayMode_type
