@@ -158,7 +158,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Window")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color ColorTableBack {
             get {
                 return ((global::System.Drawing.Color)(this["ColorTableBack"]));
@@ -167,7 +167,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Window")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color ColorTableCellBack {
             get {
                 return ((global::System.Drawing.Color)(this["ColorTableCellBack"]));
@@ -176,7 +176,7 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("WindowText")]
+        [global::System.Configuration.DefaultSettingValueAttribute("LemonChiffon")]
         public global::System.Drawing.Color ColorTableFore {
             get {
                 return ((global::System.Drawing.Color)(this["ColorTableFore"]));
