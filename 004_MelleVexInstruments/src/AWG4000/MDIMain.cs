@@ -539,7 +539,7 @@ namespace MelleVex.Instruments.AWG4000
             settings.Project = project;
             settings.LogicNumber = 0;
             settings.Master = pod.ChannelConfiguration.Master;
-            settings.podID = (pod.ChannelConfiguration.Id == 0) ? "A" : "B";
+            settings.podID = PodName(pod.ChannelConfiguration.Id / 2);
             settings.BaseFrequency = deviceForm.SelectedChannelTwinConfig.BaseFrequency;
             settings.MaxWavLength = (int)project.LAList[0].HardwareProperties.MemLength;
             settings.HWinterface = new OBVIMEX.Classes.PatternHWInterface();
@@ -751,8 +751,7 @@ namespace MelleVex.Instruments.AWG4000
             view.MarkerSyncToDVEvent += delegate(object s, int cursorIndex, bool sync, ref bool result) { };
             view.DesyncAllOutEvent += delegate { };
             view.WVMovingCursorEventOUT += delegate { };
-            view.Text = deviceForm.DeviceData.Description + " Pod " + ((deviceForm.SelectedChannel.ChannelConfiguration.Id / 2 == 0) ? "A" : "B")
-                + (dve.Function == OBVIMEX.Classes.FuncType.Pattern_Editing ? " Waveform Sequencer" : " Waveform View");
+            view.Text = deviceForm.DeviceData.Description + " Pod " + PodName(deviceForm.SelectedChannel.ChannelConfiguration.Id / 2) + " Waveform Sequencer";
             view.TabText = view.Text;
             // Shown first: its Load reads the sample period and the memory size that Init uses.
             view.Show(dockPanel, DockState.Document);
@@ -940,6 +939,14 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
+        /// The name of a pod: A (0) or B (1).
+        /// </summary>
+        private static string PodName(int pod)
+        {
+            return (pod == 0) ? "A" : "B";
+        }
+
+        /// <summary>
         /// The pattern generator number of a pod: two per instrument, in the instruments' order.
         /// </summary>
         private static byte PodDevice(Device device, int pod)
@@ -996,7 +1003,7 @@ namespace MelleVex.Instruments.AWG4000
                         err = hw.StartSeq(PodDevice(device, pod));
                     if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                     {
-                        MessageBox.Show("Error starting the pattern of " + device.ControlDevice.SerialId + " Pod " + (pod == 0 ? "A" : "B") + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("Error starting the pattern of " + device.ControlDevice.SerialId + " Pod " + PodName(pod) + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
@@ -1015,7 +1022,7 @@ namespace MelleVex.Instruments.AWG4000
                     Ctl.ATError err = hw.StopSeq(PodDevice(device, pod));
                     if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                     {
-                        MessageBox.Show("Error stopping the pattern of " + device.ControlDevice.SerialId + " Pod " + (pod == 0 ? "A" : "B") + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("Error stopping the pattern of " + device.ControlDevice.SerialId + " Pod " + PodName(pod) + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
@@ -1085,7 +1092,7 @@ namespace MelleVex.Instruments.AWG4000
                 Ctl.ATError err = Acquire(project);
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 {
-                    MessageBox.Show("Error acquiring " + device.ControlDevice.SerialId + " Pod " + (pod == 0 ? "A" : "B") + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Error acquiring " + device.ControlDevice.SerialId + " Pod " + PodName(pod) + ": " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 workspace.Saved = false;
@@ -1193,7 +1200,7 @@ namespace MelleVex.Instruments.AWG4000
             dataView.NumberOfPod = 18;
             dataView.MainSignalsTree = project.SignalsTree;
             dataView.ProjectSettings = project.SettingsDef;
-            dataView.Text = device.Description + " Pod " + (pod == 0 ? "A" : "B") + " State Listing";
+            dataView.Text = device.Description + " Pod " + PodName(pod) + " State Listing";
             dataView.TabText = dataView.Text;
             dataView.WaitMessageEvent += new OBVIMEX.DataViewForm.WaitMessageHandler(acquisitionWindow_WaitMessage);
             dataView.ModifyEvent += new OBVIMEX.DataViewForm.ModifyEventHandler(acquisitionWindow_Modify);
@@ -1260,7 +1267,7 @@ namespace MelleVex.Instruments.AWG4000
             view.GeneralWaveformClass.MaxWavLength = (long)project.LAList[0].HardwareProperties.MemLength;
             view.MainSignalsTree = project.SignalsTree;
             view.ProjectSettings = project.SettingsDef;
-            view.Text = device.Description + " Pod " + (pod == 0 ? "A" : "B") + " Waveform View";
+            view.Text = device.Description + " Pod " + PodName(pod) + " Waveform View";
             view.TabText = view.Text;
             view.WaitMessageEvent += new OBVIMEX.WaveformView.WaitMessageHandler(acquisitionWindow_WaitMessage);
             view.ModifyEvent += new OBVIMEX.WaveformView.ModifyEventHandler(acquisitionWindow_Modify);
