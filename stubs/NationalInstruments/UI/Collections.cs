@@ -26,68 +26,48 @@ namespace NationalInstruments.UI
         }
     }
 
-    public class WaveformPlotCollection : Collection<WaveformPlot>
+    /// <summary>A collection that tells its owner, through its hooks, about every item added or removed.</summary>
+    public abstract class HookedCollection<T> : Collection<T>
     {
-        internal readonly CollectionHooks<WaveformPlot> Hooks = new CollectionHooks<WaveformPlot>();
+        internal readonly CollectionHooks<T> Hooks = new CollectionHooks<T>();
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Hooks.OnAdded(item); }
+        protected override void SetItem(int index, T item) { T old = this[index]; base.SetItem(index, item); Hooks.OnRemoved(old); Hooks.OnAdded(item); }
+        protected override void RemoveItem(int index) { T old = this[index]; base.RemoveItem(index); Hooks.OnRemoved(old); }
+        protected override void ClearItems() { T[] old = new T[Count]; CopyTo(old, 0); base.ClearItems(); foreach (T i in old) Hooks.OnRemoved(i); }
+    }
+
+    public class WaveformPlotCollection : HookedCollection<WaveformPlot>
+    {
         internal WaveformPlotCollection() { }
         public void AddRange(WaveformPlot[] items) { foreach (WaveformPlot i in items) Add(i); }
-        protected override void InsertItem(int index, WaveformPlot item) { base.InsertItem(index, item); Hooks.OnAdded(item); }
-        protected override void SetItem(int index, WaveformPlot item) { WaveformPlot old = this[index]; base.SetItem(index, item); Hooks.OnRemoved(old); Hooks.OnAdded(item); }
-        protected override void RemoveItem(int index) { WaveformPlot old = this[index]; base.RemoveItem(index); Hooks.OnRemoved(old); }
-        protected override void ClearItems() { WaveformPlot[] old = new WaveformPlot[Count]; CopyTo(old, 0); base.ClearItems(); foreach (WaveformPlot i in old) Hooks.OnRemoved(i); }
     }
 
-    public class ScatterPlotCollection : Collection<ScatterPlot>
+    public class ScatterPlotCollection : HookedCollection<ScatterPlot>
     {
-        internal readonly CollectionHooks<ScatterPlot> Hooks = new CollectionHooks<ScatterPlot>();
         internal ScatterPlotCollection() { }
         public void AddRange(ScatterPlot[] items) { foreach (ScatterPlot i in items) Add(i); }
-        protected override void InsertItem(int index, ScatterPlot item) { base.InsertItem(index, item); Hooks.OnAdded(item); }
-        protected override void SetItem(int index, ScatterPlot item) { ScatterPlot old = this[index]; base.SetItem(index, item); Hooks.OnRemoved(old); Hooks.OnAdded(item); }
-        protected override void RemoveItem(int index) { ScatterPlot old = this[index]; base.RemoveItem(index); Hooks.OnRemoved(old); }
-        protected override void ClearItems() { ScatterPlot[] old = new ScatterPlot[Count]; CopyTo(old, 0); base.ClearItems(); foreach (ScatterPlot i in old) Hooks.OnRemoved(i); }
     }
 
-    public class XAxisCollection : Collection<XAxis>
+    public class XAxisCollection : HookedCollection<XAxis>
     {
-        internal readonly CollectionHooks<XAxis> Hooks = new CollectionHooks<XAxis>();
         internal XAxisCollection() { }
         public void AddRange(XAxis[] items) { foreach (XAxis i in items) Add(i); }
-        protected override void InsertItem(int index, XAxis item) { base.InsertItem(index, item); Hooks.OnAdded(item); }
-        protected override void SetItem(int index, XAxis item) { XAxis old = this[index]; base.SetItem(index, item); Hooks.OnRemoved(old); Hooks.OnAdded(item); }
-        protected override void RemoveItem(int index) { XAxis old = this[index]; base.RemoveItem(index); Hooks.OnRemoved(old); }
-        protected override void ClearItems() { XAxis[] old = new XAxis[Count]; CopyTo(old, 0); base.ClearItems(); foreach (XAxis i in old) Hooks.OnRemoved(i); }
     }
 
-    public class YAxisCollection : Collection<YAxis>
+    public class YAxisCollection : HookedCollection<YAxis>
     {
-        internal readonly CollectionHooks<YAxis> Hooks = new CollectionHooks<YAxis>();
         internal YAxisCollection() { }
         public void AddRange(YAxis[] items) { foreach (YAxis i in items) Add(i); }
-        protected override void InsertItem(int index, YAxis item) { base.InsertItem(index, item); Hooks.OnAdded(item); }
-        protected override void SetItem(int index, YAxis item) { YAxis old = this[index]; base.SetItem(index, item); Hooks.OnRemoved(old); Hooks.OnAdded(item); }
-        protected override void RemoveItem(int index) { YAxis old = this[index]; base.RemoveItem(index); Hooks.OnRemoved(old); }
-        protected override void ClearItems() { YAxis[] old = new YAxis[Count]; CopyTo(old, 0); base.ClearItems(); foreach (YAxis i in old) Hooks.OnRemoved(i); }
     }
 
-    public class XYCursorCollection : Collection<XYCursor>
+    public class XYCursorCollection : HookedCollection<XYCursor>
     {
-        internal readonly CollectionHooks<XYCursor> Hooks = new CollectionHooks<XYCursor>();
         internal XYCursorCollection() { }
-        protected override void InsertItem(int index, XYCursor item) { base.InsertItem(index, item); Hooks.OnAdded(item); }
-        protected override void SetItem(int index, XYCursor item) { XYCursor old = this[index]; base.SetItem(index, item); Hooks.OnRemoved(old); Hooks.OnAdded(item); }
-        protected override void RemoveItem(int index) { XYCursor old = this[index]; base.RemoveItem(index); Hooks.OnRemoved(old); }
-        protected override void ClearItems() { XYCursor[] old = new XYCursor[Count]; CopyTo(old, 0); base.ClearItems(); foreach (XYCursor i in old) Hooks.OnRemoved(i); }
     }
 
-    public class XYAnnotationCollection : Collection<XYAnnotation>
+    public class XYAnnotationCollection : HookedCollection<XYAnnotation>
     {
-        internal readonly CollectionHooks<XYAnnotation> Hooks = new CollectionHooks<XYAnnotation>();
         internal XYAnnotationCollection() { }
-        protected override void InsertItem(int index, XYAnnotation item) { base.InsertItem(index, item); Hooks.OnAdded(item); }
-        protected override void SetItem(int index, XYAnnotation item) { XYAnnotation old = this[index]; base.SetItem(index, item); Hooks.OnRemoved(old); Hooks.OnAdded(item); }
-        protected override void RemoveItem(int index) { XYAnnotation old = this[index]; base.RemoveItem(index); Hooks.OnRemoved(old); }
-        protected override void ClearItems() { XYAnnotation[] old = new XYAnnotation[Count]; CopyTo(old, 0); base.ClearItems(); foreach (XYAnnotation i in old) Hooks.OnRemoved(i); }
     }
 
     public class ScaleCustomDivisionCollection : Collection<ScaleCustomDivision>
