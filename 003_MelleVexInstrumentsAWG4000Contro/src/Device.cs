@@ -246,7 +246,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
         /// <summary>
         /// Programs the pair's DAC clock and the sampling clock of its two channels (the pair
-        /// rate divided by each ARB channel's prescaler).
+        /// rate divided by each ARB channel's prescaler), then the pair's link.
         /// </summary>
         private ATError SetPairFrequency(PairChannels pair, ref decimal frequency, ClockSource source, decimal extClock)
         {
@@ -301,6 +301,17 @@ namespace MelleVex.Instruments.AWG4000.Control
             if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
             {
                 return errorResult;
+            }
+
+            // the link between the pair's channels is aligned on the new clock: the link recorded
+            // by SetLinkDirection, or none; a pattern pair has no link (as in its Initialize)
+            if (pair.ChannelLeft.ChannelFunctionality != Functionality.PatternGen)
+            {
+                errorResult = (pair.LinkDirection == PairChannelDirection.LinkNone) ? pair.SetChannelLinkNone() : pair.SetChannelLinkUser();
+                if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
+                {
+                    return errorResult;
+                }
             }
 
             frequency = running;

@@ -1632,6 +1632,17 @@ namespace MelleVex.Instruments.AWG4000.Control
         }
 
         /// <summary>
+        /// This method reads the link direction recorded by SetLinkDirection.
+        /// </summary>
+        internal PairChannelDirection LinkDirection
+        {
+            get
+            {
+                return linkDirection;
+            }
+        }
+
+        /// <summary>
         /// Writes the value of the gain of Digital port.
         /// </summary>
         internal float GainDigitalPod

@@ -826,8 +826,9 @@ namespace MelleVex.Instruments.AWG4000
         /// Loads the library of each enabled ARB channel that has a sequence: the channel's own
         /// waveforms, then the library (predefined) waveforms the sequence names, read from their
         /// files; the names are kept in load order for the status window. Then the sequence by
-        /// library index, the trigger settings and the pair rates. The ids (1-based) of the loaded
-        /// channels are added to channelIds.
+        /// library index, the trigger settings, each pair's link and math (applied with the pair
+        /// rates), digital port and trigger out on the pod, and the pair rates. The ids (1-based)
+        /// of the loaded channels are added to channelIds.
         /// </summary>
         internal static Ctl.ATError DownloadDevice(Device device, List<byte> channelIds)
         {
@@ -888,6 +889,15 @@ namespace MelleVex.Instruments.AWG4000
                 Ctl.PairChannels hwPair = (pair.ChannelId0 == 0) ? device.ControlDevice.PairLeft : device.ControlDevice.PairRight;
                 err = hwPair.SetFrequencyInterpolation(pair.Frequency == FrequencyInterpolation.Frequency4X ? Ctl.FrequencyInterpolation.Frequency4X
                                                        : pair.Frequency == FrequencyInterpolation.Frequency2X ? Ctl.FrequencyInterpolation.Frequency2X : Ctl.FrequencyInterpolation.Frequency1X);
+                if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                    return err;
+                hwPair.SetLinkDirection((Ctl.PairChannelDirection)pair.ChannelLink, (Ctl.PairChannelMathOperation)pair.MathOperationMultiply, pair.MathOperationMultiplyConstant,
+                                        (Ctl.PairChannelMathOperation)pair.MathOperationAdd, pair.MathOperationAddConstant, (Ctl.PairChannelAddSubsOperation)pair.MathAddOrSubOperation);
+                err = pair.DigitalPatternEnabled ? hwPair.EnableDigitalPort() : hwPair.DisableDigitalPort();
+                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && pair.DigitalPatternEnabled)
+                    err = hwPair.SetDigitalPortVoltage((float)pair.DigitalPatternVoltage);
+                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                    err = pair.TriggerOutOnPodEnabled ? hwPair.EnableTriggerOutOnDigitalPort() : hwPair.DisableTriggerOutOnDigitalPort();
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                     return err;
             }
