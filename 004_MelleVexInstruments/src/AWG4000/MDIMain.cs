@@ -210,9 +210,15 @@ namespace MelleVex.Instruments.AWG4000
         private void startPage_StartPageNewWorkspace(object sender, StartPageNewWorkspaceArgs wspargs)
         {
             // A new workspace has devices but no channels yet: the wizard gives them their
-            // channels, then the workspace is written so it can be opened again.
+            // channels, the attached instruments are initialized with them, then the workspace is
+            // written so it can be opened again.
             if (!RunWizard(wspargs.Workspace))
                 return;
+            foreach (Device device in wspargs.Workspace.Devices.ListDevices)
+            {
+                if (!wspargs.Workspace.DemoMode)
+                    InitializeDevice(device);
+            }
             Ctl.ATError err = wspargs.Workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 MessageBox.Show(err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
