@@ -1,8 +1,8 @@
 namespace ArbStudioFunctGen.Properties
 {
     /// <summary>
-    /// User settings of the function generator: memory depth used by the frequency plan,
-    /// application font and colours, and the four channel colours.
+    /// Settings of the function generator: the application font and colours, which the program only reads,
+    /// and the user's memory depth used by the frequency plan and four channel colours.
     /// </summary>
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
     {
@@ -30,7 +30,7 @@ namespace ArbStudioFunctGen.Properties
             }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Microsoft Sans Serif, 8.25pt")]
         public global::System.Drawing.Font FontApp
         {
@@ -38,13 +38,9 @@ namespace ArbStudioFunctGen.Properties
             {
                 return ((global::System.Drawing.Font)(this["FontApp"]));
             }
-            set
-            {
-                this["FontApp"] = value;
-            }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color ColorBackAppl
         {
@@ -52,23 +48,15 @@ namespace ArbStudioFunctGen.Properties
             {
                 return ((global::System.Drawing.Color)(this["ColorBackAppl"]));
             }
-            set
-            {
-                this["ColorBackAppl"] = value;
-            }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("LemonChiffon")]
         public global::System.Drawing.Color ColorGroupBoxFore
         {
             get
             {
                 return ((global::System.Drawing.Color)(this["ColorGroupBoxFore"]));
-            }
-            set
-            {
-                this["ColorGroupBoxFore"] = value;
             }
         }
 

@@ -11,8 +11,10 @@ namespace MelleVex.Instruments.AWG4000.Properties {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
         public Settings() {
-            // Mono saves a user setting that was never read as empty; reading it here keeps its default.
-            object predefinedWaveforms = this["PredefinedWaveformsPath"];
+            // Mono's settings provider writes every user setting on Save, one still on its default as an empty value.
+            // The predefined waveform folder, assigned only when it is missing, is given its loaded value here, so Save
+            // writes that value and not an empty one.
+            this["PredefinedWaveformsPath"] = this["PredefinedWaveformsPath"];
         }
         
         public static Settings Default {
