@@ -68,7 +68,7 @@ namespace MelleVex.Tests.AWGUI
             {
                 Assert.Equal("Low", s.OutputImpedanceCh1);
                 Assert.Equal(8.25f, s.FontApp.Size);
-                Assert.Equal(SystemColors.Control, s.ColorBackAppl);
+                Assert.Equal(Color.Black, s.ColorBackAppl);
             });
         }
 

@@ -26,7 +26,7 @@ namespace ArbStudioPWMGen.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Control")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color ColorBackAppl {
             get {
                 return ((global::System.Drawing.Color)(this["ColorBackAppl"]));
