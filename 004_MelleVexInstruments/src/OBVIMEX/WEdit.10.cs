@@ -99,7 +99,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         private void WaveformListGrid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            WafeformListGrid_ModifySeletion(e.RowIndex);  
+            WafeformListGrid_ModifySelectionNew(e.RowIndex);  
         }
 
         private void WaveformListGrid_DragEnter(object sender, DragEventArgs e)
@@ -122,7 +122,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     WaveformListGrid.Rows[hitTestOverItem.RowIndex].Selected = true;
                     // Only the grid rows move; the selection is then reloaded from waveformList at
                     // the new index.
-                    WafeformListGrid_ModifySeletion(WaveformListGrid.SelectedRows[0].Index);
+                    WafeformListGrid_ModifySelectionNew(WaveformListGrid.SelectedRows[0].Index);
                 }
         }
 

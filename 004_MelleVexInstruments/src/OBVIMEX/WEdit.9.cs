@@ -57,7 +57,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
                 UpdateWaveformListGrid();
                 WaveformListGrid.CurrentCell = WaveformListGrid.Rows[WaveformListGrid.Rows.Count - 1].Cells[0];
-                WafeformListGrid_ModifySeletion( WaveformListGrid.SelectedRows[0].Index );
+                WafeformListGrid_ModifySelectionNew( WaveformListGrid.SelectedRows[0].Index );
 
                 CheckWaveform();
                 PatternModify();
@@ -106,7 +106,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // SelectedRows[0] is read only when rows remain. With no waveforms left, the graph
             // tools and editing toolbar are disabled instead.
             if (waveformList.Count != 0)
-                WafeformListGrid_ModifySeletion( WaveformListGrid.SelectedRows[0].Index );
+                WafeformListGrid_ModifySelectionNew( WaveformListGrid.SelectedRows[0].Index );
             else
             {
                 GtTEnable(false);
@@ -194,7 +194,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 ResetSignal(index, tempArray);
                 UpdateWaveformListGrid();
                 WaveformListGrid.CurrentCell = WaveformListGrid.Rows[index].Cells[0];
-                WafeformListGrid_ModifySeletion( WaveformListGrid.SelectedRows[0].Index );
+                WafeformListGrid_ModifySelectionNew( WaveformListGrid.SelectedRows[0].Index );
 
                 PatternModify();
             }
