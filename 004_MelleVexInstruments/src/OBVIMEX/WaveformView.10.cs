@@ -507,7 +507,9 @@ namespace MelleVex.Instruments.OBVIMEX
 
         private void SeqOperationListGrid_SelectionChanged(object sender, EventArgs e)
         {
-            btnAddJumpDisable();
+            // Mono raises SelectionChanged also while it moves the selection, with no row selected.
+            if (SeqOperationListGrid.SelectedRows.Count != 0)
+                btnAddJumpDisable();
         }
 
         //*******************************

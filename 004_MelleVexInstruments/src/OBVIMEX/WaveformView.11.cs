@@ -811,6 +811,14 @@ namespace MelleVex.Instruments.OBVIMEX
             }
         }
 
+        private void WaveformListGrid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // As on the sequencer grid: a right-click on a row attaches the menu, leaving the grid
+            // detaches it.
+            if (e.RowIndex >= 0 && e.Button == MouseButtons.Right)
+                WaveformListGrid.ContextMenuStrip = this.waveformListContextMenu;
+        }
+
         private void WaveformListGrid_MouseLeave(object sender, EventArgs e)
         {
             WaveformListGrid.ContextMenuStrip = null;

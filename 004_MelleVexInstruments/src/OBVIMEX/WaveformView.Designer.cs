@@ -1674,11 +1674,12 @@ namespace MelleVex.Instruments.OBVIMEX
             this.OperationNameColumn,
             this.OperationCodeColumn});
             this.SeqOperationListGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SeqOperationListGrid_KeyDown);
+            this.SeqOperationListGrid.SelectionChanged += new System.EventHandler(this.SeqOperationListGrid_SelectionChanged);
             // 
             // OperationCodeColumn
             // 
             this.OperationCodeColumn.HeaderText = "Code";
-            this.OperationCodeColumn.Name = "OperationCodeColumn";
+            this.OperationCodeColumn.Name = "OpCode";
             this.OperationCodeColumn.Visible = false;
             this.OperationCodeColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -1708,17 +1709,18 @@ namespace MelleVex.Instruments.OBVIMEX
             this.WaveformListGrid.RowHeadersVisible = false;
             this.WaveformListGrid.AllowDrop = true;
             this.WaveformListGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.WaveformListGrid.ContextMenuStrip = this.waveformListContextMenu;
             this.WaveformListGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.WaveformNameColumn,
             this.WaveformFileColumn,
             this.WaveformLengthColumn});
             this.WaveformListGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.WaveformListGrid_CellClick);
+            this.WaveformListGrid.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.WaveformListGrid_CellMouseDown);
             this.WaveformListGrid.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.WaveformListGrid_CellMouseMove);
             this.WaveformListGrid.DragDrop += new System.Windows.Forms.DragEventHandler(this.WaveformListGrid_DragDrop);
             this.WaveformListGrid.DragEnter += new System.Windows.Forms.DragEventHandler(this.WaveformListGrid_DragEnter);
             this.WaveformListGrid.DragOver += new System.Windows.Forms.DragEventHandler(this.WaveformListGrid_DragOver);
             this.WaveformListGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WaveformListGrid_KeyDown);
+            this.WaveformListGrid.MouseLeave += new System.EventHandler(this.WaveformListGrid_MouseLeave);
             this.WaveformListGrid.SelectionChanged += new System.EventHandler(this.WaveformListGrid_SelectionChanged);
             // 
             // WaveformLengthColumn
