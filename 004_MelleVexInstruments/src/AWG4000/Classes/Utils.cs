@@ -1152,14 +1152,17 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// <summary>
         /// Colors are applied to the parent before its children, walking the whole Controls tree
         /// depth-first. Every descendant therefore gets its own type-specific colors instead of
-        /// relying on whatever it inherits from the parent.
+        /// relying on whatever it inherits from the parent, except the text box and buttons inside
+        /// an up-down field, which keep the field's edit colors.
         /// </summary>
         public static void ResetAllControlsBackColor(System.Windows.Forms.Control control)
         {
             ApplyControlColors(control);
             // HasChildren is checked first so leaf controls do not enumerate an empty collection.
-            // Controls added after this call are not styled until it is run again.
-            if (control.HasChildren)
+            // Controls added after this call are not styled until it is run again. An up-down
+            // field's own parts are not walked: Mono leaves its text box white, where the general
+            // text color would not read.
+            if (control.HasChildren && !(control is System.Windows.Forms.UpDownBase))
             {
                 foreach (System.Windows.Forms.Control childControl in control.Controls)
                     ResetAllControlsBackColor(childControl);
