@@ -942,6 +942,10 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 ((System.Windows.Forms.NumericUpDown)control).BackColor = Properties.Settings.Default.ColorNumEditBack;
                 ((System.Windows.Forms.NumericUpDown)control).ForeColor = Properties.Settings.Default.ColorNumEditFore;
+                // Mono does not count as typed the first edit after the value was set to the text
+                // the field already showed, so Value would keep the old number: a key typed in the
+                // field marks its text as typed, and Value takes it as it does on Windows.
+                control.KeyPress += delegate { typeof(System.Windows.Forms.UpDownBase).GetProperty("UserEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(control, true, null); };
             }
 
             // As with the numeric control, MyTextBoxControl must derive from TextBox for this cast
