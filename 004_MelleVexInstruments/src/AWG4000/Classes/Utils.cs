@@ -942,6 +942,10 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 ((System.Windows.Forms.NumericUpDown)control).BackColor = Properties.Settings.Default.ColorNumEditBack;
                 ((System.Windows.Forms.NumericUpDown)control).ForeColor = Properties.Settings.Default.ColorNumEditFore;
+                // Mono does not count as typed the first edit after the value was set to the text
+                // the field already showed, so Value would keep the old number: a key typed in the
+                // field marks its text as typed, and Value takes it as it does on Windows.
+                control.KeyPress += delegate { typeof(System.Windows.Forms.UpDownBase).GetProperty("UserEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(control, true, null); };
             }
 
             // As with the numeric control, MyTextBoxControl must derive from TextBox for this cast
@@ -1152,14 +1156,17 @@ namespace MelleVex.Instruments.AWG4000.Classes
         /// <summary>
         /// Colors are applied to the parent before its children, walking the whole Controls tree
         /// depth-first. Every descendant therefore gets its own type-specific colors instead of
-        /// relying on whatever it inherits from the parent.
+        /// relying on whatever it inherits from the parent, except the text box and buttons inside
+        /// an up-down field, which keep the field's edit colors.
         /// </summary>
         public static void ResetAllControlsBackColor(System.Windows.Forms.Control control)
         {
             ApplyControlColors(control);
             // HasChildren is checked first so leaf controls do not enumerate an empty collection.
-            // Controls added after this call are not styled until it is run again.
-            if (control.HasChildren)
+            // Controls added after this call are not styled until it is run again. An up-down
+            // field's own parts are not walked: Mono leaves its text box white, where the general
+            // text color would not read.
+            if (control.HasChildren && !(control is System.Windows.Forms.UpDownBase))
             {
                 foreach (System.Windows.Forms.Control childControl in control.Controls)
                     ResetAllControlsBackColor(childControl);
