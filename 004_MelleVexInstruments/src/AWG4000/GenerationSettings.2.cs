@@ -68,14 +68,13 @@ namespace MelleVex.Instruments.AWG4000
                 // started.
                 if (hitinfo.RowIndex >= 0)
                 {
-                    // DoDragDrop blocks until the drag ends, and a plain click also passes through
-                    // it. The payload is only the count of selected rows, so the drop target reads
-                    // the rows from the grid itself.
-                    dgWaveSource.DoDragDrop(dgWaveSource.SelectedRows.Count, DragDropEffects.Move);
-
-                    // The current cell is set after the drag returns, so a click without a drag
-                    // still moves the current row to the clicked one.
+                    // The pressed row is made current, and so selected, before the drag starts,
+                    // as MouseDown can run before the grid has moved its selection: the payload is
+                    // only the count of selected rows, so the drop target reads the rows from the
+                    // grid itself. DoDragDrop blocks until the drag ends, and a plain click also
+                    // passes through it.
                     dgWaveSource.CurrentCell = dgWaveSource.Rows[hitinfo.RowIndex].Cells[0];
+                    dgWaveSource.DoDragDrop(dgWaveSource.SelectedRows.Count, DragDropEffects.Move);
                 }
             }
             else if (e.Button == MouseButtons.Right)
@@ -122,9 +121,8 @@ namespace MelleVex.Instruments.AWG4000
 
                 if (hitinfo.RowIndex >= 0)
                 {
-                    dgWavePredefined.DoDragDrop(dgWavePredefined.SelectedRows.Count, DragDropEffects.Move);
-
                     dgWavePredefined.CurrentCell = dgWavePredefined.Rows[hitinfo.RowIndex].Cells[0];
+                    dgWavePredefined.DoDragDrop(dgWavePredefined.SelectedRows.Count, DragDropEffects.Move);
                 }
             }
             else if (e.Button == MouseButtons.Right)
