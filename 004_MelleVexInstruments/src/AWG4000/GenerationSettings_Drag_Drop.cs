@@ -223,6 +223,9 @@ namespace MelleVex.Instruments.AWG4000
                     CalculateLoadLimits();
                     RedrawGraph();
                     ScrollGraphBySelection();
+                    // The grid row follows the slot the graph now shows selected, as a click on
+                    // the graph does, so Remove and Edit act on the dropped entry.
+                    dgWaveSequence.CurrentCell = dgWaveSequence.Rows[WaveformSelected].Cells[0];
                 }
                 // Runs even when nothing was selected in the source grids.
                 ReindexRow();
