@@ -92,7 +92,7 @@ namespace NationalInstruments.UI
         }
 
         /// <summary>ToPlot: the cursor sits on the curve at its X.</summary>
-        private void FollowPlot()
+        internal void FollowPlot()
         {
             XYPlot p = SnapPlot();
             if (p == null) return;
