@@ -182,7 +182,7 @@ namespace MelleVex.Tests.AWGUI
         }
 
         // The sequencer of channel 1 as the main window opens it, on a library of the given waves.
-        private static GenerationSettings Sequencer(params Waveform[] waves)
+        internal static GenerationSettings Sequencer(params Waveform[] waves)
         {
             WorkspaceTests.SchemaBesideProgram();
             Library();

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using Xunit;
+using MelleVex.Instruments.AWG4000;
+using MelleVex.Instruments.AWG4000.Classes;
+
+namespace MelleVex.Tests.AWGUI
+{
+    /// <summary>
+    /// Editing a channel's sequence as a user does it in the waveform sequencer: dragging a
+    /// waveform onto the sequence graph, removing what the graph shows selected, reading the
+    /// preview cursor.
+    /// </summary>
+    [Collection("gen")]
+    public class SequencerEditingTests
+    {
+        // Presses the left button on a row of a waveform grid and drags it onto the sequence graph
+        // at X (in slot units): the pointer waits there, and once the graph has taken the drag (the
+        // grid is given feedback) the button is let go, posted as the drag loop reads it. The
+        // graph's drop asks for one repetition.
+        private static void DragRow(GenerationSettings gs, string grid, string mouseDown, int row, double x)
+        {
+            DataGridView g = Forms.Field<DataGridView>(gs, grid);
+            Rectangle cell = g.GetCellDisplayRectangle(0, row, false);
+            WaveformGraph graph = Forms.Field<WaveformGraph>(gs, "WaveformGraphSeq");
+            Cursor.Position = GraphPoint(graph, x);
+            GiveFeedbackEventHandler accepted = null;
+            accepted = delegate
+            {
+                g.GiveFeedback -= accepted;
+                Assembly forms = typeof(System.Windows.Forms.Control).Assembly;
+                Type msg = forms.GetType("System.Windows.Forms.Msg");
+                forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                    null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                    .Invoke(null, new object[] { g.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, IntPtr.Zero });
+            };
+            g.GiveFeedback += accepted;
+            Forms.AnswerRepetitions(1);
+            Forms.Call(gs, mouseDown, g, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0));
+            Application.DoEvents();
+        }
+
+        // The screen point of X (in slot units) on the sequence graph.
+        private static Point GraphPoint(WaveformGraph graph, double x)
+        {
+            Rectangle area = graph.PlotAreaBounds;
+            Range range = graph.XAxes[0].Range;
+            return graph.PointToScreen(new Point(area.Left + (int)((x - range.Minimum) / range.Interval * area.Width), area.Top + 20));
+        }
+
+        // Drops on the sequence graph at the X (in slot units) of the sequence.
+        private static void DropAt(GenerationSettings gs, double x, double repetitions)
+        {
+            WaveformGraph graph = Forms.Field<WaveformGraph>(gs, "WaveformGraphSeq");
+            Point at = GraphPoint(graph, x);
+            Forms.AnswerRepetitions(repetitions);
+            Forms.Call(gs, "waveformGraph_DragDrop", graph, new DragEventArgs(new DataObject(1), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
+        private static List<string> Names(GenerationSettings gs)
+        {
+            SequenceCollection sequence = Forms.Field<SequenceCollection>(gs, "waveSequence");
+            List<string> names = new List<string>();
+            for (int i = 0; i < sequence.Count; i++)
+                names.Add(sequence[i].Name);
+            return names;
+        }
+
+        [Fact]
+        public void ADragTakesThePressedRowOfEitherGrid()
+        {
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(
+                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
+                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
+            DataGridView project = Forms.Field<DataGridView>(gs, "dgWaveSource");
+            project.ClearSelection();
+            project.Rows[1].Selected = true;
+            DragRow(gs, "dgWaveSource", "dgWaveSource_MouseDown", 0, 0);
+            Assert.Equal(new[] { "A" }, Names(gs));
+
+            Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = 1;
+            Application.DoEvents();
+            DataGridView library = Forms.Field<DataGridView>(gs, "dgWavePredefined");
+            library.ClearSelection();
+            library.Rows[0].Selected = true;
+            DragRow(gs, "dgWavePredefined", "dgWavePredefined_MouseDown", 1, 0);
+            string pressed = (string)library.Rows[1].Cells[0].Value;
+            Assert.Contains(pressed, Names(gs));
+            gs.Close();
+        }
+
+        [Fact]
+        public void RemoveAfterADropRemovesTheDroppedEntry()
+        {
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(
+                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
+                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
+            DataGridView project = Forms.Field<DataGridView>(gs, "dgWaveSource");
+            for (int i = 0; i < 2; i++)
+            {
+                project.ClearSelection();
+                project.Rows[0].Selected = true;
+                Forms.AnswerRepetitions(1);
+                Forms.Click(gs, "btnAdd_Click");
+            }
+            DataGridView sequence = Forms.Field<DataGridView>(gs, "dgWaveSequence");
+            sequence.ClearSelection();
+            sequence.Rows[0].Selected = true;
+
+            // "B" dropped into slot 2, before the middle of the second "A"
+            List<SequencerWaveform_Class> slots = Forms.Field<List<SequencerWaveform_Class>>(gs, "SeqWavArray");
+            project.ClearSelection();
+            project.Rows[1].Selected = true;
+            DropAt(gs, slots[1].StartXSlot + slots[1].SlotAmplitude / 4, 1);
+            Assert.Equal(new[] { "A", "B", "A" }, Names(gs));
+
+            Forms.Click(gs, "btnRemove_Click");
+            Assert.Equal(new[] { "A", "A" }, Names(gs));
+            gs.Close();
+        }
+
+        [Fact]
+        public void PreviewCursorReadsTheWaveformShown()
+        {
+            Waveform sine = GenerationSettingsTests.Dc("Sine", WaveformTypeEnum.WaveformStandard, 0, 100);
+            WaveformComponent wave = sine.SegmentList[0].ComponentList[0];
+            wave.ComponentSignal = SignalType.Sine;
+            wave.ListParameter.Find(p => p.Parameter == ParameterType.Amplitude).ParameterValue = 1;
+            wave.ListParameter.Find(p => p.Parameter == ParameterType.Frequency).ParameterValue = 10000;
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(sine, GenerationSettingsTests.Dc("Flat", WaveformTypeEnum.WaveformStandard, 0.5, 100));
+            DataGridView project = Forms.Field<DataGridView>(gs, "dgWaveSource");
+            project.ClearSelection();
+            project.Rows[0].Selected = true;
+            Forms.Field<ToolStripButton>(gs, "tsbGraph_ShowCursor").Checked = true;
+            XYCursor cursor = Forms.Field<WaveformGraph>(gs, "waveformGraph").Cursors[0];
+            cursor.XPosition = 25e-6;
+            Assert.Equal(1, cursor.YPosition, 6);
+
+            project.ClearSelection();
+            project.Rows[1].Selected = true;
+            Assert.Equal(0.5, cursor.YPosition, 6);
+            gs.Close();
+        }
+    }
+}
