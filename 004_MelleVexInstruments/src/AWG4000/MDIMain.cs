@@ -199,6 +199,7 @@ namespace MelleVex.Instruments.AWG4000
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = Application.ProductName;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MDIMain_FormClosing);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.ResumeLayout(false);
@@ -284,7 +285,8 @@ namespace MelleVex.Instruments.AWG4000
         /// </summary>
         private void OpenWorkspace(Workspace ws)
         {
-            CloseWorkspace();
+            if (!CloseWorkspace())
+                return;
             workspace = ws;
             this.Text = Application.ProductName + " - " + ws.SolutionName + (ws.DemoMode ? " (DEMO MODE)" : "");
 
@@ -315,8 +317,20 @@ namespace MelleVex.Instruments.AWG4000
             EnableWorkspaceCommands();
         }
 
-        private void CloseWorkspace()
+        /// <summary>
+        /// Closes the workspace's windows. A workspace with unsaved changes is first offered to be
+        /// saved; Cancel keeps it open and returns false.
+        /// </summary>
+        private bool CloseWorkspace()
         {
+            if (workspace != null && !workspace.Saved)
+            {
+                DialogResult answer = MessageBox.Show("Save the changes to workspace " + workspace.SolutionName + "?", Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (answer == DialogResult.Cancel)
+                    return false;
+                if (answer == DialogResult.Yes)
+                    menuSave_Click(this, EventArgs.Empty);
+            }
             timerStatus.Enabled = false;
             foreach (DeviceForm deviceForm in deviceForms)
                 deviceForm.Dispose();
@@ -332,6 +346,7 @@ namespace MelleVex.Instruments.AWG4000
                 controlAWG.Dispose();
             controlAWG = null;
             workspace = null;
+            return true;
         }
 
         private void EnableWorkspaceCommands()
@@ -414,6 +429,14 @@ namespace MelleVex.Instruments.AWG4000
         private void menuExit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// Closing the main window closes the workspace as opening another one does.
+        /// </summary>
+        private void MDIMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = !CloseWorkspace();
         }
 
         #endregion
