@@ -305,6 +305,7 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.OpenSignalsDefinition += new DeviceForm.OpenSignalsDefinitionHandler(deviceForm_OpenSignalsDefinition);
                 deviceForm.OpenModulationEditor += new DeviceForm.OpenModulationEditorHandler(deviceForm_OpenModulationEditor);
                 deviceForm.OpenAmplitudeProfileEditor += new DeviceForm.OpenAmplitudeProfileEditorHandler(deviceForm_OpenAmplitudeProfileEditor);
+                deviceForm.OpenWaveformEditor += new DeviceForm.OpenWaveformEditorHandler(deviceForm_OpenWaveformEditor);
                 deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
                 LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.OpenWaveformView += new DeviceForm.OpenWaveformViewHandler(deviceForm_OpenWaveformView);
@@ -399,14 +400,16 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuSave_Click(object sender, EventArgs e)
         {
-            // The open modulation and amplitude-profile editors and pattern waveform sequencers
-            // are saved with the workspace.
+            // The open modulation, amplitude-profile and carrier editors and pattern waveform
+            // sequencers are saved with the workspace.
             foreach (IDockContent document in dockPanel.Documents)
             {
                 if (document is ModulationEditor)
                     ((ModulationEditor)document).Save();
                 else if (document is AmplitudeProfileEditor)
                     ((AmplitudeProfileEditor)document).Save();
+                else if (document is WaveformEditor)
+                    ((WaveformEditor)document).Save(false);
                 else if (document is OBVIMEX.WaveformView && ((OBVIMEX.WaveformView)document).Mode == OBVIMEX.Classes.FuncType.Pattern_Editing)
                     ((OBVIMEX.WaveformView)document).SaveWaveform();
             }
@@ -429,6 +432,15 @@ namespace MelleVex.Instruments.AWG4000
         private void menuExit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// Closing the main window validates the focused field, as .NET does; Mono would validate
+        /// every field of every docked window (the carrier editor's name fields expect focus).
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return Validate();
         }
 
         /// <summary>
@@ -487,6 +499,8 @@ namespace MelleVex.Instruments.AWG4000
                     break;
                 case DeviceCommands.ChangeProjectType:
                     err = workspace.Devices.ChangeProjectType(serialId, channelId, projectPath);
+                    // Its project files are removed: the channel's waveforms go with them.
+                    activeDeviceForm.SelectedChannel.WaveformList = null;
                     LoadChannelSequences(device, projectPath);
                     if (!workspace.DemoMode)
                         InitializeDevice(device);
@@ -643,6 +657,33 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
+        /// Opens the carrier of the DDS channel chosen in the device tree: the channel's waveform
+        /// list, read from the channel's project file (.prj) with the workspace, which the editor
+        /// saves there.
+        /// </summary>
+        private void deviceForm_OpenWaveformEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            if (ch.WaveformList == null)
+            {
+                ch.WaveformList = new WaveformCollection();
+                ch.WaveformList.ChannelId = ch.ChannelConfiguration.Id;
+            }
+            WaveformEditor editor = new WaveformEditor();
+            editor.WaveformList = ch.WaveformList;
+            editor.ChannelId = ch.ChannelConfiguration.Id;
+            editor.ProjectType = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.PointsResolutionBits = (uint)Math.Log(Properties.Settings.Default.DDSWaveformSamples, 2);
+            editor.WaveformSaveDirectory = workspace.FilePath + "\\" + dve.SerialId;
+            editor.Text = "Carrier Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.WaveformEditorChanged += new WaveformEditor.WaveformEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
         /// An editor's data changed: its title shows a '*' until it is saved.
         /// </summary>
         private void editor_Changed(object sender, EventArgs e)
@@ -697,8 +738,9 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Reads the waveform library and the sequence of each ARB channel that has project files
-        /// ("Project" + channel id, .prj and .seq, in the device folder).
+        /// Reads the waveform library and the sequence of each ARB channel, and the carrier of each
+        /// DDS channel, that has project files ("Project" + channel id, .prj and .seq, in the
+        /// device folder).
         /// </summary>
         internal static void LoadChannelSequences(Device device, string projectPath)
         {
@@ -713,7 +755,7 @@ namespace MelleVex.Instruments.AWG4000
                     if (File.Exists(law))
                         ch.ModulationDefinition.Open(law, ch.ChannelConfiguration.WaveFunctionality);
                 }
-                if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
+                if (ch.ChannelConfiguration.WaveFunctionality == Functionality.PatternGenerator || ch.WaveformList != null)
                     continue;
                 string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
                 if (!File.Exists(file + ".prj") && !File.Exists(file + ".seq"))
