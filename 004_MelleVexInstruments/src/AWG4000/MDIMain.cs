@@ -517,6 +517,20 @@ namespace MelleVex.Instruments.AWG4000
                     string to = export ? folder.SelectedPath : projectPath;
                     foreach (string file in Directory.GetFiles(from, "Project" + channelId.ToString() + "*"))
                         File.Copy(file, to + "\\" + Path.GetFileName(file), true);
+                    if (export)
+                        break;
+                    // The channel reads the imported files, and its open sequencer opens again on them.
+                    Channel ch = activeDeviceForm.SelectedChannel;
+                    ch.WaveformList = null;
+                    LoadChannelSequences(device, projectPath);
+                    foreach (GenerationSettings open in generationForms.ToArray())
+                    {
+                        if (open.Tag == ch)
+                        {
+                            open.Close();
+                            deviceForm_OpenGenerationSettings(activeDeviceForm, new DeviceFormArgs(serialId));
+                        }
+                    }
                     break;
             }
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
