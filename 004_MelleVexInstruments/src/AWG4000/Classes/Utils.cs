@@ -779,6 +779,8 @@ namespace MelleVex.Instruments.AWG4000.Classes
         {
             var temp = "";
             var alreadyexist = false;
+            // One entry per file, however its path is written ('/' or '\\', relative parts).
+            sWorkspacepath = Path.GetFullPath(sWorkspacepath);
             // Null settings are read as empty strings, so the comparisons and shifts below never
             // see null. Empty strings count as free slots but are stored back as they are.
             var listrecent = new String[6] { 
@@ -800,9 +802,8 @@ namespace MelleVex.Instruments.AWG4000.Classes
             //
             for (int i = 0; i < listrecent.Length; ++i)
             {
-                // The comparison is an exact, case-sensitive string match, so the same path
-                // written with different casing or separators counts as a separate entry.
-                if (listrecent[i] == sWorkspacepath)
+                // The paths are compared in full form, case-sensitively.
+                if (listrecent[i] != "" && Path.GetFullPath(listrecent[i]) == sWorkspacepath)
                 {
                     alreadyexist = true; // alreadyexist --> update list and delete that element
 
