@@ -199,6 +199,7 @@ namespace MelleVex.Instruments.AWG4000
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = Application.ProductName;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MDIMain_FormClosing);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.ResumeLayout(false);
@@ -290,7 +291,8 @@ namespace MelleVex.Instruments.AWG4000
         /// </summary>
         private void OpenWorkspace(Workspace ws)
         {
-            CloseWorkspace();
+            if (!CloseWorkspace())
+                return;
             workspace = ws;
             this.Text = Application.ProductName + " - " + ws.SolutionName + (ws.DemoMode ? " (DEMO MODE)" : "");
 
@@ -309,6 +311,7 @@ namespace MelleVex.Instruments.AWG4000
                 deviceForm.OpenSignalsDefinition += new DeviceForm.OpenSignalsDefinitionHandler(deviceForm_OpenSignalsDefinition);
                 deviceForm.OpenModulationEditor += new DeviceForm.OpenModulationEditorHandler(deviceForm_OpenModulationEditor);
                 deviceForm.OpenAmplitudeProfileEditor += new DeviceForm.OpenAmplitudeProfileEditorHandler(deviceForm_OpenAmplitudeProfileEditor);
+                deviceForm.OpenWaveformEditor += new DeviceForm.OpenWaveformEditorHandler(deviceForm_OpenWaveformEditor);
                 deviceForm.OpenGenerationSettings += new DeviceForm.OpenGenerationSettingsHandler(deviceForm_OpenGenerationSettings);
                 LoadChannelSequences(ws.Devices[i], ws.FilePath + "\\" + ws.Devices[i].ControlDevice.SerialId);
                 deviceForm.OpenWaveformView += new DeviceForm.OpenWaveformViewHandler(deviceForm_OpenWaveformView);
@@ -321,8 +324,20 @@ namespace MelleVex.Instruments.AWG4000
             EnableWorkspaceCommands();
         }
 
-        private void CloseWorkspace()
+        /// <summary>
+        /// Closes the workspace's windows. A workspace with unsaved changes is first offered to be
+        /// saved; Cancel keeps it open and returns false.
+        /// </summary>
+        private bool CloseWorkspace()
         {
+            if (workspace != null && !workspace.Saved)
+            {
+                DialogResult answer = MessageBox.Show("Save the changes to workspace " + workspace.SolutionName + "?", Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (answer == DialogResult.Cancel)
+                    return false;
+                if (answer == DialogResult.Yes)
+                    menuSave_Click(this, EventArgs.Empty);
+            }
             timerStatus.Enabled = false;
             foreach (DeviceForm deviceForm in deviceForms)
                 deviceForm.Dispose();
@@ -338,6 +353,7 @@ namespace MelleVex.Instruments.AWG4000
                 controlAWG.Dispose();
             controlAWG = null;
             workspace = null;
+            return true;
         }
 
         private void EnableWorkspaceCommands()
@@ -390,14 +406,16 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuSave_Click(object sender, EventArgs e)
         {
-            // The open modulation and amplitude-profile editors and pattern waveform sequencers
-            // are saved with the workspace.
+            // The open modulation, amplitude-profile and carrier editors and pattern waveform
+            // sequencers are saved with the workspace.
             foreach (IDockContent document in dockPanel.Documents)
             {
                 if (document is ModulationEditor)
                     ((ModulationEditor)document).Save();
                 else if (document is AmplitudeProfileEditor)
                     ((AmplitudeProfileEditor)document).Save();
+                else if (document is WaveformEditor)
+                    ((WaveformEditor)document).Save(false);
                 else if (document is OBVIMEX.WaveformView && ((OBVIMEX.WaveformView)document).Mode == OBVIMEX.Classes.FuncType.Pattern_Editing)
                     ((OBVIMEX.WaveformView)document).SaveWaveform();
             }
@@ -420,6 +438,23 @@ namespace MelleVex.Instruments.AWG4000
         private void menuExit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// Closing the main window validates the focused field, as .NET does; Mono would validate
+        /// every field of every docked window (the carrier editor's name fields expect focus).
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return Validate();
+        }
+
+        /// <summary>
+        /// Closing the main window closes the workspace as opening another one does.
+        /// </summary>
+        private void MDIMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = !CloseWorkspace();
         }
 
         #endregion
@@ -470,6 +505,8 @@ namespace MelleVex.Instruments.AWG4000
                     break;
                 case DeviceCommands.ChangeProjectType:
                     err = workspace.Devices.ChangeProjectType(serialId, channelId, projectPath);
+                    // Its project files are removed: the channel's waveforms go with them.
+                    activeDeviceForm.SelectedChannel.WaveformList = null;
                     LoadChannelSequences(device, projectPath);
                     if (!workspace.DemoMode)
                         InitializeDevice(device);
@@ -486,6 +523,20 @@ namespace MelleVex.Instruments.AWG4000
                     string to = export ? folder.SelectedPath : projectPath;
                     foreach (string file in Directory.GetFiles(from, "Project" + channelId.ToString() + "*"))
                         File.Copy(file, to + "\\" + Path.GetFileName(file), true);
+                    if (export)
+                        break;
+                    // The channel reads the imported files, and its open sequencer opens again on them.
+                    Channel ch = activeDeviceForm.SelectedChannel;
+                    ch.WaveformList = null;
+                    LoadChannelSequences(device, projectPath);
+                    foreach (GenerationSettings open in generationForms.ToArray())
+                    {
+                        if (open.Tag == ch)
+                        {
+                            open.Close();
+                            deviceForm_OpenGenerationSettings(activeDeviceForm, new DeviceFormArgs(serialId));
+                        }
+                    }
                     break;
             }
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
@@ -626,6 +677,33 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
+        /// Opens the carrier of the DDS channel chosen in the device tree: the channel's waveform
+        /// list, read from the channel's project file (.prj) with the workspace, which the editor
+        /// saves there.
+        /// </summary>
+        private void deviceForm_OpenWaveformEditor(object sender, DeviceFormArgs dve)
+        {
+            Device device = ((DeviceForm)sender).DeviceData;
+            Channel ch = ((DeviceForm)sender).SelectedChannel;
+            if (ch.WaveformList == null)
+            {
+                ch.WaveformList = new WaveformCollection();
+                ch.WaveformList.ChannelId = ch.ChannelConfiguration.Id;
+            }
+            WaveformEditor editor = new WaveformEditor();
+            editor.WaveformList = ch.WaveformList;
+            editor.ChannelId = ch.ChannelConfiguration.Id;
+            editor.ProjectType = ch.ChannelConfiguration.WaveFunctionality;
+            editor.SampleRate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            editor.PointsResolutionBits = (uint)Math.Log(Properties.Settings.Default.DDSWaveformSamples, 2);
+            editor.WaveformSaveDirectory = workspace.FilePath + "\\" + dve.SerialId;
+            editor.Text = "Carrier Editor - " + device.Description + " Channel " + (ch.ChannelConfiguration.Id + 1).ToString();
+            editor.TabText = editor.Text;
+            editor.WaveformEditorChanged += new WaveformEditor.WaveformEditorChangedHandler(editor_Changed);
+            editor.Show(dockPanel, DockState.Document);
+        }
+
+        /// <summary>
         /// An editor's data changed: its title shows a '*' until it is saved.
         /// </summary>
         private void editor_Changed(object sender, EventArgs e)
@@ -680,8 +758,9 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Reads the waveform library and the sequence of each ARB channel that has project files
-        /// ("Project" + channel id, .prj and .seq, in the device folder).
+        /// Reads the waveform library and the sequence of each ARB channel, and the carrier of each
+        /// DDS channel, that has project files ("Project" + channel id, .prj and .seq, in the
+        /// device folder).
         /// </summary>
         internal static void LoadChannelSequences(Device device, string projectPath)
         {
@@ -696,7 +775,7 @@ namespace MelleVex.Instruments.AWG4000
                     if (File.Exists(law))
                         ch.ModulationDefinition.Open(law, ch.ChannelConfiguration.WaveFunctionality);
                 }
-                if (ch.ChannelConfiguration.WaveFunctionality != Functionality.Arbitrary || ch.WaveformList != null)
+                if (ch.ChannelConfiguration.WaveFunctionality == Functionality.PatternGenerator || ch.WaveformList != null)
                     continue;
                 string file = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString();
                 if (!File.Exists(file + ".prj") && !File.Exists(file + ".seq"))
