@@ -19,30 +19,24 @@ namespace MelleVex.Tests.AWGUI
     [Collection("gen")]
     public class SequencerEditingTests
     {
-        // Presses the left button on a row of a waveform grid and drags it onto the sequence graph
-        // at X (in slot units): the pointer waits there, and once the graph has taken the drag (the
-        // grid is given feedback) the button is let go, posted as the drag loop reads it. The
-        // graph's drop asks for one repetition.
+        // Presses the left button on a row of a waveform grid, and while the drag that starts runs
+        // drops on the sequence graph at X (in slot units) and ends the drag with Escape: both are
+        // queued before the press, so the drag loop runs them, as it runs a drop, whatever the
+        // pointer does. The graph's drop asks for one repetition.
         private static void DragRow(GenerationSettings gs, string grid, string mouseDown, int row, double x)
         {
             DataGridView g = Forms.Field<DataGridView>(gs, grid);
             Rectangle cell = g.GetCellDisplayRectangle(0, row, false);
-            WaveformGraph graph = Forms.Field<WaveformGraph>(gs, "WaveformGraphSeq");
-            Cursor.Position = GraphPoint(graph, x);
-            GiveFeedbackEventHandler accepted = null;
-            accepted = delegate
+            g.BeginInvoke(new MethodInvoker(delegate
             {
-                g.GiveFeedback -= accepted;
+                DropAt(gs, x, 1);
                 Assembly forms = typeof(System.Windows.Forms.Control).Assembly;
                 Type msg = forms.GetType("System.Windows.Forms.Msg");
                 forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
                     null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-                    .Invoke(null, new object[] { g.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, IntPtr.Zero });
-            };
-            g.GiveFeedback += accepted;
-            Forms.AnswerRepetitions(1);
+                    .Invoke(null, new object[] { g.Handle, Enum.ToObject(msg, 0x100), (IntPtr)Keys.Escape, IntPtr.Zero });
+            }));
             Forms.Call(gs, mouseDown, g, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0));
-            Application.DoEvents();
         }
 
         // The screen point of X (in slot units) on the sequence graph.
