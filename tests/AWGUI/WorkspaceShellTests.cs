@@ -116,6 +116,9 @@ namespace MelleVex.Tests.AWGUI
             SequenceCollection sequence = new SequenceCollection();
             sequence.Add(new WaveformSequence(0, "Imported", WaveformTypeEnum.WaveformComplex, 7));
             Assert.Equal(0, sequence.Save(import + "\\Project0.seq").ErrorSource);
+            // The sequencer reads the library folder the settings name; a missing one (the test host's folder has
+            // none) would stop it on an unanswered message box.
+            Settings.Default.PredefinedWaveformsPath = MainWindowTests.NewFolder();
 
             using (MDIMain main = Opened(ws))
             {
