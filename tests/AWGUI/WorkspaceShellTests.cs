@@ -116,6 +116,9 @@ namespace MelleVex.Tests.AWGUI
             SequenceCollection sequence = new SequenceCollection();
             sequence.Add(new WaveformSequence(0, "Imported", WaveformTypeEnum.WaveformComplex, 7));
             Assert.Equal(0, sequence.Save(import + "\\Project0.seq").ErrorSource);
+            // The sequencer reads the library folder the settings name; a missing one (the test host's folder has
+            // none) would stop it on an unanswered message box.
+            Settings.Default.PredefinedWaveformsPath = MainWindowTests.NewFolder();
 
             using (MDIMain main = Opened(ws))
             {
@@ -239,6 +242,9 @@ namespace MelleVex.Tests.AWGUI
             {
                 Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2RCT0001", 2));
                 Assert.Equal(0, ws.Save().ErrorSource);
+                // The list holds no other "Bench" (the saved settings keep earlier runs' entries).
+                Settings.Default.RecentProject1 = Settings.Default.RecentProject2 = Settings.Default.RecentProject3 = "";
+                Settings.Default.RecentProject4 = Settings.Default.RecentProject5 = Settings.Default.RecentProject6 = "";
                 // Added as New Workspace adds it, then opened with the path written with '/'.
                 Utils.UpdateListRecentWorkspaces(ws.FilePathAndName, 1);
                 StartPage page = new StartPage();
