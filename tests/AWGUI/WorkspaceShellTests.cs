@@ -93,7 +93,7 @@ namespace MelleVex.Tests.AWGUI
             using (Forms.AnswerAllMessageBoxes(messages))
                 main.Close();
             Assert.True(main.IsDisposed);
-            Assert.Empty(messages);
+            Assert.True(messages.Count == 0, string.Join("\n", messages));
 
             Device reopened = MainWindowTests.WizardDevice("4CAR0001", 4);
             reopened.Channels[3].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
@@ -157,6 +157,25 @@ namespace MelleVex.Tests.AWGUI
             Forms.Call(main, "menuExit_Click", main, EventArgs.Empty);
             Assert.True(main.IsDisposed);
             Assert.True(File.Exists(ws.FilePathAndName));
+        }
+
+        [Fact]
+        public void OpeningAnotherWorkspaceClosesTheEditorsOfTheFirst()
+        {
+            Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2EDT0001", 2));
+            ws.DemoMode = true;
+            Workspace other = NewWorkspace(MainWindowTests.WizardDevice("2EDT0002", 2));
+            other.DemoMode = true;
+            using (Forms.AnswerAllMessageBoxes(new List<string>()))
+            using (MDIMain main = Opened(ws))
+            {
+                DoubleClick(main, 0, "Modulation Editor");
+                Assert.Single(Documents<ModulationEditor>(main));
+
+                Forms.Call(main, "OpenWorkspace", other);
+
+                Assert.Empty(Documents<ModulationEditor>(main));
+            }
         }
 
         [Fact]

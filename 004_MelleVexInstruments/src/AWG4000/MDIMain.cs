@@ -347,6 +347,10 @@ namespace MelleVex.Instruments.AWG4000
                 dataView.Close();
             foreach (OBVIMEX.WaveformView view in new List<OBVIMEX.WaveformView>(acquisitionViews.Values))
                 view.Close();
+            // The workspace's editors (modulation, amplitude profile, carrier, pattern sequencer) close with it.
+            foreach (IDockContent document in new List<IDockContent>(dockPanel.Documents))
+                if (document != startPage)
+                    ((Form)document).Close();
             deviceForms.Clear();
             activeDeviceForm = null;
             if (controlAWG != null)

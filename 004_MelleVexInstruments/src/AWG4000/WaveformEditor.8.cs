@@ -548,6 +548,15 @@ namespace MelleVex.Instruments.AWG4000
             return true;
         }
 
+        /// <summary>
+        /// Closing the editor validates the focused field, as .NET does; Mono would validate every
+        /// field, and the name fields of the nodes not shown would refuse their empty names.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return Validate();
+        }
+
         private void WaveformEditor_FormClosing(object sender, FormClosingEventArgs e)
         {
             // FreeMemory runs on every close, whether the form was closed with OK or Cancel.
