@@ -265,7 +265,7 @@ namespace MelleVex.Tests.AWGUI
 
                 page.UpdateListViewRecentWorkspaces();
                 ListView list = Forms.Field<ListView>(page, "lvRecentWorkspaces");
-                Assert.Single(list.Items.Cast<ListViewItem>(), i => i.Text == "Bench");
+                Assert.Single(list.Items.Cast<ListViewItem>(), i => Path.GetFullPath(i.ToolTipText) == Path.GetFullPath(ws.FilePathAndName));
             }
             finally
             {
