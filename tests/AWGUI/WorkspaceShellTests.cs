@@ -93,7 +93,7 @@ namespace MelleVex.Tests.AWGUI
             using (Forms.AnswerAllMessageBoxes(messages))
                 main.Close();
             Assert.True(main.IsDisposed);
-            Assert.Empty(messages);
+            Assert.True(messages.Count == 0, string.Join("\n", messages));
 
             Device reopened = MainWindowTests.WizardDevice("4CAR0001", 4);
             reopened.Channels[3].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
@@ -160,6 +160,25 @@ namespace MelleVex.Tests.AWGUI
             Forms.Call(main, "menuExit_Click", main, EventArgs.Empty);
             Assert.True(main.IsDisposed);
             Assert.True(File.Exists(ws.FilePathAndName));
+        }
+
+        [Fact]
+        public void OpeningAnotherWorkspaceClosesTheEditorsOfTheFirst()
+        {
+            Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2EDT0001", 2));
+            ws.DemoMode = true;
+            Workspace other = NewWorkspace(MainWindowTests.WizardDevice("2EDT0002", 2));
+            other.DemoMode = true;
+            using (Forms.AnswerAllMessageBoxes(new List<string>()))
+            using (MDIMain main = Opened(ws))
+            {
+                DoubleClick(main, 0, "Modulation Editor");
+                Assert.Single(Documents<ModulationEditor>(main));
+
+                Forms.Call(main, "OpenWorkspace", other);
+
+                Assert.Empty(Documents<ModulationEditor>(main));
+            }
         }
 
         [Fact]
@@ -252,7 +271,7 @@ namespace MelleVex.Tests.AWGUI
 
                 page.UpdateListViewRecentWorkspaces();
                 ListView list = Forms.Field<ListView>(page, "lvRecentWorkspaces");
-                Assert.Single(list.Items.Cast<ListViewItem>(), i => i.Text == "Bench");
+                Assert.Single(list.Items.Cast<ListViewItem>(), i => Path.GetFullPath(i.ToolTipText) == Path.GetFullPath(ws.FilePathAndName));
             }
             finally
             {
