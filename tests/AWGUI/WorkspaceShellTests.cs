@@ -261,9 +261,6 @@ namespace MelleVex.Tests.AWGUI
             {
                 Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2RCT0001", 2));
                 Assert.Equal(0, ws.Save().ErrorSource);
-                // The list holds no other "Bench" (the saved settings keep earlier runs' entries).
-                Settings.Default.RecentProject1 = Settings.Default.RecentProject2 = Settings.Default.RecentProject3 = "";
-                Settings.Default.RecentProject4 = Settings.Default.RecentProject5 = Settings.Default.RecentProject6 = "";
                 // Added as New Workspace adds it, then opened with the path written with '/'.
                 Utils.UpdateListRecentWorkspaces(ws.FilePathAndName, 1);
                 StartPage page = new StartPage();
