@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NationalInstruments.UI;
@@ -115,6 +116,18 @@ namespace MelleVex.Tests.AWGUI
 
             Forms.Click(gs, "btnRemove_Click");
             Assert.Equal(new[] { "A", "A" }, Names(gs));
+            gs.Close();
+        }
+
+        [Fact]
+        public void TheTableUnitToggleListsTheLibraryAgainWhileItIsShown()
+        {
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100));
+            Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = 1;
+            Application.DoEvents();
+            Forms.Click(gs, "toolStripButtonWaveformSamplesTime_Click");
+            DataGridView library = Forms.Field<DataGridView>(gs, "dgWavePredefined");
+            Assert.Equal(new[] { "Sine", "Square" }, library.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
             gs.Close();
         }
 

@@ -394,13 +394,13 @@ namespace MelleVex.Instruments.AWG4000
                 {
                     // Library rows are matched by the name in cell 0, not by index, so the lookup
                     // relies on names being unique in the library folder.
-                    string name = dgWavePredefined.SelectedRows[0].Cells[0].Value.ToString();
+                    // Mono selects a row added to the grid before its cells hold their values: no name, no waveform.
+                    string name = Convert.ToString(dgWavePredefined.SelectedRows[0].Cells[0].Value);
                     Waveform wf = listPredefinedWaveform.Find(name);
-
-                    wf.GeneratePointsData(sampleRate);
 
                     if (wf != null)
                     {
+                        wf.GeneratePointsData(sampleRate);
                         if (chartModeTime)
                         {
                             this.waveformPlot1.DefaultStart = 0;
