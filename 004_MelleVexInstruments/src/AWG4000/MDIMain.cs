@@ -211,15 +211,10 @@ namespace MelleVex.Instruments.AWG4000
         private void startPage_StartPageNewWorkspace(object sender, StartPageNewWorkspaceArgs wspargs)
         {
             // A new workspace has devices but no channels yet: the wizard gives them their
-            // channels, the attached instruments are initialized with them, then the workspace is
-            // written so it can be opened again.
+            // channels (and the attached instruments are initialized with them), then the workspace
+            // is written so it can be opened again.
             if (!RunWizard(wspargs.Workspace))
                 return;
-            foreach (Device device in wspargs.Workspace.Devices.ListDevices)
-            {
-                if (!wspargs.Workspace.DemoMode)
-                    InitializeDevice(device);
-            }
             Ctl.ATError err = wspargs.Workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 MessageBox.Show(err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -384,12 +379,23 @@ namespace MelleVex.Instruments.AWG4000
             controlAWG.CreateChannelsStatus();
         }
 
+        /// <summary>
+        /// The wizard gives the devices their channels; the attached instruments are then
+        /// initialized with them.
+        /// </summary>
         private bool RunWizard(Workspace ws)
         {
             WizardSetupDevices wizard = new WizardSetupDevices();
             wizard.DeviceList = ws.Devices;
             wizard.DemoMode = ws.DemoMode;
-            return wizard.ShowDialog(this) == DialogResult.OK;
+            if (wizard.ShowDialog(this) != DialogResult.OK)
+                return false;
+            foreach (Device device in ws.Devices.ListDevices)
+            {
+                if (!ws.DemoMode)
+                    InitializeDevice(device);
+            }
+            return true;
         }
 
         private bool RelinkWorkspace(Workspace ws)
@@ -469,11 +475,6 @@ namespace MelleVex.Instruments.AWG4000
         {
             if (!RunWizard(workspace))
                 return;
-            foreach (Device device in workspace.Devices.ListDevices)
-            {
-                if (!workspace.DemoMode)
-                    InitializeDevice(device);
-            }
             UpdateDeviceWindows();
         }
 
