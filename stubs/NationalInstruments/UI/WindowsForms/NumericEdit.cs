@@ -91,7 +91,10 @@ namespace NationalInstruments.UI.WindowsForms
         {
             if (coercionMode == NumericCoercionMode.ToInterval && coercionInterval > 0 && !double.IsNaN(v) && !double.IsInfinity(v))
                 v = Numbers.ToInterval(v, coercionInterval, coercionIntervalBase);
-            return outOfRangeMode.Apply(v, range);
+            v = outOfRangeMode.Apply(v, range);
+            // A bound knob coerces what it is given once more: the field holds the value in force.
+            Knob k = source as Knob;
+            return k != null ? k.Coerce(v) : v;
         }
 
         private void Recoerce()
