@@ -68,12 +68,13 @@ namespace MelleVex.Instruments.AWG4000
                 // started.
                 if (hitinfo.RowIndex >= 0)
                 {
-                    // The pressed row is made current, and so selected, before the drag starts,
+                    // An unselected pressed row is made current, and so selected, before the drag starts,
                     // as MouseDown can run before the grid has moved its selection: the payload is
                     // only the count of selected rows, so the drop target reads the rows from the
                     // grid itself. DoDragDrop blocks until the drag ends, and a plain click also
-                    // passes through it.
-                    dgWaveSource.CurrentCell = dgWaveSource.Rows[hitinfo.RowIndex].Cells[0];
+                    // passes through it. A press on a selected row drags the whole selection.
+                    if (!dgWaveSource.Rows[hitinfo.RowIndex].Selected)
+                        dgWaveSource.CurrentCell = dgWaveSource.Rows[hitinfo.RowIndex].Cells[0];
                     dgWaveSource.DoDragDrop(dgWaveSource.SelectedRows.Count, DragDropEffects.Move);
                 }
             }
@@ -121,7 +122,8 @@ namespace MelleVex.Instruments.AWG4000
 
                 if (hitinfo.RowIndex >= 0)
                 {
-                    dgWavePredefined.CurrentCell = dgWavePredefined.Rows[hitinfo.RowIndex].Cells[0];
+                    if (!dgWavePredefined.Rows[hitinfo.RowIndex].Selected)
+                        dgWavePredefined.CurrentCell = dgWavePredefined.Rows[hitinfo.RowIndex].Cells[0];
                     dgWavePredefined.DoDragDrop(dgWavePredefined.SelectedRows.Count, DragDropEffects.Move);
                 }
             }
