@@ -23,14 +23,14 @@ namespace MelleVex.Tests.AWGUI
         // Presses the left button on a row of a waveform grid, and while the drag that starts runs
         // drops on the sequence graph at X (in slot units) and ends the drag with Escape: both are
         // queued before the press, so the drag loop runs them, as it runs a drop, whatever the
-        // pointer does. The graph's drop asks for one repetition.
-        private static void DragRow(GenerationSettings gs, string grid, string mouseDown, int row, double x)
+        // pointer does. The graph's drop of one row is answered the repetitions given (0: none).
+        private static void DragRow(GenerationSettings gs, string grid, string mouseDown, int row, double x, double repetitions = 1)
         {
             DataGridView g = Forms.Field<DataGridView>(gs, grid);
             Rectangle cell = g.GetCellDisplayRectangle(0, row, false);
             g.BeginInvoke(new MethodInvoker(delegate
             {
-                DropAt(gs, x, 1);
+                DropAt(gs, x, repetitions);
                 Assembly forms = typeof(System.Windows.Forms.Control).Assembly;
                 Type msg = forms.GetType("System.Windows.Forms.Msg");
                 forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
@@ -53,7 +53,8 @@ namespace MelleVex.Tests.AWGUI
         {
             WaveformGraph graph = Forms.Field<WaveformGraph>(gs, "WaveformGraphSeq");
             Point at = GraphPoint(graph, x);
-            Forms.AnswerRepetitions(repetitions);
+            if (repetitions > 0)
+                Forms.AnswerRepetitions(repetitions);
             Forms.Call(gs, "waveformGraph_DragDrop", graph, new DragEventArgs(new DataObject(1), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
         }
 
@@ -86,6 +87,26 @@ namespace MelleVex.Tests.AWGUI
             DragRow(gs, "dgWavePredefined", "dgWavePredefined_MouseDown", 1, 0);
             string pressed = (string)library.Rows[1].Cells[0].Value;
             Assert.Contains(pressed, Names(gs));
+            gs.Close();
+        }
+
+        [Fact]
+        public void ADragFromASelectedRowTakesTheWholeSelectionOfEitherGrid()
+        {
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(
+                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
+                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
+            foreach (string grid in new[] { "dgWaveSource", "dgWavePredefined" })
+            {
+                Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
+                Application.DoEvents();
+                DataGridView g = Forms.Field<DataGridView>(gs, grid);
+                g.Rows[0].Selected = g.Rows[1].Selected = true;
+                // A drop of the pressed row alone would ask for its repetitions: cancelled, not left open.
+                Forms.When(f => f is InputRepetitions && !gs.IsDisposed, f => f.Close());
+                DragRow(gs, grid, grid + "_MouseDown", 1, 0, 0);
+            }
+            Assert.Equal(new[] { "A", "B", "Sine", "Square" }, Names(gs).OrderBy(n => n));
             gs.Close();
         }
 
