@@ -163,6 +163,26 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void NewWorkspaceAsksToSaveTheOpenOneBeforeItsWizardAndCancelMakesNothing()
+        {
+            Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2ASK0001", 2));
+            ws.DemoMode = true;
+            Workspace next = NewWorkspace(MainWindowTests.WizardDevice("2ASK0002", 2));
+            next.DemoMode = true;
+            using (MDIMain main = Opened(ws))
+            {
+                Forms.Call(main, "UpdateDeviceWindows");
+                Form first = null;
+                Forms.When(f => f is WizardSetupDevices || f.GetType().Name == "MessageBoxForm", f => { first = f; f.DialogResult = DialogResult.Cancel; });
+                Forms.Call(main, "startPage_StartPageNewWorkspace", main, new StartPageNewWorkspaceArgs(next));
+
+                Assert.Equal("MessageBoxForm", first.GetType().Name);
+                Assert.Same(ws, Forms.Field<Workspace>(main, "workspace"));
+                Assert.False(File.Exists(next.FilePathAndName));
+            }
+        }
+
+        [Fact]
         public void OpeningAnotherWorkspaceClosesTheEditorsOfTheFirst()
         {
             Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2EDT0001", 2));

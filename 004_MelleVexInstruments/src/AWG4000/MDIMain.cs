@@ -213,7 +213,7 @@ namespace MelleVex.Instruments.AWG4000
             // A new workspace has devices but no channels yet: the wizard gives them their
             // channels (and the attached instruments are initialized with them), then the workspace
             // is written so it can be opened again.
-            if (!RunWizard(wspargs.Workspace))
+            if (!AskSaveWorkspace() || !RunWizard(wspargs.Workspace))
                 return;
             Ctl.ATError err = wspargs.Workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
@@ -223,6 +223,8 @@ namespace MelleVex.Instruments.AWG4000
 
         private void startPage_StartPageOpenWorkspace(object sender, StartPageOpenWorkspaceArgs wspargs)
         {
+            if (!AskSaveWorkspace())
+                return;
             Workspace ws = new Workspace();
             ws.FileName = Path.GetFileName(wspargs.WorkspaceFile);
             ws.FilePath = Path.GetDirectoryName(wspargs.WorkspaceFile);
@@ -286,8 +288,7 @@ namespace MelleVex.Instruments.AWG4000
         /// </summary>
         private void OpenWorkspace(Workspace ws)
         {
-            if (!CloseWorkspace())
-                return;
+            CloseWorkspace();
             workspace = ws;
             this.Text = Application.ProductName + " - " + ws.SolutionName + (ws.DemoMode ? " (DEMO MODE)" : "");
 
@@ -320,10 +321,10 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Closes the workspace's windows. A workspace with unsaved changes is first offered to be
-        /// saved; Cancel keeps it open and returns false.
+        /// A workspace with unsaved changes is offered to be saved before it is closed, before the
+        /// next one is made or opened; Cancel keeps it open and returns false.
         /// </summary>
-        private bool CloseWorkspace()
+        private bool AskSaveWorkspace()
         {
             if (workspace != null && !workspace.Saved)
             {
@@ -333,6 +334,14 @@ namespace MelleVex.Instruments.AWG4000
                 if (answer == DialogResult.Yes)
                     menuSave_Click(this, EventArgs.Empty);
             }
+            return true;
+        }
+
+        /// <summary>
+        /// Closes the workspace's windows.
+        /// </summary>
+        private void CloseWorkspace()
+        {
             timerStatus.Enabled = false;
             foreach (DeviceForm deviceForm in deviceForms)
                 deviceForm.Dispose();
@@ -352,7 +361,6 @@ namespace MelleVex.Instruments.AWG4000
                 controlAWG.Dispose();
             controlAWG = null;
             workspace = null;
-            return true;
         }
 
         private void EnableWorkspaceCommands()
@@ -464,7 +472,9 @@ namespace MelleVex.Instruments.AWG4000
         /// </summary>
         private void MDIMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = !CloseWorkspace();
+            e.Cancel = !AskSaveWorkspace();
+            if (!e.Cancel)
+                CloseWorkspace();
         }
 
         #endregion
