@@ -183,6 +183,21 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void AChangeInAnEditorMarksTheWorkspaceUnsaved()
+        {
+            Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2CHG0001", 2));
+            ws.DemoMode = true;
+            using (Forms.AnswerAllMessageBoxes(new List<string>()))
+            using (MDIMain main = Opened(ws))
+            {
+                DoubleClick(main, 0, "Modulation Editor");
+                EditorAccess.Click(Documents<ModulationEditor>(main).Single(), "toolStripOperations", "toolStripBtnAddEntry");
+
+                Assert.False(ws.Saved);
+            }
+        }
+
+        [Fact]
         public void OpeningAnotherWorkspaceClosesTheEditorsOfTheFirst()
         {
             Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2EDT0001", 2));

@@ -719,10 +719,12 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// An editor's data changed: its title shows a '*' until it is saved.
+        /// An editor's data changed: its title shows a '*' until it is saved, and the workspace is
+        /// unsaved.
         /// </summary>
         private void editor_Changed(object sender, EventArgs e)
         {
+            workspace.Saved = false;
             DockContent editor = (DockContent)sender;
             if (!editor.Text.EndsWith("*"))
                 editor.Text = editor.Text + "*";
