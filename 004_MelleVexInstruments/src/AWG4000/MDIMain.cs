@@ -848,7 +848,7 @@ namespace MelleVex.Instruments.AWG4000
             view.HiZGroupNumber = 18;     // one compatibility group per pod line
             view.GeneralWaveformClass.MaxWavLength = (long)project.LAList[0].HardwareProperties.MemLength;
             view.WaitMessageEvent += delegate(object s, string mes) { Cursor = (mes == "Ready") ? Cursors.Default : Cursors.WaitCursor; };
-            view.ModifyEvent += delegate { workspace.Saved = false; };
+            view.ModifyEvent += delegate { editor_Changed(view, EventArgs.Empty); };
             // The marker synchronisation goes to an open State Listing; with none, nothing answers.
             view.MarkerSyncToDVEvent += delegate(object s, int cursorIndex, bool sync, ref bool result) { };
             view.DesyncAllOutEvent += delegate { };
