@@ -197,7 +197,8 @@ namespace MelleVex.Instruments.OBVIMEX
                 waveformLoaded = waveformList[RowIndex];
                 waveformDataLoaded = new WaveformData_Class();
                 waveformDataLoaded.SamplesArray = waveformLoaded.SamplesArray;
-                this.Text = "Editing waveform " + waveformLoaded.Name;
+                // An unsaved change keeps its '*', which SaveWaveform removes.
+                this.Text = "Editing waveform " + waveformLoaded.Name + (someValueChanged ? "*" : "");
                 this.TabText = this.Text;
                 WafeformListGrid_ModifySeletion(RowIndex);
             }
