@@ -163,6 +163,41 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void NewWorkspaceAsksToSaveTheOpenOneBeforeItsWizardAndCancelMakesNothing()
+        {
+            Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2ASK0001", 2));
+            ws.DemoMode = true;
+            Workspace next = NewWorkspace(MainWindowTests.WizardDevice("2ASK0002", 2));
+            next.DemoMode = true;
+            using (MDIMain main = Opened(ws))
+            {
+                Forms.Call(main, "UpdateDeviceWindows");
+                Form first = null;
+                Forms.When(f => f is WizardSetupDevices || f.GetType().Name == "MessageBoxForm", f => { first = f; f.DialogResult = DialogResult.Cancel; });
+                Forms.Call(main, "startPage_StartPageNewWorkspace", main, new StartPageNewWorkspaceArgs(next));
+
+                Assert.Equal("MessageBoxForm", first.GetType().Name);
+                Assert.Same(ws, Forms.Field<Workspace>(main, "workspace"));
+                Assert.False(File.Exists(next.FilePathAndName));
+            }
+        }
+
+        [Fact]
+        public void AChangeInAnEditorMarksTheWorkspaceUnsaved()
+        {
+            Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2CHG0001", 2));
+            ws.DemoMode = true;
+            using (Forms.AnswerAllMessageBoxes(new List<string>()))
+            using (MDIMain main = Opened(ws))
+            {
+                DoubleClick(main, 0, "Modulation Editor");
+                EditorAccess.Click(Documents<ModulationEditor>(main).Single(), "toolStripOperations", "toolStripBtnAddEntry");
+
+                Assert.False(ws.Saved);
+            }
+        }
+
+        [Fact]
         public void OpeningAnotherWorkspaceClosesTheEditorsOfTheFirst()
         {
             Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2EDT0001", 2));
