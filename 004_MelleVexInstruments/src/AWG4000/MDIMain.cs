@@ -213,7 +213,14 @@ namespace MelleVex.Instruments.AWG4000
             // A new workspace has devices but no channels yet: the wizard gives them their
             // channels (and the attached instruments are initialized with them), then the workspace
             // is written so it can be opened again.
-            if (!AskSaveWorkspace() || !RunWizard(wspargs.Workspace))
+            if (!AskSaveWorkspace())
+            {
+                // Cancel keeps the open workspace: the new one leaves the recent list again.
+                Utils.UpdateListRecentWorkspaces(wspargs.Workspace.FilePathAndName, 0);
+                startPage.UpdateListViewRecentWorkspaces();
+                return;
+            }
+            if (!RunWizard(wspargs.Workspace))
                 return;
             Ctl.ATError err = wspargs.Workspace.Save();
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
