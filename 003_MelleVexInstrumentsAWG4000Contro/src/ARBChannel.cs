@@ -8,8 +8,6 @@ namespace MelleVex.Instruments.AWG4000.Control
     /// </summary>
     public class ARBChannel : Channel
     {
-        private const double DAC_CODE_FULL_SCALE = 32767.0;
-
         private UInt32 loadedWaveforms;
         private UInt32 memoryDepth;
         private ulong prescaler = 1;
@@ -60,18 +58,11 @@ namespace MelleVex.Instruments.AWG4000.Control
             loadedWaveforms = 0;
             for (UInt32 i = 0; i < waveforms.Length; i++)
             {
-                double[] volts = waveforms[i].Sample;
-                short[] codes = new short[volts.Length];
-                for (int s = 0; s < volts.Length; s++)
+                short[] codes;
+                errorResult = DACCodes(waveforms[i].Sample, out codes);
+                if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
-                    if (Math.Abs(volts[s]) > FULL_SCALE_VOLTAGE)
-                    {
-                        errorResult.SetError((int)ErrorSource.ErrorSourceApplication,
-                                             ErrorCodes.E_CHANNEL_VOLTAGE_OUT_OF_BOUNDS,
-                                             ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_VOLTAGE_OUT_OF_BOUNDS));
-                        return errorResult;
-                    }
-                    codes[s] = (short)Math.Round(volts[s] * DAC_CODE_FULL_SCALE / FULL_SCALE_VOLTAGE);
+                    return errorResult;
                 }
 
                 errorResult = HWInterface.LoadWaveform(ChannelIndex, i, codes);

@@ -12,7 +12,10 @@ namespace MelleVex.Instruments.AWG4000.Control
         /// Full scale of the output stage in volts (both polarities).
         /// </summary>
         internal const double FULL_SCALE_VOLTAGE = 12.0;
+        private const double DAC_CODE_FULL_SCALE = 32767.0;
         private const UInt16 DAC_GAIN_MAX = 1023;
+        private const ulong MODULATION_COUNT_MAX = 4095;
+        private const uint MODULATION_REPETITIONS_MAX = 1 << 20;
         private static readonly UInt16[] FPGA_SELECT = { 0xE0, 0xD0, 0xB0, 0x70 };
 
         private DeviceHWInterface hwInterface;
@@ -113,6 +116,61 @@ namespace MelleVex.Instruments.AWG4000.Control
             return errorResult;
         }
 
+        /// <summary>
+        /// Downloads a modulation law: values[i] (Hz, amplitude 0...1 or degrees, as the type
+        /// says) is held repetitions[i] samples (1...4095), and the law is played lawRepetitions
+        /// times (0: until the channel is stopped). A frequency law starts the channel on its first
+        /// frequency.
+        /// </summary>
+        public ATError LoadModulation(ModulationType type, double[] values, ulong[] repetitions, uint lawRepetitions)
+        {
+            tracer.traceInfo("Channel", "LoadModulation(): Enter function");
+            errorResult.ClearError();
+
+            if (values == null || values.Length == 0 || repetitions == null || repetitions.Length != values.Length)
+            {
+                errorResult.SetError((int)ErrorSource.ErrorSourceApplication,
+                                     ErrorCodes.E_CHANNEL_MODULATION_DEFINITION_NULL,
+                                     ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_MODULATION_DEFINITION_NULL));
+                return errorResult;
+            }
+            if (lawRepetitions > MODULATION_REPETITIONS_MAX)
+            {
+                errorResult.SetError((int)ErrorSource.ErrorSourceApplication,
+                                     ErrorCodes.E_CHANNEL_MODULATION_REPETITION_OUT_OF_RANGE,
+                                     ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_MODULATION_REPETITION_OUT_OF_RANGE));
+                return errorResult;
+            }
+            UInt16[] counts = new UInt16[repetitions.Length];
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (repetitions[i] < 1 || repetitions[i] > MODULATION_COUNT_MAX)
+                {
+                    errorResult.SetError((int)ErrorSource.ErrorSourceApplication,
+                                         ErrorCodes.E_CHANNEL_MODULATION_COUNT_OUT_OF_RANGE,
+                                         ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_MODULATION_COUNT_OUT_OF_RANGE));
+                    return errorResult;
+                }
+                if (type == ModulationType.Phase && (values[i] < 0 || values[i] > 360))
+                {
+                    errorResult.SetError((int)ErrorSource.ErrorSourceApplication,
+                                         ErrorCodes.E_CHANNEL_MODULATION_PHASE_OUT_OF_RANGE,
+                                         ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_MODULATION_PHASE_OUT_OF_RANGE));
+                    return errorResult;
+                }
+                counts[i] = (UInt16)repetitions[i];
+            }
+
+            errorResult = hwInterface.LoadModulation(channelIndex, type, values, counts, lawRepetitions);
+            if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone && type == ModulationType.Frequency)
+            {
+                errorResult = SetClockFrequency(values[0]);
+            }
+
+            tracer.traceInfo("Channel", "LoadModulation(): Exit function");
+            return errorResult;
+        }
+
         public Functionality ChannelFunctionality
         {
             get { return functionality; }
@@ -140,6 +198,36 @@ namespace MelleVex.Instruments.AWG4000.Control
         internal UInt16 FPGAAddress(UInt16 group)
         {
             return (UInt16)(group | FPGA_SELECT[channelIndex]);
+        }
+
+        /// <summary>
+        /// The DAC codes of a waveform in volts.
+        /// </summary>
+        internal ATError DACCodes(double[] volts, out short[] codes)
+        {
+            errorResult.ClearError();
+            codes = new short[volts.Length];
+            for (int s = 0; s < volts.Length; s++)
+            {
+                if (Math.Abs(volts[s]) > FULL_SCALE_VOLTAGE)
+                {
+                    errorResult.SetError((int)ErrorSource.ErrorSourceApplication,
+                                         ErrorCodes.E_CHANNEL_VOLTAGE_OUT_OF_BOUNDS,
+                                         ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_VOLTAGE_OUT_OF_BOUNDS));
+                    return errorResult;
+                }
+                codes[s] = (short)Math.Round(volts[s] * DAC_CODE_FULL_SCALE / FULL_SCALE_VOLTAGE);
+            }
+            return errorResult;
+        }
+
+        /// <summary>
+        /// Sets the channel's clock register (mHz): a DDS channel's holds the frequency it generates.
+        /// </summary>
+        internal ATError SetClockFrequency(double frequency)
+        {
+            hwInterface.FPGAAddress[channelIndex].clockRegister = BitConverter.GetBytes((UInt64)Math.Round(frequency * 1000));
+            return hwInterface.BackAnnotateRegisters(FPGAAddress(0x200));
         }
 
         internal DeviceHWInterface HWInterface

@@ -106,6 +106,17 @@ namespace MelleVex.Instruments.AWG4000.Control
         Frequency4X
     }
 
+    /// <summary>
+    /// What a modulation law changes: the frequency (Hz), the amplitude (0...1) or the phase
+    /// (degrees) of the output.
+    /// </summary>
+    public enum ModulationType
+    {
+        Frequency = 0,
+        Amplitude,
+        Phase
+    }
+
     public enum PairChannelType
     {
         PairLeft = 0,

@@ -246,7 +246,8 @@ namespace MelleVex.Instruments.AWG4000.Control
 
         /// <summary>
         /// Programs the pair's DAC clock and the sampling clock of its two channels (the pair
-        /// rate divided by each ARB channel's prescaler), then the pair's link.
+        /// rate divided by each ARB channel's prescaler; a DDS channel's holds the frequency it
+        /// generates), then the pair's link.
         /// </summary>
         private ATError SetPairFrequency(PairChannels pair, ref decimal frequency, ClockSource source, decimal extClock)
         {
@@ -278,11 +279,14 @@ namespace MelleVex.Instruments.AWG4000.Control
                 ulong prescaler = arb != null ? arb.Prescaler : 1;
                 DeviceHWInterface.FPGARegisters fpga = hwInterface.FPGAAddress[channel.ChannelIndex];
 
-                fpga.clockRegister = BitConverter.GetBytes((UInt64)(running * 1000m / prescaler));
-                errorResult = hwInterface.BackAnnotateRegisters(channel.FPGAAddress(0x200));
-                if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
+                if (!(channel is FSKChannel))
                 {
-                    return errorResult;
+                    fpga.clockRegister = BitConverter.GetBytes((UInt64)(running * 1000m / prescaler));
+                    errorResult = hwInterface.BackAnnotateRegisters(channel.FPGAAddress(0x200));
+                    if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
+                    {
+                        return errorResult;
+                    }
                 }
 
                 if (source == ClockSource.External)

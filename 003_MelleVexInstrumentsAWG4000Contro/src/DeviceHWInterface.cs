@@ -21,7 +21,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             // functionality (5..4), external clock (6), [2] bit2 digital port, [3] bit7 master
             // sync, [4..7] trigger delay (LE)
             public byte[] settingsRegister = new byte[8];
-            // sampling rate of the channel in mHz (LE)
+            // sampling rate of the channel in mHz (LE); of a DDS channel, the frequency it generates
             public byte[] clockRegister = new byte[8];
             // [0] bit6 trigger out on digital port, [1..3] trigger out delay (LE)
             public byte[] triggerOutRegister = new byte[4];
@@ -68,6 +68,12 @@ namespace MelleVex.Instruments.AWG4000.Control
 
         [DllImport("atlausb.dll", EntryPoint = "AWG_READ_SEQUENCE")]
         private static extern int AWG_READ_SEQUENCE(byte Channel, UInt32[] pWaveformIndex, UInt64[] pRepetitions, UInt32 Count, byte DeviceNumber);
+
+        [DllImport("atlausb.dll", EntryPoint = "AWG_LOAD_MODULATION")]
+        private static extern int AWG_LOAD_MODULATION(byte Channel, byte Type, double[] pValues, UInt16[] pRepetitions, UInt32 Count, UInt32 LawRepetitions, byte DeviceNumber);
+
+        [DllImport("atlausb.dll", EntryPoint = "AWG_LOAD_AMPLITUDE_PROFILE")]
+        private static extern int AWG_LOAD_AMPLITUDE_PROFILE(byte Channel, double[] pProfile, UInt32 Count, double FrequencyInf, double Bandwidth, double AmplitudeInf, double AmplitudeSup, byte DeviceNumber);
 
         [DllImport("atlausb.dll", EntryPoint = "AWG_RUN")]
         private static extern int AWG_RUN(byte ChannelMask, byte DeviceNumber);
@@ -298,6 +304,28 @@ namespace MelleVex.Instruments.AWG4000.Control
             if (ret != 1)
             {
                 errorResult.SetError((int)ErrorSource.ErrorSourceSystem, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
+            }
+            return errorResult;
+        }
+
+        internal ATError LoadModulation(byte channel, ModulationType type, double[] values, UInt16[] repetitions, UInt32 lawRepetitions)
+        {
+            errorResult.ClearError();
+            int ret = AWG_LOAD_MODULATION(channel, (byte)type, values, repetitions, (UInt32)values.Length, lawRepetitions, deviceNumber);
+            if (ret != 1)
+            {
+                errorResult.SetError((int)ErrorSource.ErrorSourceSystem, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_BULK_TRANSFER_STATUS_KO));
+            }
+            return errorResult;
+        }
+
+        internal ATError LoadAmplitudeProfile(byte channel, double[] profile, double frequencyInf, double bandwidth, double amplitudeInf, double amplitudeSup)
+        {
+            errorResult.ClearError();
+            int ret = AWG_LOAD_AMPLITUDE_PROFILE(channel, profile, (UInt32)profile.Length, frequencyInf, bandwidth, amplitudeInf, amplitudeSup, deviceNumber);
+            if (ret != 1)
+            {
+                errorResult.SetError((int)ErrorSource.ErrorSourceSystem, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_BULK_TRANSFER_STATUS_KO));
             }
             return errorResult;
         }

@@ -2,9 +2,10 @@
  * It simulates the attached instruments named in the environment variable ATLAUSB_SERIALS
  * (comma-separated serials; a serial starting with '4' is a 4-channel model, any other a
  * 2-channel model; unset or empty, none is attached). Each instrument keeps its own state and
- * every answer is computed from what was written to it: a register file, NVRAM, waveform and
- * sequence memory per channel, run state, two pattern pods (vectors in segments played by a
- * sequencer program) and a logic analyzer that captures what the pods output. Every entry point
+ * every answer is computed from what was written to it: a register file, NVRAM, waveform,
+ * sequence, modulation law and amplitude profile memory per channel, run state, two pattern
+ * pods (vectors in segments played by a sequencer program) and a logic analyzer that captures
+ * what the pods output. Every entry point
  * returns 1 on success (LOGIC_ANALYZER_EXT_DEVICE_OPEN: 0), 0 on a bad device/channel number or
  * argument. */
 #include <stdint.h>
@@ -58,6 +59,14 @@ typedef struct {
     uint32_t *seq_index;
     uint64_t *seq_reps;
     uint32_t seq_count;
+    uint8_t mod_type;                       /* modulation law of a DDS (or ASK) channel */
+    double *mod_values;
+    uint16_t *mod_reps;
+    uint32_t mod_count;
+    uint32_t mod_law_reps;
+    double *profile;                        /* amplitude profile of a DDS channel */
+    uint32_t profile_count;
+    double profile_band[4];                 /* frequency inf, bandwidth, amplitude inf, sup */
     int running;
     double start;
 } channel_t;
@@ -365,6 +374,41 @@ EXPORT int AWG_READ_SEQUENCE(uint8_t Channel, uint32_t *pWaveformIndex, uint64_t
         return 0;
     memcpy(pWaveformIndex, c->seq_index, Count * sizeof *c->seq_index);
     memcpy(pRepetitions, c->seq_reps, Count * sizeof *c->seq_reps);
+    return 1;
+}
+
+/* A modulation law: each value held its count of samples, the law played LawRepetitions times
+ * (0: until stopped). */
+EXPORT int AWG_LOAD_MODULATION(uint8_t Channel, uint8_t Type, const double *pValues, const uint16_t *pRepetitions, uint32_t Count, uint32_t LawRepetitions, uint8_t DeviceNumber)
+{
+    channel_t *c = channel(DeviceNumber, Channel);
+    if (c == NULL || Count == 0)
+        return 0;
+    free(c->mod_values);
+    free(c->mod_reps);
+    c->mod_values = malloc(Count * sizeof *c->mod_values);
+    c->mod_reps = malloc(Count * sizeof *c->mod_reps);
+    memcpy(c->mod_values, pValues, Count * sizeof *c->mod_values);
+    memcpy(c->mod_reps, pRepetitions, Count * sizeof *c->mod_reps);
+    c->mod_count = Count;
+    c->mod_type = Type;
+    c->mod_law_reps = LawRepetitions;
+    return 1;
+}
+
+EXPORT int AWG_LOAD_AMPLITUDE_PROFILE(uint8_t Channel, const double *pProfile, uint32_t Count, double FrequencyInf, double Bandwidth, double AmplitudeInf, double AmplitudeSup, uint8_t DeviceNumber)
+{
+    channel_t *c = channel(DeviceNumber, Channel);
+    if (c == NULL || Count == 0)
+        return 0;
+    free(c->profile);
+    c->profile = malloc(Count * sizeof *c->profile);
+    memcpy(c->profile, pProfile, Count * sizeof *c->profile);
+    c->profile_count = Count;
+    c->profile_band[0] = FrequencyInf;
+    c->profile_band[1] = Bandwidth;
+    c->profile_band[2] = AmplitudeInf;
+    c->profile_band[3] = AmplitudeSup;
     return 1;
 }
 

@@ -8,6 +8,7 @@ using MelleVex.Instruments.AWG4000.Control;
 using MelleVex.Instruments.AWG4000.Properties;
 using ChannelStatus = MelleVex.Instruments.AWG4000.Classes.ChannelStatus;
 using Functionality = MelleVex.Instruments.AWG4000.Classes.Functionality;
+using ModulationType = MelleVex.Instruments.AWG4000.Classes.ModulationType;
 
 namespace MelleVex.Instruments.AWG4000
 {
