@@ -83,6 +83,43 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void RunDownloadsADdsChannelsCarrierAndLawAndTheStatusWindowShowsTheLawsFrequency()
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "2DDS0001");
+            Workspace ws = new Workspace();
+            ws.Devices.Add(MainWindowTests.WizardDevice("2DDS0001", 2));
+            Device device = ws.Devices[0];
+            Channel ch1 = device.Channels[0];
+            ch1.ChannelConfiguration.WaveFunctionality = Functionality.DDS;
+            ws.ControlDeviceSet = new Ctl.DeviceSet();
+            MDIMain.LinkDevices(ws);
+            // a carrier of 2048 samples, a profile of one component and a law of one 2.5 MHz entry
+            ch1.WaveformList = new WaveformCollection();
+            ch1.WaveformList.Add(Dc("carrier", 1.0, 2048));
+            ch1.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
+            ch1.AmplitudeProfileDefinition.IntermediateSegment.ComponentList.Add(new WaveformComponent("dc", 0));
+            ch1.ModulationDefinition = new WaveformModulation();
+            ch1.ModulationDefinition.BaseFrequency = 1e6;
+            WaveformModulationEntry entry = new WaveformModulationEntry();
+            entry.Index = 1;
+            entry.Coefficient = 2.5e6;
+            entry.Duration = 1e-3;
+            ch1.ModulationDefinition.EntryList.Add(entry);
+
+            Assert.Equal(0, MDIMain.RunWorkspace(ws).ErrorSource);
+
+            double frequency;
+            ((Ctl.FSKChannel)device.ControlDevice.GetChannel(0)).ReadModulatingFrequency(out frequency);
+            Assert.Equal(2.5e6, frequency);
+            ControlAWG status = new ControlAWG();
+            status.CurrentDevice = device;
+            status.CreateChannelsStatus();
+            status.UpdateChannelsStatus(MDIMain.ReadChannelsStatus(device, false));
+            Assert.Equal("Modulating: 2500000 Hz", status.Controls.OfType<TreeView>().Single().Nodes[0].Nodes[1].Text);
+            Assert.Equal(0, device.ControlDevice.STOP().ErrorSource);
+        }
+
+        [Fact]
         public void RunWithOnlyEmptySequencesIsRefusedAndNoChannelIsStarted()
         {
             Workspace ws = LinkedWorkspaceWithLibrary("4RUN0002");

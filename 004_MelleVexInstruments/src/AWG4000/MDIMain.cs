@@ -765,20 +765,28 @@ namespace MelleVex.Instruments.AWG4000
         /// <summary>
         /// Reads the waveform library and the sequence of each ARB channel, and the carrier of each
         /// DDS channel, that has project files ("Project" + channel id, .prj and .seq, in the
-        /// device folder).
+        /// device folder); the modulation law (.mod) of each DDS channel and each ARB channel
+        /// modulated in amplitude, and the amplitude profile (.amp) of each DDS channel.
         /// </summary>
         internal static void LoadChannelSequences(Device device, string projectPath)
         {
             for (int i = 0; i < device.Channels.Count; i++)
             {
                 Channel ch = device.Channels[i];
-                if (ch.ChannelConfiguration.WaveFunctionality == Functionality.DDS && ch.ModulationDefinition == null)
+                if ((ch.ChannelConfiguration.WaveFunctionality == Functionality.DDS || ch.ChannelConfiguration.Modulation) && ch.ModulationDefinition == null)
                 {
-                    // A DDS channel always has its modulation law, as the status window reads it.
+                    // A DDS channel always has its modulation law, as the status window reads it;
+                    // Run downloads it, as it does an ARB channel's modulated in amplitude (ASK).
                     ch.ModulationDefinition = new WaveformModulation();
                     string law = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".mod";
                     if (File.Exists(law))
                         ch.ModulationDefinition.Open(law, ch.ChannelConfiguration.WaveFunctionality);
+                }
+                string profile = projectPath + "\\Project" + ch.ChannelConfiguration.Id.ToString() + ".amp";
+                if (ch.ChannelConfiguration.WaveFunctionality == Functionality.DDS && ch.AmplitudeProfileDefinition == null && File.Exists(profile))
+                {
+                    ch.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
+                    ch.AmplitudeProfileDefinition.Open(profile);
                 }
                 if (ch.ChannelConfiguration.WaveFunctionality == Functionality.PatternGenerator || ch.WaveformList != null)
                     continue;
@@ -874,9 +882,10 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Downloads every ARB channel that has a sequence, with its device's rates and trigger
-        /// settings, on every device before any is started, then starts those channels. When no
-        /// channel has a sequence the run is refused as the library refuses an empty sequence.
+        /// Downloads every ARB channel that has a sequence and every DDS channel that has its
+        /// carrier and law, with its device's rates and trigger settings, on every device before
+        /// any is started, then starts those channels. When no channel has either the run is
+        /// refused as the library refuses an empty sequence.
         /// </summary>
         internal static Ctl.ATError RunWorkspace(Workspace ws)
         {
@@ -918,7 +927,9 @@ namespace MelleVex.Instruments.AWG4000
         /// files; the names are kept in load order for the status window. Then the sequence by
         /// library index, the trigger settings, each pair's link and math (applied with the pair
         /// rates), digital port and trigger out on the pod, and the pair rates. The ids (1-based)
-        /// of the loaded channels are added to channelIds.
+        /// of the loaded channels are added to channelIds. An ARB channel modulated in amplitude
+        /// (its status shows ASK) gets its law too; each enabled DDS channel that has its carrier
+        /// and law gets them (DownloadCarrierAndLaw).
         /// </summary>
         internal static Ctl.ATError DownloadDevice(Device device, List<byte> channelIds)
         {
@@ -927,6 +938,14 @@ namespace MelleVex.Instruments.AWG4000
             {
                 Channel ch = device.Channels[c];
                 ChannelSettings settings = ch.ChannelConfiguration;
+                bool law = ch.ModulationDefinition != null && ch.ModulationDefinition.ComponentList.Count + ch.ModulationDefinition.EntryList.Count > 0;
+                if (settings.Enabled && settings.WaveFunctionality == Functionality.DDS && law && ch.WaveformList != null && ch.WaveformList.Count > 0)
+                {
+                    err = DownloadCarrierAndLaw(device, ch);
+                    if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
+                        return err;
+                    channelIds.Add((byte)(settings.Id + 1));
+                }
                 if (!settings.Enabled || settings.WaveFunctionality != Functionality.Arbitrary
                     || ch.WaveformSequenceDefinition == null || ch.WaveformSequenceDefinition.Count == 0)
                     continue;
@@ -969,6 +988,8 @@ namespace MelleVex.Instruments.AWG4000
                     sequence[i].Repetitions = step.Repetitions;
                 }
                 err = arb.LoadGenerationSequence(sequence, Ctl.TransferMode.HardwareDownload, true);
+                if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && settings.Modulation && law)
+                    err = LoadLaw(arb, ch.ModulationDefinition, device.GetChannelFrequency(settings.Id));
                 if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                     return err;
                 channelIds.Add((byte)(settings.Id + 1));
@@ -994,6 +1015,75 @@ namespace MelleVex.Instruments.AWG4000
             decimal left = (decimal)device.GetChannelFrequency(0);
             decimal right = (decimal)device.GetChannelFrequency(2);
             return device.ControlDevice.SetSamplingFrequency(ref left, ref right, (Ctl.ClockSource)device.ClockSourceMode, (decimal)device.ExternalClockFrequency);
+        }
+
+        /// <summary>
+        /// Downloads a DDS channel: its carrier (the waveforms of its list one after the other, the
+        /// Carrier Editor's DDSWaveformSamples points) at its law's base frequency, the amplitude
+        /// profile that a frequency law needs, then the law.
+        /// </summary>
+        private static Ctl.ATError DownloadCarrierAndLaw(Device device, Channel ch)
+        {
+            Ctl.FSKChannel fsk = (Ctl.FSKChannel)device.ControlDevice.GetChannel(ch.ChannelConfiguration.Id);
+            double rate = device.GetChannelFrequency(ch.ChannelConfiguration.Id);
+            WaveformModulation law = ch.ModulationDefinition;
+            List<double> samples = new List<double>();
+            for (int i = 0; i < ch.WaveformList.Count; i++)
+            {
+                ch.WaveformList[i].GeneratePointsData(rate);
+                samples.AddRange(ch.WaveformList[i].WaveformValues);
+            }
+            Ctl.WaveformStruct carrier = new Ctl.WaveformStruct();
+            carrier.Sample = samples.ToArray();
+            Ctl.ATError err = fsk.LoadCarrier(carrier, law.BaseFrequency);
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone && law.Modulation == ModulationType.Frequency)
+            {
+                // the profile's points as its editor generates them, none without a component; its
+                // band is the rate halved as often as the bandwidth index (kept in the Duration) says
+                WaveformAmplitudeProfile profile = ch.AmplitudeProfileDefinition ?? new WaveformAmplitudeProfile();
+                double[] points = null;
+                if (profile.IntermediateSegment.ComponentList.Count > 0
+                    && profile.GeneratePointsData((uint)Math.Pow(2, Properties.Settings.Default.AmplitudeProfilePointsBits)).ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                    points = profile.IntermediateSegment.WaveSegmentValues;
+                err = fsk.LoadAmplitudeProfile(points, profile.FrequencyInf, rate / Math.Pow(2, profile.IntermediateSegment.Duration), profile.AmplitudeInf, profile.AmplitudeSup);
+            }
+            if (err.ErrorSource == (int)Ctl.ErrorSource.ErrorSourceNone)
+                err = LoadLaw(fsk, law, rate);
+            return err;
+        }
+
+        /// <summary>
+        /// Downloads a modulation law, played until the channel is stopped: its elements in index
+        /// order as the Modulation Editor generates them at the channel's rate (2^12 - 1 points,
+        /// each held 1...4095 samples); an entry's points are each held 4095 samples, the last one
+        /// the rest of its duration, as the law's import makes them.
+        /// </summary>
+        private static Ctl.ATError LoadLaw(Ctl.Channel channel, WaveformModulation law, double rate)
+        {
+            const ulong POINTS = 4095, REPETITIONS = 4095;
+            List<double> values = new List<double>();
+            List<ulong> repetitions = new List<ulong>();
+            for (ulong i = 1; i <= (ulong)(law.ComponentList.Count + law.EntryList.Count); i++)
+            {
+                WaveformModulation.ElementType found = law.FindElement(i);
+                if (found == WaveformModulation.ElementType.ElementEntry)
+                {
+                    WaveformModulationEntry entry = law.EntryFound;
+                    entry.GeneratePointsData(law.Modulation == ModulationType.Phase ? ModulationType.Frequency : law.Modulation, REPETITIONS, 1 / rate, POINTS - (ulong)values.Count);
+                    values.AddRange(entry.YValues);
+                    for (int j = 0; j < entry.YValues.Length; j++)
+                        repetitions.Add(j + 1 < entry.YValues.Length ? REPETITIONS : (ulong)Math.Round(entry.Duration * rate) - REPETITIONS * (ulong)j);
+                }
+                else if (found == WaveformModulation.ElementType.ElementComponent)
+                {
+                    WaveformModulationComponent segment = law.ComponentFound;
+                    if (segment.ComponentSignal != SignalType.FromFile || segment.WaveComponentValues.Length == 0)
+                        segment.GeneratePointsData(rate, REPETITIONS, 1 / rate, POINTS - (ulong)values.Count);
+                    values.AddRange(segment.WaveComponentValues);
+                    repetitions.AddRange(segment.ModulationRepetitionValues);
+                }
+            }
+            return channel.LoadModulation((Ctl.ModulationType)law.Modulation, values.ToArray(), repetitions.ToArray(), 0);
         }
 
         /// <summary>
