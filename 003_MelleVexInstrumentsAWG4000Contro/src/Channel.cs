@@ -164,7 +164,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             errorResult = hwInterface.LoadModulation(channelIndex, type, values, counts, lawRepetitions);
             if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone && type == ModulationType.Frequency)
             {
-                errorResult = SetClockFrequency(values[0]);
+                errorResult = SetClockRegister((UInt64)Math.Round(values[0] * 1000));
             }
 
             tracer.traceInfo("Channel", "LoadModulation(): Exit function");
@@ -222,11 +222,12 @@ namespace MelleVex.Instruments.AWG4000.Control
         }
 
         /// <summary>
-        /// Sets the channel's clock register (mHz): a DDS channel's holds the frequency it generates.
+        /// Sets the channel's clock register (mHz): an ARB channel's holds its sampling rate, a DDS
+        /// channel's the frequency it generates.
         /// </summary>
-        internal ATError SetClockFrequency(double frequency)
+        internal ATError SetClockRegister(UInt64 milliHertz)
         {
-            hwInterface.FPGAAddress[channelIndex].clockRegister = BitConverter.GetBytes((UInt64)Math.Round(frequency * 1000));
+            hwInterface.FPGAAddress[channelIndex].clockRegister = BitConverter.GetBytes(milliHertz);
             return hwInterface.BackAnnotateRegisters(FPGAAddress(0x200));
         }
 

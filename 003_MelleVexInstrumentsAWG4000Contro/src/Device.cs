@@ -281,8 +281,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
                 if (!(channel is FSKChannel))
                 {
-                    fpga.clockRegister = BitConverter.GetBytes((UInt64)(running * 1000m / prescaler));
-                    errorResult = hwInterface.BackAnnotateRegisters(channel.FPGAAddress(0x200));
+                    errorResult = channel.SetClockRegister((UInt64)(running * 1000m / prescaler));
                     if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                     {
                         return errorResult;

@@ -36,7 +36,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
                 errorResult = HWInterface.LoadWaveform(ChannelIndex, 0, codes);
             if (errorResult.ErrorSource == (int)ErrorSource.ErrorSourceNone)
-                errorResult = SetClockFrequency(baseFrequency);
+                errorResult = SetClockRegister((UInt64)Math.Round(baseFrequency * 1000));
 
             tracer.traceInfo("FSKChannel", "LoadCarrier(): Exit function");
             return errorResult;
