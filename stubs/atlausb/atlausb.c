@@ -347,6 +347,15 @@ EXPORT int AWG_LOAD_WAVEFORM(uint8_t Channel, uint32_t WaveformIndex, const int1
     return 1;
 }
 
+/* A channel memory that is written whole: the old block freed, a copy of what was written kept. */
+static void *replaced(void *old, const void *data, size_t bytes)
+{
+    void *copy = malloc(bytes);
+    free(old);
+    memcpy(copy, data, bytes);
+    return copy;
+}
+
 EXPORT int AWG_LOAD_SEQUENCE(uint8_t Channel, const uint32_t *pWaveformIndex, const uint64_t *pRepetitions, uint32_t Count, uint8_t Restart, uint8_t DeviceNumber)
 {
     channel_t *c = channel(DeviceNumber, Channel);
@@ -355,12 +364,8 @@ EXPORT int AWG_LOAD_SEQUENCE(uint8_t Channel, const uint32_t *pWaveformIndex, co
     for (uint32_t i = 0; i < Count; i++)
         if (pWaveformIndex[i] >= c->count)
             return 0;
-    free(c->seq_index);
-    free(c->seq_reps);
-    c->seq_index = malloc(Count * sizeof *c->seq_index);
-    c->seq_reps = malloc(Count * sizeof *c->seq_reps);
-    memcpy(c->seq_index, pWaveformIndex, Count * sizeof *c->seq_index);
-    memcpy(c->seq_reps, pRepetitions, Count * sizeof *c->seq_reps);
+    c->seq_index = replaced(c->seq_index, pWaveformIndex, Count * sizeof *c->seq_index);
+    c->seq_reps = replaced(c->seq_reps, pRepetitions, Count * sizeof *c->seq_reps);
     c->seq_count = Count;
     if (Restart)
         c->start = now();
@@ -384,12 +389,8 @@ EXPORT int AWG_LOAD_MODULATION(uint8_t Channel, uint8_t Type, const double *pVal
     channel_t *c = channel(DeviceNumber, Channel);
     if (c == NULL || Count == 0)
         return 0;
-    free(c->mod_values);
-    free(c->mod_reps);
-    c->mod_values = malloc(Count * sizeof *c->mod_values);
-    c->mod_reps = malloc(Count * sizeof *c->mod_reps);
-    memcpy(c->mod_values, pValues, Count * sizeof *c->mod_values);
-    memcpy(c->mod_reps, pRepetitions, Count * sizeof *c->mod_reps);
+    c->mod_values = replaced(c->mod_values, pValues, Count * sizeof *c->mod_values);
+    c->mod_reps = replaced(c->mod_reps, pRepetitions, Count * sizeof *c->mod_reps);
     c->mod_count = Count;
     c->mod_type = Type;
     c->mod_law_reps = LawRepetitions;
@@ -401,9 +402,7 @@ EXPORT int AWG_LOAD_AMPLITUDE_PROFILE(uint8_t Channel, const double *pProfile, u
     channel_t *c = channel(DeviceNumber, Channel);
     if (c == NULL || Count == 0)
         return 0;
-    free(c->profile);
-    c->profile = malloc(Count * sizeof *c->profile);
-    memcpy(c->profile, pProfile, Count * sizeof *c->profile);
+    c->profile = replaced(c->profile, pProfile, Count * sizeof *c->profile);
     c->profile_count = Count;
     c->profile_band[0] = FrequencyInf;
     c->profile_band[1] = Bandwidth;
