@@ -120,6 +120,49 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void RunAfterTheLawsTypeChangedShowsTheNewTypeAndFrequencyInTheStatusWindow()
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "4PSK0001");
+            Workspace ws = new Workspace();
+            ws.Devices.Add(MainWindowTests.WizardDevice("4PSK0001", 4));
+            Channel ch4 = ws.Devices[0].Channels[3];
+            ch4.ChannelConfiguration.WaveFunctionality = Functionality.DDS;
+            ws.ControlDeviceSet = new Ctl.DeviceSet();
+            MDIMain.LinkDevices(ws);
+            // CH4 shown with a phase law of one 90 degree entry, a carrier and a profile of one component
+            ch4.WaveformList = new WaveformCollection();
+            ch4.WaveformList.Add(Dc("carrier", 1.0, 2048));
+            ch4.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
+            ch4.AmplitudeProfileDefinition.IntermediateSegment.ComponentList.Add(new WaveformComponent("dc", 0));
+            ch4.ModulationDefinition = new WaveformModulation();
+            ch4.ModulationDefinition.Modulation = ModulationType.Phase;
+            ch4.ModulationDefinition.BaseFrequency = 1e6;
+            WaveformModulationEntry entry = new WaveformModulationEntry();
+            entry.Index = 1;
+            entry.Coefficient = 90;
+            entry.Duration = 1e-3;
+            ch4.ModulationDefinition.EntryList.Add(entry);
+            using (MDIMain main = new MDIMain())
+            {
+                main.Show();
+                Forms.Call(main, "OpenWorkspace", ws);
+                Application.DoEvents();
+                TreeView tree = Forms.Field<TreeView>(Forms.Field<ControlAWG>(main, "controlAWG"), "treeViewChannels");
+                Assert.Equal("Type: DDS PSK", tree.Nodes[3].Nodes[0].Text);
+
+                // the law becomes a frequency law of a 9.5 MHz entry, then Run
+                ch4.ModulationDefinition.Modulation = ModulationType.Frequency;
+                entry.Coefficient = 9.5e6;
+                Forms.Click(main, "menuRun_Click");
+                Forms.Click(main, "timerStatus_Tick");
+
+                Assert.Equal("Type: DDS FSK", tree.Nodes[3].Nodes[0].Text);
+                Assert.Equal("Modulating: 9500000 Hz", tree.Nodes[3].Nodes[1].Text);
+                Assert.Equal(0, ws.Devices[0].ControlDevice.STOP().ErrorSource);
+            }
+        }
+
+        [Fact]
         public void RunWithOnlyEmptySequencesIsRefusedAndNoChannelIsStarted()
         {
             Workspace ws = LinkedWorkspaceWithLibrary("4RUN0002");

@@ -889,12 +889,14 @@ namespace MelleVex.Instruments.AWG4000
         #region Generation
 
         /// <summary>
-        /// Downloads and starts the workspace; in demo mode nothing is sent.
+        /// Downloads and starts the workspace; in demo mode nothing is sent. The status window is
+        /// rebuilt first, so its type and modulating lines follow the channels' laws as they run.
         /// </summary>
         private void menuRun_Click(object sender, EventArgs e)
         {
             if (workspace.DemoMode)
                 return;
+            controlAWG.CreateChannelsStatus();
             Ctl.ATError err = RunWorkspace(workspace);
             if (err.ErrorSource != (int)Ctl.ErrorSource.ErrorSourceNone)
                 MessageBox.Show("Error starting generation: " + err.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
