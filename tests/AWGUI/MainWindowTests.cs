@@ -159,6 +159,51 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void RelinkRefusedOkWarnsAndKeepsTheDialogOpenUntilCancel()
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "2RLK0002");
+            Workspace ws = SavedAndReopened(WizardDevice("4RLK0001", 4));
+            ws.ControlDeviceSet = new Ctl.DeviceSet();
+            int messages = 0;
+            bool okDone = false, openAfterOk = false;
+            DeviceRelinkProject relink = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            // Plays the user: OK with no instrument of the model, the warning answered, then
+            // Cancel if the dialog is still open. OK is posted, so this tick returns and the next
+            // one answers the warning (Mono does not tick again inside a running tick).
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (f.Modal && !(f is DeviceRelinkProject)) { messages++; f.Close(); }
+                    else if (f is DeviceRelinkProject && f.Visible && relink == null)
+                    {
+                        relink = (DeviceRelinkProject)f;
+                        relink.BeginInvoke((MethodInvoker)delegate { Field<Button>(relink, "btnOk").PerformClick(); okDone = true; });
+                    }
+                    else if (f == relink && f.Visible && okDone && !openAfterOk)
+                    {
+                        openAfterOk = true;
+                        Field<Button>(relink, "btnCancel").PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            using (MDIMain main = new MDIMain())
+            {
+                main.Show();
+                try { Assert.False((bool)typeof(MDIMain).GetMethod("RelinkWorkspace", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { ws })); }
+                finally { timer.Stop(); timer.Dispose(); }
+            }
+
+            Assert.True(openAfterOk);
+            Assert.Equal(1, messages);
+            Assert.Equal(DialogResult.Cancel, relink.DialogResult);
+            Assert.Equal("4RLK0001", ws.Devices[0].ControlDevice.SerialId);
+        }
+
+        [Fact]
         public void DeviceCommandsMoveTheMasterChangeAChannelTypeAndRemoveTheMaster()
         {
             DeviceCollection devices = new DeviceCollection();

@@ -11,15 +11,13 @@ namespace MelleVex.Instruments.AWG4000
     public partial class DeviceRelinkProject : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Fields fillMode and cancelClose hold state that is only true for a moment, during
-        /// filling and during a refused OK respectively.
+        /// Field fillMode holds state that is only true for a moment, during filling.
         /// </summary>
         Workspace openedWorkspace = null;
         DeviceSet connectedDevices = null;
         List<string> oldSerial;
         List<string> newSerial;
         bool fillMode = false;
-        bool cancelClose = false;
 
         /// <summary>
         /// Parallel lists set by the OK click. The entry at index k of OldSerial is the saved
@@ -161,15 +159,13 @@ namespace MelleVex.Instruments.AWG4000
                 if (newSerial.Count != openedWorkspace.Devices.Count)
                 {
                     MessageBox.Show("Please relink all devices", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    // btnOk carries DialogResult.OK, so the form starts closing after this handler
-                    // returns. This flag makes FormClosing cancel that close and keep the dialog
-                    // open.
-                    cancelClose = true;
+                    // btnOk carries no DialogResult (Mono closes a modal form as soon as one is
+                    // set, before this handler runs), so returning here keeps the dialog open.
                     return;
                 }
                 else
                 {
-                    cancelClose = false;
+                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
             }
             catch (Exception ex)
@@ -235,14 +231,6 @@ namespace MelleVex.Instruments.AWG4000
                 this.Close();
             }
 
-        }
-
-        void DeviceRelinkProject_FormClosing(object sender, FormClosingEventArgs e)
-        { 
-            // The flag is consumed and then cleared, so a later Cancel or window close is not
-            // blocked by an earlier refused OK.
-            e.Cancel=cancelClose;
-            cancelClose=false;
         }
     }
 
@@ -337,7 +325,6 @@ namespace MelleVex.Instruments.AWG4000
             this.btnOk.Active = true;
             this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOk.ButtonStyle = MelleVex.Instruments.AWG4000.Classes.ColorButton.ButtonStyles.Rectangle;
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOk.Font = new System.Drawing.Font("Impact", 10F, System.Drawing.FontStyle.Bold);
             this.btnOk.GradientStyle = MelleVex.Instruments.AWG4000.Classes.ColorButton.GradientStyles.Vertical;
             this.btnOk.HoverBorderColor = System.Drawing.Color.MediumVioletRed;
@@ -727,7 +714,6 @@ namespace MelleVex.Instruments.AWG4000
             this.Text = "Relink Project Devices";
             this.Load += new System.EventHandler(this.DeviceRelinkProject_Load);
             this.Shown += new System.EventHandler(this.DeviceRelinkProject_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DeviceRelinkProject_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDevice1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDevice2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDevice3)).EndInit();
