@@ -371,6 +371,34 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void UpAndDownLeaveOnlyTheMovedEntrySelectedForRemove()
+        {
+            GenerationSettings gs = Sequencer(Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100), Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50),
+                Dc("C", WaveformTypeEnum.WaveformStandard, 0.5, 100), Dc("D", WaveformTypeEnum.WaveformStandard, -0.5, 50));
+            for (int i = 0; i < 4; i++)
+                AddToSequence(gs, i, 1);
+            SequenceCollection seq = Sequence(gs);
+            DataGridView grid = Forms.Field<DataGridView>(gs, "dgWaveSequence");
+
+            grid.ClearSelection();
+            grid.Rows[2].Selected = true;
+            Forms.Click(gs, "btnMoveUp_Click");
+            Assert.Equal(1, grid.SelectedRows.Count);
+            Forms.Click(gs, "btnRemove_Click");
+            Assert.Equal(new[] { "A", "B", "D" }, new[] { seq[0].Name, seq[1].Name, seq[2].Name });
+
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Forms.Click(gs, "btnMoveDown_Click");
+            Assert.Equal(1, grid.SelectedRows.Count);
+            Forms.Click(gs, "btnRemove_Click");
+            Assert.Equal(2, seq.Count);
+            Assert.Equal("B", seq[0].Name);
+            Assert.Equal("D", seq[1].Name);
+            gs.Close();
+        }
+
+        [Fact]
         public void WaveformDroppedOnTheSequenceGraphIsInsertedBeforeTheSlotItFalls()
         {
             GenerationSettings gs = Sequencer(Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100), Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));

@@ -61,7 +61,7 @@ namespace MelleVex.Instruments.AWG4000
 				// The selection follows the moved item to its new position, one row up. The row
 				// was at index 0 only if it returned earlier, so selectedRow - 1 is at least 0
 				// here.
-				dgWaveSequence.Rows[selectedRow - 1].Selected = true;
+				dgWaveSequence.CurrentCell = dgWaveSequence.Rows[selectedRow - 1].Cells[0];
 				UpdateGraphSeq();
 				ValueChanged(sender, e);
 			}
@@ -108,7 +108,7 @@ namespace MelleVex.Instruments.AWG4000
 				UpdateGridSequencer();
 				// The selection follows the moved item one row down. The earlier check makes
 				// selectedRow + 1 at most Rows.Count - 1.
-				dgWaveSequence.Rows[selectedRow + 1].Selected = true;
+				dgWaveSequence.CurrentCell = dgWaveSequence.Rows[selectedRow + 1].Cells[0];
 				UpdateGraphSeq();
 				ValueChanged(sender, e);
 			}
