@@ -384,7 +384,7 @@ namespace MelleVex.Tests.AWGUI
             System.Drawing.Point left = graph.PointToScreen(new System.Drawing.Point(graph.PlotAreaBounds.Left + 2, graph.PlotAreaBounds.Top + 20));
             Forms.AnswerRepetitions(7);
             Forms.Field<DataGridView>(gs, "dgWaveSequence").Rows[0].Selected = true;
-            Forms.Call(gs, "waveformGraph_DragDrop", graph, new DragEventArgs(new DataObject(1), 0, left.X, left.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Forms.Call(gs, "waveformGraph_DragDrop", graph, new DragEventArgs(new DataObject(Forms.Field<DataGridView>(gs, "dgWaveSource").SelectedRows), 0, left.X, left.Y, DragDropEffects.Move, DragDropEffects.Move));
 
             SequenceCollection seq = Sequence(gs);
             Assert.Equal(2, seq.Count);

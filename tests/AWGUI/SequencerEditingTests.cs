@@ -20,24 +20,30 @@ namespace MelleVex.Tests.AWGUI
     [Collection("gen")]
     public class SequencerEditingTests
     {
-        // Presses the left button on a row of a waveform grid, and while the drag that starts runs
-        // drops on the sequence graph at X (in slot units) and ends the drag with Escape: both are
-        // queued before the press, so the drag loop runs them, as it runs a drop, whatever the
-        // pointer does. The graph's drop of one row is answered the repetitions given (0: none).
-        private static void DragRow(GenerationSettings gs, string grid, string mouseDown, int row, double x, double repetitions = 1)
+        // Presses the left button on a row of a waveform grid as the grid takes a press: its MouseDown
+        // handler starts the drag, then the grid moves its own selection. The drag loop is ended
+        // with Escape, queued before the press with a read of what the drag carries; the drop on
+        // the sequence graph at X (in slot units) comes after the press, as it can under Mono, with
+        // that payload. The graph's drop of one row is answered the repetitions given (0: none).
+        private static void DragRow(GenerationSettings gs, string grid, int row, double x, double repetitions = 1)
         {
             DataGridView g = Forms.Field<DataGridView>(gs, grid);
             Rectangle cell = g.GetCellDisplayRectangle(0, row, false);
+            object payload = null;
             g.BeginInvoke(new MethodInvoker(delegate
             {
-                DropAt(gs, x, repetitions);
                 Assembly forms = typeof(System.Windows.Forms.Control).Assembly;
+                object dnd = forms.GetType("System.Windows.Forms.XplatUIX11").GetField("Dnd", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                object drag = dnd.GetType().GetField("drag_data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dnd);
+                payload = drag.GetType().GetField("Data").GetValue(drag);
                 Type msg = forms.GetType("System.Windows.Forms.Msg");
                 forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
                     null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
                     .Invoke(null, new object[] { g.Handle, Enum.ToObject(msg, 0x100), (IntPtr)Keys.Escape, IntPtr.Zero });
             }));
-            Forms.Call(gs, mouseDown, g, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0));
+            typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0) });
+            DropAt(gs, x, repetitions, payload);
         }
 
         // The screen point of X (in slot units) on the sequence graph.
@@ -48,14 +54,14 @@ namespace MelleVex.Tests.AWGUI
             return graph.PointToScreen(new Point(area.Left + (int)((x - range.Minimum) / range.Interval * area.Width), area.Top + 20));
         }
 
-        // Drops on the sequence graph at the X (in slot units) of the sequence.
-        private static void DropAt(GenerationSettings gs, double x, double repetitions)
+        // Drops what a drag carries on the sequence graph at the X (in slot units) of the sequence.
+        private static void DropAt(GenerationSettings gs, double x, double repetitions, object payload)
         {
             WaveformGraph graph = Forms.Field<WaveformGraph>(gs, "WaveformGraphSeq");
             Point at = GraphPoint(graph, x);
             if (repetitions > 0)
                 Forms.AnswerRepetitions(repetitions);
-            Forms.Call(gs, "waveformGraph_DragDrop", graph, new DragEventArgs(new DataObject(1), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Forms.Call(gs, "waveformGraph_DragDrop", graph, new DragEventArgs(new DataObject(payload), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
         }
 
         private static List<string> Names(GenerationSettings gs)
@@ -76,7 +82,7 @@ namespace MelleVex.Tests.AWGUI
             DataGridView project = Forms.Field<DataGridView>(gs, "dgWaveSource");
             project.ClearSelection();
             project.Rows[1].Selected = true;
-            DragRow(gs, "dgWaveSource", "dgWaveSource_MouseDown", 0, 0);
+            DragRow(gs, "dgWaveSource", 0, 0);
             Assert.Equal(new[] { "A" }, Names(gs));
 
             Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = 1;
@@ -84,7 +90,7 @@ namespace MelleVex.Tests.AWGUI
             DataGridView library = Forms.Field<DataGridView>(gs, "dgWavePredefined");
             library.ClearSelection();
             library.Rows[0].Selected = true;
-            DragRow(gs, "dgWavePredefined", "dgWavePredefined_MouseDown", 1, 0);
+            DragRow(gs, "dgWavePredefined", 1, 0);
             string pressed = (string)library.Rows[1].Cells[0].Value;
             Assert.Contains(pressed, Names(gs));
             gs.Close();
@@ -104,7 +110,9 @@ namespace MelleVex.Tests.AWGUI
                 g.Rows[0].Selected = g.Rows[1].Selected = true;
                 // A drop of the pressed row alone would ask for its repetitions: cancelled, not left open.
                 Forms.When(f => f is InputRepetitions && !gs.IsDisposed, f => f.Close());
-                DragRow(gs, grid, grid + "_MouseDown", 1, 0, 0);
+                DragRow(gs, grid, 1, 0, 0);
+                // The grid had collapsed its selection to the pressed row before the drop.
+                Assert.Equal(1, g.SelectedRows.Count);
             }
             Assert.Equal(new[] { "A", "B", "Sine", "Square" }, Names(gs).OrderBy(n => n));
             gs.Close();
@@ -132,7 +140,7 @@ namespace MelleVex.Tests.AWGUI
             List<SequencerWaveform_Class> slots = Forms.Field<List<SequencerWaveform_Class>>(gs, "SeqWavArray");
             project.ClearSelection();
             project.Rows[1].Selected = true;
-            DropAt(gs, slots[1].StartXSlot + slots[1].SlotAmplitude / 4, 1);
+            DropAt(gs, slots[1].StartXSlot + slots[1].SlotAmplitude / 4, 1, project.SelectedRows);
             Assert.Equal(new[] { "A", "B", "A" }, Names(gs));
 
             Forms.Click(gs, "btnRemove_Click");

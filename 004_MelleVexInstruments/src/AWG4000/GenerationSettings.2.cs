@@ -70,12 +70,14 @@ namespace MelleVex.Instruments.AWG4000
                 {
                     // An unselected pressed row is made current, and so selected, before the drag starts,
                     // as MouseDown can run before the grid has moved its selection: the payload is
-                    // only the count of selected rows, so the drop target reads the rows from the
-                    // grid itself. DoDragDrop blocks until the drag ends, and a plain click also
-                    // passes through it. A press on a selected row drags the whole selection.
+                    // the selected rows, so the drop target takes the rows selected when the drag
+                    // began. Under Mono DoDragDrop can return before the drop is handled, and the grid
+                    // then collapses its selection to the pressed row, so the drop does not read the
+                    // grid. A plain click also passes through DoDragDrop. A press on a selected row
+                    // drags the whole selection.
                     if (!dgWaveSource.Rows[hitinfo.RowIndex].Selected)
                         dgWaveSource.CurrentCell = dgWaveSource.Rows[hitinfo.RowIndex].Cells[0];
-                    dgWaveSource.DoDragDrop(dgWaveSource.SelectedRows.Count, DragDropEffects.Move);
+                    dgWaveSource.DoDragDrop(dgWaveSource.SelectedRows, DragDropEffects.Move);
                 }
             }
             else if (e.Button == MouseButtons.Right)
@@ -124,7 +126,7 @@ namespace MelleVex.Instruments.AWG4000
                 {
                     if (!dgWavePredefined.Rows[hitinfo.RowIndex].Selected)
                         dgWavePredefined.CurrentCell = dgWavePredefined.Rows[hitinfo.RowIndex].Cells[0];
-                    dgWavePredefined.DoDragDrop(dgWavePredefined.SelectedRows.Count, DragDropEffects.Move);
+                    dgWavePredefined.DoDragDrop(dgWavePredefined.SelectedRows, DragDropEffects.Move);
                 }
             }
             else if (e.Button == MouseButtons.Right)

@@ -25,6 +25,9 @@ namespace MelleVex.Instruments.AWG4000
             // Captured before any insert. When nothing is selected in the sequence grid, new items
             // are appended at the end instead of inserted at the drop point.
             int last = dgWaveSequence.SelectedRows.Count;
+            // The rows of the project or library grid selected when the drag began, carried by the
+            // drag: under Mono the drop can be handled after the grid has collapsed its selection.
+            DataGridViewSelectedRowCollection rows = (DataGridViewSelectedRowCollection)e.Data.GetData(typeof(DataGridViewSelectedRowCollection));
             int seqInf = 0;
             Point screenLoc = new Point(e.X, e.Y);
             Point clientLoc = WaveformGraphSeq.PointToClient(screenLoc);
@@ -41,13 +44,9 @@ namespace MelleVex.Instruments.AWG4000
             double oldLowerXAxisValue = WaveformGraphSeq.XAxes[0].Range.Minimum;
             try
             {
-                if ((tabWaveformsType.SelectedIndex == 0 && dgWaveSource.SelectedRows.Count > 0) ||
-                    (tabWaveformsType.SelectedIndex == 1 && dgWavePredefined.SelectedRows.Count > 0))
+                if (rows.Count > 0)
                 {
-                    if (tabWaveformsType.SelectedIndex == 0)
-                        selCount = dgWaveSource.SelectedRows.Count;
-                    else
-                        selCount = dgWavePredefined.SelectedRows.Count;
+                    selCount = rows.Count;
                     SequencerWaveform_Class sq = new SequencerWaveform_Class();
                     for (int j = 0; j < selCount; j++)
                     {
@@ -60,16 +59,16 @@ namespace MelleVex.Instruments.AWG4000
                         i = selCount - j - 1;
                         if (tabWaveformsType.SelectedIndex == 0)
                         {
-                            waveformName = dgWaveSource.SelectedRows[i].Cells[0].Value.ToString();
-                            waveformType = Utils.WaveformTypeString2Value(dgWaveSource.SelectedRows[i].Cells[1].Value.ToString());
-                            int index = dgWaveSource.SelectedRows[i].Index;
+                            waveformName = rows[i].Cells[0].Value.ToString();
+                            waveformType = Utils.WaveformTypeString2Value(rows[i].Cells[1].Value.ToString());
+                            int index = rows[i].Index;
                             ptLenght = (uint)listWaveform[index].GetWaveformLength();
                         }
                         else
                         {
-                            waveformName = dgWavePredefined.SelectedRows[i].Cells[0].Value.ToString();
+                            waveformName = rows[i].Cells[0].Value.ToString();
                             waveformType = WaveformTypeEnum.WaveformPredefined;
-                            int index = dgWavePredefined.SelectedRows[i].Index;
+                            int index = rows[i].Index;
                             ptLenght = (uint)listPredefinedWaveform[index].GetWaveformLength();
                             // A library waveform also needs its .wlf definition file. When the
                             // file is missing the library grid is reloaded and the drop ends.
@@ -130,7 +129,7 @@ namespace MelleVex.Instruments.AWG4000
                             }
                             if (tabWaveformsType.SelectedIndex == 0)
                             {
-                                int index = dgWaveSource.SelectedRows[i].Index;
+                                int index = rows[i].Index;
                                 if (listWaveform[index].WaveformValues == null)
                                     listWaveform[index].GeneratePointsData(sampleRate);
                                 // Point data is generated on first use, then decimated to 1000
@@ -139,7 +138,7 @@ namespace MelleVex.Instruments.AWG4000
                             }
                             else
                             {
-                                int index = dgWavePredefined.SelectedRows[i].Index;
+                                int index = rows[i].Index;
                                 if (listPredefinedWaveform[index].WaveformValues == null)
                                     listPredefinedWaveform[index].GeneratePointsData(sampleRate);
                                 Decimation(listPredefinedWaveform[index].WaveformValues, 1000, ref sq.waveformData);
@@ -189,14 +188,14 @@ namespace MelleVex.Instruments.AWG4000
 
                             if (tabWaveformsType.SelectedIndex == 0)
                             {
-                                int index = dgWaveSource.SelectedRows[i].Index;
+                                int index = rows[i].Index;
                                 if (listWaveform[index].WaveformValues == null)
                                     listWaveform[index].GeneratePointsData(sampleRate);
                                 Decimation(listWaveform[index].WaveformValues, 1000, ref sq.waveformData);
                             }
                             else
                             {
-                                int index = dgWavePredefined.SelectedRows[i].Index;
+                                int index = rows[i].Index;
                                 if (listPredefinedWaveform[index].WaveformValues == null)
                                     listPredefinedWaveform[index].GeneratePointsData(sampleRate);
                                 Decimation(listPredefinedWaveform[index].WaveformValues, 1000, ref sq.waveformData);
@@ -227,7 +226,7 @@ namespace MelleVex.Instruments.AWG4000
                     // the graph does, so Remove and Edit act on the dropped entry.
                     dgWaveSequence.CurrentCell = dgWaveSequence.Rows[WaveformSelected].Cells[0];
                 }
-                // Runs even when nothing was selected in the source grids.
+                // Runs even when the drag carried no rows.
                 ReindexRow();
                 UpdateButtonEnabling();
                 // Reset, because the cursor index highlighted before the drop may no longer match
