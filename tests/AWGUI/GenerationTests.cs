@@ -36,6 +36,34 @@ namespace MelleVex.Tests.AWGUI
         // A workspace of one attached four-channel instrument, joined as the main window joins it,
         // with CH1's waveform library holding "First" (64 samples) and "Second" (32 samples) and
         // every ARB channel an empty sequence, as the sequencer leaves them.
+        /// <summary>
+        /// A linked workspace of one device whose channel <paramref name="index"/> is DDS with a carrier of 2048
+        /// samples, a profile of one component and a law of one entry at a base frequency of 1 MHz.
+        /// </summary>
+        private static Workspace LinkedDdsWorkspace(string serial, int channels, int index, ModulationType modulation, double coefficient)
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", serial);
+            Workspace ws = new Workspace();
+            ws.Devices.Add(MainWindowTests.WizardDevice(serial, channels));
+            Channel ch = ws.Devices[0].Channels[index];
+            ch.ChannelConfiguration.WaveFunctionality = Functionality.DDS;
+            ws.ControlDeviceSet = new Ctl.DeviceSet();
+            MDIMain.LinkDevices(ws);
+            ch.WaveformList = new WaveformCollection();
+            ch.WaveformList.Add(Dc("carrier", 1.0, 2048));
+            ch.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
+            ch.AmplitudeProfileDefinition.IntermediateSegment.ComponentList.Add(new WaveformComponent("dc", 0));
+            ch.ModulationDefinition = new WaveformModulation();
+            ch.ModulationDefinition.Modulation = modulation;
+            ch.ModulationDefinition.BaseFrequency = 1e6;
+            WaveformModulationEntry entry = new WaveformModulationEntry();
+            entry.Index = 1;
+            entry.Coefficient = coefficient;
+            entry.Duration = 1e-3;
+            ch.ModulationDefinition.EntryList.Add(entry);
+            return ws;
+        }
+
         private static Workspace LinkedWorkspaceWithLibrary(string serial)
         {
             Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", serial);
@@ -85,26 +113,8 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void RunDownloadsADdsChannelsCarrierAndLawAndTheStatusWindowShowsTheLawsFrequency()
         {
-            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "2DDS0001");
-            Workspace ws = new Workspace();
-            ws.Devices.Add(MainWindowTests.WizardDevice("2DDS0001", 2));
+            Workspace ws = LinkedDdsWorkspace("2DDS0001", 2, 0, ModulationType.Frequency, 2.5e6);
             Device device = ws.Devices[0];
-            Channel ch1 = device.Channels[0];
-            ch1.ChannelConfiguration.WaveFunctionality = Functionality.DDS;
-            ws.ControlDeviceSet = new Ctl.DeviceSet();
-            MDIMain.LinkDevices(ws);
-            // a carrier of 2048 samples, a profile of one component and a law of one 2.5 MHz entry
-            ch1.WaveformList = new WaveformCollection();
-            ch1.WaveformList.Add(Dc("carrier", 1.0, 2048));
-            ch1.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
-            ch1.AmplitudeProfileDefinition.IntermediateSegment.ComponentList.Add(new WaveformComponent("dc", 0));
-            ch1.ModulationDefinition = new WaveformModulation();
-            ch1.ModulationDefinition.BaseFrequency = 1e6;
-            WaveformModulationEntry entry = new WaveformModulationEntry();
-            entry.Index = 1;
-            entry.Coefficient = 2.5e6;
-            entry.Duration = 1e-3;
-            ch1.ModulationDefinition.EntryList.Add(entry);
 
             Assert.Equal(0, MDIMain.RunWorkspace(ws).ErrorSource);
 
@@ -122,26 +132,10 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void RunAfterTheLawsTypeChangedShowsTheNewTypeAndFrequencyInTheStatusWindow()
         {
-            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "4PSK0001");
-            Workspace ws = new Workspace();
-            ws.Devices.Add(MainWindowTests.WizardDevice("4PSK0001", 4));
+            // CH4 shown with a phase law of one 90 degree entry
+            Workspace ws = LinkedDdsWorkspace("4PSK0001", 4, 3, ModulationType.Phase, 90);
             Channel ch4 = ws.Devices[0].Channels[3];
-            ch4.ChannelConfiguration.WaveFunctionality = Functionality.DDS;
-            ws.ControlDeviceSet = new Ctl.DeviceSet();
-            MDIMain.LinkDevices(ws);
-            // CH4 shown with a phase law of one 90 degree entry, a carrier and a profile of one component
-            ch4.WaveformList = new WaveformCollection();
-            ch4.WaveformList.Add(Dc("carrier", 1.0, 2048));
-            ch4.AmplitudeProfileDefinition = new WaveformAmplitudeProfile();
-            ch4.AmplitudeProfileDefinition.IntermediateSegment.ComponentList.Add(new WaveformComponent("dc", 0));
-            ch4.ModulationDefinition = new WaveformModulation();
-            ch4.ModulationDefinition.Modulation = ModulationType.Phase;
-            ch4.ModulationDefinition.BaseFrequency = 1e6;
-            WaveformModulationEntry entry = new WaveformModulationEntry();
-            entry.Index = 1;
-            entry.Coefficient = 90;
-            entry.Duration = 1e-3;
-            ch4.ModulationDefinition.EntryList.Add(entry);
+            WaveformModulationEntry entry = ch4.ModulationDefinition.EntryList[0];
             using (MDIMain main = new MDIMain())
             {
                 main.Show();
