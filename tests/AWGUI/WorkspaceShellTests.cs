@@ -198,6 +198,26 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void RelinkAsksToSaveTheEditorsChangesFirstAndCancelKeepsThem()
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "2RLS0001");
+            Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2RLS0001", 2));
+            ws.DemoMode = true;
+            using (MDIMain main = Opened(ws))
+            {
+                DoubleClick(main, 0, "Modulation Editor");
+                EditorAccess.Click(Documents<ModulationEditor>(main).Single(), "toolStripOperations", "toolStripBtnAddEntry");
+                Form first = null;
+                Forms.When(f => f.Modal, f => { first = f; f.DialogResult = DialogResult.Cancel; });
+                Forms.Click(main, "menuRelink_Click");
+
+                Assert.Equal("MessageBoxForm", first.GetType().Name);
+                Assert.Single(Documents<ModulationEditor>(main));
+                Assert.False(ws.Saved);
+            }
+        }
+
+        [Fact]
         public void OpeningAnotherWorkspaceClosesTheEditorsOfTheFirst()
         {
             Workspace ws = NewWorkspace(MainWindowTests.WizardDevice("2EDT0001", 2));

@@ -451,6 +451,9 @@ namespace MelleVex.Instruments.AWG4000
 
         private void menuRelink_Click(object sender, EventArgs e)
         {
+            // Relinking reopens the workspace, which closes its editors.
+            if (!AskSaveWorkspace())
+                return;
             Workspace ws = workspace;
             ws.ControlDeviceSet = new Ctl.DeviceSet();
             if (!RelinkWorkspace(ws))
