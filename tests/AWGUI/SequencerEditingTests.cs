@@ -119,6 +119,32 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void TheMenusAddToSequenceTakesTheRowsSelectedAtTheRightPressOfEitherGrid()
+        {
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(
+                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
+                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
+            foreach (string grid in new[] { "dgWaveSource", "dgWavePredefined" })
+            {
+                Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
+                Application.DoEvents();
+                DataGridView g = Forms.Field<DataGridView>(gs, grid);
+                g.Rows[0].Selected = g.Rows[1].Selected = true;
+                Rectangle cell = g.GetCellDisplayRectangle(0, 1, false);
+                typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + cell.Height / 2, 0) });
+                // The grid has collapsed its selection to the pressed row before the menu is clicked.
+                Assert.Equal(1, g.SelectedRows.Count);
+                // The pressed row alone would be asked its repetitions: cancelled, not left open.
+                Forms.When(f => f is InputRepetitions && !gs.IsDisposed, f => f.Close());
+                typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(g.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(g.ContextMenuStrip.Items[0]) });
+            }
+            Assert.Equal(new[] { "A", "B", "Sine", "Square" }, Names(gs).OrderBy(n => n));
+            gs.Close();
+        }
+
+        [Fact]
         public void RemoveAfterADropRemovesTheDroppedEntry()
         {
             GenerationSettings gs = GenerationSettingsTests.Sequencer(

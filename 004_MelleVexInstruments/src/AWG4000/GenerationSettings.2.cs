@@ -25,6 +25,9 @@ namespace MelleVex.Instruments.AWG4000
                 // The menu is hidden before the handler runs, so it does not stay open over any
                 // dialog the handler opens.
                 contextMenuProjectWave.Visible = false;
+                dgWaveSource.ClearSelection();
+                foreach (DataGridViewRow r in MenuRows)
+                    r.Selected = true;
                 this.btnAdd_Click(sender, e);
             }
             else if (e.ClickedItem.Name == editWaveformToolStripMenuItem.Name)
@@ -84,6 +87,9 @@ namespace MelleVex.Instruments.AWG4000
             {
                 // With more than one row selected, only the add-to-sequence entry stays visible,
                 // because edit, remove, duplicate, save and export act on a single waveform.
+                // Add takes the rows selected now: under Mono the grid then collapses its
+                // selection to the pressed row.
+                MenuRows = dgWaveSource.SelectedRows;
                 bool showSingleItemStrips = true;
 
                 if (this.dgWaveSource.SelectedRows.Count > 1)
@@ -105,6 +111,9 @@ namespace MelleVex.Instruments.AWG4000
             if (e.ClickedItem.Name == libraryAddToSeqToolStripMenuItem.Name)
             {
                 contextMenuStripLibraryWave.Visible = false;
+                dgWavePredefined.ClearSelection();
+                foreach (DataGridViewRow r in MenuRows)
+                    r.Selected = true;
                 this.btnAdd_Click(sender, e);
             }
             else if (e.ClickedItem.Name == libraryRemoveToolStripMenuItem.Name)
@@ -132,7 +141,8 @@ namespace MelleVex.Instruments.AWG4000
             else if (e.Button == MouseButtons.Right)
             {
                 // Remove works on one library waveform only, so it is hidden when several rows are
-                // selected.
+                // selected. Add takes the rows selected now, as for the project grid.
+                MenuRows = dgWavePredefined.SelectedRows;
                 if (this.dgWavePredefined.SelectedRows.Count > 1)
                     this.libraryRemoveToolStripMenuItem.Visible = false;
                 else
