@@ -28,7 +28,6 @@ namespace MelleVex.Tests.AWGUI
         private static void DragRow(GenerationSettings gs, string grid, int row, double x, double repetitions = 1)
         {
             DataGridView g = Forms.Field<DataGridView>(gs, grid);
-            Rectangle cell = g.GetCellDisplayRectangle(0, row, false);
             object payload = null;
             g.BeginInvoke(new MethodInvoker(delegate
             {
@@ -41,9 +40,36 @@ namespace MelleVex.Tests.AWGUI
                     null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
                     .Invoke(null, new object[] { g.Handle, Enum.ToObject(msg, 0x100), (IntPtr)Keys.Escape, IntPtr.Zero });
             }));
-            typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0) });
+            Press(g, row, MouseButtons.Left);
             DropAt(gs, x, repetitions, payload);
+        }
+
+        // Presses a button on a row of a waveform grid through the grid's own mouse-down.
+        private static void Press(DataGridView g, int row, MouseButtons button)
+        {
+            Rectangle cell = g.GetCellDisplayRectangle(0, row, false);
+            typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(g, new object[] { new MouseEventArgs(button, 1, cell.X + 5, cell.Y + cell.Height / 2, 0) });
+        }
+
+        // Selects the first two rows of each waveform grid in turn and hands them to add, which must
+        // take both to the sequence; a single row's repetitions question is cancelled, not left open.
+        private static void AddTheTwoSelectedRowsOfEitherGrid(Action<GenerationSettings, string, DataGridView> add)
+        {
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(
+                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
+                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
+            foreach (string grid in new[] { "dgWaveSource", "dgWavePredefined" })
+            {
+                Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
+                Application.DoEvents();
+                DataGridView g = Forms.Field<DataGridView>(gs, grid);
+                g.Rows[0].Selected = g.Rows[1].Selected = true;
+                Forms.When(f => f is InputRepetitions && !gs.IsDisposed, f => f.Close());
+                add(gs, grid, g);
+            }
+            Assert.Equal(new[] { "A", "B", "Sine", "Square" }, Names(gs).OrderBy(n => n));
+            gs.Close();
         }
 
         // The screen point of X (in slot units) on the sequence graph.
@@ -99,49 +125,25 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void ADragFromASelectedRowTakesTheWholeSelectionOfEitherGrid()
         {
-            GenerationSettings gs = GenerationSettingsTests.Sequencer(
-                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
-                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
-            foreach (string grid in new[] { "dgWaveSource", "dgWavePredefined" })
+            AddTheTwoSelectedRowsOfEitherGrid((gs, grid, g) =>
             {
-                Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
-                Application.DoEvents();
-                DataGridView g = Forms.Field<DataGridView>(gs, grid);
-                g.Rows[0].Selected = g.Rows[1].Selected = true;
-                // A drop of the pressed row alone would ask for its repetitions: cancelled, not left open.
-                Forms.When(f => f is InputRepetitions && !gs.IsDisposed, f => f.Close());
                 DragRow(gs, grid, 1, 0, 0);
                 // The grid had collapsed its selection to the pressed row before the drop.
                 Assert.Equal(1, g.SelectedRows.Count);
-            }
-            Assert.Equal(new[] { "A", "B", "Sine", "Square" }, Names(gs).OrderBy(n => n));
-            gs.Close();
+            });
         }
 
         [Fact]
         public void TheMenusAddToSequenceTakesTheRowsSelectedAtTheRightPressOfEitherGrid()
         {
-            GenerationSettings gs = GenerationSettingsTests.Sequencer(
-                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
-                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
-            foreach (string grid in new[] { "dgWaveSource", "dgWavePredefined" })
+            AddTheTwoSelectedRowsOfEitherGrid((gs, grid, g) =>
             {
-                Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
-                Application.DoEvents();
-                DataGridView g = Forms.Field<DataGridView>(gs, grid);
-                g.Rows[0].Selected = g.Rows[1].Selected = true;
-                Rectangle cell = g.GetCellDisplayRectangle(0, 1, false);
-                typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + cell.Height / 2, 0) });
+                Press(g, 1, MouseButtons.Right);
                 // The grid has collapsed its selection to the pressed row before the menu is clicked.
                 Assert.Equal(1, g.SelectedRows.Count);
-                // The pressed row alone would be asked its repetitions: cancelled, not left open.
-                Forms.When(f => f is InputRepetitions && !gs.IsDisposed, f => f.Close());
                 typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(g.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(g.ContextMenuStrip.Items[0]) });
-            }
-            Assert.Equal(new[] { "A", "B", "Sine", "Square" }, Names(gs).OrderBy(n => n));
-            gs.Close();
+            });
         }
 
         [Fact]
