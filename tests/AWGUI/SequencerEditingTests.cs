@@ -52,6 +52,13 @@ namespace MelleVex.Tests.AWGUI
                 .Invoke(g, new object[] { new MouseEventArgs(button, 1, cell.X + 5, cell.Y + cell.Height / 2, 0) });
         }
 
+        // Clicks the first entry, Add to Sequence, of a waveform grid's menu.
+        private static void ClickAddToSequence(DataGridView g)
+        {
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(g.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(g.ContextMenuStrip.Items[0]) });
+        }
+
         // Selects the first two rows of each waveform grid in turn and hands them to add, which must
         // take both to the sequence; a single row's repetitions question is cancelled, not left open.
         private static void AddTheTwoSelectedRowsOfEitherGrid(Action<GenerationSettings, string, DataGridView> add)
@@ -141,9 +148,31 @@ namespace MelleVex.Tests.AWGUI
                 Press(g, 1, MouseButtons.Right);
                 // The grid has collapsed its selection to the pressed row before the menu is clicked.
                 Assert.Equal(1, g.SelectedRows.Count);
-                typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(g.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(g.ContextMenuStrip.Items[0]) });
+                ClickAddToSequence(g);
             });
+        }
+
+        [Fact]
+        public void TheMenusAddToSequenceTakesAnUnselectedPressedRowOfEitherGrid()
+        {
+            GenerationSettings gs = GenerationSettingsTests.Sequencer(
+                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
+                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
+            foreach (string grid in new[] { "dgWaveSource", "dgWavePredefined" })
+            {
+                Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
+                Application.DoEvents();
+                DataGridView g = Forms.Field<DataGridView>(gs, grid);
+                g.ClearSelection();
+                g.Rows[0].Selected = true;
+                Press(g, 1, MouseButtons.Right);
+                // The grid shows the pressed row alone selected.
+                Assert.Equal(1, g.SelectedRows.Cast<DataGridViewRow>().Single().Index);
+                Forms.AnswerRepetitions(1);
+                ClickAddToSequence(g);
+            }
+            Assert.Equal(new[] { "B", "Square" }, Names(gs));
+            gs.Close();
         }
 
         [Fact]

@@ -25,9 +25,13 @@ namespace MelleVex.Instruments.AWG4000
                 // The menu is hidden before the handler runs, so it does not stay open over any
                 // dialog the handler opens.
                 contextMenuProjectWave.Visible = false;
-                dgWaveSource.ClearSelection();
-                foreach (DataGridViewRow r in MenuRows)
-                    r.Selected = true;
+                if (MenuRows != null && MenuRows[0].DataGridView == dgWaveSource)
+                {
+                    dgWaveSource.ClearSelection();
+                    foreach (DataGridViewRow r in MenuRows)
+                        r.Selected = true;
+                }
+                MenuRows = null;
                 this.btnAdd_Click(sender, e);
             }
             else if (e.ClickedItem.Name == editWaveformToolStripMenuItem.Name)
@@ -87,9 +91,11 @@ namespace MelleVex.Instruments.AWG4000
             {
                 // With more than one row selected, only the add-to-sequence entry stays visible,
                 // because edit, remove, duplicate, save and export act on a single waveform.
-                // Add takes the rows selected now: under Mono the grid then collapses its
-                // selection to the pressed row.
-                MenuRows = dgWaveSource.SelectedRows;
+                // A press on a selected row keeps the rows selected now for Add: under Mono the grid
+                // then collapses its selection to the pressed row. A press elsewhere keeps none: Add
+                // takes the grid's selection then, under Mono the pressed row.
+                DataGridView.HitTestInfo hitinfo = dgWaveSource.HitTest(e.X, e.Y);
+                MenuRows = hitinfo.RowIndex >= 0 && dgWaveSource.Rows[hitinfo.RowIndex].Selected ? dgWaveSource.SelectedRows : null;
                 bool showSingleItemStrips = true;
 
                 if (this.dgWaveSource.SelectedRows.Count > 1)
@@ -111,9 +117,13 @@ namespace MelleVex.Instruments.AWG4000
             if (e.ClickedItem.Name == libraryAddToSeqToolStripMenuItem.Name)
             {
                 contextMenuStripLibraryWave.Visible = false;
-                dgWavePredefined.ClearSelection();
-                foreach (DataGridViewRow r in MenuRows)
-                    r.Selected = true;
+                if (MenuRows != null && MenuRows[0].DataGridView == dgWavePredefined)
+                {
+                    dgWavePredefined.ClearSelection();
+                    foreach (DataGridViewRow r in MenuRows)
+                        r.Selected = true;
+                }
+                MenuRows = null;
                 this.btnAdd_Click(sender, e);
             }
             else if (e.ClickedItem.Name == libraryRemoveToolStripMenuItem.Name)
@@ -141,8 +151,10 @@ namespace MelleVex.Instruments.AWG4000
             else if (e.Button == MouseButtons.Right)
             {
                 // Remove works on one library waveform only, so it is hidden when several rows are
-                // selected. Add takes the rows selected now, as for the project grid.
-                MenuRows = dgWavePredefined.SelectedRows;
+                // selected. As for the project grid, Add keeps the selected rows only for a press on one
+                // of them.
+                DataGridView.HitTestInfo hitinfo = dgWavePredefined.HitTest(e.X, e.Y);
+                MenuRows = hitinfo.RowIndex >= 0 && dgWavePredefined.Rows[hitinfo.RowIndex].Selected ? dgWavePredefined.SelectedRows : null;
                 if (this.dgWavePredefined.SelectedRows.Count > 1)
                     this.libraryRemoveToolStripMenuItem.Visible = false;
                 else

@@ -54,7 +54,7 @@ namespace MelleVex.Instruments.AWG4000
         private bool TopHeightOk;
         private bool BottomHeightOk;
         private Graphics TempGraphics;
-        // rows of a waveform grid selected when its menu was opened with the right button
+        // rows of a waveform grid selected when its menu was opened with the right button on one of them
         private DataGridViewSelectedRowCollection MenuRows;
         private GenerationSettingsChangedHandler cs;
         private GenerationSettingsLibraryWaveChangedHandler cr;
