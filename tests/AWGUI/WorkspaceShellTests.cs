@@ -198,6 +198,31 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void OpeningTheModulationEditorOnALawWithEntriesMarksNothing()
+        {
+            Device device = MainWindowTests.WizardDevice("2LAW0001", 2);
+            device.Channels[1].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
+            WaveformModulation law = device.Channels[1].ModulationDefinition = new WaveformModulation();
+            law.Modulation = ModulationType.Frequency;
+            law.SampleRate = device.GetChannelFrequency(1);
+            foreach (double[] e in new[] { new[] { 5.5e6, 200e-6 }, new[] { 1.25e6, 100e-6 } })
+                law.EntryList.Add(new WaveformModulationEntry { Index = law.GetNewIndex(), Coefficient = e[0], Duration = e[1] });
+            Workspace ws = NewWorkspace(device);
+            ws.DemoMode = true;
+            using (MDIMain main = Opened(ws))
+            {
+                DoubleClick(main, 1, "Modulation Editor");
+
+                ModulationEditor editor = Documents<ModulationEditor>(main).Single();
+                Assert.Equal("1", EditorAccess.Field<System.Windows.Forms.Control>(editor, "tbIndex").Text);
+                Assert.False(editor.Text.EndsWith("*"), editor.Text);
+                Assert.True(ws.Saved);
+                Assert.Equal(new[] { 5.5e6, 1.25e6 }, law.EntryList.Select(x => x.Coefficient));
+                Assert.Equal(new[] { 200e-6, 100e-6 }, law.EntryList.Select(x => x.Duration));
+            }
+        }
+
+        [Fact]
         public void RelinkAsksToSaveTheEditorsChangesFirstAndCancelKeepsThem()
         {
             Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "2RLS0001");

@@ -153,11 +153,15 @@ namespace MelleVex.Instruments.AWG4000
 
         private void ModulationEditor_Shown(object sender, EventArgs e)
         {
-            // The first element of the law opens in the editor panel.
+            // The first element of the law opens in the editor panel. Filling its fields is not a
+            // change of the law, so their change events raise no ModulationEditorChanged meanwhile.
             if (dataGridModulation.Rows.Count > 0)
             {
+                ModulationEditorChangedHandler changed = ct;
+                ct = null;
                 dataGridModulation.Rows[0].Selected = true;
                 dataGridModulation_CellClick(dataGridModulation, new DataGridViewCellEventArgs(0, 0));
+                ct = changed;
             }
         }
 
