@@ -59,9 +59,9 @@ namespace MelleVex.Tests.AWGUI
                 .Invoke(g.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(g.ContextMenuStrip.Items[0]) });
         }
 
-        // Selects the first two rows of each waveform grid in turn and hands them to add, which must
-        // take both to the sequence; a single row's repetitions question is cancelled, not left open.
-        private static void AddTheTwoSelectedRowsOfEitherGrid(Action<GenerationSettings, string, DataGridView> add)
+        // Builds a sequencer with the project waveforms A and B and hands each waveform grid in turn,
+        // its tab shown, to act; returns the sequencer.
+        private static GenerationSettings OnEitherGrid(Action<GenerationSettings, string, DataGridView> act)
         {
             GenerationSettings gs = GenerationSettingsTests.Sequencer(
                 GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
@@ -70,11 +70,21 @@ namespace MelleVex.Tests.AWGUI
             {
                 Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
                 Application.DoEvents();
-                DataGridView g = Forms.Field<DataGridView>(gs, grid);
-                g.Rows[0].Selected = g.Rows[1].Selected = true;
-                Forms.When(f => f is InputRepetitions && !gs.IsDisposed, f => f.Close());
-                add(gs, grid, g);
+                act(gs, grid, Forms.Field<DataGridView>(gs, grid));
             }
+            return gs;
+        }
+
+        // Selects the first two rows of each waveform grid in turn and hands them to add, which must
+        // take both to the sequence; a single row's repetitions question is cancelled, not left open.
+        private static void AddTheTwoSelectedRowsOfEitherGrid(Action<GenerationSettings, string, DataGridView> add)
+        {
+            GenerationSettings gs = OnEitherGrid((s, grid, g) =>
+            {
+                g.Rows[0].Selected = g.Rows[1].Selected = true;
+                Forms.When(f => f is InputRepetitions && !s.IsDisposed, f => f.Close());
+                add(s, grid, g);
+            });
             Assert.Equal(new[] { "A", "B", "Sine", "Square" }, Names(gs).OrderBy(n => n));
             gs.Close();
         }
@@ -155,14 +165,8 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void TheMenusAddToSequenceTakesAnUnselectedPressedRowOfEitherGrid()
         {
-            GenerationSettings gs = GenerationSettingsTests.Sequencer(
-                GenerationSettingsTests.Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100),
-                GenerationSettingsTests.Dc("B", WaveformTypeEnum.WaveformStandard, -1, 50));
-            foreach (string grid in new[] { "dgWaveSource", "dgWavePredefined" })
+            GenerationSettings gs = OnEitherGrid((s, grid, g) =>
             {
-                Forms.Field<TabControl>(gs, "tabWaveformsType").SelectedIndex = grid == "dgWaveSource" ? 0 : 1;
-                Application.DoEvents();
-                DataGridView g = Forms.Field<DataGridView>(gs, grid);
                 g.ClearSelection();
                 g.Rows[0].Selected = true;
                 Press(g, 1, MouseButtons.Right);
@@ -170,7 +174,7 @@ namespace MelleVex.Tests.AWGUI
                 Assert.Equal(1, g.SelectedRows.Cast<DataGridViewRow>().Single().Index);
                 Forms.AnswerRepetitions(1);
                 ClickAddToSequence(g);
-            }
+            });
             Assert.Equal(new[] { "B", "Square" }, Names(gs));
             gs.Close();
         }

@@ -25,13 +25,7 @@ namespace MelleVex.Instruments.AWG4000
                 // The menu is hidden before the handler runs, so it does not stay open over any
                 // dialog the handler opens.
                 contextMenuProjectWave.Visible = false;
-                if (MenuRows != null && MenuRows[0].DataGridView == dgWaveSource)
-                {
-                    dgWaveSource.ClearSelection();
-                    foreach (DataGridViewRow r in MenuRows)
-                        r.Selected = true;
-                }
-                MenuRows = null;
+                SelectMenuRows(dgWaveSource);
                 this.btnAdd_Click(sender, e);
             }
             else if (e.ClickedItem.Name == editWaveformToolStripMenuItem.Name)
@@ -117,13 +111,7 @@ namespace MelleVex.Instruments.AWG4000
             if (e.ClickedItem.Name == libraryAddToSeqToolStripMenuItem.Name)
             {
                 contextMenuStripLibraryWave.Visible = false;
-                if (MenuRows != null && MenuRows[0].DataGridView == dgWavePredefined)
-                {
-                    dgWavePredefined.ClearSelection();
-                    foreach (DataGridViewRow r in MenuRows)
-                        r.Selected = true;
-                }
-                MenuRows = null;
+                SelectMenuRows(dgWavePredefined);
                 this.btnAdd_Click(sender, e);
             }
             else if (e.ClickedItem.Name == libraryRemoveToolStripMenuItem.Name)
@@ -160,6 +148,19 @@ namespace MelleVex.Instruments.AWG4000
                 else
                     this.libraryRemoveToolStripMenuItem.Visible = true;
             }
+        }
+
+        // Selects again the rows kept at a right press on a selected row of grid, then drops them,
+        // so Add takes the rows the menu was built from.
+        private void SelectMenuRows(DataGridView grid)
+        {
+            if (MenuRows != null && MenuRows[0].DataGridView == grid)
+            {
+                grid.ClearSelection();
+                foreach (DataGridViewRow r in MenuRows)
+                    r.Selected = true;
+            }
+            MenuRows = null;
         }
 
         private void contextMenuStripSequencer_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
