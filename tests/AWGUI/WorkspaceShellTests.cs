@@ -200,15 +200,8 @@ namespace MelleVex.Tests.AWGUI
         [Fact]
         public void OpeningTheModulationEditorOnALawWithEntriesMarksNothing()
         {
-            Device device = MainWindowTests.WizardDevice("2LAW0001", 2);
-            device.Channels[1].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
-            WaveformModulation law = device.Channels[1].ModulationDefinition = new WaveformModulation();
-            law.Modulation = ModulationType.Frequency;
-            law.SampleRate = device.GetChannelFrequency(1);
-            foreach (double[] e in new[] { new[] { 5.5e6, 200e-6 }, new[] { 1.25e6, 100e-6 } })
-                law.EntryList.Add(new WaveformModulationEntry { Index = law.GetNewIndex(), Coefficient = e[0], Duration = e[1] });
-            Workspace ws = NewWorkspace(device);
-            ws.DemoMode = true;
+            WaveformModulation law;
+            Workspace ws = LawWorkspace(out law, new[] { 5.5e6, 200e-6 }, new[] { 1.25e6, 100e-6 });
             using (MDIMain main = Opened(ws))
             {
                 DoubleClick(main, 1, "Modulation Editor");
@@ -219,6 +212,47 @@ namespace MelleVex.Tests.AWGUI
                 Assert.True(ws.Saved);
                 Assert.Equal(new[] { 5.5e6, 1.25e6 }, law.EntryList.Select(x => x.Coefficient));
                 Assert.Equal(new[] { 200e-6, 100e-6 }, law.EntryList.Select(x => x.Duration));
+            }
+        }
+
+        // A demo workspace whose device's CH2 holds a DDS frequency law of the given entries (frequency, duration).
+        private static Workspace LawWorkspace(out WaveformModulation law, params double[][] entries)
+        {
+            Device device = MainWindowTests.WizardDevice("2LAW0001", 2);
+            device.Channels[1].ChannelConfiguration.WaveFunctionality = Functionality.DDS;
+            law = device.Channels[1].ModulationDefinition = new WaveformModulation();
+            law.Modulation = ModulationType.Frequency;
+            law.SampleRate = device.GetChannelFrequency(1);
+            foreach (double[] e in entries)
+                law.EntryList.Add(new WaveformModulationEntry { Index = law.GetNewIndex(), Coefficient = e[0], Duration = e[1] });
+            Workspace ws = NewWorkspace(device);
+            ws.DemoMode = true;
+            return ws;
+        }
+
+        // 50u read back from its text is not the 5E-05 of the file: a field left as shown keeps the value and marks
+        // nothing, a typed value is still taken.
+        [Fact]
+        public void LeavingAnEntryFieldWithoutTypingMarksNothing()
+        {
+            WaveformModulation law;
+            Workspace ws = LawWorkspace(out law, new[] { 1.3e6, 5E-05 });
+            using (MDIMain main = Opened(ws))
+            {
+                DoubleClick(main, 1, "Modulation Editor");
+                ModulationEditor editor = Documents<ModulationEditor>(main).Single();
+                TextBox duration = EditorAccess.Field<MyNumericControl>(editor, "entryDuration").Controls.OfType<TextBox>().Single();
+                Assert.Equal("50u", duration.Text);
+
+                EditorAccess.Call(duration, "OnLostFocus", EventArgs.Empty);
+                Assert.False(editor.Text.EndsWith("*"), editor.Text);
+                Assert.True(ws.Saved);
+                Assert.Equal(5E-05, law.EntryList[0].Duration);
+
+                duration.Text = "150u";
+                EditorAccess.Call(duration, "OnLostFocus", EventArgs.Empty);
+                Assert.True(editor.Text.EndsWith("*"), editor.Text);
+                Assert.Equal(150e-6, law.EntryList[0].Duration, 12);
             }
         }
 

@@ -235,11 +235,12 @@ namespace NationalInstruments.UI.WindowsForms
             }
         }
 
-        /// <summary>Takes the typed text as the new value (a text that does not parse is put back).</summary>
+        /// <summary>Takes the typed text as the new value (a text that does not parse is put back); the text shown
+        /// for the value, left as it is, keeps the value exactly.</summary>
         private void Commit()
         {
             double v;
-            if (!box.ReadOnly && formatMode.TryParse(box.Text, out v)) SetValue(v, Action.Text);
+            if (!box.ReadOnly && box.Text != FormattedValue && formatMode.TryParse(box.Text, out v)) SetValue(v, Action.Text);
             RefreshText();
         }
 
