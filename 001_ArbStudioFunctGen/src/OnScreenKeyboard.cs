@@ -822,11 +822,12 @@ namespace ArbStudioFunctGen
                     EditText.Text = textValue; break;
             }
             unitLabel.Text = " ";
-            // A zero value shows no prefix in the label, but symbolStored keeps any suffix read
-            // above, and Enter still scales by it.
+            // A zero value shows no prefix in the label, and symbolStored is set to base units to
+            // match it.
             if (value == 0)
             {
                 unitLabel.Text = " ";
+                symbolStored = ' ';
             }
             else
             {
@@ -908,7 +909,7 @@ namespace ArbStudioFunctGen
             {
                 // Any parse failure, such as a lone "-" or ".", lands in the catch and closes with
                 // Cancel. Example: "2.5" with symbolStored 'k' gives 2500.
-                value = System.Double.Parse(EditText.Text);
+                value = System.Double.Parse(EditText.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
 
                 switch (symbolStored)
                 {
