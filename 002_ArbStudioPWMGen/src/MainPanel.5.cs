@@ -448,9 +448,8 @@ namespace ArbStudioPWMGen
 
             if (Math.Abs(PulseAmplitude.Value) > maxAmp)
             {
-                // A negative amplitude beyond the limit is clamped to +maxAmp, so its sign is not
-                // kept.
-                PulseAmplitude.Value = maxAmp;
+                // An amplitude beyond the limit is clamped to ±maxAmp, so its sign is kept.
+                PulseAmplitude.Value = Math.Sign(PulseAmplitude.Value) * maxAmp;
             }
 
             // Both peaks, offset ± amplitude, must lie within ±maxAmp. If either falls outside,
@@ -460,13 +459,13 @@ namespace ArbStudioPWMGen
             {
                 if (PulseOffset.Value > 0)
                 {
-                    // With maxAmp 5 and amplitude 3, the offset becomes 2. Abs keeps the sign
+                    // With maxAmp 5 and amplitude 3 or -3, the offset becomes 2. The sign is
                     // taken from the old offset, even when the amplitude is negative.
-                    PulseOffset.Value = Math.Abs(maxAmp - PulseAmplitude.Value);
+                    PulseOffset.Value = maxAmp - Math.Abs(PulseAmplitude.Value);
                 }
                 else
                 {
-                    PulseOffset.Value = -Math.Abs(maxAmp - PulseAmplitude.Value);
+                    PulseOffset.Value = -(maxAmp - Math.Abs(PulseAmplitude.Value));
                 }
             }
 
