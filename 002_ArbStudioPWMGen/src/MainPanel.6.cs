@@ -93,6 +93,12 @@ namespace ArbStudioPWMGen
                             ref pulseDesiredFrequency
                         );
 
+                    if (globeError != 0)
+                    {
+                        MessageBox.Show("Invalid pulse frequency parameters.\nPleas check data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
+
                     // The achieved value goes back in the unit the user chose. In period mode it
                     // is inverted, so an achieved 1000 Hz shows as 0.001 s.
                     if (btn_FreqPer_Ch1.Checked)
@@ -448,6 +454,12 @@ namespace ArbStudioPWMGen
                             ref pulseAchievedFrequencyRight,
                             ref pulseDesiredFrequency
                         );
+
+                    if (globeError != 0)
+                    {
+                        MessageBox.Show("Invalid pulse frequency parameters.\nPleas check data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
 
                     if (btn_FreqPer_Ch3.Checked)
                         PulseFreqRealCh3.Value = pulseAchievedFrequencyLeft;
