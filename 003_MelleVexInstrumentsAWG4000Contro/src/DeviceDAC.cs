@@ -836,7 +836,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             }
 
             // Sets middle of searched window                   
-            syncIAbsoluteDelay = (int)Math.Floor(((double)low + (double)high) / 2d - 1d);
+            syncIAbsoluteDelay = (int)Math.Floor(((double)low + (double)high) / 2d);
             #endregion
             #region Set Sync delay
             // The centred absolute delay goes through the same translation used during the sweep,
@@ -1650,7 +1650,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             }
             else
             {
-                regdata[0] = (byte)((regdata[0] & 0xbf));
+                regdata[0] = (byte)((regdata[0] & 0xbb));
             }
             errorResult = hwInterface.WriteRegister(regaddr, regdata, 1);
 
@@ -1687,7 +1687,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             }
             else
             {
-                regdata[0] = (byte)((regdata[0] & 0x7f));
+                regdata[0] = (byte)((regdata[0] & 0x77));
             }
             errorResult = hwInterface.WriteRegister(regaddr, regdata, 1);
 
