@@ -1218,7 +1218,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
                 // check if the Rx part of communication is locked
                 string str = Convert.ToString(rdata[0], 2);
-                if (str.Length > 1 && str.Substring(str.Length - 1, 1) != "0")
+                if (str.Length > 0 && str.Substring(str.Length - 1, 1) != "0")
                 {
                     tracer.traceInfo("PairChannels", "AlignLinkCommunication(): RX channel not sincronized");
 
