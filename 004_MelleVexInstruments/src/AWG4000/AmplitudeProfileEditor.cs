@@ -630,9 +630,10 @@ namespace MelleVex.Instruments.AWG4000
                 for (int i = 0; i < ampProfile.IntermediateSegment.ComponentList.Count; i++)
                 {
                     dataGridModulation.Rows.Add(new object[] { ampProfile.IntermediateSegment.ComponentList[i].Index, ampProfile.IntermediateSegment.ComponentList[i].Name });
-                    // After loading, indexComponent equals the component count, and new components
-                    // are numbered from there.
-                    indexComponent++;
+                    // After loading, indexComponent equals the highest component Index, and new
+                    // components are numbered from there.
+                    if (ampProfile.IntermediateSegment.ComponentList[i].Index > indexComponent)
+                        indexComponent = (byte)ampProfile.IntermediateSegment.ComponentList[i].Index;
                 }
                 DrawChart();
             }
