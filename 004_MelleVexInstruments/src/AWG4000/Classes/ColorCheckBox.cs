@@ -416,7 +416,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
             Boolean mouseDown = false;
             Boolean mouseOver = false;
-            Boolean backbrun = false;
+            Boolean backbrun = this.Checked;
             Int32 corr = 2;
 
             // Black backdrop for the whole client area. It shows through at the rounded corners
