@@ -37,11 +37,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
         }
 
         /// <summary>
-        /// maxAttachedDevices stays 0 here, so every later Add fails with DeviceMaxNumberReached,
-        /// even when fewer devices than MAX_DEVICES are listed.
+        /// maxAttachedDevices is set to MAX_DEVICES here, as in the default constructor, so Add
+        /// succeeds while fewer devices than MAX_DEVICES are listed.
         /// </summary>
         public DeviceCollection(Device[] items)
         {
+            maxAttachedDevices = MAX_DEVICES;
             listDevices = new List<Device>(items);
         }
 
