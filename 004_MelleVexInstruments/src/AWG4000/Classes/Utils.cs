@@ -666,6 +666,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 case "Advanced": waveType = WaveformTypeEnum.WaveformComplex; break;
                 case "Standard": waveType = WaveformTypeEnum.WaveformStandard; break;
                 case "Predefined": waveType = WaveformTypeEnum.WaveformPredefined; break;
+                case "Library": waveType = WaveformTypeEnum.WaveformPredefined; break;
             }
             return waveType;
         }
