@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.IO;
 using NationalInstruments.Analysis.SignalGeneration;
 using Evaluant.Calculator;
@@ -517,7 +519,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                             ExpressionEvaluated = formulaArr[0];
                             for (int j = 1; j < formulaArr.Length; j++)
                             {
-                                ExpressionEvaluated += counter.ToString("F9") + formulaArr[j];//9 is the validate decimal precision of the ni framework for somme reason
+                                ExpressionEvaluated += counter.ToString("F9", CultureInfo.InvariantCulture) + formulaArr[j];//9 is the validate decimal precision of the ni framework for somme reason
                             }
 
                             // A new expression is parsed for every sample, so the cost grows with
@@ -772,12 +774,13 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 string endPart = strOut.Substring(pos + 2);
                 string parameterPart = FindFormulaSubstring(endPart);
                 // The base of the natural log is e cut to its first eight characters.
-                strOut = froncPart + "Log(" + parameterPart + "," + Math.E.ToString().Substring(0, 8) + ")" + endPart.Substring(parameterPart.Length);
+                strOut = froncPart + "Log(" + parameterPart + "," + Math.E.ToString(CultureInfo.InvariantCulture).Substring(0, 8) + ")" + endPart.Substring(parameterPart.Length);
 
             }
 
             // Replacements run in this order. "E3" is replaced before "E-3", and the two do not
             // overlap because of the minus sign.
+            strOut = Regex.Replace(strOut, @"(\d*\.?\d+)E(-?[369])", "($1*E$2)");
             strOut = strOut.Replace("E3", "1000");
             strOut = strOut.Replace("E6", "1000000");
             strOut = strOut.Replace("E9", "1000000000");
