@@ -155,7 +155,10 @@ namespace MelleVex.Instruments.AWG4000.Classes
                         // walks it from 0 in step with the data index.
                         ATError er = waveNoise.GenerateWaveformNoise(sampleRate, markEnd - markStart);
                         if (er.ErrorSource != 0)
+                        {
+                            errorResult = er;
                             return false;
+                        }
                         double[] arr = waveNoise.NoisedWaveformValues;
                         if (arr.Length > 0)
                         {
@@ -186,7 +189,10 @@ namespace MelleVex.Instruments.AWG4000.Classes
                             System.Array.Copy(arrData, markStart - start, arrTemp, 0, arrTemp.Length);
                             ATError er = waveFilter.GenerateWaveformFilter(sampleRate, arrTemp);
                             if (er.ErrorSource != 0)
+                            {
+                                errorResult = er;
                                 return false;
+                            }
                             if (arrTemp.Length > 0)
                                 System.Array.Copy(waveFilter.FilteredWaveformValues, 0, arrData, markStart - start, arrTemp.Length);
                             else
@@ -229,7 +235,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 }
                 else if (start + waveLength < markStart || start > markEnd)
                     isRangeAvailable = false;
-                else if (start <= markStart && start + waveLength < markEnd)
+                else if (start <= markStart && start + waveLength <= markEnd)
                 {
                     markEnd = start + waveLength;
                     isRangeAvailable = true;
