@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using System.Drawing;
 
 namespace MelleVex.Instruments.AWG4000.Classes
@@ -549,6 +550,18 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 case "Period": sep = DecimalSeparator.PeriodSeparator; break;
             }
             return sep;
+        }
+
+        /// <summary>
+        /// Reads a number written in the current culture's format. A file saved under a culture
+        /// with the other decimal mark, such as "0,5" read where the mark is a point, reads the same.
+        /// </summary>
+        public static double ParseNumber(string text)
+        {
+            double value;
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+                return value;
+            return double.Parse(text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -251,22 +251,21 @@ namespace MelleVex.Instruments.AWG4000.Classes
                 XmlNode node = doc.SelectSingleNode("//awg:FrequencyInf", xnsm);
                 if (node != null)
                 {
-                    // Parsed with the current culture. Save writes with ToString(), which also
-                    // uses the current culture, so a file may not read back on a machine with a
-                    // different decimal separator.
-                    frequencyInf = double.Parse(node.InnerText);
+                    // Save writes with ToString(), which uses the current culture. ParseNumber
+                    // also reads a file saved on a machine with the other decimal separator.
+                    frequencyInf = Utils.ParseNumber(node.InnerText);
                 }
 
                 node = doc.SelectSingleNode("//awg:AmplitudeInf", xnsm);
                 if (node != null)
                 {
-                    amplitudeInf = double.Parse(node.InnerText);
+                    amplitudeInf = Utils.ParseNumber(node.InnerText);
                 }
 
                 node = doc.SelectSingleNode("//awg:AmplitudeSup", xnsm);
                 if (node != null)
                 {
-                    amplitudeSup = double.Parse(node.InnerText);
+                    amplitudeSup = Utils.ParseNumber(node.InnerText);
                 }
 
                 node = doc.SelectSingleNode("//awg:IntermediateSegment", xnsm);
@@ -280,7 +279,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     nodeSegment = node.SelectSingleNode("awg:Duration", xnsm);
                     if (nodeSegment != null)
                     {
-                        intermediateSegment.Duration = double.Parse(nodeSegment.InnerText);
+                        intermediateSegment.Duration = Utils.ParseNumber(nodeSegment.InnerText);
                     }
 
                     XmlNodeList nodeListComp;
@@ -389,7 +388,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                                     }
                                 default:
                                     {
-                                        wcp.ParameterValue = double.Parse(pn.InnerText);
+                                        wcp.ParameterValue = Utils.ParseNumber(pn.InnerText);
                                         break;
                                     }
                             }
@@ -411,6 +410,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             //return list of components
             return nodeList;
         }
+
 
         private bool SaveWaveformAplitudeProfile(string fileOut)
         {
