@@ -576,8 +576,8 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
             node = doc.CreateNode(XmlNodeType.Element, "Value", namespaceURI);
             // Text-valued parameter types store ParameterString; all others store ParameterValue
-            // in the current culture's number format, which Double.Parse on load reads with the
-            // same culture.
+            // in the current culture's number format; ParseNumber on load also reads a file
+            // written with the other decimal mark.
             switch (par.Parameter)
             {
                 case ParameterType.Formula:
@@ -930,7 +930,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                             // Duration
                             nd = ndl[j].SelectSingleNode("awg:Duration", xnsm);
                             if (nd != null)
-                                ws.Duration = Double.Parse(nd.InnerText);
+                                ws.Duration = Utils.ParseNumber(nd.InnerText);
 
                             //Components
                             XmlNodeList compNl = ndl[j].SelectNodes("awg:Component", xnsm);
@@ -1058,7 +1058,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                                     wcp.ParameterString = nd.InnerText;
                                     break;
                                 default:
-                                    wcp.ParameterValue = Double.Parse(nd.InnerText);
+                                    wcp.ParameterValue = Utils.ParseNumber(nd.InnerText);
                                     break;
                             }
                             wcpList.Add(wcp);
@@ -1090,12 +1090,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
                 node = ndl[i].SelectSingleNode("awg:XPosition", xnsm);
                 if (node != null)
-                    wfMarker.XPosition = Double.Parse(node.InnerText);
+                    wfMarker.XPosition = Utils.ParseNumber(node.InnerText);
 
 
                 node = ndl[i].SelectSingleNode("awg:YPosition", xnsm);
                 if (node != null)
-                    wfMarker.YPosition = Double.Parse(node.InnerText);
+                    wfMarker.YPosition = Utils.ParseNumber(node.InnerText);
 
 
                 node = ndl[i].SelectSingleNode("awg:Master", xnsm);
@@ -1144,7 +1144,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
                     node = nodes[j].SelectSingleNode("awg:Value", xnsm);
                     if (node != null)
-                        wcp.ParameterValue = Double.Parse(node.InnerText);
+                        wcp.ParameterValue = Utils.ParseNumber(node.InnerText);
 
 
                     wcpList.Add(wcp);
@@ -1176,16 +1176,16 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
             node = ndl[0].SelectSingleNode("awg:ScaleFactor", xnsm);
             if (node != null)
-                wfNoise.ScaleFactor = Double.Parse(node.InnerText);
+                wfNoise.ScaleFactor = Utils.ParseNumber(node.InnerText);
 
             node = ndl[0].SelectSingleNode("awg:Amplitude", xnsm);
             if (node != null)
-                wfNoise.Amplitude = Double.Parse(node.InnerText);
+                wfNoise.Amplitude = Utils.ParseNumber(node.InnerText);
 
 
             node = ndl[0].SelectSingleNode("awg:StandardDeviation", xnsm);
             if (node != null)
-                wfNoise.StandardDeviation = Double.Parse(node.InnerText);
+                wfNoise.StandardDeviation = Utils.ParseNumber(node.InnerText);
 
             // Only the first WaveformDigitalNoise element is read. RangeMarkers is assigned only
             // when at least one is present.
