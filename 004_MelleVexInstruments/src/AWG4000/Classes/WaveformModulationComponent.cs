@@ -239,7 +239,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     // The generator's rate matches the widened sample spacing, so the points span
                     // the whole duration.
                     basicFunction.SamplingRate = 1 / (timeUnit *gap);
-                    basicFunction.Phase = phase * cycles;
+                    basicFunction.Phase = phase;
                     rampWeightingIncrease = basicFunction.Generate();
                     break;
                 default:
@@ -546,11 +546,6 @@ namespace MelleVex.Instruments.AWG4000.Classes
                         return (-1);
                     }
                     DataOutValue[r] = DataIn[k - 1];
-                }
-
-                if (reps >= MAX_REPETITIONS)
-                {
-                    reps -= MAX_REPETITIONS;
                 }
             }
 
