@@ -81,6 +81,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             { 
                 num_points++; 
             }
+            if (num_points == 0) { num_points = 1; }
          
 
             // On failure both arrays are left empty rather than holding stale points from an
