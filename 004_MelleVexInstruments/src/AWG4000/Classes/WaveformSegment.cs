@@ -81,8 +81,9 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     }
                     else
                     {
-                        // A component error returns at once and leaves that component's error in
-                        // its own result; this segment's errorResult stays at no error.
+                        // A component error returns at once and copies that component's error
+                        // code and description into this segment's errorResult.
+                        this.errorResult.SetError(2, generateResult.ErrorCode, generateResult.ErrorDescription);
                         return false;
                     }
 
@@ -123,7 +124,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     else if (component.Operation == ComponentOperationType.OperationDivide)
                     {
                         // Division by a zero point gives infinity or NaN rather than an exception;
-                        // infinity is then caught by the amplitude check below.
+                        // infinity or NaN is then caught by the amplitude check below.
                         for (int i = 0; i < this.waveSegmentValues.Length; i++)
                         {
                             this.waveSegmentValues[i] /= pointValues[i];
@@ -139,7 +140,8 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     // An empty segment, with duration below 1, skips the check and counts as
                     // success.
                     if (maxval > MelleVex.Instruments.AWG4000.Properties.Settings.Default.AWGMaxAmplitude ||
-                        minval < (-MelleVex.Instruments.AWG4000.Properties.Settings.Default.AWGMaxAmplitude))
+                        minval < (-MelleVex.Instruments.AWG4000.Properties.Settings.Default.AWGMaxAmplitude) ||
+                        Array.Exists(this.waveSegmentValues, double.IsNaN))
                     {
                         this.tracer.traceError("WaveformSegment", "GenerateSegmentData(): value are out of max or min Amplitude maxval=" + maxval.ToString()+ " minval=" + minval.ToString());
                         this.errorResult.SetError(2, 5001, "Out of range samples values");
