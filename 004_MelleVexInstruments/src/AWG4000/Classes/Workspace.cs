@@ -166,7 +166,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			}
 
 			// Check if file exist
-			if (!this.CreateSolutionDir && File.Exists(this.filePath + this.fileName + fileExtension))
+			if (!this.CreateSolutionDir && File.Exists(Path.Combine(this.filePath, this.fileName + fileExtension)))
 			{
 				errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, (int)AWGErrorCodes.WorkspaceAlreadyExist, AWGErrorMessage.AWGErrorDescription(AWGErrorCodes.WorkspaceAlreadyExist));
 				return (errorResult);
@@ -193,7 +193,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
 			else
 			{
 				solutionPath = this.filePath;
-				workspacePathAndName = solutionPath + fileName + fileExtension;
+				workspacePathAndName = Path.Combine(solutionPath, fileName + fileExtension);
 			}
 
 			// CreateDirectory does nothing if the directory already exists, so calling New on an
