@@ -45,15 +45,17 @@ namespace MelleVex.Instruments.AWG4000
             int nodeCount = 0;
             if (currentDevice != null)
             {
-                // Channel index i and node index nodeCount differ: a pattern-generator channel and
-                // the next one share a single pod node. The skip must match CreateChannelsStatus,
-                // and chanStatus needs an entry for every index reached.
+                // Each channel's node is found by its key, as channel index i and node index
+                // differ: a channel whose node could not be built has none, and a pattern-generator
+                // channel and the next one share a single pod node. chanStatus needs an entry for
+                // every index reached.
                 for (int i = 0; i < currentDevice.Channels.Count; i++)
                 {
-                    UpdateTreeNode(nodeCount, currentDevice.Channels[i], currentDevice.ControlDevice.GetChannel(i), chanStatus[i]);
+                    nodeCount = treeViewChannels.Nodes.IndexOfKey("ch" + currentDevice.Channels[i].ChannelConfiguration.Id);
+                    if (nodeCount >= 0)
+                        UpdateTreeNode(nodeCount, currentDevice.Channels[i], currentDevice.ControlDevice.GetChannel(i), chanStatus[i]);
                     if (currentDevice.Channels[i].ChannelConfiguration.WaveFunctionality == Functionality.PatternGenerator)
                         i++;
-                    nodeCount++;
                 }
             }
         }
