@@ -329,9 +329,8 @@ namespace MelleVex.Instruments.AWG4000
                     // "Acquisition" sit directly below the pod node.
                     TreeNode nodecsm = new TreeNode();
                     nodecsm = CreatePatternTreeNodeView("ch" + ch.ChannelConfiguration.Id, "Acquisition");
-                    // Adding a node to mainNode removes it from nodecsm.Nodes, so the count drops
-                    // while j rises and every other child is skipped. Example: with four children,
-                    // j=0 moves "Settings" and j=1 then moves "Signals Definition".
+                    // Adding a node to mainNode does not take it out of nodecsm.Nodes, so the count
+                    // stays fixed and all four children are moved in their original order.
                     for (int j = 0; j < nodecsm.Nodes.Count; j++)
                     {
                         mainNode.Nodes.Add(nodecsm.Nodes[j]);
@@ -431,6 +430,10 @@ namespace MelleVex.Instruments.AWG4000
             // Dispatch goes by the displayed text, so renaming a node's Text in CreateTreeNode or
             // CreatePatternTreeNodeView also changes which case it reaches. SelectedNode is null
             // when nothing is selected, and top-level nodes have no Parent.
+            if (this.treeViewChannels.SelectedNode == null)
+            {
+                return;
+            }
             switch (this.treeViewChannels.SelectedNode.Text)
             {
                 case "Settings":
