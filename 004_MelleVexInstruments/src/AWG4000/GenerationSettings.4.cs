@@ -355,16 +355,16 @@ namespace MelleVex.Instruments.AWG4000 {
                     //get the current position of the cursor
                     int NewPosition = (int)Math.Ceiling(LastCursorMoved.XPosition);
 
-                    // A cursor released exactly on a whole unit is left alone, so the layout is
+                    // A cursor released exactly on the old slot end is left alone, so the layout is
                     // not rebuilt.
-                    if (NewPosition != LastCursorMoved.XPosition) {
+                    if (NewPosition != LastCursorMoved.XPosition || NewPosition != SeqWavArray[i].StartXSlot + SeqWavArray[i].SlotAmplitude) {
 
                         //Round the cursor position.
                         LastCursorMoved.XPosition = NewPosition;
 
-                        // A slot cannot end before it starts; the cursor snaps back to the old
+                        // A slot cannot end at or before its start; the cursor snaps back to the old
                         // slot end and the widths are unchanged.
-                        if (NewPosition < SeqWavArray[i].StartXSlot) {
+                        if (NewPosition <= SeqWavArray[i].StartXSlot) {
                             //Put the cursor back at the end of the waveform slot
                             NewPosition = (int)(SeqWavArray[i].StartXSlot + SeqWavArray[i].SlotAmplitude);
                             LastCursorMoved.XPosition = NewPosition;
