@@ -284,6 +284,14 @@ namespace MelleVex.Instruments.AWG4000
       {
         MessageBox.Show("Error: " + ex.Message);
       }
+      catch (IOException ex)
+      {
+        MessageBox.Show("Error: " + ex.Message);
+      }
+      catch (UnauthorizedAccessException ex)
+      {
+        MessageBox.Show("Error: " + ex.Message);
+      }
       return false;
     }
 
