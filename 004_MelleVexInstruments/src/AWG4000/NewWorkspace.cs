@@ -638,6 +638,8 @@ namespace MelleVex.Instruments.AWG4000
                             listViewDevices.Items.Add(devices.DeviceList[i].SerialId, LangMessages.GetLabel(1000) + " DEV " + (i + 1).ToString(), 0);
                         else if (devices.DeviceList[i].AWGModelType == InstrumentType.AWG4011)
                             listViewDevices.Items.Add(devices.DeviceList[i].SerialId, LangMessages.GetLabel(1002) + " DEV " + (i + 1).ToString(), 0);
+                        else
+                            continue;
                         // Preselects every device so that OK passes the rule that all devices must
                         // be selected.
                         listViewDevices.Items[listViewDevices.Items.Count - 1].Selected = true;
