@@ -193,6 +193,7 @@ namespace MelleVex.Instruments.AWG4000
             {
                 deviceSetup.AdiacentChannelConfig = new List<Classes.TwinChannelConfig>();
                 pairChConfig = new Classes.TwinChannelConfig();
+                deviceSetup.AdiacentChannelConfig.Add(pairChConfig);
             }
             else
                 pairChConfig = deviceSetup.AdiacentChannelConfig[0];
