@@ -83,6 +83,7 @@ namespace MelleVex.Instruments.AWG4000
         {
             // In DDS mode the marker moves vertically, so it is clamped back inside the range
             // minYValue to maxYValue at the same X position.
+            double yPosition = e.YPosition;
             if (projectType == Functionality.DDS)
             {
                 if (e.YPosition > maxYValue)
@@ -90,11 +91,13 @@ namespace MelleVex.Instruments.AWG4000
                     // The cursor's Tag is its index both in waveformGraph.Cursors and in
                     // gridMarkers.Rows. The two collections must stay in the same order.
                     waveformGraph.Cursors[(int) ((XYCursor) e.Cursor).Tag].MoveCursor(e.XPosition, maxYValue);
+                    yPosition = maxYValue;
                 }
 
                 if (e.YPosition < minYValue)
                 {
                     waveformGraph.Cursors[(int) ((XYCursor) e.Cursor).Tag].MoveCursor(e.XPosition, minYValue);
+                    yPosition = minYValue;
                 }
             }
 
@@ -104,14 +107,14 @@ namespace MelleVex.Instruments.AWG4000
             if ((bool) gridMarkers.Rows[cursorIndex].Cells[4].Value)
             {
                 xPosMasterMarker = e.XPosition;
-                yPosMasterMarker = e.YPosition;
+                yPosMasterMarker = yPosition;
 
                 for (int index = 0; index < gridMarkers.Rows.Count; index++)
                 {
                     if (index != cursorIndex)
                     {
                         // update the relative markers
-                        tbFormatValue.Value = (xPosMasterMarker - waveformGraph.Cursors[index].XPosition)*-1;
+                        tbFormatValue.Value = projectType == Functionality.DDS ? (yPosMasterMarker - waveformGraph.Cursors[index].YPosition)*-1 : (xPosMasterMarker - waveformGraph.Cursors[index].XPosition)*-1;
                         gridMarkers.Rows[index].Cells[3].Value = tbFormatValue.FormattedValue;
                     }
                 }
@@ -119,11 +122,11 @@ namespace MelleVex.Instruments.AWG4000
 
             // Update marker panel
             xPosAbs.Value = e.XPosition;
-            yPosAbs.Value = e.YPosition;
+            yPosAbs.Value = yPosition;
             // Relative values are position minus master position. For example, a master at 2.0 and
             // a marker at 5.5 gives 3.5.
             xPosRel.Value = (xPosMasterMarker - e.XPosition)*-1;
-            yPosRel.Value = (yPosMasterMarker - e.YPosition)*-1;
+            yPosRel.Value = (yPosMasterMarker - yPosition)*-1;
 
             if (projectType == Functionality.DDS)
             {
@@ -336,6 +339,8 @@ namespace MelleVex.Instruments.AWG4000
             {
                 segment.Duration = tbsegmentDuration.Value;
             }
+
+            waveformMemoryTotalFree -= (long)((segment.Duration - storedDuration) * segment.Repetitions);
 
             // Check variation of segment Duration to changing filtering category and the MarkersList if it's necessary
             if (storedDuration != segment.Duration)
