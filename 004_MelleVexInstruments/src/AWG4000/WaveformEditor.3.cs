@@ -40,7 +40,7 @@ namespace MelleVex.Instruments.AWG4000
             levelDrag = LevelTreeListViewItem(itemDrag.Tag.ToString());
             levelOver = LevelTreeListViewItem(itemOver.Tag.ToString());
             // The dragged item may sit on the same level as the target or one level below it. The
-            // Locate calls that follow overwrite this flag.
+            // Locate calls that follow keep this flag false when it is not met.
             if (levelDrag - levelOver >= 0 && levelDrag - levelOver <= 1)
             {
                 success = true;
@@ -49,15 +49,15 @@ namespace MelleVex.Instruments.AWG4000
             // listWaveform makes the move fail.
             if (levelDrag == 0)
             {
-                success = LocateWaveform(itemDrag, ref waveDrag);
+                success = success && LocateWaveform(itemDrag, ref waveDrag);
             }
             else if (levelDrag == 1)
             {
-                success = LocateSegment(itemDrag, ref waveDrag, ref segmentDrag);
+                success = success && LocateSegment(itemDrag, ref waveDrag, ref segmentDrag);
             }
             else if (levelDrag == 2)
             {
-                success = LocateComponent(itemDrag, ref waveDrag, ref segmentDrag, ref compDrag);
+                success = success && LocateComponent(itemDrag, ref waveDrag, ref segmentDrag, ref compDrag);
             }
             // The target is only resolved if the dragged item was found, so the target refs stay
             // null otherwise.
@@ -161,9 +161,14 @@ namespace MelleVex.Instruments.AWG4000
                             {
                                 index = waveOver.SegmentList.IndexOf(segmentOver) + 1;
                             }
+                            int dragIndex = waveDrag.SegmentList.IndexOf(segmentDrag);
                             success = waveDrag.SegmentList.Remove(segmentDrag);
                             if (success)
                             {
+                                if (waveDrag == waveOver && dragIndex < index)
+                                {
+                                    index--;
+                                }
                                 // An index past the end, for example after the last item, falls
                                 // back to Add.
                                 if (index < waveOver.SegmentList.Count)
@@ -199,9 +204,14 @@ namespace MelleVex.Instruments.AWG4000
                         {
                             index = segmentOver.ComponentList.IndexOf(compOver) + 1;
                         }
+                        int dragIndex = segmentDrag.ComponentList.IndexOf(compDrag);
                         success = segmentDrag.ComponentList.Remove(compDrag);
                         if (success)
                         {
+                            if (dragIndex < index)
+                            {
+                                index--;
+                            }
                             if (index < segmentOver.ComponentList.Count)
                             {
                                 segmentOver.ComponentList.Insert(index, compDrag);
