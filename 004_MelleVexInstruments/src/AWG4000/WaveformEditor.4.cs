@@ -328,6 +328,7 @@ namespace MelleVex.Instruments.AWG4000
                     if (this.projectType == Functionality.DDS && this.waveformGraph.Cursors.Count > 0)
                     {
                         this.toolstripMarkerAdd.Enabled = false;
+                        this.btn_AddMarker.Enabled = false;
                         break;
                     }
                 }
