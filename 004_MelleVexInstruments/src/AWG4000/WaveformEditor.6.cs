@@ -174,7 +174,7 @@ namespace MelleVex.Instruments.AWG4000
                         break;
                     // bandstop
                     case FilterType.FilterBandstop:
-                        filter = new KaiserWindowFirBandpassFilter(sampleRate, waveFilter.ListParameter[1].ParameterValue, waveFilter.ListParameter[2].ParameterValue, (int)waveFilter.ListParameter[0].ParameterValue, waveFilter.ListParameter[3].ParameterValue);
+                        filter = new KaiserWindowFirBandstopFilter(sampleRate, waveFilter.ListParameter[1].ParameterValue, waveFilter.ListParameter[2].ParameterValue, (int)waveFilter.ListParameter[0].ParameterValue, waveFilter.ListParameter[3].ParameterValue);
                         filteredData = filter.FilterData(samples);
                         break;
                 }
