@@ -1,8 +1,8 @@
 /* Stand-in for the native SupportLibrary.dll (not to be had) that WaveformFileImport uses to read an
  * oscilloscope's binary trace (.trc) file. That format belongs to the oscilloscope's maker and this
  * stand-in cannot decode it, so both entry points answer -2, which the caller reports as a file of the
- * wrong format, and write nothing to the caller's arrays. (The name arrives as a char array with no
- * terminating zero, so it is not read.) */
+ * wrong format, and write nothing to the caller's arrays. (The name, a zero-terminated char array, is
+ * not read.) */
 
 int TRCFILE_GETARRAYINFO(const void *filename, int *sizeArray, float *samplerate)
 {

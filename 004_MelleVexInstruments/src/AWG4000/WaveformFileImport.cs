@@ -5,6 +5,7 @@ using NationalInstruments.Analysis.Math;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -413,7 +414,7 @@ namespace MelleVex.Instruments.AWG4000
                         // Each data line must hold exactly one number. A trailing carriage return
                         // from CRLF files is accepted as trailing white space; any other extra
                         // text throws, and the catch below cancels.
-                        inputValues[filelinenumber - startPoint] = Double.Parse(tsline);
+                        inputValues[filelinenumber - startPoint] = Double.Parse(tsline, CultureInfo.InvariantCulture);
                     }
 
                     tsline = NextLine(sr); // read next line
@@ -686,9 +687,10 @@ namespace MelleVex.Instruments.AWG4000
                             } while ((time > old) && (z < samples.Length));
                             if (z < samples.Length)
                             {
-                                old = (z - 1) * sourceTimeUnit;
-                                act = (z) * sourceTimeUnit;
-                                resampledValues[actualSample] = samples[z - 1] + (time - old) * (samples[z] - samples[z - 1]) / (act - old);
+                                int k = (z > 1 && time < (z - 1) * sourceTimeUnit) ? z - 1 : z;
+                                old = (k - 1) * sourceTimeUnit;
+                                act = (k) * sourceTimeUnit;
+                                resampledValues[actualSample] = samples[k - 1] + (time - old) * (samples[k] - samples[k - 1]) / (act - old);
                                 actualSample++;
                             }
                         } while ((z < samples.Length) && (actualSample < resampledValues.Length));
@@ -775,12 +777,12 @@ namespace MelleVex.Instruments.AWG4000
                 float[] sampleRate = new float[1];
                 // The first call gets the sample count and rate so that RetArray can be sized
                 // before the second call fills it. The one-element arrays carry the values back.
-                retCode = TRCFILE_GETARRAYINFO(myWSFile.ToCharArray(), sampleArray, sampleRate);
+                retCode = TRCFILE_GETARRAYINFO((myWSFile + "\0").ToCharArray(), sampleArray, sampleRate);
                 if (retCode == 0)
                 {
                     tbSampleRate.Value = sampleRate[0];
                     float[] RetArray = new float[sampleArray[0]];
-                    retCode = TRCFILE_IMPORT(myWSFile.ToCharArray(), RetArray, sampleArray, sampleRate);
+                    retCode = TRCFILE_IMPORT((myWSFile + "\0").ToCharArray(), RetArray, sampleArray, sampleRate);
                     
                     if (retCode == 0)
                     {
@@ -794,7 +796,7 @@ namespace MelleVex.Instruments.AWG4000
                                 outputFile.WriteLine("# Samples: " + sampleArray[0].ToString());
                                 for (int i = 0; i < sampleArray[0]; i++)
                                 {
-                                    outputFile.WriteLine(RetArray[i].ToString());
+                                    outputFile.WriteLine(RetArray[i].ToString(CultureInfo.InvariantCulture));
                                 }
                             }
                         }
