@@ -259,9 +259,9 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         public void FileConversion(byte NumberOfDevice) 
         {
             /// rigenerare il file con la nuova codifica       
-            using (FileStream file = File.OpenRead(@"C:\Documents and Settings\jdoe\Documenti\Progetti\DigitalEditor\DigitalEditor\bin\Project\TEST_I2C.dat"))
+            using (FileStream file = File.OpenRead(FileName))
             {
-                string fileOut = @"C:\Documents and Settings\jdoe\Documenti\Progetti\DigitalEditor\DigitalEditor\bin\Project\new.dat";
+                string fileOut = Path.Combine(Path.GetDirectoryName(FileName), "new.dat");
                           
                 // The input is split into NumberOfDevice equal blocks, one per device; a file
                 // length not divisible by NumberOfDevice drops the trailing bytes.
@@ -422,7 +422,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {            
             using (FileStream file = File.OpenRead(FileName))
             {
-                string fileOut = @"C:\Documents and Settings\jdoe\Documenti\Progetti\DigitalEditor\DigitalEditorStep3\bin\Project\n-hispeed.dat";
+                string fileOut = Path.Combine(Path.GetDirectoryName(FileName), "n-hispeed.dat");
                 byte[] buffer = new byte[1024];
                 
                 ////////////////////////// Fase 1: ATLab per ogni pod mette dentro l'ObviMex dati di un solo tipo di segnale
