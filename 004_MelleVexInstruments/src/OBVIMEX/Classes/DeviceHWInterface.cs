@@ -592,14 +592,14 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
             // Paths are sent as ASCII bytes, so any non-ASCII character in the folder name turns
             // into '?'.
-            Byte[] resultarray = encoding.GetBytes(PcstarUp);
+            Byte[] resultarray = encoding.GetBytes(PcstarUp + "\0");
 
 
             //Demo mode data folder under Setup
             string demofilefolder = Application.StartupPath + "\\DemoData";
 
             System.Text.ASCIIEncoding encode = new System.Text.ASCIIEncoding();
-            Byte[] demofolderarray = encode.GetBytes(demofilefolder);
+            Byte[] demofolderarray = encode.GetBytes(demofilefolder + "\0");
 
 
             ret = LOGIC_ANALYZER_READ_DATA(resultarray, demofolderarray);
@@ -1055,7 +1055,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int ret = 1;
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
             // The library path is sent as ASCII bytes.
-            Byte[] resultarray = encoding.GetBytes(DllPath);
+            Byte[] resultarray = encoding.GetBytes(DllPath + "\0");
 
             ret = LOGIC_ANALYZER_EXT_DEVICE_OPEN(resultarray);
             // Success here is 0, not 1 as for the other calls, and errorResult is not touched.
