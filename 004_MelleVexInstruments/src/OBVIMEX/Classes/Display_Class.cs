@@ -484,7 +484,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     nextBits = nextBits + ((UInt64)((byte[])BusSignalsIn[i])[j] << ((BusSignalsIn.Count - 1)) - i);
                     nextBitsList.Add(((byte[])BusSignalsIn[i])[j]);
                 }
-                if (lastValue != nextBits)
+                if (lastValue != nextBits || ToBinaryString(lastBitsList) != ToBinaryString(nextBitsList))
                 {
 
                     //Draw the vertical lines, build the xTransitionArray
@@ -617,6 +617,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                         yPoint1 = (double)yArraydraft1[i - 1];
                         yPoint2 = (double)yArraydraft1[i + 2];
                     }
+                    if (double.IsNaN(yPoint2))
+                    {
+                        yPoint2 = yPoint1;
+                    }
                     yArraydraft1[i] = yPoint1;
                     yArraydraft1[i + 1] = yPoint2;
                     objExtraPlots.XPoint[0] = (double)xArraydraft1[i];
@@ -666,9 +670,8 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {
             if (YValue.Length != 0)
             {
-                // The loop has no upper bound. It relies on some non-NaN value being found before
-                // the end of the array.
-                for (int i = 0; ; )
+                // The loop stops at the first non-NaN value or at the end of the array.
+                for (int i = 0; i < YValue.Length; )
                 {
                     if (double.IsNaN(YValue[i]))
                     {
