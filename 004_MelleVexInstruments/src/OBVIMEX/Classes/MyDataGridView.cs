@@ -11,9 +11,9 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
         protected override void SetSelectedCellCore(int columnIndex, int rowIndex, bool selected)
         {
-            // A selection on the last row is moved to the row above it. With only one row, this
-            // becomes row -1.
-            if (rowIndex < this.RowCount - 1)
+            // A selection on the last row is moved to the row above it. With only one row, the
+            // selection stays on that row.
+            if (rowIndex < this.RowCount - 1 || rowIndex == 0)
             {
                 base.SetSelectedCellCore(columnIndex, rowIndex, selected);
             }
