@@ -222,7 +222,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     MessageBox.Show("Data File exported succesfully.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            catch (System.ApplicationException error)
+            catch (System.Exception error)
             {
                 MessageBox.Show("Error: " + error.Message);
                 return false;
@@ -244,12 +244,12 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                     int pod = i / samplesPerDeviceAndSignal / NumberOfDevice;
                     lstruct.signalIndex = signalsArray.IndexOf(pod);
-                    lstruct.samplesStart = i - pod * samplesPerDeviceAndSignal;
+                    lstruct.samplesStart = i - pod * samplesPerDeviceAndSignal * NumberOfDevice;
                     i++;
 
                     // A run stops at its pod's block end, so runs never join across pods.
-                    for (; (i < samplesPerDeviceAndSignal * (pod + 1)) && (i < SamplesArray.Length) && (SamplesArray[i] >= (byte)ValueSamples_type.HiZ); i++) ;
-                    lstruct.samplesEnd = i - pod * samplesPerDeviceAndSignal;
+                    for (; (i < samplesPerDeviceAndSignal * NumberOfDevice * (pod + 1)) && (i < SamplesArray.Length) && (SamplesArray[i] >= (byte)ValueSamples_type.HiZ); i++) ;
+                    lstruct.samplesEnd = i - pod * samplesPerDeviceAndSignal * NumberOfDevice;
                     HiZIntervalList.Add(lstruct);
                 }
                 else
