@@ -240,10 +240,14 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 {// Glitches filtering
 
                     // Accepts the edge only if the next glitchSize samples stay high. Near the end
-                    // of the buffer this read can run into the next pod's block.
+                    // of the buffer only the samples left in this signal's block are checked.
                     bool allHigh = true;
                     for (int j = 0; j < glitchSize; j++)
                     {
+                        if (j + i + 1 >= dataBufLength)
+                        {
+                            break;
+                        }
                         if (dataBuffer[startIndexData + j + i + 1] == 0)
                         {
                             allHigh = false; break;
@@ -449,7 +453,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 {
                     if (headerWasDrawed) break;
 
-                    if (dataBuffer[i + offsetMosi[j]] == 0 && (maskCpol & (1 << j)) > 0)
+                    if ((maskCpol & (1 << j)) > 0 && offsetMosi[j] >= 0 && dataBuffer[i + offsetMosi[j]] == 0)
                     {
                         // Segments come in triples, so a non-empty list has at least three entries
                         // to close.
@@ -508,6 +512,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                         {
                             for (int k = 0; k < glitchSize; k++)
                             {
+                                if (i + k + 1 >= samplesPerSignal)
+                                {
+                                    break;
+                                }
                                 if (dataBuffer[offsetSsn + i + k + 1] == path_0_Sstate_Type)
                                 {
                                     quit = false;
