@@ -290,7 +290,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                                 isFirstRead = true;
                             }
                             else
-                                Value = 1;
+                            {
+                                Value = 0;
+                                isFirstRead = true;
+                            }
                         }
                         else
                             isFirstRead = false;
@@ -310,7 +313,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                                 Value = 0;
                             }
                             else
-                                value = 0;
+                            {
+                                isFirstRead = true;
+                                Value = 1;
+                            }
                         }
                         else
                             isFirstRead = false;
@@ -400,10 +406,13 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 {
                     timeval = (double)(double)((start + Offset) * pDeltaT1);
                     // A hit exactly at the start time is discarded and the search runs again from
-                    // there, so repeated searches move on to the next event.
+                    // there (one sample earlier when searching backwards), so repeated searches
+                    // move on to the next event.
                     if (timeval == pStartTime1)
                     {
                         stop = false;
+                        if (!Direction)
+                            start--;
                     }
                     else
                         return (double)(double)((start + Offset) * pDeltaT1);
@@ -524,7 +533,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                                 isFirstRead = true;
                             }
                             else
-                                Value = 1;
+                            {
+                                Value = 0;
+                                isFirstRead = true;
+                            }
                         }
                         else
                             isFirstRead = false;
@@ -544,7 +556,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                                 Value = 0;
                             }
                             else
-                                value = 0;
+                            {
+                                isFirstRead = true;
+                                Value = 1;
+                            }
                         }
                         else
                             isFirstRead = false;
@@ -634,6 +649,8 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     if (timeval == pStartTime1)
                     {
                         stop = false;
+                        if (!Direction)
+                            start--;
                     }
                     else
                         return (double)(double)((start + Offset) * pDeltaT1);
