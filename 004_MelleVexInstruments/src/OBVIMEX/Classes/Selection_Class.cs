@@ -734,7 +734,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     for (int k = 0; k < SourceListArray[j].Length; k++)
                     {
                         // A value of 2 marks a HiZ sample; such data cannot be pasted onto a NoHiZ
-                        // bus. On refusal, count and count1 are left unchanged.
+                        // bus. On refusal, count and count1 still move to the next pair.
                         if (SourceListArray[count][k] == (byte)2)
                         {
                             canPaste = false;
@@ -754,6 +754,9 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     else
                     {
                         MessageBox.Show(" NoHiZ signal selected", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                        count--;
+                        count1--;
                     }
                 }
                 else
@@ -785,11 +788,11 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                     int Index = i / ArrayLength / NumberOfDevice;
                     HiZIS.signalIndex = this.signalsArray.IndexOf(Index);
-                    HiZIS.samplesStart = i - Index * ArrayLength;
+                    HiZIS.samplesStart = i - Index * ArrayLength * NumberOfDevice;
                     i++;
-                    while ((i < (ArrayLength * (Index + 1))) && (SamplesArray[i] >= 2))
+                    while ((i < (ArrayLength * NumberOfDevice * (Index + 1))) && (SamplesArray[i] >= 2))
                         i++;
-                    HiZIS.samplesEnd = i - Index * ArrayLength;
+                    HiZIS.samplesEnd = i - Index * ArrayLength * NumberOfDevice;
 
                     HiZIntervalList.Add(HiZIS);
                 }
