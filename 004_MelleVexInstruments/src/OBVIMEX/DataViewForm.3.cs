@@ -463,7 +463,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                 break;
                             case OBVIMEXChannelType.Digital_HighSpeed:
 
-                                DataGridHS.CurrentCell = DataGridHS.Rows[DataGridHS.RowCount - 1].Cells[0];
+                                DataGridHS.CurrentCell = DataGridHS.Rows[Math.Max(0, (int)(Input.Trigger * DeltaT_normal / DeltaT_hispeed) - (int)x_offset_hispeed)].Cells[0];
                                 MoveMarkerHS(MasterMarkerIndexHS, DataGridHS.CurrentCell.RowIndex);
                                 Search.StartTime = DataGridHS.CurrentCell.RowIndex;
                                 break;
