@@ -476,6 +476,8 @@ namespace MelleVex.Instruments.OBVIMEX
                 if (NormalEnable)
                 {
 
+                    if (!DataGridNormal.Columns[Column].Visible)
+                        Column = 0;
                     DataGridNormal.FirstDisplayedCell = DataGridNormal[Column, Row];
                     UpdateDataGrid_Markers();
 
@@ -483,6 +485,8 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
                 if (HSEnable)
                 {
+                    if (!DataGridHS.Columns[ColumnHS].Visible)
+                        ColumnHS = 0;
                     DataGridHS.FirstDisplayedCell = DataGridHS[ColumnHS, RowHS];
                     UpdateDataGridHS_Markers();
                 }
