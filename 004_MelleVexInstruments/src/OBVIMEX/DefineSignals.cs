@@ -309,7 +309,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             }
                             if (Count_HS != -1)
                             {
-                                Index_Prec_HS = templist[Count_HS].ChannelList.FindIndex(delegate(Bus_Class q) { return q.ChannelDescription == item.Items[i].Text; });
+                                Index_Prec_HS = templist[Count_HS].ChannelList.FindIndex(delegate(Bus_Class q) { return q.ChannelDescription == "HS" + item.Items[i].Text; });
                                 if (Index_Prec_HS != -1)
                                 {
                                     templist[Count_HS].ChannelList[Index_Prec_HS].ChannelDescription = "HS" + SignalName.Text + NValue;
