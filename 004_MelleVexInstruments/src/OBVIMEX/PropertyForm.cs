@@ -138,6 +138,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // designer settings and NumericUpDown defaults, PlotSpacing takes 0 to 100 and
             // RowHeight 4 to 100.
             PlotSpacing.Value = (decimal)LocalProperty.SignalDy;
+            AllRowsCheck.Checked = LocalProperty.RowHeigth != -1;
             RowHeight.Enabled = AllRowsCheck.Checked;
             // -1 means no common row height; the box then shows 20 until the user enables it.
             if (LocalProperty.RowHeigth == -1) RowHeight.Value = 20;
