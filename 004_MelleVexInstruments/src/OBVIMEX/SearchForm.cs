@@ -353,8 +353,9 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             else
             {
-                FromMenu.Text = FromMenu.DropDownItems[LocalSearch.From].Text;
-                FromMenu.Tag = LocalSearch.From;
+                FromMenu.Text = FromMenu.DropDownItems[0].Text;
+                FromMenu.Tag = 0;
+                LocalSearch.From = 0;
             }
 
             switch (Search_Channel.BusType)
@@ -525,11 +526,13 @@ namespace MelleVex.Instruments.OBVIMEX
                             // the new digit count, then keeps that size fixed.
                             BusValue.AutoSize = true;
                             BusValue.AutoSize = false;
+                            BusValue.Range = new NationalInstruments.UI.Range(0, Math.Pow(2, (double)Search_Channel.ChannelList.Count) - 1);
                             break;
                         case 1: // hex
                             BusValue.FormatMode = NumericFormatMode.CreateHexadecimalMode((int)Math.Ceiling((double)Search_Channel.ChannelList.Count / 4));
                             BusValue.AutoSize = true;
                             BusValue.AutoSize = false;
+                            BusValue.Range = new NationalInstruments.UI.Range(0, Math.Pow(2, (double)Search_Channel.ChannelList.Count) - 1);
                             break;
                         case 2: // decimal           
                             BusValue.FormatMode = NumericFormatMode.CreateGenericMode("F0");
