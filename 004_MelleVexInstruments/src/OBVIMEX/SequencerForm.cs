@@ -628,7 +628,8 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 // The jump buttons are enabled only where an insert above this row would be
                 // outside every loop.
-                bool jump = LoopCheck4Jump(SequencerGrid.CurrentCell.RowIndex);
+                bool jump = LoopCheck4Jump(SequencerGrid.CurrentCell.RowIndex) &&
+                    (LocalSequencerList.Count < SequencerForm.InstructionMax);
                 JumpIfEventOP.Enabled = jump;
                 JumpToOP.Enabled = jump;
 
