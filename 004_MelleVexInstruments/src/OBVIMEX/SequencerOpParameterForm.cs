@@ -263,7 +263,9 @@ namespace MelleVex.Instruments.OBVIMEX
                     Text = "Load event mask parameters window";
                     break;
                 case SequencerOpcodeType.SEQ_RETURN:
+                    UpdateControlPart();
                     LoopMode.Enabled = true;
+                    Repetitions.Enabled = false;
                     Text = "Return parameters window";
                     break;
                 case SequencerOpcodeType.SEQ_REPEAT_VECTORS:
