@@ -115,14 +115,36 @@ namespace MelleVex.Instruments.OBVIMEX
                     DataGridViewRow row = (DataGridViewRow)e.Data.GetData(typeof(DataGridViewRow));
                     // Insert runs after RemoveAt, so the target index counts rows with the dragged
                     // row already taken out.
+                    var movedWaveform = waveformList[row.Index];
+                    waveformList.RemoveAt(row.Index);
+                    waveformList.Insert(hitTestOverItem.RowIndex, movedWaveform);
+                    var movedSignals = selectedSignalsList[row.Index];
+                    selectedSignalsList.RemoveAt(row.Index);
+                    selectedSignalsList.Insert(hitTestOverItem.RowIndex, movedSignals);
+                    // Sequencer entries name waveforms by list index, so they follow the move.
+                    for (int i = 0; i < SequencerList.Count; i++)
+                    {
+                        var instruction = SequencerList[i];
+                        if (instruction.Opcode == SequencerOpcodeType.SEQ_REPEAT_VECTORS ||
+                            instruction.Opcode == SequencerOpcodeType.SEQ_SYNC_REPEAT_VECTORS)
+                        {
+                            int vector = (int)instruction.VectorNumber;
+                            if (vector == row.Index) vector = hitTestOverItem.RowIndex;
+                            else if (row.Index < vector && vector <= hitTestOverItem.RowIndex) vector--;
+                            else if (hitTestOverItem.RowIndex <= vector && vector < row.Index) vector++;
+                            instruction.VectorNumber = (uint)vector;
+                            SequencerList[i] = instruction;
+                        }
+                    }
                     WaveformListGrid.Rows.RemoveAt(row.Index);
                     WaveformListGrid.Rows.Insert(hitTestOverItem.RowIndex, row);
 
                     WaveformListGrid.ClearSelection();
                     WaveformListGrid.Rows[hitTestOverItem.RowIndex].Selected = true;
-                    // Only the grid rows move; the selection is then reloaded from waveformList at
-                    // the new index.
+                    // The grid rows and both lists move together; the selection is then reloaded
+                    // from waveformList at the new index.
                     WafeformListGrid_ModifySelectionNew(WaveformListGrid.SelectedRows[0].Index);
+                    PatternModify();
                 }
         }
 
@@ -561,7 +583,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     clockToolStripMenuItem.Enabled = false;
                     counterToolStripMenuItem.Enabled = false;
                 }
-                if (ModifierKeys == Keys.Control)
+                if (ModifierKeys == Keys.Control && e.RowIndex >= 0)
                 {
                     dataGridEdit.CurrentCell = dataGridEdit.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // Control-click switches editing to programmatic only, so typing does not open
