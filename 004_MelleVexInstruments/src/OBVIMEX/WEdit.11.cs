@@ -50,10 +50,10 @@ namespace MelleVex.Instruments.OBVIMEX
 							{
 								rowStartSel = 0;
 								// One grid row per sample per pod. For example, 4000 samples over
-								// 4 pods gives rowEndSel = 1000.
-								rowEndSel = NormalSamplesArray.Length / numberOfPod;
+								// 4 pods gives rowEndSel = 999.
+								rowEndSel = NormalSamplesArray.Length / numberOfPod - 1;
 								colStartSel = 0;
-								colEndSel = dataGridEdit.ColumnCount;
+								colEndSel = dataGridEdit.ColumnCount - 1;
 							}
 							else
 							{
@@ -562,7 +562,8 @@ namespace MelleVex.Instruments.OBVIMEX
 			{
 				for (int j = (exportDataArguments.startColumn); j < (exportDataArguments.stopColumn); j++)
 				{
-					baseLine = baseLine.ToString() + System.Convert.ToString(dataGridEdit.Columns[j].HeaderText) + ", ";
+					if (dataGridEdit.Columns[j].Visible)
+						baseLine = baseLine.ToString() + System.Convert.ToString(dataGridEdit.Columns[j].HeaderText) + ", ";
 				}
 
 				file.WriteLine(baseLine);
@@ -639,6 +640,10 @@ namespace MelleVex.Instruments.OBVIMEX
 			ExportingToolBar.Visible = false;
 
 			dataGridEdit.Visible = true;
+			if (e.Error != null)
+			{
+				MessageBox.Show("Error: " + e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
 			ExportBgWorker.Dispose();
 		}
 
