@@ -25,7 +25,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             List<byte> array = new List<byte>();
             for (int signalIndex = 0; signalIndex < Selection.SelectedList.Count; signalIndex++)
-            { array.Add(NormalSamplesArray[(int)Decimation.SignalsArray[Selection.SelectedList[signalIndex].ChannelNumber] * SelectedWaveformLength + position]); }
+            { array.Add(SelectedSamplesArray[(int)Decimation.SignalsArray[Selection.SelectedList[signalIndex].ChannelNumber] * SelectedWaveformLength + position]); }
 
             return array;
         }
@@ -76,6 +76,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     // sample's interval picks that sample.
                     xPos = xPos / Selection.DeltaT;
                     int i1 = (int)xPos;
+                    if (i1 > SelectedWaveformLength - 1) i1 = SelectedWaveformLength - 1;
                     List<byte> startValue = new List<byte>();
                     startValue = ReadValue(i1);
 
@@ -130,7 +131,8 @@ namespace MelleVex.Instruments.OBVIMEX
                 rangeAnnotation.RangeFillColor = Color.Blue;
                 rangeAnnotation.RangeFillStyle = FillStyle.Solid;
                 XYGraph.Annotations.Add(rangeAnnotation);
-                EditingToolbar_EnDi(true);
+                if (Selection.SignalPropertyGroup[3].Property != true)
+                    EditingToolbar_EnDi(true);
 
                 // Clock and counter editing are turned off when the selection covers fewer than 4
                 // samples.
@@ -160,7 +162,6 @@ namespace MelleVex.Instruments.OBVIMEX
             if (xPos >= 0 && yPos >= 0)
             {
                 DoubleClickMakeSelection(xPos, yPos);
-                EditingToolbar_EnDi(true);
                 Drawing = false;
             }
         }
