@@ -197,6 +197,7 @@ namespace MelleVex.Instruments.OBVIMEX
 				else
 				{
 					this.DialogResult = DialogResult.None;
+					e.Cancel = true;
 				}
 			}
 		}
@@ -387,7 +388,7 @@ namespace MelleVex.Instruments.OBVIMEX
 									j++;
 									for(int k = 0; k < this.OBVIMEXBus[i].ChannelList.Count; k++)
 									{
-										if(this.OBVIMEXBus[i].ChannelList[k].SamplesScale)
+										if(this.OBVIMEXBus[i].ChannelList[k].SamplesScale && this.OBVIMEXBus[i].RowState == OBVIMEXRowState.Expandend)
 										{
 											ulong XSample = (ulong)(XYGraph.Cursors[MasterMarkerIndex].XPosition / DeltaT_hispeed) - x_offset_hispeed;
 											this.gridData.Rows[j].Cells[2].Value = XSample;
