@@ -663,7 +663,7 @@ namespace MelleVex.Instruments.OBVIMEX
 			// Starts a drag only while the left button is held and no resize cursor is showing, so
 			// resizing a row or column isn't taken as a drag. SelectedRows[0] needs a selected
 			// row.
-			if (e.Button == MouseButtons.Left &&
+			if (e.Button == MouseButtons.Left && gridData.SelectedRows.Count > 0 &&
 				Cursor.Current != Cursors.SizeNS && Cursor.Current != Cursors.SizeWE)
 			{
 				DataGridViewRow rowSelected = gridData.SelectedRows[0];
