@@ -40,6 +40,11 @@ namespace MelleVex.Instruments.OBVIMEX
                 // The dragged row travels in the drag data as a DataGridViewRow. Columns 6 and 3
                 // hold the bus type and channel type.
                 DataGridViewRow dataGridViewRowOver = (DataGridViewRow)e.Data.GetData(typeof(DataGridViewRow));
+                if (dataGridViewRowOver == null)
+                {
+                    e.Effect = DragDropEffects.None;
+                    return;
+                }
                 DataGridViewRow dataGridViewRow = gridData.Rows[hitTestOverItem.RowIndex];
 
                 OBVIMEXBusType busTypeOver = (OBVIMEXBusType)dataGridViewRowOver.Cells[6].Value;
@@ -650,6 +655,10 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     XYGraph.Cursors[i].Tag = i;
                     gridMarkers.Rows[i].Cells[1].Value = i;
+                    if ((bool)gridMarkers.Rows[i].Cells[4].Value)
+                    {
+                        MasterMarkerIndex = i;
+                    }
                 }
                 MTPosAbs.Enabled = true;
                 MTPosRel.Enabled = true;
