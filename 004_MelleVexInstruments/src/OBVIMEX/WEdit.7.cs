@@ -277,27 +277,27 @@ namespace MelleVex.Instruments.OBVIMEX
 
     private void UpdateGttTButtonItemList()
     {
-      // Entries 3-4 depend on high-speed samples being loaded, and entries 5-6 on analog being
+      // Entries 4-5 depend on high-speed samples being loaded, and entries 6-7 on analog being
       // enabled.
       if (HiSpeedSamplesArray != null)
       {
-        GtTTGotoMenu.DropDownItems[3].Enabled = true;
         GtTTGotoMenu.DropDownItems[4].Enabled = true;
+        GtTTGotoMenu.DropDownItems[5].Enabled = true;
       }
       else
       {
-        GtTTGotoMenu.DropDownItems[3].Enabled = false;
         GtTTGotoMenu.DropDownItems[4].Enabled = false;
+        GtTTGotoMenu.DropDownItems[5].Enabled = false;
       }
       if (analogEn)
       {
-        GtTTGotoMenu.DropDownItems[5].Enabled = true;
         GtTTGotoMenu.DropDownItems[6].Enabled = true;
+        GtTTGotoMenu.DropDownItems[7].Enabled = true;
       }
       else
       {
-        GtTTGotoMenu.DropDownItems[5].Enabled = false;
         GtTTGotoMenu.DropDownItems[6].Enabled = false;
+        GtTTGotoMenu.DropDownItems[7].Enabled = false;
       }
     }
 
