@@ -101,6 +101,18 @@ namespace MelleVex.Instruments.OBVIMEX
             waveformList.RemoveAt(index);
             selectedSignalsList.RemoveAt(index);
 
+            for (int i = 0; i < SequencerList.Count; i++)
+            {
+                if ((SequencerList[i].Opcode == SequencerOpcodeType.SEQ_REPEAT_VECTORS ||
+                    SequencerList[i].Opcode == SequencerOpcodeType.SEQ_SYNC_REPEAT_VECTORS) &&
+                    (Int64)SequencerList[i].VectorNumber > index)
+                {
+                    var instruction = SequencerList[i];
+                    instruction.VectorNumber--;
+                    SequencerList[i] = instruction;
+                }
+            }
+
             WaveformListGrid.Rows.Remove(WaveformListGrid.SelectedRows[0]);
 
             // SelectedRows[0] is read only when rows remain. With no waveforms left, the graph
@@ -394,8 +406,11 @@ namespace MelleVex.Instruments.OBVIMEX
             if (sequencerList[instructionIndex].LoopMode == SequencerLoopType.LOOP_BEGIN)
             {
                 // Loop found
-                loopRep = sequencerList[instructionIndex].LoopRepetitions;
-                loopBeginIndex = instructionIndex;
+                if (loopBeginIndex != instructionIndex)
+                {
+                    loopRep = sequencerList[instructionIndex].LoopRepetitions;
+                    loopBeginIndex = instructionIndex;
+                }
                 instructionIndex++;
                 return;
             }
@@ -410,6 +425,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
                 else // reached end of loop
                 {
+                    loopBeginIndex = -1;
                     instructionIndex++;
                     return;
                 }
@@ -435,7 +451,7 @@ namespace MelleVex.Instruments.OBVIMEX
             bool MaxSamplesReached = false;
 
             int loopRep = 0;
-            int loopBeginIndex = 0;
+            int loopBeginIndex = -1;
 
             while (SIndex < sequencerList.Count && MaxSamplesReached == false)
             {
@@ -947,7 +963,8 @@ namespace MelleVex.Instruments.OBVIMEX
                     selectionRange.RangeFillStyle = FillStyle.Solid;
                     XYGraph.Annotations.Add(selectionRange);
 
-                    EditingToolbar_EnDi(true);
+                    if (Selection.SignalPropertyGroup[3].Property != true)
+                        EditingToolbar_EnDi(true);
 
                     // Selections narrower than 4 samples disable the clock and counter tools.
                     if (Selection.XEnd - Selection.XStart < 4)
