@@ -673,7 +673,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     return null;
                 }
             }
-            catch (ApplicationException exc)
+            catch (Exception exc)
             {
                 MessageBox.Show("Error: " + exc.Message);
                 return null;
@@ -758,7 +758,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     }
                 }
             }
-            catch (ApplicationException exc)
+            catch (Exception exc)
             {
                 MessageBox.Show("Error: " + exc.Message);
             }
