@@ -304,9 +304,9 @@ namespace MelleVex.Instruments.OBVIMEX
                                     j++;
                                     for (int l = 0; l < OBVIMEXBus[i].ChannelList.Count; l++)
                                     {
-                                        // Unlike the normal-frequency branch, this condition does
-                                        // not check RowState.
-                                        if (OBVIMEXBus[i].ChannelList[l].SamplesScale == true)
+                                        // As in the normal-frequency branch, this condition also
+                                        // checks RowState.
+                                        if (OBVIMEXBus[i].ChannelList[l].SamplesScale == true && OBVIMEXBus[i].RowState == Classes.OBVIMEXRowState.Expandend)
                                         {
                                             index = (ulong)(XYGraph.Cursors[MasterMarkerIndex].XPosition / DeltaT_hispeed) - x_offset_hispeed;
                                             gridData.Rows[j].Cells[2].Value = index;
