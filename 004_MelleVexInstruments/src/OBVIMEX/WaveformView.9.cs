@@ -369,23 +369,23 @@ namespace MelleVex.Instruments.OBVIMEX
 		{
 			// The high-speed entries are enabled only when a high-speed capture exists, and the
 			// analog ones only when analog is on.
-			GtTTGotoMenu.DropDownItems[3].Enabled = true;
 			GtTTGotoMenu.DropDownItems[4].Enabled = true;
+			GtTTGotoMenu.DropDownItems[5].Enabled = true;
 		}
 		else
 		{
-			GtTTGotoMenu.DropDownItems[3].Enabled = false;
 			GtTTGotoMenu.DropDownItems[4].Enabled = false;
+			GtTTGotoMenu.DropDownItems[5].Enabled = false;
 		}
 		if (analogEn)
 		{
-			GtTTGotoMenu.DropDownItems[5].Enabled = true;
 			GtTTGotoMenu.DropDownItems[6].Enabled = true;
+			GtTTGotoMenu.DropDownItems[7].Enabled = true;
 		}
 		else
 		{
-			GtTTGotoMenu.DropDownItems[5].Enabled = false;
 			GtTTGotoMenu.DropDownItems[6].Enabled = false;
+			GtTTGotoMenu.DropDownItems[7].Enabled = false;
 		}
 	}
 
