@@ -303,7 +303,8 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 for (int c = vx.startColumn; c < vx.stopColumn; c++)
                 {
-                    hdrP = hdrP.ToString() + Convert.ToString(dataGridEdit.Columns[c].HeaderText) + ", ";
+                    if (dataGridEdit.Columns[c].Visible)
+                        hdrP = hdrP.ToString() + Convert.ToString(dataGridEdit.Columns[c].HeaderText) + ", ";
                 }
                 logFile.WriteLine(hdrP);
 
@@ -362,6 +363,8 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             ExportingToolBar.Visible = false;
             dataGridEdit.Visible = true;
+            if (e.Error != null)
+                MessageBox.Show("Error: " + e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             ci.Invoke(this, "Exporting End");
             ExportBgWorker.Dispose();
