@@ -846,6 +846,7 @@ namespace MelleVex.Instruments.Utilities
             if (value == 0)
             {
                 unitLabel.Text = " ";
+                symbolStored = ' ';
             }
             else if (symbolStored == 'p')
             {
@@ -910,7 +911,7 @@ namespace MelleVex.Instruments.Utilities
         {
             try
             {
-                value = double.Parse(EditText.Text);
+                value = double.Parse(EditText.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                 switch (symbolStored)
                 {
                     case 'p':
