@@ -305,6 +305,50 @@ namespace MelleVex.Tests.FunctGen
             }
         }
 
+        [Fact]
+        public void KeypadEntryUnderACommaCultureKeepsTheDecimalPoint()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (MainPanel panel = Start(null))
+                {
+                    MelleVex.Instruments.AWG4000.Classes.MyNumericControl amplitude = Get<MelleVex.Instruments.AWG4000.Classes.MyNumericControl>(panel, "CH2Amplitude");
+                    amplitude.Value = 2.5;
+                    MethodInfo click = amplitude.GetType().GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                    MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                    click.Invoke(amplitude, new object[] { mouse });
+                    // the keypad opens on the shown text "2,500" and writes its point as '.'
+                    foreach (string[] keys in new[] { new[] { "OK" }, new[] { "1", ".", "5", "OK" } })
+                    {
+                        MelleVex.Tests.AWGUI.Forms.When<MelleVex.Instruments.Utilities.OnScreenKeyboard>(k =>
+                        {
+                            foreach (string key in keys)
+                                Key(k, key).PerformClick();
+                        });
+                        click.Invoke(amplitude, new object[] { mouse });
+                        Assert.Equal(keys.Length == 1 ? 2.5 : 1.5, amplitude.Value);
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        private static Button Key(System.Windows.Forms.Control parent, string text)
+        {
+            foreach (System.Windows.Forms.Control c in parent.Controls)
+            {
+                Button b = c is Button && c.Text == text ? (Button)c : Key(c, text);
+                if (b != null)
+                    return b;
+            }
+            return null;
+        }
+
         private static double Max(double[] y) { double m = double.MinValue; foreach (double v in y) m = Math.Max(m, v); return m; }
         private static double Min(double[] y) { double m = double.MaxValue; foreach (double v in y) m = Math.Min(m, v); return m; }
         private static int Count(double[] y, double value) { int n = 0; foreach (double v in y) if (Math.Abs(v - value) < 1e-6) n++; return n; }
