@@ -243,6 +243,17 @@ namespace MelleVex.Tests.PWMGen
         }
 
         [Fact]
+        public void NegativeAmplitudeBeyondTheLimitKeepsItsSign()
+        {
+            using (MainPanel panel = Start("4PWM0014"))
+            {
+                // an inverted pulse stays inverted at the 6 V limit of 50 Ohm
+                Edit(panel, "PulseAmplitudeCh1").Value = -10;
+                Assert.Equal(-6, Edit(panel, "PulseAmplitudeCh1").Value);
+            }
+        }
+
+        [Fact]
         public void ModulationFrequencyIsPlannedInWholePulsePeriods()
         {
             using (MainPanel panel = Start("4PWM0007"))
