@@ -108,6 +108,25 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void NewWorkspaceWithoutASolutionFolderIsSavedInTheChosenFolderAndNotMadeTwice()
+        {
+            string dir = NewFolder();
+            Workspace ws = new Workspace();
+            ws.FilePath = dir;
+            ws.FileName = "Bench";
+            ws.Devices.Add(DemoFourChannelDevice());
+
+            Assert.Equal(0, ws.New().ErrorSource);
+            Assert.Equal(0, ws.Save().ErrorSource);
+            Assert.True(File.Exists(Path.Combine(dir, "Bench.wsp")));
+
+            Workspace again = new Workspace();
+            again.FilePath = dir;
+            again.FileName = "Bench";
+            Assert.Equal((int)AWGErrorCodes.WorkspaceAlreadyExist, again.New().ErrorCode);
+        }
+
+        [Fact]
         public void OpeningAFileThatIsNotAWorkspaceIsRefusedAsNotValid()
         {
             SchemaBesideProgram();
