@@ -124,5 +124,17 @@ namespace MelleVex.Tests.Control
             Assert.Equal(ErrorCodes.E_PAIR_CHANNEL_NOT_ALIGNED, error.ErrorCode);
             Assert.Equal("Pair channel communication not aligned", error.ErrorDescription);
         }
+
+        [Fact]
+        public void LinkWhoseRxStatusReadsExactlyOneIsNotAligned()
+        {
+            Device device = Attach("4CTL0006");
+
+            // the RX link register of FPGA1 (0x02 while aligning) reads back 0x01: not aligned
+            Assert.Equal(1, ATLAUSB_SIM_CORRUPT_REGISTER(3792, 0x03, 0));
+            ATError error = device.PairLeft.SetChannelLinkUser();
+
+            Assert.Equal(ErrorCodes.E_PAIR_CHANNEL_NOT_ALIGNED, error.ErrorCode);
+        }
     }
 }
