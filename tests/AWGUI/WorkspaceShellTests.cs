@@ -395,5 +395,23 @@ namespace MelleVex.Tests.AWGUI
                 Settings.Default.Save();
             }
         }
+
+        [Fact]
+        public void APodsNodeHoldsAllItsItemsAndADoubleClickOffTheNodesDoesNothing()
+        {
+            Device device = MainWindowTests.WizardDevice("2POD0001", 2);
+            device.Channels[0].ChannelConfiguration.WaveFunctionality = Functionality.PatternGenerator;
+            using (DeviceForm tree = new DeviceForm())
+            {
+                tree.DeviceData = device;
+                Assert.True(tree.UpdateFormFromData());
+                TreeView view = Forms.Field<TreeView>(tree, "treeViewChannels");
+
+                Assert.Equal(new[] { "Settings", "Waveform Sequencer", "Signals Definition", "Acquisition" },
+                             view.Nodes["ch0"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                view.SelectedNode = null;
+                Forms.Call(tree, "treeViewChannels_DoubleClick", view, EventArgs.Empty);
+            }
+        }
     }
 }
