@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using MelleVex.Instruments.AWG4000;
@@ -159,6 +161,33 @@ namespace MelleVex.Tests.AWGUI
             Assert.Equal(3, reopened.IntermediateSegment.Duration);
             Assert.Single(reopened.IntermediateSegment.ComponentList);
             Assert.Equal(0.5, reopened.IntermediateSegment.ComponentList[0].ListParameter[0].ParameterValue);
+        }
+
+        [Fact]
+        public void ProfileSavedUnderACommaCultureOpensWithItsLimits()
+        {
+            WorkspaceTests.SchemaBesideProgram();
+            string file = Path.Combine(EditorAccess.NewFolder(), "Project3.amp");
+            WaveformAmplitudeProfile saved = new WaveformAmplitudeProfile();
+            saved.AmplitudeInf = 0.1;
+            saved.AmplitudeSup = 0.2;
+            saved.IntermediateSegment.ComponentList.Add(new WaveformComponent("Component1", 1));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            WaveformAmplitudeProfile reopened = new WaveformAmplitudeProfile();
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal(0, saved.Save(file).ErrorSource);
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                Assert.Equal(0, reopened.Open(file).ErrorSource);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Equal(0.1, reopened.AmplitudeInf);
+            Assert.Equal(0.2, reopened.AmplitudeSup);
         }
     }
 }
