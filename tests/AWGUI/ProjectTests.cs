@@ -1,8 +1,11 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using MelleVex.Instruments.OBVIMEX.Classes;
+using MelleVex.Instruments.AWG4000.Classes;
 
 namespace MelleVex.Tests.AWGUI
 {
@@ -71,6 +74,30 @@ namespace MelleVex.Tests.AWGUI
 
             Assert.False(project.LoadSignalsDefinition(file));
             Assert.Equal(0, project.SignalsTree.Items.Count);
+        }
+
+        [Fact]
+        public void WaveformsSavedUnderACommaCultureOpenWithTheirValues()
+        {
+            WorkspaceTests.SchemaBesideProgram();
+            string file = Path.Combine(Path.GetTempPath(), "awgprj-" + Guid.NewGuid().ToString("N") + ".prj");
+            WaveformCollection saved = new WaveformCollection();
+            saved.Add(GenerationSettingsTests.Dc("Half", WaveformTypeEnum.WaveformComplex, 0.5, 64));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            WaveformCollection opened = new WaveformCollection();
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal(0, saved.Save(file).ErrorSource);
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                Assert.Equal(0, opened.Open(file).ErrorSource);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Equal(0.5, opened[0].SegmentList[0].ComponentList[0].ListParameter.Find(p => p.Parameter == ParameterType.Offset).ParameterValue);
         }
     }
 }
