@@ -115,5 +115,49 @@ namespace MelleVex.Tests.AWGUI
             Assert.Equal(1000, err.ErrorCode);
             Assert.Empty(formula.WaveComponentValues);
         }
+
+        [Fact]
+        public void NoiseFromAMarkerToTheEndOfTheWaveformIsApplied()
+        {
+            WaveformComponent dc = new WaveformComponent("dc", 0);
+            SetParameter(dc, ParameterType.Offset, 1.0);
+            Waveform wave = OneSegmentWaveform(1000, 1, dc);
+            WaveformNoise noise = new WaveformNoise();
+            noise.WaveformNoiseType = NoiseType.NoiseWhite;
+            noise.Amplitude = 0.5;
+            noise.ScaleFactor = 1;
+            noise.RangeMarkers = new List<WaveformMarker> { new WaveformMarker(0, 200, 0, true), new WaveformMarker(1, 1000, 0, false) };
+            wave.WaveformDigitalNoise = noise;
+            wave.FilterAndNoise = FilterAndNoiseApplication.Noise;
+
+            Assert.Equal(0, wave.GeneratePointsData(SampleRate).ErrorSource);
+
+            Assert.Equal(1.0, wave.WaveformValues[199]);
+            Assert.Contains(wave.WaveformValues, v => v != 1.0);
+        }
+
+        [Fact]
+        public void FormulaNumberWithAMultiplierIsScaledByIt()
+        {
+            WaveformComponent formula = new WaveformComponent("formula", 0);
+            formula.ComponentSignal = SignalType.Formula;
+            formula.ListParameter[0].ParameterString = "2E-3*#";
+
+            Assert.Equal(0, formula.GeneratePointsData(10, SampleRate).ErrorSource);
+
+            Assert.Equal(0.01, formula.WaveComponentValues[5], 9);
+        }
+
+        [Fact]
+        public void ComponentThatFailsMakesTheWaveformFail()
+        {
+            WaveformComponent formula = new WaveformComponent("formula", 0);
+            formula.ComponentSignal = SignalType.Formula;
+            formula.ListParameter[0].ParameterString = "Sin(2*(";
+            Waveform wave = OneSegmentWaveform(100, 1, formula);
+
+            Assert.Equal(1000, wave.GeneratePointsData(SampleRate).ErrorCode);
+            Assert.Empty(wave.WaveformValues);
+        }
     }
 }
