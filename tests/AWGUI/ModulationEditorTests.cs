@@ -299,5 +299,20 @@ namespace MelleVex.Tests.AWGUI
                 Assert.EndsWith("Project0.amp", profileEditor.AmplitudeFilename);
             }
         }
+
+        [Fact]
+        public void CosineSegmentOfTwoCyclesStartsAtItsPeak()
+        {
+            WaveformModulationComponent cosine = new WaveformModulationComponent();
+            cosine.ComponentSignal = SignalType.Cosine;
+            cosine.ListParameter.Find(p => p.Parameter == ParameterType.Amplitude).ParameterValue = 1;
+            cosine.Cycles = 2;
+            cosine.Duration = 1e-3;
+            cosine.ScaleAmplitudeFactor = 1;
+
+            Assert.Equal(0, cosine.GeneratePointsData(1e6, 4095, 1e-6, 4095).ErrorSource);
+
+            Assert.Equal(1, cosine.WaveComponentValues[0], 6);
+        }
     }
 }
