@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NationalInstruments.UI;
@@ -448,6 +449,28 @@ namespace MelleVex.Tests.AWGUI
             bar.Value = bar.Maximum / 2;
             Forms.Call(gs, "hScrollBar1_Scroll", bar, new ScrollEventArgs(ScrollEventType.EndScroll, bar.Value));
             Assert.Equal(16, graph.XAxes[0].Range.Minimum, 3);
+            gs.Close();
+        }
+
+        [Fact]
+        public void SlotEndCursorReleasedOnAWholeUnitResizesTheSlot()
+        {
+            GenerationSettings gs = Sequencer(Dc("A", WaveformTypeEnum.WaveformStandard, 1, 100));
+            AddToSequence(gs, 0, 1);
+            AddToSequence(gs, 0, 1);
+            var slots = Forms.Field<System.Collections.Generic.List<SequencerWaveform_Class>>(gs, "SeqWavArray");
+            WaveformGraph graph = Forms.Field<WaveformGraph>(gs, "WaveformGraphSeq");
+            double end = slots[0].StartXSlot + slots[0].SlotAmplitude;
+
+            XYCursor slotEnd = graph.Cursors.First(c => c.Tag is int && (int)c.Tag == 0);
+            Forms.SetField(gs, "LastCursorMoved", slotEnd);
+            slotEnd.XPosition = end + 2;
+            Cursor.Current = Cursors.SizeWE;
+            Forms.Call(gs, "waveformGraph_PlotAreaMouseUp", graph, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Cursor.Current = Cursors.Default;
+
+            Assert.Equal(end + 2, slots[0].StartXSlot + slots[0].SlotAmplitude);
+            Assert.Equal(end + 2, slots[1].StartXSlot);
             gs.Close();
         }
 
