@@ -80,6 +80,20 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void FileDownsampledByANonWholeRatioIsInterpolatedBetweenTheSamplesAround()
+        {
+            // 3 kS/s to 2 kS/s: the outputs fall on source points 0, 1.5, 3, 4.5, ... of i * i
+            WaveformFileImport dialog = Import(2000, 3000, 0, false, Values(12, i => (i * i).ToString()));
+            Forms.Click(dialog, "btnOK_Click");
+
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            double[] expected = { 0, 2.5, 9, 20.5, 36, 56.5, 81 };
+            for (int i = 0; i < expected.Length; i++)
+                Assert.Equal(expected[i], dialog.ResampledValues[i], 9);
+            dialog.Close();
+        }
+
+        [Fact]
         public void FileWithATextLineIsRefused()
         {
             WaveformFileImport dialog = Import(1000, 1000, 0, false, "1.0", "2.0", "two", "4.0");
