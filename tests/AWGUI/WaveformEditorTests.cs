@@ -143,6 +143,40 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void SegmentDroppedOnTheTopOfALaterSegmentGoesJustBeforeIt()
+        {
+            WaveformEditor ed = Editor();
+            for (int i = 0; i < 2; i++)
+            {
+                Select(ed);
+                Forms.Click(ed, "toolStripAddComponent_Click");
+            }
+            string[] names = Wave(ed).SegmentList.Select(s => s.Name).ToArray();
+            Node first = Tree(ed).Nodes[0].Nodes[0];
+            Forms.SetField(ed, "nodeOver", Tree(ed).Nodes[0].Nodes[2]);
+            Forms.SetField(ed, "drawLeafTop", true);
+            Forms.Call(ed, "treeListViewWaveManager_DragDrop", Tree(ed), new DragEventArgs(new DataObject(typeof(Node).FullName, first), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+
+            Assert.Equal(new[] { names[1], names[0], names[2] }, Wave(ed).SegmentList.Select(s => s.Name).ToArray());
+            ed.Dispose();
+        }
+
+        [Fact]
+        public void SegmentDurationBeyondTheMemoryIsRefused()
+        {
+            // 2^21 samples of memory: 3 x 2^19 samples repeated twice do not fit
+            WaveformEditor ed = Editor();
+            Wave(ed).SegmentList[0].Repetitions = 2;
+            Select(ed, 0, 0);
+            string message = null;
+            Forms.AnswerMessageBox(DialogResult.OK, m => message = m);
+            Forms.Field<NumericEdit>(ed, "tbsegmentDuration").Value = 3 << 19;
+
+            Assert.StartsWith("Not enough memory", message);
+            ed.Dispose();
+        }
+
+        [Fact]
         public void RepetitionsTypedOnTheOnScreenKeypadRepeatTheSegment()
         {
             WaveformEditor ed = Editor();
