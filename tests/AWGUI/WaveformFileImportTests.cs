@@ -58,6 +58,25 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void DotDecimalsAreReadOnAMachineWithCommaDecimals()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                WaveformFileImport dialog = Import(1000, 1000, 0, false, Values(8, i => i + ".25"));
+                Forms.Click(dialog, "btnOK_Click");
+
+                Assert.Equal(Enumerable.Range(0, 8).Select(i => i + 0.25).ToArray(), dialog.ResampledValues);
+                dialog.Close();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void FileOfALowerRateIsUpsampledBetweenItsPoints()
         {
             WaveformFileImport dialog = Import(2000, 1000, 0, false, Values(8, i => i.ToString()));
