@@ -320,6 +320,24 @@ namespace MelleVex.Tests.OBVIMEX
         }
 
         [Fact]
+        public void SearchSettingsStartFromTheFrontWhenTheSavedStartMarkerIsGone()
+        {
+            Bus_Class sda = new Bus_Class();
+            sda.Id = 1;
+            sda.ChannelDescription = "SDA";
+            sda.BusType = OBVIMEXBusType.Single;
+            sda.ChannelType = OBVIMEXChannelType.Digital_NormalFreq;
+            SearchForm form = new SearchForm();
+            form.LocalSearch = new Search_Class();
+            form.LocalSearch.From = 9; // the third marker of an earlier search
+
+            form.InitSearchForm(new List<Bus_Class> { sda }, false, false, new[] { "Master Marker" });
+
+            Assert.Equal(0, form.LocalSearch.From);
+            form.Dispose();
+        }
+
+        [Fact]
         public void ThePodsLinesAreReadFromTheAnalyzersSamplesFile()
         {
             // two analyzers of 3 records; analyzer 1 has Pod B (bits 18..35) count 5, 6, 7
