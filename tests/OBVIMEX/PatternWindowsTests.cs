@@ -247,6 +247,25 @@ namespace MelleVex.Tests.OBVIMEX
             form.Close();
         }
 
+        [Fact]
+        public void AReturnConfirmedWithItsLoopModeUntouchedKeepsNoLoop()
+        {
+            SequencerOpParameterForm form = new SequencerOpParameterForm();
+            SEQInstructionCodeType instruction = new SEQInstructionCodeType();
+            instruction.Opcode = SequencerOpcodeType.SEQ_RETURN;
+            form.SequencerOperation = instruction;
+            form.LoopEnabled = SequencerLoopType.LOOP_BEGIN;
+            form.MaxAddress = 1;
+            string[] waveforms = { "W0" };
+            form.Init(ref waveforms);
+            form.Show();
+
+            Run(form, "btnOK_Click");
+
+            Assert.Equal(SequencerLoopType.NO_LOOP, form.SequencerOperation.LoopMode);
+            form.Close();
+        }
+
         private static PatternSettingsForm ShowPatternSettings(Project project)
         {
             PatternSettingsForm form = new PatternSettingsForm();
