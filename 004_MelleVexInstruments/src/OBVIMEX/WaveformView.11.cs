@@ -602,10 +602,10 @@ namespace MelleVex.Instruments.OBVIMEX
             List<byte> retValue = new List<byte>();
             for (int i = 0; i < Selection.SelectedList.Count; i++)
             {
-                // NormalSamplesArray is indexed as one block of SelectedWaveformLength bytes per
+                // SelectedSamplesArray is indexed as one block of SelectedWaveformLength bytes per
                 // signal, with the block picked through Decimation.SignalsArray by channel number.
                 // Example: with length 1000, block 2 and position 5, index 2005 is read.
-                retValue.Add(NormalSamplesArray[(int)Decimation.SignalsArray[Selection.SelectedList[i].ChannelNumber] * SelectedWaveformLength + Position]);
+                retValue.Add(SelectedSamplesArray[(int)Decimation.SignalsArray[Selection.SelectedList[i].ChannelNumber] * SelectedWaveformLength + Position]);
             }
             return retValue;
         }
