@@ -25,6 +25,11 @@ namespace MelleVex.Instruments.OBVIMEX
 			{
 				gridData.Rows[hitTestOverItem.RowIndex].Selected = true;
 				DataGridViewRow itemDrag = (DataGridViewRow)e.Data.GetData(typeof(DataGridViewRow));
+				if (itemDrag == null)
+				{
+					e.Effect = DragDropEffects.None;
+					return;
+				}
 				DataGridViewRow itemOver = gridData.Rows[hitTestOverItem.RowIndex];
 
 				OBVIMEXBusType dragBusType = (OBVIMEXBusType)itemDrag.Cells[6].Value;
@@ -617,6 +622,10 @@ namespace MelleVex.Instruments.OBVIMEX
 				{
 					XYGraph.Cursors[i].Tag = i;
 					gridMarkers.Rows[i].Cells[1].Value = i;
+					if ((bool)gridMarkers.Rows[i].Cells[4].Value)
+					{
+						MasterMarkerIndex = i;
+					}
 				}
 
 				MTPosAbs.Enabled = true;
