@@ -118,6 +118,50 @@ namespace MelleVex.Tests.OBVIMEX
         }
 
         [Fact]
+        public void AWaveformDraggedUpTheListIsTheOneItsRowLoadsAndTheSequencerPlays()
+        {
+            using (MDIMain main = new MDIMain())
+            {
+                WaveformView view = OpenSequencer(main);
+                Answering<NewWaveformForm>(f => NewWaveform(f, 100), () => EditorAccess.Call(view, "Editing_AddWaveform_Click", null, EventArgs.Empty));
+                Answering<NewWaveformForm>(f => NewWaveform(f, 150), () => EditorAccess.Call(view, "Editing_AddWaveform_Click", null, EventArgs.Empty));
+                SEQInstructionCodeType play = Instr(SequencerOpcodeType.SEQ_REPEAT_VECTORS, SequencerLoopType.NO_LOOP);
+                play.VectorNumber = 1;
+                view.SequencerList.Insert(0, play);
+                DataGridView list = EditorAccess.Field<DataGridView>(view, "WaveformListGrid");
+
+                // the 150-sample waveform's row dropped on the first row
+                System.Drawing.Rectangle first = list.GetCellDisplayRectangle(0, 0, false);
+                EditorAccess.SetField(view, "hitTestOverItem", list.HitTest(first.X + 1, first.Y + 1));
+                EditorAccess.Call(view, "WaveformListGrid_DragDrop", list, new DragEventArgs(new DataObject(list.Rows[1]), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+
+                Assert.Equal(150, view.WaveformList[0].Length);
+                Assert.Same(view.WaveformList[0], EditorAccess.Field<SingleWaveform_Class>(view, "waveformLoaded"));
+                Assert.Equal(0u, view.SequencerList[0].VectorNumber);
+            }
+        }
+
+        [Fact]
+        public void AfterTheMarkerBeforeTheMasterIsDeletedGotoStartMovesTheMaster()
+        {
+            using (MDIMain main = new MDIMain())
+            {
+                WaveformView view = OpenSequencer(main);
+                Answering<NewWaveformForm>(f => NewWaveform(f, 100), () => EditorAccess.Call(view, "Editing_AddWaveform_Click", null, EventArgs.Empty));
+                EditorAccess.Call(view, "AddMarker");       // beside the master the waveform came with
+                DataGridView markers = EditorAccess.Field<DataGridView>(view, "gridMarkers");
+                EditorAccess.Call(view, "SetMasterMarker", markers.Rows[1]);
+                markers.Rows[0].Selected = true;
+                ToolStripItem delete = EditorAccess.Field<ToolStripItem>(view, "toolstripMarkerDelete");
+                EditorAccess.Call(view, "contextMenuStripMarkers_ItemClicked", null, new ToolStripItemClickedEventArgs(delete));
+
+                EditorAccess.Field<ToolStripSplitButton>(view, "GtTTGotoMenu").Tag = 2;     // start
+                EditorAccess.Call(view, "GotoClick");
+                Assert.Equal(0, EditorAccess.Field<NationalInstruments.UI.WindowsForms.ScatterGraph>(view, "XYGraph").Cursors[0].XPosition);
+            }
+        }
+
+        [Fact]
         public void ChoosingAJumpInsideALoopDisablesAddAndAnotherOperationEnablesIt()
         {
             using (MDIMain main = new MDIMain())
