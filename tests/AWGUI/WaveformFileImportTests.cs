@@ -58,6 +58,25 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void DotDecimalsAreReadOnAMachineWithCommaDecimals()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                WaveformFileImport dialog = Import(1000, 1000, 0, false, Values(8, i => i + ".25"));
+                Forms.Click(dialog, "btnOK_Click");
+
+                Assert.Equal(Enumerable.Range(0, 8).Select(i => i + 0.25).ToArray(), dialog.ResampledValues);
+                dialog.Close();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void FileOfALowerRateIsUpsampledBetweenItsPoints()
         {
             WaveformFileImport dialog = Import(2000, 1000, 0, false, Values(8, i => i.ToString()));
@@ -76,6 +95,20 @@ namespace MelleVex.Tests.AWGUI
 
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
             Assert.Equal(new double[] { 0, 2, 4, 6, 8, 10, 12, 14 }, dialog.ResampledValues);
+            dialog.Close();
+        }
+
+        [Fact]
+        public void FileDownsampledByANonWholeRatioIsInterpolatedBetweenTheSamplesAround()
+        {
+            // 3 kS/s to 2 kS/s: the outputs fall on source points 0, 1.5, 3, 4.5, ... of i * i
+            WaveformFileImport dialog = Import(2000, 3000, 0, false, Values(12, i => (i * i).ToString()));
+            Forms.Click(dialog, "btnOK_Click");
+
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            double[] expected = { 0, 2.5, 9, 20.5, 36, 56.5, 81 };
+            for (int i = 0; i < expected.Length; i++)
+                Assert.Equal(expected[i], dialog.ResampledValues[i], 9);
             dialog.Close();
         }
 
