@@ -129,8 +129,8 @@ namespace ArbStudioFunctGen
             decimal FreqRight;
             ATError error;
 
-            FreqLeft = (decimal)(double)this.leftFrequency;
-            FreqRight = (decimal)(double)this.rightFrequency;
+            FreqLeft = (decimal)this.leftFrequency;
+            FreqRight = (decimal)this.rightFrequency;
 
             // Returns false so callers skip the redraw-and-restart sequence.
             if (channelId.Length == 0)
@@ -439,12 +439,12 @@ namespace ArbStudioFunctGen
             if ((WaveType == BasicFunctionGeneratorSignal.Triangle) || (WaveType == BasicFunctionGeneratorSignal.Square))
             {
                 FunctionGeneratorFreequencyPlan(Frequency, WaveDiv, out newfrequency, out Numerator, out Denominator);
-                runningFreq = (decimal)(double)newfrequency;
+                runningFreq = (decimal)newfrequency;
 
                 // runFreq is used as a divisor.
                 MelleVex.Instruments.AWG4000.Control.Instrument.GetRunningFrequency(ref runningFreq, out runFreq);
-                degreeCoercionInterval = (double)(360 * oneInt32 * (decimal)(double)Frequency / runFreq);
-                percentCoercionInterval = (double)(100 * (decimal)(double)Frequency / runFreq);
+                degreeCoercionInterval = (double)(360 * oneInt32 * (decimal)Frequency / runFreq);
+                percentCoercionInterval = (double)(100 * (decimal)Frequency / runFreq);
             }
 
             //set the coercion interval
