@@ -371,13 +371,13 @@ namespace ArbStudioFunctGen
         /// </summary>
         private void SetPhaseIncrement(double Frequency, byte channelId)
         {
-            int WaveDiv = 0;
+            int MaxRestoringPeriods = 0;
             double newfrequency = 0;
             decimal runningFreq = 0;
-            ulong Numerator = 0;
-            ulong Denominator = 0;
+            ulong Samples = 0;
+            ulong Periods = 0;
             decimal runFreq = 0;
-            decimal oneInt32 = 1;
+            decimal degreeStepFactor = 1;
             BasicFunctionGeneratorSignal WaveType = BasicFunctionGeneratorSignal.Sine;
 
             if (channelId < 3)
@@ -414,21 +414,21 @@ namespace ArbStudioFunctGen
             // These defaults are kept for sine, which is not recomputed below.
             double degreeCoercionInterval = 0.001;
             double percentCoercionInterval = 0.001;
-            oneInt32 = 1;
-            // Square has no case here, so WaveDiv stays 0 and oneInt32 stays 1. Triangle doubles
-            // the degree step.
+            degreeStepFactor = 1;
+            // Square has no case here, so MaxRestoringPeriods stays 0 and degreeStepFactor stays
+            // 1. Triangle doubles the degree step.
             switch (WaveType)
             {
                     #region sine
                 case BasicFunctionGeneratorSignal.Sine:
-                    WaveDiv = 2;
+                    MaxRestoringPeriods = 2;
                     break;
                     #endregion
 
                     #region triangle
                 case BasicFunctionGeneratorSignal.Triangle:
-                    WaveDiv = -1;
-                    oneInt32 = 2;
+                    MaxRestoringPeriods = -1;
+                    degreeStepFactor = 2;
                     break;
                     #endregion
             }
@@ -438,12 +438,12 @@ namespace ArbStudioFunctGen
             // phase step is 360*1e6/250e6 = 1.44°, or 2.88° for triangle.
             if ((WaveType == BasicFunctionGeneratorSignal.Triangle) || (WaveType == BasicFunctionGeneratorSignal.Square))
             {
-                FunctionGeneratorFreequencyPlan(Frequency, WaveDiv, out newfrequency, out Numerator, out Denominator);
+                FunctionGeneratorFreequencyPlan(Frequency, MaxRestoringPeriods, out newfrequency, out Samples, out Periods);
                 runningFreq = (decimal)newfrequency;
 
                 // runFreq is used as a divisor.
                 MelleVex.Instruments.AWG4000.Control.Instrument.GetRunningFrequency(ref runningFreq, out runFreq);
-                degreeCoercionInterval = (double)(360 * oneInt32 * (decimal)Frequency / runFreq);
+                degreeCoercionInterval = (double)(360 * degreeStepFactor * (decimal)Frequency / runFreq);
                 percentCoercionInterval = (double)(100 * (decimal)Frequency / runFreq);
             }
 

@@ -360,8 +360,8 @@ namespace ArbStudioFunctGen
         {
             double[] CompFactor;
             double[] FArray;
-            List<double> FreqCompList = new List<double>();
-            List<double> TempArray = new List<double>();
+            List<double> FreqList = new List<double>();
+            List<double> FactorList = new List<double>();
             string FileName = Application.StartupPath;
 
             switch (Ch)
@@ -398,26 +398,26 @@ namespace ArbStudioFunctGen
                             // the whole channel to the fallback table.
                             if (f <= 125000000 && f >= 0)
                             {
-                                FreqCompList.Add(double.Parse(dataarray[0]));
-                                TempArray.Add(double.Parse(dataarray[1]));
+                                FreqList.Add(double.Parse(dataarray[0]));
+                                FactorList.Add(double.Parse(dataarray[1]));
                             }
                         } 
                     }
                     sr.Close();
                 }
-                CompFactor = new double[TempArray.Count];
-                FArray = new double[FreqCompList.Count];
-                FArray = FreqCompList.ToArray();
+                CompFactor = new double[FactorList.Count];
+                FArray = new double[FreqList.Count];
+                FArray = FreqList.ToArray();
                 // The frequencies are sorted, and each factor is then moved to the index its
                 // frequency took. Array.IndexOf finds the first match, so if a frequency appears
                 // twice, both factors go to the same slot, the later line wins, and the other slot
                 // keeps 0.
                 Array.Sort(FArray);
                 int j = 0;
-                for (int i = 0; i < FreqCompList.Count; i++)
+                for (int i = 0; i < FreqList.Count; i++)
                 {
-                    j = Array.IndexOf(FArray, FreqCompList[i]);
-                    CompFactor[j] = TempArray[i];
+                    j = Array.IndexOf(FArray, FreqList[i]);
+                    CompFactor[j] = FactorList[i];
                 }
                 // The channel's two arrays are replaced only after both are built, so a read that
                 // throws never leaves them half filled or mismatched in length.

@@ -75,10 +75,10 @@ namespace ArbStudioFunctGen {
     /// the frequency plan
     /// </summary>
     private void RedrawChart(int channelId) {
-      uint Index;
+      uint PlanError;
       double Amplitude = 0d;
       ulong Totalsamples = 0;
-      double Itemp = 0d;
+      double Frequency = 0d;
       ulong Fsamples = 0;
       ulong Fperiods = 0;
       double Phase = 0d;
@@ -115,7 +115,7 @@ namespace ArbStudioFunctGen {
           // Channels 1 and 2 share pairLeftFrequency, and channels 3 and 4 share
           // pairRightFrequency. Shape is also read per pair. Amplitude, offset, duty cycle and
           // phase are per channel.
-          Itemp = pairLeftFrequency.Value;
+          Frequency = pairLeftFrequency.Value;
           Amplitude = CH1Amplitude.Value;
           Offset = CH1Offset.Value;
           DutyCycle = Math.Round(CH1DutyCycle.Value, 3);
@@ -132,7 +132,7 @@ namespace ArbStudioFunctGen {
 
           break;
         case 2:
-          Itemp = pairLeftFrequency.Value;
+          Frequency = pairLeftFrequency.Value;
           Amplitude = CH2Amplitude.Value;
           Offset = CH2Offset.Value;
           DutyCycle = Math.Round(CH2DutyCycle.Value, 3);
@@ -154,7 +154,7 @@ namespace ArbStudioFunctGen {
           if (!(demoMode) && device.AWGModelType == InstrumentType.TwoChannels) {
             return;
           }
-          Itemp = pairRightFrequency.Value;
+          Frequency = pairRightFrequency.Value;
           Amplitude = CH3Amplitude.Value;
           Offset = CH3Offset.Value;
           DutyCycle = Math.Round(CH3DutyCycle.Value, 3);
@@ -174,7 +174,7 @@ namespace ArbStudioFunctGen {
           if (!(demoMode) && device.AWGModelType == InstrumentType.TwoChannels) {
             return;
           }
-          Itemp = pairRightFrequency.Value;
+          Frequency = pairRightFrequency.Value;
           Amplitude = CH4Amplitude.Value;
           Offset = CH4Offset.Value;
           DutyCycle = Math.Round(CH4DutyCycle.Value, 3);
@@ -212,12 +212,12 @@ namespace ArbStudioFunctGen {
       if (channelId == 1 || channelId == 2) {
         // The plan also writes the exact sampling rate into leftFrequency or rightFrequency. Both
         // channels of a pair share that field.
-        Index = (uint)FunctionGeneratorFreequencyPlan(Itemp, MaxRestoringPeriods, out leftFrequency, out Totalsamples, out Fperiods);
+        PlanError = (uint)FunctionGeneratorFreequencyPlan(Frequency, MaxRestoringPeriods, out leftFrequency, out Totalsamples, out Fperiods);
       }
       else {
-        Index = (uint)FunctionGeneratorFreequencyPlan(Itemp, MaxRestoringPeriods, out rightFrequency, out Totalsamples, out Fperiods);
+        PlanError = (uint)FunctionGeneratorFreequencyPlan(Frequency, MaxRestoringPeriods, out rightFrequency, out Totalsamples, out Fperiods);
       }
-      if (Index != 0) {
+      if (PlanError != 0) {
         SetErrorProvider(false, channelId, "Invalid waveform parameters.");
         return;
       }
@@ -239,7 +239,7 @@ namespace ArbStudioFunctGen {
         adjustedFreq = rightFrequency;
       }
 
-      Sample = CreateBasicFunctionSignal(signal, Itemp, Totalsamples, Fperiods, Phase, Amplitude, Offset, DutyCycle);
+      Sample = CreateBasicFunctionSignal(signal, Frequency, Totalsamples, Fperiods, Phase, Amplitude, Offset, DutyCycle);
       if (Totalsamples < 100 && signal == BasicFunctionGeneratorSignal.Sine) {
         // Short sine previews are refined only for display. This is integer division before
         // rounding: 62 samples gives a factor of 16 and 992 points. The plot increment shrinks by
@@ -248,7 +248,7 @@ namespace ArbStudioFunctGen {
         Fsamples = UpFActor * Totalsamples;
         adjustedFreq = adjustedFreq * UpFActor;
         // Two periods are regenerated at Fsamples / Fperiods points each.
-        DispSamples = CreateBasicFunctionSignal(signal, Itemp, 2 * Fsamples / Fperiods, 2, Phase, Amplitude, Offset, DutyCycle);
+        DispSamples = CreateBasicFunctionSignal(signal, Frequency, 2 * Fsamples / Fperiods, 2, Phase, Amplitude, Offset, DutyCycle);
       }
       else if (Fperiods == 1) {
         // One stored period is copied twice so that the preview always shows two periods.
@@ -286,7 +286,7 @@ namespace ArbStudioFunctGen {
         interpolationMode = FrequencyInterpolation.Frequency1X;
       }
 
-      var FreqComp = GetUserCompensationFactor(channelId, Itemp);
+      var FreqComp = GetUserCompensationFactor(channelId, Frequency);
 
       switch (channelId) {
         case 1:
@@ -314,7 +314,7 @@ namespace ArbStudioFunctGen {
             if (signal == BasicFunctionGeneratorSignal.Sine) {
               // Only sine passes its fundamental frequency to the channel's amplitude correction.
               // Other shapes pass 0.
-              Ch1?.SetAmplitudeVsFrequencyCorrectionFactor(Itemp);
+              Ch1?.SetAmplitudeVsFrequencyCorrectionFactor(Frequency);
               // After the user compensation factor is applied, each point is clamped again to ±6,
               // because a factor above 1 can push a valid sample out of range.
               if (FreqComp != 1) {
@@ -360,7 +360,7 @@ namespace ArbStudioFunctGen {
             waveformarray = new WaveformStruct[1];
             waveformarray[0].Sample = Sample;
             if (signal == BasicFunctionGeneratorSignal.Sine) {
-              Ch2?.SetAmplitudeVsFrequencyCorrectionFactor(Itemp);
+              Ch2?.SetAmplitudeVsFrequencyCorrectionFactor(Frequency);
               if (FreqComp != 1) {
                 for (op = 0; op < waveformarray[0].Sample.Length; op++) {
                   waveformarray[0].Sample[op] = waveformarray[0].Sample[op] * FreqComp;
@@ -408,7 +408,7 @@ namespace ArbStudioFunctGen {
             waveformarray = new WaveformStruct[1];
             waveformarray[0].Sample = Sample;
             if (signal == BasicFunctionGeneratorSignal.Sine) {
-              Ch3?.SetAmplitudeVsFrequencyCorrectionFactor(Itemp);   // carico frequenza fondamentale x calcolare efficienza settore di uscita
+              Ch3?.SetAmplitudeVsFrequencyCorrectionFactor(Frequency);   // carico frequenza fondamentale x calcolare efficienza settore di uscita
               if (FreqComp != 1) {
                 for (op = 0; op < waveformarray[0].Sample.Length; op++) {
                   waveformarray[0].Sample[op] = waveformarray[0].Sample[op] * FreqComp;
@@ -452,7 +452,7 @@ namespace ArbStudioFunctGen {
             waveformarray[0].Sample = Sample;
             if (signal == BasicFunctionGeneratorSignal.Sine) {
               Console.WriteLine(FreqComp);
-              Ch4?.SetAmplitudeVsFrequencyCorrectionFactor(Itemp);  // carico frequenza fondamentale x calcolare efficienza settore di uscita
+              Ch4?.SetAmplitudeVsFrequencyCorrectionFactor(Frequency);  // carico frequenza fondamentale x calcolare efficienza settore di uscita
               if (FreqComp != 1) {
                 for (op = 0; op < waveformarray[0].Sample.Length; op++) {
                   waveformarray[0].Sample[op] = waveformarray[0].Sample[op] * FreqComp;
@@ -600,21 +600,21 @@ namespace ArbStudioFunctGen {
 
       var f = 3 * (range.Maximum / 4);
       FormatToEng.Value = f;
-      var findex = FormatToEng.FormattedValue;
+      var threeQuar = FormatToEng.FormattedValue;
 
       if (knob == pairLeftknobFrequency) {
         MinLabel.Text = mina;
         MaxLabel.Text = maxa;
         MiddleLabel.Text = midl;
         pairLeftQuarterLabel.Text = quar;
-        pairLeftThreeQuarterLabel.Text = findex;
+        pairLeftThreeQuarterLabel.Text = threeQuar;
       }
       else {
         pairRightMinLabel.Text = mina;
         pairRightMaxLabel.Text = maxa;
         pairRightMiddleLabel.Text = midl;
         pairRightQuarterLabel.Text = quar;
-        pairRightThreeQuarterLabel.Text = findex;
+        pairRightThreeQuarterLabel.Text = threeQuar;
       }
     }
 
