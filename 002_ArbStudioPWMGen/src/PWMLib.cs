@@ -62,13 +62,13 @@ namespace ArbStudioPWMGen
             UInt64 RiseSamples;
             UInt64 FallSamples;
             UInt64 PhaseDelay;
-            UInt64 UpperSamples;
             UInt64 LowerSamples;
+            UInt64 UpperSamples;
             UInt64 tempIndex;
-            float[] Sampled_Vl_Offset = new float[0];
             float[] Sampled_Rising = new float[0];
             float[] Sampled_Falling = new float[0];
             float[] Sampled_Vh_Offset = new float[0];
+            float[] Sampled_Vl_Offset = new float[0];
 
             if (SampleCount == 0)
             {
@@ -81,35 +81,35 @@ namespace ArbStudioPWMGen
             PhaseDelay = (UInt64)(((float)SampleCount * PhaseDeg) / 360);
             if (RiseSamples != 0)
             {
-                Sampled_Vl_Offset = new float[RiseSamples];
-                CreateRamp(RiseSamples, ref Sampled_Vl_Offset, Vl, Vh);
+                Sampled_Rising = new float[RiseSamples];
+                CreateRamp(RiseSamples, ref Sampled_Rising, Vl, Vh);
             }
             if (FallSamples != 0)
             {
-                Sampled_Rising = new float[FallSamples];
-                CreateRamp(FallSamples, ref Sampled_Rising, Vh, Vl);
+                Sampled_Falling = new float[FallSamples];
+                CreateRamp(FallSamples, ref Sampled_Falling, Vh, Vl);
             }
             // RiseTime plus FallTime must not exceed 100, or this unsigned subtraction wraps. With
             // the numbers above, 800 samples remain for the two flat levels.
-            UpperSamples = SampleCount - RiseSamples - FallSamples;
+            LowerSamples = SampleCount - RiseSamples - FallSamples;
             // DutyCycle is applied only to the samples left after both edges. With DutyCycle 25,
             // 200 samples go to Vh and the other 600 go to Vl.
-            LowerSamples = (UInt64)(((float)UpperSamples * DutyCycle) / 100);
-            UpperSamples = UpperSamples - LowerSamples;
-            if (LowerSamples != 0)
-            {
-                Sampled_Falling = new float[LowerSamples];
-                for (i = 0; i < LowerSamples; i++)
-                {
-                    Sampled_Falling[i] = Vh;
-                }
-            }
+            UpperSamples = (UInt64)(((float)LowerSamples * DutyCycle) / 100);
+            LowerSamples = LowerSamples - UpperSamples;
             if (UpperSamples != 0)
             {
                 Sampled_Vh_Offset = new float[UpperSamples];
                 for (i = 0; i < UpperSamples; i++)
                 {
-                    Sampled_Vh_Offset[i] = Vl;
+                    Sampled_Vh_Offset[i] = Vh;
+                }
+            }
+            if (LowerSamples != 0)
+            {
+                Sampled_Vl_Offset = new float[LowerSamples];
+                for (i = 0; i < LowerSamples; i++)
+                {
+                    Sampled_Vl_Offset[i] = Vl;
                 }
             }
             // The period is laid out in this order: ramp Vl to Vh, then the Vh plateau, then ramp
@@ -122,31 +122,7 @@ namespace ArbStudioPWMGen
                 // which means PhaseDeg must be under 360.
                 if (tempIndex < SampleCount)
                 {
-                    pSamples[tempIndex] = Sampled_Vl_Offset[i];
-                }
-                else
-                {
-                    pSamples[tempIndex - SampleCount] = Sampled_Vl_Offset[i];
-                }
-            }
-            for (i = 0; i < LowerSamples; i++)
-            {
-                tempIndex = (UInt64)(i + RiseSamples + PhaseDelay);
-                if (tempIndex < SampleCount)
-                {
-                    pSamples[tempIndex] = Sampled_Falling[i];
-                }
-                else
-                {
-                    pSamples[tempIndex - SampleCount] = Sampled_Falling[i];
-                }
-            }
-            for (i = 0; i < FallSamples; i++)
-            {
-                tempIndex = (UInt64)(i + RiseSamples + LowerSamples + PhaseDelay);
-                if (tempIndex < SampleCount)
-                {
-                    pSamples[i + RiseSamples + LowerSamples + PhaseDelay] = Sampled_Rising[i];
+                    pSamples[tempIndex] = Sampled_Rising[i];
                 }
                 else
                 {
@@ -155,7 +131,7 @@ namespace ArbStudioPWMGen
             }
             for (i = 0; i < UpperSamples; i++)
             {
-                tempIndex = (UInt64)(i + RiseSamples + LowerSamples + FallSamples + PhaseDelay);
+                tempIndex = (UInt64)(i + RiseSamples + PhaseDelay);
                 if (tempIndex < SampleCount)
                 {
                     pSamples[tempIndex] = Sampled_Vh_Offset[i];
@@ -163,6 +139,30 @@ namespace ArbStudioPWMGen
                 else
                 {
                     pSamples[tempIndex - SampleCount] = Sampled_Vh_Offset[i];
+                }
+            }
+            for (i = 0; i < FallSamples; i++)
+            {
+                tempIndex = (UInt64)(i + RiseSamples + UpperSamples + PhaseDelay);
+                if (tempIndex < SampleCount)
+                {
+                    pSamples[i + RiseSamples + UpperSamples + PhaseDelay] = Sampled_Falling[i];
+                }
+                else
+                {
+                    pSamples[tempIndex - SampleCount] = Sampled_Falling[i];
+                }
+            }
+            for (i = 0; i < LowerSamples; i++)
+            {
+                tempIndex = (UInt64)(i + RiseSamples + UpperSamples + FallSamples + PhaseDelay);
+                if (tempIndex < SampleCount)
+                {
+                    pSamples[tempIndex] = Sampled_Vl_Offset[i];
+                }
+                else
+                {
+                    pSamples[tempIndex - SampleCount] = Sampled_Vl_Offset[i];
                 }
             }
             return NO_ERROR;
@@ -194,10 +194,10 @@ namespace ArbStudioPWMGen
         {
             double MaxModulationFrequency;
             double MinModulationFrequency;
-            double fprescaler;
+            double fsamples;
             bool PrescalerFound = false;
             double Hold;
-            double dtemp;
+            double prescaler;
 
             ModulationPrescaler = 1;
 
@@ -212,31 +212,31 @@ namespace ArbStudioPWMGen
             // ModulationFrequency is kept. For example, with pulse 1 MHz and modulation 1 kHz, the
             // first pass gives floor 1, which fails because 1000 is below 1e6/511. The value 2
             // then passes, so the prescaler is 2.
-            fprescaler = 512;
+            fsamples = 512;
             while (PrescalerFound != true)
             {
-                fprescaler--;
-                if (fprescaler < 2)
+                fsamples--;
+                if (fsamples < 2)
                 {
                     return ERROR_INVALID_PARAMETER;
                 }
-                Hold = PulseFrequency / (ModulationFrequency * fprescaler);
-                modf(Hold, out dtemp);
-                MaxModulationFrequency = PulseFrequency / (dtemp * 2);
-                MinModulationFrequency = PulseFrequency / (dtemp * MaxModulationSamples);
+                Hold = PulseFrequency / (ModulationFrequency * fsamples);
+                modf(Hold, out prescaler);
+                MaxModulationFrequency = PulseFrequency / (prescaler * 2);
+                MinModulationFrequency = PulseFrequency / (prescaler * MaxModulationSamples);
                 if ((ModulationFrequency > MinModulationFrequency) && (ModulationFrequency < MaxModulationFrequency))
                 {
-                    ModulationPrescaler = (ulong)dtemp;
+                    ModulationPrescaler = (ulong)prescaler;
                     PrescalerFound = true;
                 }
                 else
                 {
-                    dtemp = dtemp + 1;
-                    MaxModulationFrequency = PulseFrequency / (dtemp * 2);
-                    MinModulationFrequency = PulseFrequency / (dtemp * MaxModulationSamples);
+                    prescaler = prescaler + 1;
+                    MaxModulationFrequency = PulseFrequency / (prescaler * 2);
+                    MinModulationFrequency = PulseFrequency / (prescaler * MaxModulationSamples);
                     if ((ModulationFrequency > MinModulationFrequency) && (ModulationFrequency < MaxModulationFrequency))
                     {
-                        ModulationPrescaler = (ulong)dtemp;
+                        ModulationPrescaler = (ulong)prescaler;
                         PrescalerFound = true;
                     }
                 }
@@ -313,8 +313,8 @@ namespace ArbStudioPWMGen
             NominalCount &= 0xFFFFFFFE;
             MinSampleCount = MinWaveformSamples;
 
-            ulong Even_PulseFrequencyMinimum = 1;
-            ulong Odd_PulseFrequencyMinimum = 1;
+            ulong Even_Prescaler = 1;
+            ulong Odd_Prescaler = 1;
             MaxSamplingFrequency = MaxFsample / MinSampleCount;
             MinSamplingFrequency = MaxFsample / NominalCount;
             // Tries prescalers 1, 2, 4, 6 and so on until the frequency fits into 8 to
@@ -323,17 +323,17 @@ namespace ArbStudioPWMGen
             // is used.
             while ((Even_PulseFrequency < MinSamplingFrequency) || (Even_PulseFrequency > MaxSamplingFrequency))
             {
-                if (Even_PulseFrequencyMinimum == 1)
+                if (Even_Prescaler == 1)
                 {
-                    Even_PulseFrequencyMinimum = 2;
+                    Even_Prescaler = 2;
                 }
                 else
                 {
-                    Even_PulseFrequencyMinimum += 2;
+                    Even_Prescaler += 2;
                 }
-                MaxSamplingFrequency = MaxFsample / ((double)Even_PulseFrequencyMinimum * MinSampleCount);
-                MinSamplingFrequency = MaxFsample / ((double)Even_PulseFrequencyMinimum * NominalCount);
-                if (Even_PulseFrequencyMinimum > (MaxPrescaler * 2))
+                MaxSamplingFrequency = MaxFsample / ((double)Even_Prescaler * MinSampleCount);
+                MinSamplingFrequency = MaxFsample / ((double)Even_Prescaler * NominalCount);
+                if (Even_Prescaler > (MaxPrescaler * 2))
                 {
                     return ERROR_INVALID_PARAMETER;
                 }
@@ -342,30 +342,30 @@ namespace ArbStudioPWMGen
             MinSamplingFrequency = MaxFsample / NominalCount;
             while ((Odd_PulseFrequency < MinSamplingFrequency) || (Odd_PulseFrequency > MaxSamplingFrequency))
             {
-                if (Odd_PulseFrequencyMinimum == 1)
+                if (Odd_Prescaler == 1)
                 {
-                    Odd_PulseFrequencyMinimum = 2;
+                    Odd_Prescaler = 2;
                 }
                 else
                 {
-                    Odd_PulseFrequencyMinimum += 2;
+                    Odd_Prescaler += 2;
                 }
-                MaxSamplingFrequency = MaxFsample / ((double)Odd_PulseFrequencyMinimum * MinSampleCount);
-                MinSamplingFrequency = MaxFsample / ((double)Odd_PulseFrequencyMinimum * NominalCount);
-                if (Odd_PulseFrequencyMinimum > (MaxPrescaler * 2))
+                MaxSamplingFrequency = MaxFsample / ((double)Odd_Prescaler * MinSampleCount);
+                MinSamplingFrequency = MaxFsample / ((double)Odd_Prescaler * NominalCount);
+                if (Odd_Prescaler > (MaxPrescaler * 2))
                 {
                     return ERROR_INVALID_PARAMETER;
                 }
             }
             // Floored and then made even. Continuing the 10 kHz example, 250e6 / 80000 = 3125
             // becomes 3124.
-            Even_SampleCount = (ulong)Math.Floor(MaxFsample / (Even_PulseFrequency * Even_PulseFrequencyMinimum));
+            Even_SampleCount = (ulong)Math.Floor(MaxFsample / (Even_PulseFrequency * Even_Prescaler));
 
             if ((Even_SampleCount & 0x01) != 0)
             {
                 Even_SampleCount = Even_SampleCount - 1;
             }
-            Odd_SampleCount = (ulong)Math.Floor(MaxFsample / (Odd_PulseFrequency * Odd_PulseFrequencyMinimum));
+            Odd_SampleCount = (ulong)Math.Floor(MaxFsample / (Odd_PulseFrequency * Odd_Prescaler));
             if ((Odd_SampleCount & 0x01) != 0)
             {
                 Odd_SampleCount = Odd_SampleCount - 1;
@@ -378,7 +378,7 @@ namespace ArbStudioPWMGen
             {
                 if (Even_IIP2 == true)
                 {
-                    Numerator = Even_PulseFrequencyMinimum * TheoriticalPrescaler;
+                    Numerator = Even_Prescaler * TheoriticalPrescaler;
                     Denominator = Even_SampleCount;
                     Multiplier = 1;
                     NumberFound = true;
@@ -387,7 +387,7 @@ namespace ArbStudioPWMGen
                         if (((Denominator * (ulong)Multiplier) <= NominalCount) && (((int)Numerator / Multiplier) >= 1))
                         {
                             Odd_SampleCount = Denominator * (ulong)Multiplier;
-                            Odd_PulseFrequencyMinimum = Numerator / (ulong)Multiplier;
+                            Odd_Prescaler = Numerator / (ulong)Multiplier;
                             Multiplier = Multiplier + 1;
                             Hold = modf((Numerator / (double)Multiplier), out fprescaler);
                             while ((Hold != 0) && (fprescaler >= 1))
@@ -405,7 +405,7 @@ namespace ArbStudioPWMGen
                 }
                 else
                 {
-                    Numerator = Odd_PulseFrequencyMinimum * TheoriticalPrescaler;
+                    Numerator = Odd_Prescaler * TheoriticalPrescaler;
                     Denominator = Odd_SampleCount;
                     Multiplier = 1;
                     NumberFound = true;
@@ -414,7 +414,7 @@ namespace ArbStudioPWMGen
                         if (((Denominator * (ulong)Multiplier) <= NominalCount) && (Numerator / (ulong)Multiplier) >= 1)
                         {
                             Even_SampleCount = Denominator * (ulong)Multiplier;
-                            Even_PulseFrequencyMinimum = Numerator / (ulong)Multiplier;
+                            Even_Prescaler = Numerator / (ulong)Multiplier;
                             Multiplier = Multiplier + 1;
                             Hold = modf((Numerator / ((double)Multiplier)), out fprescaler);
                             while ((Hold != 0) && (fprescaler >= 1))
@@ -430,20 +430,20 @@ namespace ArbStudioPWMGen
                     }
                 }
             }
-            Frequency = Even_PulseFrequency * Even_SampleCount * Even_PulseFrequencyMinimum;
-            Divider = Odd_PulseFrequency * Odd_SampleCount * Odd_PulseFrequencyMinimum;
+            Frequency = Even_PulseFrequency * Even_SampleCount * Even_Prescaler;
+            Divider = Odd_PulseFrequency * Odd_SampleCount * Odd_Prescaler;
             // Combines the clock rates implied by each channel using a harmonic mean, so that
             // neither channel's rounding dominates the shared sampling rate.
             SamplingFrequency = (2 * Frequency * Divider) / (Frequency + Divider);
-            Resulting_Even_PulseFrequency = (SamplingFrequency) / ((double)Even_SampleCount * Even_PulseFrequencyMinimum);
+            Resulting_Even_PulseFrequency = (SamplingFrequency) / ((double)Even_SampleCount * Even_Prescaler);
             RelativePercentError = ((Even_PulseFrequency - Resulting_Even_PulseFrequency) * 100) / Even_PulseFrequency;
-            Resulting_Odd_PulseFrequency = (SamplingFrequency) / ((double)Odd_SampleCount * Odd_PulseFrequencyMinimum);
+            Resulting_Odd_PulseFrequency = (SamplingFrequency) / ((double)Odd_SampleCount * Odd_Prescaler);
             // This replaces the even-channel value from the line above, so only the odd channel's
             // error is returned.
             RelativePercentError = ((Odd_PulseFrequency - Resulting_Odd_PulseFrequency) * 100) / Odd_PulseFrequency;
             // The returned prescalers are the divisors chosen above, 1 or an even number.
-            Even_FpgaPrescaler = Even_PulseFrequencyMinimum;
-            Odd_FpgaPrescaler = Odd_PulseFrequencyMinimum;
+            Even_FpgaPrescaler = Even_Prescaler;
+            Odd_FpgaPrescaler = Odd_Prescaler;
             return NO_ERROR;
         }
     }
