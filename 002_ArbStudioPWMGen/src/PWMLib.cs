@@ -29,13 +29,12 @@ namespace ArbStudioPWMGen
         /// </summary>
         private double modf(double value, out double IntegerPart)
         {
-            double dtemp1, dtemp2;
+            double floor;
             double FractionalPart = 0.0;
 
-            dtemp1 = value;
-            dtemp2 = Math.Floor(dtemp1);
-            FractionalPart = dtemp1 - dtemp2;
-            IntegerPart = dtemp2;
+            floor = Math.Floor(value);
+            FractionalPart = value - floor;
+            IntegerPart = floor;
             return FractionalPart;
         }
         private ulong RoundToNearest(double value)
