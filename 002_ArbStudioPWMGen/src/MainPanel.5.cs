@@ -77,13 +77,13 @@ namespace ArbStudioPWMGen
                 ModF5Ch3.Text = FormatToEng.FormattedValue;
                 // This middle label is half the span, not the midpoint. With min 1 and max 9 it
                 // shows 4, while the middle tick below is drawn at max / 2 = 4.5.
-                FormatToEng.Value = (double)((maxF - minF) / 2);
+                FormatToEng.Value = (maxF - minF) / 2;
                 ModF3Ch3.Text = FormatToEng.FormattedValue;
                 // The quarter labels are taken from maxF alone, the same way as the ticks at
                 // Maximum / 4 and 3 * Maximum / 4.
-                FormatToEng.Value = (double)(maxF / 4);
+                FormatToEng.Value = maxF / 4;
                 ModF2Ch3.Text = FormatToEng.FormattedValue;
-                FormatToEng.Value = 3 * (double)(maxF / 4);
+                FormatToEng.Value = 3 * (maxF / 4);
                 ModF4Ch3.Text = FormatToEng.FormattedValue;
 
                 // deal with custom dividers
@@ -179,11 +179,11 @@ namespace ArbStudioPWMGen
                 ModF5Ch4.Text = FormatToEng.FormattedValue;
                 // As on channel 3, this label shows half the span while its tick is at half the
                 // maximum.
-                FormatToEng.Value = (double)((maxF - minF) / 2);
+                FormatToEng.Value = (maxF - minF) / 2;
                 ModF3Ch4.Text = FormatToEng.FormattedValue;
-                FormatToEng.Value = (double)(maxF / 4);
+                FormatToEng.Value = maxF / 4;
                 ModF2Ch4.Text = FormatToEng.FormattedValue;
-                FormatToEng.Value = 3 * (double)(maxF / 4);
+                FormatToEng.Value = 3 * (maxF / 4);
                 ModF4Ch4.Text = FormatToEng.FormattedValue;
 
                 // deal with custom dividers

@@ -61,9 +61,9 @@ namespace ArbStudioPWMGen
                     //CHANNEL 1
                     //
                     if (btn_FreqPer_Ch1.Checked)
-                        pulseDesiredFrequencyLeft = (double)PulseFreqDesCh1.Value;
+                        pulseDesiredFrequencyLeft = PulseFreqDesCh1.Value;
                     else
-                        pulseDesiredFrequencyLeft = (double)(1.0 / (double)PulseFreqDesCh1.Value);
+                        pulseDesiredFrequencyLeft = 1.0 / PulseFreqDesCh1.Value;
 
                     // The achieved value is seeded with the desired one because it is passed by
                     // ref. If planning does not overwrite it, the requested frequency is what gets
@@ -71,9 +71,9 @@ namespace ArbStudioPWMGen
                     pulseAchievedFrequencyLeft = pulseDesiredFrequencyLeft;
 
                     if (btn_FreqPer_Ch2.Checked)
-                        pulseDesiredFrequencyRight = (double)PulseFreqDesCh2.Value;
+                        pulseDesiredFrequencyRight = PulseFreqDesCh2.Value;
                     else
-                        pulseDesiredFrequencyRight = (double)(1.0 / (double)PulseFreqDesCh2.Value);
+                        pulseDesiredFrequencyRight = 1.0 / PulseFreqDesCh2.Value;
 
                     pulseAchievedFrequencyRight = pulseDesiredFrequencyRight;
 
@@ -104,12 +104,12 @@ namespace ArbStudioPWMGen
                     if (btn_FreqPer_Ch1.Checked)
                         PulseFreqRealCh1.Value = pulseAchievedFrequencyLeft;
                     else
-                        PulseFreqRealCh1.Value = (double)(1.0 / (double)pulseAchievedFrequencyLeft);
+                        PulseFreqRealCh1.Value = 1.0 / pulseAchievedFrequencyLeft;
 
                     if (btn_FreqPer_Ch2.Checked)
                         PulseFreqRealCh2.Value = pulseAchievedFrequencyRight;
                     else
-                        PulseFreqRealCh2.Value = (double)(1.0 / (double)pulseAchievedFrequencyRight);
+                        PulseFreqRealCh2.Value = 1.0 / pulseAchievedFrequencyRight;
 
                     // Rise time, fall time, levels, duty cycle and phase all come from the channel
                     // 1 controls. Channel 2 reads its own controls further down, reusing the same
@@ -131,9 +131,9 @@ namespace ArbStudioPWMGen
 
 
                     if (btn_FreqPerModCh1.Checked)
-                        modDesiredFrequency = (double)ModFreqDesCh1.Value;
+                        modDesiredFrequency = ModFreqDesCh1.Value;
                     else
-                        modDesiredFrequency = (double)(1.0 / (double)ModFreqDesCh1.Value);
+                        modDesiredFrequency = 1.0 / ModFreqDesCh1.Value;
 
                     switch (ModShapeCh1.SelectedIndex)
                     {
@@ -179,9 +179,9 @@ namespace ArbStudioPWMGen
                         // This allocation only fixes the size. The array is replaced by the one
                         // CreateBasicFunctionSignal returns.
                         pwmData = new double[modSamplingRateCounter];
-                        modAmplitude = (double)ModAmplitudeCh1.Value;
-                        modOffset = (double)ModOffsetCh1.Value;
-                        modPhase = (double)ModPhaseCh1.Value;
+                        modAmplitude = ModAmplitudeCh1.Value;
+                        modOffset = ModOffsetCh1.Value;
+                        modPhase = ModPhaseCh1.Value;
 
                         if (globeError == 0)
                         {
@@ -191,7 +191,7 @@ namespace ArbStudioPWMGen
                                 niSignal,
                                 noiseType,
                                 (float)modAchivedFrequency,
-                                (UInt64)modSamplingRateCounter,
+                                modSamplingRateCounter,
                                 modSampleRate,
                                 modPhaseCounter,
                                 (UInt64)modPhase,
@@ -203,18 +203,18 @@ namespace ArbStudioPWMGen
                             if (btn_FreqPerModCh1.Checked)
                                 ModFreqRealCh1.Value = modAchivedFrequency;
                             else
-                                ModFreqRealCh1.Value = (double)(1.0 / (double)modAchivedFrequency);
+                                ModFreqRealCh1.Value = 1.0 / modAchivedFrequency;
 
                             // One modulation period is spread over N-1 intervals, so the first and
                             // last points sit one period apart. At 100 Hz with 11 samples, each
                             // step is 0.001 s.
                             ModPlotCh1.DefaultIncrement = 1.0 / modAchivedFrequency / ((double)modSamplingRateCounter - 1);
-                            ModPlotCh1.XAxis.Range = new Range(0, ModPlotCh1.DefaultIncrement * (UInt64)modSamplingRateCounter);
+                            ModPlotCh1.XAxis.Range = new Range(0, ModPlotCh1.DefaultIncrement * modSamplingRateCounter);
                             ModPlotCh1.PlotY(pwmData);
 
                             // Below 10 points, a line alone hides where the samples are, so each
                             // sample is drawn as a marker.
-                            if ((UInt64)modSamplingRateCounter < 10)
+                            if (modSamplingRateCounter < 10)
                                 ModPlotCh1.PointStyle = PointStyle.EmptyDiamond;
                             else
                                 ModPlotCh1.PointStyle = PointStyle.None;
@@ -293,9 +293,9 @@ namespace ArbStudioPWMGen
                     data = new double[PulseSamplesCountCh2];
 
                     if (btn_FreqPerModCh2.Checked)
-                        modDesiredFrequency = (double)ModFreqDesCh2.Value;
+                        modDesiredFrequency = ModFreqDesCh2.Value;
                     else
-                        modDesiredFrequency = (double)(1.0 / (double)ModFreqDesCh2.Value);
+                        modDesiredFrequency = 1.0 / ModFreqDesCh2.Value;
 
                     switch (ModShapeCh2.SelectedIndex)
                     {
@@ -336,9 +336,9 @@ namespace ArbStudioPWMGen
                     if (globeError == 0)
                     {
                         pwmData = new double[modSamplingRateCounter];
-                        modAmplitude = (double)ModAmplitudeCh2.Value;
-                        modOffset = (double)ModOffsetCh2.Value;
-                        modPhase = (double)ModPhaseCh2.Value;
+                        modAmplitude = ModAmplitudeCh2.Value;
+                        modOffset = ModOffsetCh2.Value;
+                        modPhase = ModPhaseCh2.Value;
 
                         if (globeError == 0)
                         {
@@ -346,7 +346,7 @@ namespace ArbStudioPWMGen
                                 niSignal,
                                 noiseType,
                                 (float)modAchivedFrequency,
-                                (UInt64)modSamplingRateCounter,
+                                modSamplingRateCounter,
                                 modSampleRate,
                                 modPhaseCounter,
                                 (UInt64)modPhase,
@@ -358,13 +358,13 @@ namespace ArbStudioPWMGen
                             if (btn_FreqPerModCh2.Checked)
                                 ModFreqRealCh2.Value = modAchivedFrequency;
                             else
-                                ModFreqRealCh2.Value = (double)(1.0 / (double)modAchivedFrequency);
+                                ModFreqRealCh2.Value = 1.0 / modAchivedFrequency;
 
                             ModPlotCh2.DefaultIncrement = 1.0 / modAchivedFrequency / ((double)modSamplingRateCounter - 1);
-                            ModPlotCh2.XAxis.Range = new Range(0, ModPlotCh2.DefaultIncrement * (UInt64)modSamplingRateCounter);
+                            ModPlotCh2.XAxis.Range = new Range(0, ModPlotCh2.DefaultIncrement * modSamplingRateCounter);
                             ModPlotCh2.PlotY(pwmData);
 
-                            if ((UInt64)modSamplingRateCounter < 10)
+                            if (modSamplingRateCounter < 10)
                                 ModPlotCh2.PointStyle = PointStyle.EmptyDiamond;
                             else
                                 ModPlotCh2.PointStyle = PointStyle.None;
@@ -427,16 +427,16 @@ namespace ArbStudioPWMGen
                     //CHANNEL 3
                     //
                     if (btn_FreqPer_Ch3.Checked)
-                        pulseDesiredFrequencyLeft = (double)PulseFreqDesCh3.Value;
+                        pulseDesiredFrequencyLeft = PulseFreqDesCh3.Value;
                     else
-                        pulseDesiredFrequencyLeft = (double)(1.0 / (double)PulseFreqDesCh3.Value);
+                        pulseDesiredFrequencyLeft = 1.0 / PulseFreqDesCh3.Value;
 
                     pulseAchievedFrequencyLeft = pulseDesiredFrequencyLeft;
 
                     if (btn_FreqPer_Ch4.Checked)
-                        pulseDesiredFrequencyRight = (double)PulseFreqDesCh4.Value;
+                        pulseDesiredFrequencyRight = PulseFreqDesCh4.Value;
                     else
-                        pulseDesiredFrequencyRight = (double)(1.0 / (double)PulseFreqDesCh4.Value);
+                        pulseDesiredFrequencyRight = 1.0 / PulseFreqDesCh4.Value;
 
                     pulseAchievedFrequencyRight = pulseDesiredFrequencyRight;
 
@@ -464,12 +464,12 @@ namespace ArbStudioPWMGen
                     if (btn_FreqPer_Ch3.Checked)
                         PulseFreqRealCh3.Value = pulseAchievedFrequencyLeft;
                     else
-                        PulseFreqRealCh3.Value = (double)(1.0 / (double)pulseAchievedFrequencyLeft);
+                        PulseFreqRealCh3.Value = 1.0 / pulseAchievedFrequencyLeft;
 
                     if (btn_FreqPer_Ch4.Checked)
                         PulseFreqRealCh4.Value = pulseAchievedFrequencyRight;
                     else
-                        PulseFreqRealCh4.Value = (double)(1.0 / (double)pulseAchievedFrequencyRight);
+                        PulseFreqRealCh4.Value = 1.0 / pulseAchievedFrequencyRight;
 
                     pulseRiseTime = (float)PulseRiseTimeCh3.Value;
                     pulseFallTime = (float)PulseFallTimeCh3.Value;
@@ -482,9 +482,9 @@ namespace ArbStudioPWMGen
 
 
                     if (btn_FreqPerModCh3.Checked)
-                        modDesiredFrequency = (double)ModFreqDesCh3.Value;
+                        modDesiredFrequency = ModFreqDesCh3.Value;
                     else
-                        modDesiredFrequency = (double)(1.0 / (double)ModFreqDesCh3.Value);
+                        modDesiredFrequency = 1.0 / ModFreqDesCh3.Value;
 
                     switch (ModShapeCh3.SelectedIndex)
                     {
@@ -525,9 +525,9 @@ namespace ArbStudioPWMGen
                     if (globeError == 0)
                     {
                         pwmData = new double[modSamplingRateCounter];
-                        modAmplitude = (double)ModAmplitudeCh3.Value;
-                        modOffset = (double)ModOffsetCh3.Value;
-                        modPhase = (double)ModPhaseCh3.Value;
+                        modAmplitude = ModAmplitudeCh3.Value;
+                        modOffset = ModOffsetCh3.Value;
+                        modPhase = ModPhaseCh3.Value;
 
                         if (globeError == 0)
                         {
@@ -535,7 +535,7 @@ namespace ArbStudioPWMGen
                                 niSignal,
                                 noiseType,
                                 (float)modAchivedFrequency,
-                                (UInt64)modSamplingRateCounter,
+                                modSamplingRateCounter,
                                 modSampleRate,
                                 modPhaseCounter,
                                 (UInt64)modPhase,
@@ -547,13 +547,13 @@ namespace ArbStudioPWMGen
                             if (btn_FreqPerModCh3.Checked)
                                 ModFreqRealCh3.Value = modAchivedFrequency;
                             else
-                                ModFreqRealCh3.Value = (double)(1.0 / (double)modAchivedFrequency);
+                                ModFreqRealCh3.Value = 1.0 / modAchivedFrequency;
 
                             ModPlotCh3.DefaultIncrement = 1.0 / modAchivedFrequency / ((double)modSamplingRateCounter - 1);
-                            ModPlotCh3.XAxis.Range = new Range(0, ModPlotCh3.DefaultIncrement * (UInt64)modSamplingRateCounter);
+                            ModPlotCh3.XAxis.Range = new Range(0, ModPlotCh3.DefaultIncrement * modSamplingRateCounter);
                             ModPlotCh3.PlotY(pwmData);
 
-                            if ((UInt64)modSamplingRateCounter < 10)
+                            if (modSamplingRateCounter < 10)
                                 ModPlotCh3.PointStyle = PointStyle.EmptyDiamond;
                             else
                                 ModPlotCh3.PointStyle = PointStyle.None;
@@ -617,9 +617,9 @@ namespace ArbStudioPWMGen
 
 
                     if (btn_FreqPerModCh4.Checked)
-                        modDesiredFrequency = (double)ModFreqDesCh4.Value;
+                        modDesiredFrequency = ModFreqDesCh4.Value;
                     else
-                        modDesiredFrequency = (double)(1.0 / (double)ModFreqDesCh4.Value);
+                        modDesiredFrequency = 1.0 / ModFreqDesCh4.Value;
 
                     switch (ModShapeCh4.SelectedIndex)
                     {
@@ -662,9 +662,9 @@ namespace ArbStudioPWMGen
                         // Unlike the other channels, channel 4 measures the extremes before fixing
                         // the axis mode. The order of these two steps does not affect the values.
                         pwmData = new double[modSamplingRateCounter];
-                        modAmplitude = (double)ModAmplitudeCh4.Value;
-                        modOffset = (double)ModOffsetCh4.Value;
-                        modPhase = (double)ModPhaseCh4.Value;
+                        modAmplitude = ModAmplitudeCh4.Value;
+                        modOffset = ModOffsetCh4.Value;
+                        modPhase = ModPhaseCh4.Value;
 
                         if (globeError == 0)
                         {
@@ -672,7 +672,7 @@ namespace ArbStudioPWMGen
                                 niSignal,
                                 noiseType,
                                 (float)modAchivedFrequency,
-                                (UInt64)modSamplingRateCounter,
+                                modSamplingRateCounter,
                                 modSampleRate,
                                 modPhaseCounter,
                                 (UInt64)modPhase,
@@ -684,13 +684,13 @@ namespace ArbStudioPWMGen
                             if (btn_FreqPerModCh4.Checked)
                                 ModFreqRealCh4.Value = modAchivedFrequency;
                             else
-                                ModFreqRealCh4.Value = (double)(1.0 / (double)modAchivedFrequency);
+                                ModFreqRealCh4.Value = 1.0 / modAchivedFrequency;
 
                             ModPlotCh4.DefaultIncrement = 1.0 / modAchivedFrequency / ((double)modSamplingRateCounter - 1);
-                            ModPlotCh4.XAxis.Range = new Range(0, ModPlotCh4.DefaultIncrement * (UInt64)modSamplingRateCounter);
+                            ModPlotCh4.XAxis.Range = new Range(0, ModPlotCh4.DefaultIncrement * modSamplingRateCounter);
                             ModPlotCh4.PlotY(pwmData);
 
-                            if ((UInt64)modSamplingRateCounter < 10)
+                            if (modSamplingRateCounter < 10)
                                 ModPlotCh4.PointStyle = PointStyle.EmptyDiamond;
                             else
                                 ModPlotCh4.PointStyle = PointStyle.None;
@@ -777,15 +777,15 @@ namespace ArbStudioPWMGen
                     BasicFunctionGenerator generator = new BasicFunctionGenerator(niSignal);
                     //configure
                     generator.NumberOfSamples = (int)samples;
-                    generator.Amplitude = (float)amplitude;
-                    generator.Offset = (float)offset;
+                    generator.Amplitude = amplitude;
+                    generator.Offset = offset;
                     // The phase arrives truncated to a whole number before it reaches the
                     // generator.
                     generator.Phase = (float)phase;
                     generator.DutyCycle = (float)dutyCicle;
                     // With a sampling rate of 1, a frequency of 1/samples fits exactly one cycle
                     // into the buffer. For 100 samples that is 0.01 cycles per sample.
-                    generator.Frequency = (double)(1.0 / (double)(samples));
+                    generator.Frequency = 1.0 / (double)(samples);
                     generator.SamplingRate = 1;
                     //generate          
                     data = generator.Generate();
@@ -796,12 +796,12 @@ namespace ArbStudioPWMGen
                 // Any noise type other than white falls through to Gaussian noise.
                 if (NoiseType == Common.NoiseType.NoiseWhite)
                 {
-                    var whiteNoiseSignal = new WhiteNoiseSignal((float)amplitude);
+                    var whiteNoiseSignal = new WhiteNoiseSignal(amplitude);
                     data = whiteNoiseSignal.Generate(1, (Int64)samples);
                 }
                 else
                 {
-                    var gaussianNoiseSignal = new GaussianNoiseSignal((float)amplitude);
+                    var gaussianNoiseSignal = new GaussianNoiseSignal(amplitude);
                     data = gaussianNoiseSignal.Generate(1, (Int64)samples);
                 }
 
@@ -811,7 +811,7 @@ namespace ArbStudioPWMGen
                 {
                     // The noise generators take only an amplitude, so the offset is added sample
                     // by sample afterwards.
-                    data[i] += (float)offset;
+                    data[i] += offset;
                 }
             }
 

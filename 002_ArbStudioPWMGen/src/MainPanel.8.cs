@@ -436,8 +436,8 @@ namespace ArbStudioPWMGen
 
                 // Both sampling rates are set after the uploads, because each upload plans its
                 // pair's rate again from the current settings.
-                decimal leftSamplingFrequency = (decimal)(double)leftFrequency;
-                decimal rightSamplingFrequency = (decimal)(double)rightFrequency;
+                decimal leftSamplingFrequency = (decimal)leftFrequency;
+                decimal rightSamplingFrequency = (decimal)rightFrequency;
                 ATError error = device.SetSamplingFrequency(ref leftSamplingFrequency, ref rightSamplingFrequency, ClockSource.Internal, 0m);
                 if (error.ErrorSource != 0)
                 {
