@@ -502,18 +502,18 @@ namespace ArbStudioPWMGen
         {
             // Updating the modulation frequency (or period according to the option that is selected)
 
-            double pulseper;
-            // pulseper holds a frequency in both branches, despite its name: it is used directly
-            // in frequency mode and inverted from a period in period mode.
+            double pulseFreq;
+            // pulseFreq holds a frequency in both branches: it is used directly in frequency mode
+            // and inverted from a period in period mode.
             if (btn_FreqPer_Ch1.Checked)
             {
-                pulseper = PulseFreqDesCh1.Value;
+                pulseFreq = PulseFreqDesCh1.Value;
             }
             else
             {
                 // A display value of zero gives infinity here, but that result is discarded
                 // because the check below skips the whole update.
-                pulseper = 1 / PulseFreqDesCh1.Value;
+                pulseFreq = 1 / PulseFreqDesCh1.Value;
             }
 
             // When the pulse value is zero, the modulation knob and labels keep their previous
@@ -525,13 +525,13 @@ namespace ArbStudioPWMGen
                 // The 511UL constant promotes the multiplication to unsigned long before it is
                 // converted for the double division. Example: a prescaler of 2 gives a divisor of
                 // 1022.
-                double ModFMinT = pulseper / (511UL * Pwm.MaxModulationPrescaler);
+                double ModFMinT = pulseFreq / (511UL * Pwm.MaxModulationPrescaler);
                 // The low end is clamped from below, so a slow pulse cannot push the slowest
                 // modulation under ModFInf.
                 if (ModFMinT < ModFInf) ModFMinT = ModFInf;
 
                 // Example: a pulse frequency of 3 kHz allows modulation up to 1 kHz.
-                double ModFMaxT = pulseper / 3;
+                double ModFMaxT = pulseFreq / 3;
 
 
                 if (btn_FreqPerModCh1.Checked)
@@ -596,14 +596,14 @@ namespace ArbStudioPWMGen
         {
             // Updating the modulation frequency (or period according to the option that is selected)
 
-            double pulseper;
+            double pulseFreq;
             if (btn_FreqPer_Ch2.Checked)
             {
-                pulseper = PulseFreqDesCh2.Value;
+                pulseFreq = PulseFreqDesCh2.Value;
             }
             else
             {
-                pulseper = 1 / PulseFreqDesCh2.Value;
+                pulseFreq = 1 / PulseFreqDesCh2.Value;
             }
 
             // As for CH1, a zero pulse value leaves the CH2 modulation range unchanged.
@@ -611,10 +611,10 @@ namespace ArbStudioPWMGen
             {
                 double Max, Min;
 
-                double ModFMinT = pulseper / (511UL * Pwm.MaxModulationPrescaler);
+                double ModFMinT = pulseFreq / (511UL * Pwm.MaxModulationPrescaler);
                 if (ModFMinT < ModFInf) ModFMinT = ModFInf;
 
-                double ModFMaxT = pulseper / 3;
+                double ModFMaxT = pulseFreq / 3;
 
 
                 if (btn_FreqPerModCh2.Checked)

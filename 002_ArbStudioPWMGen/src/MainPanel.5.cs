@@ -19,20 +19,20 @@ namespace ArbStudioPWMGen
         /// </summary>
         private void UpdateModFrequencyCh3()
         {
-            double freqOrPer;
+            double pulseFreq;
 
             if (btn_FreqPer_Ch3.Checked)
             {
-                freqOrPer = PulseFreqDesCh3.Value;
+                pulseFreq = PulseFreqDesCh3.Value;
             }
             else
             {
                 // The pulse control holds a period when the toggle is unchecked, so it is inverted
                 // to get a frequency. A period of 0.001 s gives 1000 Hz.
-                freqOrPer = 1 / PulseFreqDesCh3.Value;
+                pulseFreq = 1 / PulseFreqDesCh3.Value;
             }
 
-            // This tests the raw control value, not freqOrPer. At zero the inverse above has
+            // This tests the raw control value, not pulseFreq. At zero the inverse above has
             // already produced infinity, and the block below is skipped so no infinite or NaN
             // range reaches the knob.
             if (PulseFreqDesCh3.Value != 0)
@@ -44,24 +44,24 @@ namespace ArbStudioPWMGen
                 // largest prescaler. 511UL makes the product an unsigned long before it meets the
                 // double. For example, 1000 Hz with a prescaler of 8 gives 1000 / 4088, about
                 // 0.245 Hz.
-                double nn1 = freqOrPer / (511UL * Pwm.MaxModulationPrescaler);
+                double ModFMinT = pulseFreq / (511UL * Pwm.MaxModulationPrescaler);
                 // The lower limit never drops below ModFInf.
-                if (nn1 < ModFInf) nn1 = ModFInf;
+                if (ModFMinT < ModFInf) ModFMinT = ModFInf;
                 // The highest modulation frequency is one third of the pulse frequency. 1000 Hz
                 // gives about 333.3 Hz.
-                double nn2 = freqOrPer / 3;
+                double ModFMaxT = pulseFreq / 3;
 
                 // In period mode both limits are inverted and swapped, so the range keeps minimum
                 // below maximum. 0.245..333.3 Hz becomes about 0.003..4.088 s.
                 if (btn_FreqPerModCh3.Checked)
                 {
-                    minF = nn1;
-                    maxF = nn2;
+                    minF = ModFMinT;
+                    maxF = ModFMaxT;
                 }
                 else
                 {
-                    minF = 1 / nn2;
-                    maxF = 1 / nn1;
+                    minF = 1 / ModFMaxT;
+                    maxF = 1 / ModFMinT;
                 }
 
                 // The knob and the numeric entry get the same range, so a value accepted by one is
@@ -135,15 +135,15 @@ namespace ArbStudioPWMGen
         /// </summary>
         private void UpdateModFrequencyCh4()
         {
-            double freqOrPer;
+            double pulseFreq;
 
             if (btn_FreqPer_Ch4.Checked)
             {
-                freqOrPer = PulseFreqDesCh4.Value;
+                pulseFreq = PulseFreqDesCh4.Value;
             }
             else
             {
-                freqOrPer = 1 / PulseFreqDesCh4.Value;
+                pulseFreq = 1 / PulseFreqDesCh4.Value;
             }
 
             // This is checked after the inversion above. A zero value skips the update so no
@@ -155,19 +155,19 @@ namespace ArbStudioPWMGen
 
                 // For example, 1000 Hz with a prescaler of 8 gives a lower limit of 1000 / 4088,
                 // about 0.245 Hz, and an upper limit of 1000 / 3, about 333.3 Hz.
-                double nn1 = freqOrPer / (511UL * Pwm.MaxModulationPrescaler);
-                if (nn1 < ModFInf) nn1 = ModFInf;
-                double nn2 = freqOrPer / 3;
+                double ModFMinT = pulseFreq / (511UL * Pwm.MaxModulationPrescaler);
+                if (ModFMinT < ModFInf) ModFMinT = ModFInf;
+                double ModFMaxT = pulseFreq / 3;
 
                 if (btn_FreqPerModCh4.Checked)
                 {
-                    minF = nn1;
-                    maxF = nn2;
+                    minF = ModFMinT;
+                    maxF = ModFMaxT;
                 }
                 else
                 {
-                    minF = 1 / nn2;
-                    maxF = 1 / nn1;
+                    minF = 1 / ModFMaxT;
+                    maxF = 1 / ModFMinT;
                 }
 
                 ModFreqKnobCh4.Range = new NationalInstruments.UI.Range(minF, maxF);
@@ -471,18 +471,18 @@ namespace ArbStudioPWMGen
 
             // This is the headroom left for offset. With maxAmp 5 and amplitude 3, offset may
             // range over -2..2.
-            double nn1 = maxAmp - Math.Abs(PulseAmplitude.Value);
+            double offsetLimit = maxAmp - Math.Abs(PulseAmplitude.Value);
 
             // Rounding to 5 decimals lets a floating-point leftover such as 1e-12 count as zero.
             // That avoids a range with nearly equal ends and locks the offset instead.
-            if (Math.Round(nn1,5) == 0)
+            if (Math.Round(offsetLimit,5) == 0)
             {
                 PulseOffset.Enabled = false;
             }
             else
             {
                 PulseOffset.Enabled = true;
-                PulseOffset.Range = new NationalInstruments.UI.Range(-nn1, nn1);
+                PulseOffset.Range = new NationalInstruments.UI.Range(-offsetLimit, offsetLimit);
             }
 
             // Rise and fall times are percentages of one pulse and share 100 percent. Each one's
