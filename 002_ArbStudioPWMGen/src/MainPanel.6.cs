@@ -29,7 +29,7 @@ namespace ArbStudioPWMGen
             Common.NoiseType noiseType = Common.NoiseType.None;
 
             double pulseDesiredFrequencyLeft, pulseDesiredFrequencyRight, modDesiredFrequency, modAmplitude, modOffset, modPhase;
-            double pulseAchievedFrequencyLeft = 0, pulseAchievedFrequencyRight = 0, pulseDesiredFrequency = 0;
+            double pulseAchievedFrequencyLeft = 0, pulseAchievedFrequencyRight = 0, relativePercentError = 0;
             UInt64 pulseDesiredCounterLeft = 0, pulseDesiredCounterRight = 0;
             float pulsePhase;
             float modSampleRate = 0;
@@ -43,7 +43,7 @@ namespace ArbStudioPWMGen
 
             // -1.0 means no modulation minimum or maximum has been measured yet. The second and
             // third pulse plots are drawn only once these change.
-            double tempMinimum = -1.0, tempMaximum = -1.0;
+            double dutyMinimum = -1.0, dutyMaximum = -1.0;
 
             UInt64 globeError = 0;
 
@@ -90,7 +90,7 @@ namespace ArbStudioPWMGen
                             ref leftFrequency,
                             ref pulseAchievedFrequencyLeft,
                             ref pulseAchievedFrequencyRight,
-                            ref pulseDesiredFrequency
+                            ref relativePercentError
                         );
 
                     if (globeError != 0)
@@ -116,9 +116,9 @@ namespace ArbStudioPWMGen
                     // locals.
                     var pulseRiseTime = (float)PulseRiseTimeCh1.Value;
                     var pulseFallTime = (float)PulseFallTimeCh1.Value;
-                    // Despite its name, this holds offset minus amplitude, the low level. With
-                    // offset 1 and amplitude 2 it is -1, and the peak below is 3.
-                    var pulsePeakToPeak = (float)(PulseOffsetCh1.Value - PulseAmplitudeCh1.Value);
+                    // This holds offset minus amplitude, the low level. With offset 1 and
+                    // amplitude 2 it is -1, and the peak below is 3.
+                    var pulseLow = (float)(PulseOffsetCh1.Value - PulseAmplitudeCh1.Value);
                     var pulsePeak = (float)(PulseOffsetCh1.Value + PulseAmplitudeCh1.Value);
                     // The knob duty cycle is only the starting value. If a modulation waveform is
                     // generated, it is replaced by the midpoint of that waveform.
@@ -171,7 +171,7 @@ namespace ArbStudioPWMGen
                                 ref modSamplingRateCounter,
                                 ref modDesiredCounter,
                                 ref modAchivedFrequency,
-                                ref pulseDesiredFrequency
+                                ref relativePercentError
                             );
 
                     if (globeError == 0)
@@ -224,10 +224,10 @@ namespace ArbStudioPWMGen
                             // The extremes of the modulation waveform give the shortest and
                             // longest duty cycles. Those are the bounds drawn in the second and
                             // third pulse plots.
-                            ArrayOperation.MaxMin1D(pwmData, out tempMaximum, out tempMinimum);
+                            ArrayOperation.MaxMin1D(pwmData, out dutyMaximum, out dutyMinimum);
                             // The nominal pulse uses the middle of the modulation swing. With a
                             // minimum of 30 and a maximum of 70, it is drawn at 50.
-                            pulseDutyCycle = (float)(tempMinimum + (tempMaximum - tempMinimum) / 2);
+                            pulseDutyCycle = (float)(dutyMinimum + (dutyMaximum - dutyMinimum) / 2);
 
                         } else
                             MessageBox.Show("Invalid modulation waveform parameters.\nPleas check data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -238,7 +238,7 @@ namespace ArbStudioPWMGen
                     // Two identical periods are placed back to back so the edge where the pulse
                     // wraps around is visible.
                     plotData = new double[PulseSamplesCountCh1 * 2];
-                    Pwm.CreatePWMPulse(PulseSamplesCountCh1, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, pulseDutyCycle, pulsePhase);
+                    Pwm.CreatePWMPulse(PulseSamplesCountCh1, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, pulseDutyCycle, pulsePhase);
                     data.CopyTo(plotData, 0);
                     data.CopyTo(plotData, (int)PulseSamplesCountCh1);
 
@@ -248,12 +248,12 @@ namespace ArbStudioPWMGen
                     PulsePlot1Ch1.XAxis.Range = new Range(0, PulsePlot1Ch1.DefaultIncrement * (UInt64)data.Length);
                     PulsePlot1Ch1.PlotY(plotData);
 
-                    // tempMinimum and tempMaximum are not reset between channels. Once a
+                    // dutyMinimum and dutyMaximum are not reset between channels. Once a
                     // measurement exists from an earlier channel in this call, a later channel
                     // with no modulation still draws its bounds from those values.
-                    if (tempMinimum != -1.0)
+                    if (dutyMinimum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh1, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMinimum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh1, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMinimum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh1);
 
@@ -262,9 +262,9 @@ namespace ArbStudioPWMGen
                         PulsePlot2Ch1.PlotY(plotData);
                     }
 
-                    if (tempMaximum != -1.0)
+                    if (dutyMaximum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh1, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMaximum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh1, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMaximum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh1);
 
@@ -285,7 +285,7 @@ namespace ArbStudioPWMGen
                     //
                     pulseRiseTime = (float)PulseRiseTimeCh2.Value;
                     pulseFallTime = (float)PulseFallTimeCh2.Value;
-                    pulsePeakToPeak = (float)(PulseOffsetCh2.Value - PulseAmplitudeCh2.Value);
+                    pulseLow = (float)(PulseOffsetCh2.Value - PulseAmplitudeCh2.Value);
                     pulsePeak = (float)(PulseOffsetCh2.Value + PulseAmplitudeCh2.Value);
                     pulseDutyCycle = (float)ModKnobDutyCycleCh2.Value;
                     pulsePhase = (float)PulsePhaseCh2.Value;
@@ -330,7 +330,7 @@ namespace ArbStudioPWMGen
                                 ref modSamplingRateCounter,
                                 ref modDesiredCounter,
                                 ref modAchivedFrequency,
-                                ref pulseDesiredFrequency
+                                ref relativePercentError
                             );
 
                     if (globeError == 0)
@@ -371,8 +371,8 @@ namespace ArbStudioPWMGen
 
                             ModGraphCh2.XAxes[0].Mode = AxisMode.Fixed;
 
-                            ArrayOperation.MaxMin1D(pwmData, out tempMaximum, out tempMinimum);
-                            pulseDutyCycle = (float)(tempMinimum + (tempMaximum - tempMinimum) / 2);
+                            ArrayOperation.MaxMin1D(pwmData, out dutyMaximum, out dutyMinimum);
+                            pulseDutyCycle = (float)(dutyMinimum + (dutyMaximum - dutyMinimum) / 2);
 
                         } else
                             MessageBox.Show("Invalid modulation waveform parameters.\nPleas check data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -381,7 +381,7 @@ namespace ArbStudioPWMGen
                         ModPlotCh2.ClearData();
 
                     plotData = new double[PulseSamplesCountCh2 * 2];
-                    Pwm.CreatePWMPulse(PulseSamplesCountCh2, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, pulseDutyCycle, pulsePhase);
+                    Pwm.CreatePWMPulse(PulseSamplesCountCh2, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, pulseDutyCycle, pulsePhase);
                     data.CopyTo(plotData, 0);
                     data.CopyTo(plotData, (int)PulseSamplesCountCh2);
 
@@ -389,9 +389,9 @@ namespace ArbStudioPWMGen
                     PulsePlot1Ch2.XAxis.Range = new Range(0, PulsePlot1Ch2.DefaultIncrement * (UInt64)data.Length);
                     PulsePlot1Ch2.PlotY(plotData);
 
-                    if (tempMinimum != -1.0)
+                    if (dutyMinimum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh2, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMinimum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh2, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMinimum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh2);
 
@@ -400,9 +400,9 @@ namespace ArbStudioPWMGen
                         PulsePlot2Ch2.PlotY(plotData);
                     }
 
-                    if (tempMaximum != -1.0)
+                    if (dutyMaximum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh2, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMaximum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh2, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMaximum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh2);
 
@@ -452,7 +452,7 @@ namespace ArbStudioPWMGen
                             ref rightFrequency,
                             ref pulseAchievedFrequencyLeft,
                             ref pulseAchievedFrequencyRight,
-                            ref pulseDesiredFrequency
+                            ref relativePercentError
                         );
 
                     if (globeError != 0)
@@ -473,7 +473,7 @@ namespace ArbStudioPWMGen
 
                     pulseRiseTime = (float)PulseRiseTimeCh3.Value;
                     pulseFallTime = (float)PulseFallTimeCh3.Value;
-                    pulsePeakToPeak = (float)(PulseOffsetCh3.Value - PulseAmplitudeCh3.Value);
+                    pulseLow = (float)(PulseOffsetCh3.Value - PulseAmplitudeCh3.Value);
                     pulsePeak = (float)(PulseOffsetCh3.Value + PulseAmplitudeCh3.Value);
                     pulseDutyCycle = (float)ModKnobDutyCycleCh3.Value;
                     pulsePhase = (float)PulsePhaseCh3.Value;
@@ -519,7 +519,7 @@ namespace ArbStudioPWMGen
                                 ref modSamplingRateCounter,
                                 ref modDesiredCounter,
                                 ref modAchivedFrequency,
-                                ref pulseDesiredFrequency
+                                ref relativePercentError
                             );
 
                     if (globeError == 0)
@@ -560,8 +560,8 @@ namespace ArbStudioPWMGen
 
                             ModGraphCh3.XAxes[0].Mode = AxisMode.Fixed;
 
-                            ArrayOperation.MaxMin1D(pwmData, out tempMaximum, out tempMinimum);
-                            pulseDutyCycle = (float)(tempMinimum + (tempMaximum - tempMinimum) / 2);
+                            ArrayOperation.MaxMin1D(pwmData, out dutyMaximum, out dutyMinimum);
+                            pulseDutyCycle = (float)(dutyMinimum + (dutyMaximum - dutyMinimum) / 2);
 
                         } else
                             MessageBox.Show("Invalid modulation waveform parameters.\nPleas check data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -570,7 +570,7 @@ namespace ArbStudioPWMGen
                         ModPlotCh3.ClearData();
 
                     plotData = new double[PulseSamplesCountCh3 * 2];
-                    Pwm.CreatePWMPulse(PulseSamplesCountCh3, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, pulseDutyCycle, pulsePhase);
+                    Pwm.CreatePWMPulse(PulseSamplesCountCh3, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, pulseDutyCycle, pulsePhase);
                     data.CopyTo(plotData, 0);
                     data.CopyTo(plotData, (int)PulseSamplesCountCh3);
 
@@ -578,9 +578,9 @@ namespace ArbStudioPWMGen
                     PulsePlot1Ch3.XAxis.Range = new Range(0, PulsePlot1Ch3.DefaultIncrement * (UInt64)data.Length);
                     PulsePlot1Ch3.PlotY(plotData);
 
-                    if (tempMinimum != -1.0)
+                    if (dutyMinimum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh3, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMinimum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh3, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMinimum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh3);
 
@@ -589,9 +589,9 @@ namespace ArbStudioPWMGen
                         PulsePlot2Ch3.PlotY(plotData);
                     }
 
-                    if (tempMaximum != -1.0)
+                    if (dutyMaximum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh3, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMaximum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh3, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMaximum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh3);
 
@@ -608,7 +608,7 @@ namespace ArbStudioPWMGen
                     //
                     pulseRiseTime = (float)PulseRiseTimeCh4.Value;
                     pulseFallTime = (float)PulseFallTimeCh4.Value;
-                    pulsePeakToPeak = (float)(PulseOffsetCh4.Value - PulseAmplitudeCh4.Value);
+                    pulseLow = (float)(PulseOffsetCh4.Value - PulseAmplitudeCh4.Value);
                     pulsePeak = (float)(PulseOffsetCh4.Value + PulseAmplitudeCh4.Value);
                     pulseDutyCycle = (float)ModKnobDutyCycleCh4.Value;
                     pulsePhase = (float)PulsePhaseCh4.Value;
@@ -654,7 +654,7 @@ namespace ArbStudioPWMGen
                                 ref modSamplingRateCounter,
                                 ref modDesiredCounter,
                                 ref modAchivedFrequency,
-                                ref pulseDesiredFrequency
+                                ref relativePercentError
                             );
 
                     if (globeError == 0)
@@ -695,8 +695,8 @@ namespace ArbStudioPWMGen
                             else
                                 ModPlotCh4.PointStyle = PointStyle.None;
 
-                            ArrayOperation.MaxMin1D(pwmData, out tempMaximum, out tempMinimum);
-                            pulseDutyCycle = (float)(tempMinimum + (tempMaximum - tempMinimum) / 2);
+                            ArrayOperation.MaxMin1D(pwmData, out dutyMaximum, out dutyMinimum);
+                            pulseDutyCycle = (float)(dutyMinimum + (dutyMaximum - dutyMinimum) / 2);
 
                             ModGraphCh4.XAxes[0].Mode = AxisMode.Fixed;
 
@@ -707,7 +707,7 @@ namespace ArbStudioPWMGen
                         ModPlotCh4.ClearData();
 
                     plotData = new double[PulseSamplesCountCh4 * 2];
-                    Pwm.CreatePWMPulse(PulseSamplesCountCh4, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, pulseDutyCycle, pulsePhase);
+                    Pwm.CreatePWMPulse(PulseSamplesCountCh4, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, pulseDutyCycle, pulsePhase);
                     data.CopyTo(plotData, 0);
                     data.CopyTo(plotData, (int)PulseSamplesCountCh4);
 
@@ -715,9 +715,9 @@ namespace ArbStudioPWMGen
                     PulsePlot1Ch4.XAxis.Range = new Range(0, PulsePlot1Ch4.DefaultIncrement * (UInt64)data.Length);
                     PulsePlot1Ch4.PlotY(plotData);
 
-                    if (tempMinimum != -1.0)
+                    if (dutyMinimum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh4, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMinimum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh4, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMinimum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh4);
 
@@ -726,9 +726,9 @@ namespace ArbStudioPWMGen
                         PulsePlot2Ch4.PlotY(plotData);
                     }
 
-                    if (tempMaximum != -1.0)
+                    if (dutyMaximum != -1.0)
                     {
-                        Pwm.CreatePWMPulse(PulseSamplesCountCh4, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulsePeakToPeak, (float)tempMaximum, pulsePhase);
+                        Pwm.CreatePWMPulse(PulseSamplesCountCh4, ref data, pulseRiseTime, pulseFallTime, pulsePeak, pulseLow, (float)dutyMaximum, pulsePhase);
                         data.CopyTo(plotData, 0);
                         data.CopyTo(plotData, (int)PulseSamplesCountCh4);
 

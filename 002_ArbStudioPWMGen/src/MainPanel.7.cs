@@ -277,18 +277,18 @@ namespace ArbStudioPWMGen
 				{
 					// yeah, load new generation sequence
 
-					double tmpQuanta = 0.19607843;
+					double dutyStep = 0.19607843;
 
 					// Load segment
 					GenerationSequenceStruct[] GenSeq = new GenerationSequenceStruct[1];
-					int tmpValue = 0;
+					int waveformIndex = 0;
 
 					// The duty-cycle value is divided by a fixed step and truncated to an int,
 					// which selects a preloaded waveform index rather than building a new
 					// waveform. With a step of 0.19607843, a value of 50 gives 255 (50 /
 					// 0.19607843 = 255.0).
-					tmpValue = (int)(tmpNumericEdit.Value / tmpQuanta);
-					GenSeq[0].WaveformIndex = (uint)tmpValue;
+					waveformIndex = (int)(tmpNumericEdit.Value / dutyStep);
+					GenSeq[0].WaveformIndex = (uint)waveformIndex;
 					GenSeq[0].Repetitions = 1;
 					// A single-entry sequence with one repetition replaces the running sequence in
 					// hardware. A load error is not reported to the user here.

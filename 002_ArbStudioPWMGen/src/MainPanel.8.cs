@@ -75,7 +75,7 @@ namespace ArbStudioPWMGen
             ulong leftPeriodPoints = 0, rightPeriodPoints = 0;
             ulong leftPrescaler = 0, rightPrescaler = 0;
             double leftPulseFrequency = 0d, rightPulseFrequency = 0d;
-            double artificialFrequency = 0d;
+            double relativePercentError = 0d;
             double[] pwmSamples = new double[1];
             float riseTime = 0f, fallTime = 0f;
             float vHigh = 0f, vLow = 0f;
@@ -105,7 +105,7 @@ namespace ArbStudioPWMGen
                     // Planning fills leftFrequency, the sampling rate for channels 1 and 2, which
                     // the start handler later sends to the device.
                     planningError = Pwm.FrequencyPlanning(leftFreq, rightFreq, ref leftPeriodPoints, ref rightPeriodPoints,
-                        ref leftPrescaler, ref rightPrescaler, ref leftFrequency, ref leftPulseFrequency, ref rightPulseFrequency, ref artificialFrequency);
+                        ref leftPrescaler, ref rightPrescaler, ref leftFrequency, ref leftPulseFrequency, ref rightPulseFrequency, ref relativePercentError);
                     channel = (ARBChannel)device.GetChannel(channelId - 1);
 
                     if (channelId == 1)
@@ -126,7 +126,7 @@ namespace ArbStudioPWMGen
                         // Square modulation needs no modulation planning, so planningError keeps
                         // the result of the frequency planning in that case.
                         if (modSignal != BasicFunctionGeneratorSignal.Square)
-                            planningError = Pwm.ModulationPlanning(leftPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref artificialFrequency);
+                            planningError = Pwm.ModulationPlanning(leftPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref relativePercentError);
 
                         // On a planning failure modSamples keeps its single 50 percent sample and
                         // modPrescaler keeps 1, yet the upload still goes ahead.
@@ -160,7 +160,7 @@ namespace ArbStudioPWMGen
                         modSignal = GetModulationSignal(ModShapeCh2.SelectedIndex, ModPlotCh2, ref noise);
 
                         if (modSignal != BasicFunctionGeneratorSignal.Square)
-                            planningError = Pwm.ModulationPlanning(rightPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref artificialFrequency);
+                            planningError = Pwm.ModulationPlanning(rightPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref relativePercentError);
 
                         if (planningError == 0)
                         {
@@ -189,7 +189,7 @@ namespace ArbStudioPWMGen
                     // This pair's planning fills rightFrequency instead of leftFrequency, the
                     // sampling rate for channels 3 and 4.
                     planningError = Pwm.FrequencyPlanning(leftFreq, rightFreq, ref leftPeriodPoints, ref rightPeriodPoints,
-                        ref leftPrescaler, ref rightPrescaler, ref rightFrequency, ref leftPulseFrequency, ref rightPulseFrequency, ref artificialFrequency);
+                        ref leftPrescaler, ref rightPrescaler, ref rightFrequency, ref leftPulseFrequency, ref rightPulseFrequency, ref relativePercentError);
                     channel = (ARBChannel)device.GetChannel(channelId - 1);
 
                     if (channelId == 3)
@@ -208,7 +208,7 @@ namespace ArbStudioPWMGen
                         modSignal = GetModulationSignal(ModShapeCh3.SelectedIndex, ModPlotCh3, ref noise);
 
                         if (modSignal != BasicFunctionGeneratorSignal.Square)
-                            planningError = Pwm.ModulationPlanning(leftPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref artificialFrequency);
+                            planningError = Pwm.ModulationPlanning(leftPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref relativePercentError);
 
                         if (planningError == 0)
                         {
@@ -238,7 +238,7 @@ namespace ArbStudioPWMGen
                         modSignal = GetModulationSignal(ModShapeCh4.SelectedIndex, ModPlotCh4, ref noise);
 
                         if (modSignal != BasicFunctionGeneratorSignal.Square)
-                            planningError = Pwm.ModulationPlanning(rightPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref artificialFrequency);
+                            planningError = Pwm.ModulationPlanning(rightPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref relativePercentError);
 
                         if (planningError == 0)
                         {
