@@ -93,7 +93,7 @@ namespace ArbStudioPWMGen
                             ref relativePercentError
                         );
 
-                    if (globeError != 0)
+                    if (globeError != NO_ERROR)
                     {
                         MessageBox.Show("Invalid pulse frequency parameters.\nPleas check data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -174,7 +174,7 @@ namespace ArbStudioPWMGen
                                 ref relativePercentError
                             );
 
-                    if (globeError == 0)
+                    if (globeError == NO_ERROR)
                     {
                         // This allocation only fixes the size. The array is replaced by the one
                         // CreateBasicFunctionSignal returns.
@@ -183,7 +183,7 @@ namespace ArbStudioPWMGen
                         modOffset = ModOffsetCh1.Value;
                         modPhase = ModPhaseCh1.Value;
 
-                        if (globeError == 0)
+                        if (globeError == NO_ERROR)
                         {
                             // The UInt64 casts drop the fractional part of the phase and the duty
                             // cycle. A knob at 37.8 reaches the generator as 37.
@@ -333,14 +333,14 @@ namespace ArbStudioPWMGen
                                 ref relativePercentError
                             );
 
-                    if (globeError == 0)
+                    if (globeError == NO_ERROR)
                     {
                         pwmData = new double[modSamplingRateCounter];
                         modAmplitude = ModAmplitudeCh2.Value;
                         modOffset = ModOffsetCh2.Value;
                         modPhase = ModPhaseCh2.Value;
 
-                        if (globeError == 0)
+                        if (globeError == NO_ERROR)
                         {
                             pwmData = CreateBasicFunctionSignal(
                                 niSignal,
@@ -455,7 +455,7 @@ namespace ArbStudioPWMGen
                             ref relativePercentError
                         );
 
-                    if (globeError != 0)
+                    if (globeError != NO_ERROR)
                     {
                         MessageBox.Show("Invalid pulse frequency parameters.\nPleas check data", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -522,14 +522,14 @@ namespace ArbStudioPWMGen
                                 ref relativePercentError
                             );
 
-                    if (globeError == 0)
+                    if (globeError == NO_ERROR)
                     {
                         pwmData = new double[modSamplingRateCounter];
                         modAmplitude = ModAmplitudeCh3.Value;
                         modOffset = ModOffsetCh3.Value;
                         modPhase = ModPhaseCh3.Value;
 
-                        if (globeError == 0)
+                        if (globeError == NO_ERROR)
                         {
                             pwmData = CreateBasicFunctionSignal(
                                 niSignal,
@@ -657,7 +657,7 @@ namespace ArbStudioPWMGen
                                 ref relativePercentError
                             );
 
-                    if (globeError == 0)
+                    if (globeError == NO_ERROR)
                     {
                         // Unlike the other channels, channel 4 measures the extremes before fixing
                         // the axis mode. The order of these two steps does not affect the values.
@@ -666,7 +666,7 @@ namespace ArbStudioPWMGen
                         modOffset = ModOffsetCh4.Value;
                         modPhase = ModPhaseCh4.Value;
 
-                        if (globeError == 0)
+                        if (globeError == NO_ERROR)
                         {
                             pwmData = CreateBasicFunctionSignal(
                                 niSignal,

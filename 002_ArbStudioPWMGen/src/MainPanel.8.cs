@@ -130,7 +130,7 @@ namespace ArbStudioPWMGen
 
                         // On a planning failure modSamples keeps its single 50 percent sample and
                         // modPrescaler keeps 1, yet the upload still goes ahead.
-                        if (planningError == 0)
+                        if (planningError == NO_ERROR)
                         {
                             modSamples = new double[modPoints];
                             modAmplitude = ModAmplitudeCh1.Value;
@@ -162,7 +162,7 @@ namespace ArbStudioPWMGen
                         if (modSignal != BasicFunctionGeneratorSignal.Square)
                             planningError = Pwm.ModulationPlanning(rightPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref relativePercentError);
 
-                        if (planningError == 0)
+                        if (planningError == NO_ERROR)
                         {
                             modSamples = new double[modPoints];
                             modAmplitude = ModAmplitudeCh2.Value;
@@ -210,7 +210,7 @@ namespace ArbStudioPWMGen
                         if (modSignal != BasicFunctionGeneratorSignal.Square)
                             planningError = Pwm.ModulationPlanning(leftPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref relativePercentError);
 
-                        if (planningError == 0)
+                        if (planningError == NO_ERROR)
                         {
                             modSamples = new double[modPoints];
                             modAmplitude = ModAmplitudeCh3.Value;
@@ -240,7 +240,7 @@ namespace ArbStudioPWMGen
                         if (modSignal != BasicFunctionGeneratorSignal.Square)
                             planningError = Pwm.ModulationPlanning(rightPulseFrequency, modFrequency, ref modPoints, ref modPrescaler, ref modOutputFreq, ref relativePercentError);
 
-                        if (planningError == 0)
+                        if (planningError == NO_ERROR)
                         {
                             modSamples = new double[modPoints];
                             modAmplitude = ModAmplitudeCh4.Value;
@@ -332,7 +332,7 @@ namespace ArbStudioPWMGen
                 waveforms[510].Sample = samples;
 
                 error = channel.LoadWaveforms(waveforms);
-                if (error.ErrorSource != 0)
+                if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Error uploading samples: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return error;
@@ -366,7 +366,7 @@ namespace ArbStudioPWMGen
             }
 
             error = channel.LoadGenerationSequence(sequence, TransferMode.Partial, true);
-            if (error.ErrorSource != 0)
+            if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 MessageBox.Show("Error uploading waveform sequence: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             return error;
@@ -439,12 +439,12 @@ namespace ArbStudioPWMGen
                 decimal leftSamplingFrequency = (decimal)leftFrequency;
                 decimal rightSamplingFrequency = (decimal)rightFrequency;
                 ATError error = device.SetSamplingFrequency(ref leftSamplingFrequency, ref rightSamplingFrequency, ClockSource.Internal, 0m);
-                if (error.ErrorSource != 0)
+                if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Error setting frequency: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                if (error.ErrorSource == 0 && StartStopChannel(channels.ToArray(), true))
+                if (error.ErrorSource == (int)ErrorSource.ErrorSourceNone && StartStopChannel(channels.ToArray(), true))
                 {
                     btnStartStop.Text = "STOP";
                     btnStartStop.ForeColor = Color.Red;
@@ -555,7 +555,7 @@ namespace ArbStudioPWMGen
             ChannelStatus status;
 
             error = firstChannel.ReadStatus(out status);
-            if (error.ErrorSource != 0)
+            if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
             {
                 MessageBox.Show("Error reading channel status: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
@@ -564,7 +564,7 @@ namespace ArbStudioPWMGen
                 channelList.Add(firstPair ? (byte)1 : (byte)3);
 
             error = secondChannel.ReadStatus(out status);
-            if (error.ErrorSource != 0)
+            if (error.ErrorSource != (int)ErrorSource.ErrorSourceNone)
             {
                 MessageBox.Show("Error reading channel status: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
