@@ -269,7 +269,7 @@ namespace ArbStudioPWMGen
 				ATError oATError;
 				ARBChannel TempOutput = new ARBChannel();
 				TempOutput = (ARBChannel)device.GetChannel(ChannelId - 1);
-				ChannelStatus iStatus = (ChannelStatus)0;
+				ChannelStatus iStatus = ChannelStatus.Ready;
 				TempOutput.ReadStatus(out iStatus);
 
 				// Is this channel outputing?
