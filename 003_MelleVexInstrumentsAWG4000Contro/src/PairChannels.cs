@@ -158,8 +158,8 @@ namespace MelleVex.Instruments.AWG4000.Control
                 tracer.traceError("PairChannels", "EnableDigitalPort(): channel in busy mode. Can't enable digital port");
 
                 errorResult.SetError((int)ErrorSource.ErrorSourceManager,
-                                     3000,
-                                     ErrorCodes.ErrorDescription(3000));
+                                     ErrorCodes.E_CHANNEL_STATUS_BUSY,
+                                     ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_STATUS_BUSY));
                 return errorResult;
             }
 
@@ -223,8 +223,8 @@ namespace MelleVex.Instruments.AWG4000.Control
                 tracer.traceError("PairChannels", "DisableDigitalPort(): channel in busy mode. Can't disable digital port");
 
                 errorResult.SetError((int)ErrorSource.ErrorSourceManager,
-                                     3000,
-                                     ErrorCodes.ErrorDescription(3000));
+                                     ErrorCodes.E_CHANNEL_STATUS_BUSY,
+                                     ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_STATUS_BUSY));
                 return errorResult;
             }
 
@@ -655,8 +655,8 @@ namespace MelleVex.Instruments.AWG4000.Control
                 tracer.traceError("PairChannels", "EnableDisableTrigOutOnDigitalPort(): channel in busy mode. Can't enable digital port");
 
                 errorResult.SetError((int)ErrorSource.ErrorSourceManager,
-                                     3000,
-                                     ErrorCodes.ErrorDescription(3000));
+                                     ErrorCodes.E_CHANNEL_STATUS_BUSY,
+                                     ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_STATUS_BUSY));
                 return errorResult;
             }
 
@@ -1034,8 +1034,8 @@ namespace MelleVex.Instruments.AWG4000.Control
                     tracer.traceError("PairChannels", "Initialize(): channel 0 in busy mode. Can't initialize link direction");
 
                     errorResult.SetError((int)ErrorSource.ErrorSourceManager,
-                                         3000,
-                                         ErrorCodes.ErrorDescription(3000));
+                                         ErrorCodes.E_CHANNEL_STATUS_BUSY,
+                                         ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_STATUS_BUSY));
                     return errorResult;
                 }
 
@@ -1052,8 +1052,8 @@ namespace MelleVex.Instruments.AWG4000.Control
                     tracer.traceError("PairChannels", "Initialize(): channel 1 in busy mode. Can't initialize link direction");
 
                     errorResult.SetError((int)ErrorSource.ErrorSourceManager,
-                                         3000,
-                                         ErrorCodes.ErrorDescription(3000));
+                                         ErrorCodes.E_CHANNEL_STATUS_BUSY,
+                                         ErrorCodes.ErrorDescription(ErrorCodes.E_CHANNEL_STATUS_BUSY));
                     return errorResult;
                 }
 
@@ -1237,8 +1237,8 @@ namespace MelleVex.Instruments.AWG4000.Control
             if (found == false)
             {
                 errorResult.SetError((int)ErrorSource.ErrorSourceManager,
-                                     4000,
-                                     ErrorCodes.ErrorDescription(4000));
+                                     ErrorCodes.E_PAIR_CHANNEL_NOT_ALIGNED,
+                                     ErrorCodes.ErrorDescription(ErrorCodes.E_PAIR_CHANNEL_NOT_ALIGNED));
                 return errorResult;
             }
 
