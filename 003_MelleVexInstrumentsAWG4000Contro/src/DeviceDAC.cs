@@ -334,7 +334,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 3)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.INTERPOLATION_FACTOR,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.INTERPOLATION_FACTOR));
                 return errorResult;
@@ -374,7 +374,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 15)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.INTERPOLATION_MODE,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.INTERPOLATION_MODE));
                 return errorResult;
@@ -489,7 +489,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 1)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.DATA_FORMAT,
                                  ErrorCodes.ErrorDescription((int)ErrorCode.DATA_FORMAT));
                 return errorResult;
@@ -527,7 +527,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 15)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.DATA_TIME_MARGIN,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.DATA_TIME_MARGIN));
                 return errorResult;
@@ -568,7 +568,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 7)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.SYNCI_RATIO,
                                  ErrorCodes.ErrorDescription((int)ErrorCode.SYNCI_RATIO));
                 return errorResult;
@@ -608,7 +608,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 15)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.SYNCI_TIME_MARGIN,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.SYNCI_TIME_MARGIN));
                 return errorResult;
@@ -886,7 +886,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if ((SyncIAbsDel > 31) || (SyncIAbsDel < -31))
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.SYNCI_DELAY,
                                ErrorCodes.ErrorDescription((int)ErrorCode.SYNCI_DELAY));
                 return errorResult;
@@ -953,7 +953,7 @@ namespace MelleVex.Instruments.AWG4000.Control
                         if ((absoluteDelay >= lowLimit) && (absoluteDelay < highLimit))
                         {
                             areaDetectorFlag = true;
-                            absoluteDelay -= (double)lowLimit;
+                            absoluteDelay -= lowLimit;
                             SyncIRelDel = (byte)Math.Round(absoluteDelay / SYNCI_TAP_DELAY);
                         }
                         else
@@ -984,7 +984,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 31)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.SYNCI_DELAY,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.SYNCI_DELAY));
                 return errorResult;
@@ -1116,7 +1116,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 31)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.CLOCK_STATE,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.CLOCK_STATE));
                 return errorResult;
@@ -1158,7 +1158,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 3)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.AGS_GAIN,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.AGS_GAIN));
                 return errorResult;
@@ -1197,7 +1197,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 63)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.PLL_BAND_SELECT,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.PLL_BAND_SELECT));
                 return errorResult;
@@ -1236,7 +1236,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 7)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.PLL_BIAS,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.PLL_BIAS));
                 return errorResult;
@@ -1278,7 +1278,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 3)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.PLL_DIVIDE_RATIO,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.PLL_DIVIDE_RATIO));
                 return errorResult;
@@ -1319,7 +1319,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 3)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.VCO_PLL_DIVIDER,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.VCO_PLL_DIVIDER));
                 return errorResult;
@@ -1396,7 +1396,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 31)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.VCO_CONTROL,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.VCO_CONTROL));
                 return errorResult;
@@ -1436,7 +1436,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 1023)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.IDAC_GAIN_ADJUSTMENT,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.IDAC_GAIN_ADJUSTMENT));
                 return errorResult;
@@ -1490,7 +1490,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 1023)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.QDAC_GAIN_ADJUSTMENT,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.QDAC_GAIN_ADJUSTMENT));
                 return errorResult;
@@ -1540,7 +1540,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             if (value > 1023)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.AUX_DAC_1,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.AUX_DAC_1));
                 return errorResult;
@@ -1589,7 +1589,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             errorResult.ClearError();
             if (value > 1023)
             {
-                errorResult.SetError((int)ErrorSrc.ERROR_SOURCE_APPLICATION,
+                errorResult.SetError(ErrorSrc.ERROR_SOURCE_APPLICATION,
                                 (int)ErrorCode.AUX_DAC_2,
                                 ErrorCodes.ErrorDescription((int)ErrorCode.AUX_DAC_2));
                 return errorResult;
