@@ -1345,7 +1345,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             switch (pairInterpolation)
             {
                 case FrequencyInterpolation.Frequency1X:
-                    delay = (UInt32)(9);     // 9 samples
+                    delay = 9;     // 9 samples
                     break;
 
                 case FrequencyInterpolation.Frequency2X:
