@@ -1118,7 +1118,7 @@ namespace MelleVex.Instruments.AWG4000.Control
             Int32 txIndex = 0;			//TX channel index in array of tdmFPGAAddress 
             Int32 rxIndex = 1;			//RX channel index in array of tdmFPGAAddress
             byte[] rdata = new byte[1];
-            UInt16 rxStatusRegister = 0;			//TX channel register address
+            UInt16 txAddress = 0;			//TX channel register address
             UInt16 addrRxStatusRegister = 0;         //RX channel register address
             bool found = false;
 
@@ -1133,14 +1133,14 @@ namespace MelleVex.Instruments.AWG4000.Control
                     txIndex = 0;
                     rxIndex = 1;
                     addrRxStatusRegister = 3792;
-                    rxStatusRegister = 3808;
+                    txAddress = 3808;
                 }
                 else if (pairType == PairChannelType.PairRight)
                 {
                     txIndex = 2;
                     rxIndex = 3;
                     addrRxStatusRegister = 3696;
-                    rxStatusRegister = 3760;
+                    txAddress = 3760;
                 }
             }
             else if (linkDirection == PairChannelDirection.LinkLeft)
@@ -1150,14 +1150,14 @@ namespace MelleVex.Instruments.AWG4000.Control
                     txIndex = 1;
                     rxIndex = 0;
                     addrRxStatusRegister = 3808;
-                    rxStatusRegister = 3792;
+                    txAddress = 3792;
                 }
                 else if (pairType == PairChannelType.PairRight)
                 {
                     txIndex = 3;
                     rxIndex = 2;
                     addrRxStatusRegister = 3760;
-                    rxStatusRegister = 3696;
+                    txAddress = 3696;
                 }
             }
 
@@ -1167,7 +1167,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             // Define link register of TX channel
             hwInterface.FPGAAddress[txIndex].linkConnectionRegister = Convert.ToByte("00000000", 2);
-            errorResult = hwInterface.BackAnnotateRegisters(rxStatusRegister);
+            errorResult = hwInterface.BackAnnotateRegisters(txAddress);
             if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
             {
                 return errorResult;
@@ -1187,7 +1187,7 @@ namespace MelleVex.Instruments.AWG4000.Control
 
             // Define link register of TX channel    
             hwInterface.FPGAAddress[txIndex].linkConnectionRegister = Convert.ToByte("00000001", 2);
-            errorResult = hwInterface.BackAnnotateRegisters(rxStatusRegister);
+            errorResult = hwInterface.BackAnnotateRegisters(txAddress);
             if (errorResult.ErrorSource != (int)ErrorSource.ErrorSourceNone)
             {
                 return errorResult;
