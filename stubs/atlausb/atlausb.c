@@ -450,7 +450,7 @@ EXPORT int AWG_READ_RUNNING_WAVEFORM(uint8_t Channel, int32_t *pIndex, uint8_t D
     static const uint8_t select[4] = { 0xE, 0xD, 0xB, 0x7 };
     device_t *d = device(DeviceNumber);
     channel_t *c = channel(DeviceNumber, Channel);
-    uint64_t mhz = 0;
+    uint64_t millihertz = 0;
     double total = 0, pos;
     uint32_t i;
 
@@ -460,10 +460,10 @@ EXPORT int AWG_READ_RUNNING_WAVEFORM(uint8_t Channel, int32_t *pIndex, uint8_t D
     if (!c->running || c->seq_count == 0)
         return 1;
     for (i = 0; i < 8; i++)
-        mhz |= (uint64_t)d->reg[0x200 | (select[Channel] << 4) | i] << (8 * i);
+        millihertz |= (uint64_t)d->reg[0x200 | (select[Channel] << 4) | i] << (8 * i);
     for (i = 0; i < c->seq_count; i++)
         total += (double)c->length[c->seq_index[i]] * (double)c->seq_reps[i];
-    pos = (now() - c->start) * (mhz / 1000.0);
+    pos = (now() - c->start) * (millihertz / 1000.0);
     if (total > 0)
         pos -= total * (double)(uint64_t)(pos / total);
     for (i = 0; i + 1 < c->seq_count; i++) {
