@@ -482,7 +482,7 @@ namespace MelleVex.Instruments.AWG4000 {
 
                 NewPosition = Position;
 
-                WaveformSequence Sequence = waveSequence[(int)OldPosition];
+                WaveformSequence Sequence = waveSequence[OldPosition];
                 if (NewPosition != OldPosition) {
 
                     int NewSelected = 0;
@@ -492,7 +492,7 @@ namespace MelleVex.Instruments.AWG4000 {
                     if (NewPosition < OldPosition) {
                         if (NewPosition < OldPosition - 1) {
                             waveSequence.Insert(NewPosition + 1, Sequence);
-                            waveSequence.RemoveAt((int)WaveformSelected + 1);
+                            waveSequence.RemoveAt(WaveformSelected + 1);
                             NewSelected = NewPosition +1;
                         }
 
@@ -500,7 +500,7 @@ namespace MelleVex.Instruments.AWG4000 {
                         // Moving right: inserting after Position leaves the old index in place, so
                         // it is removed directly, and the moved entry ends up at Position.
                         waveSequence.Insert(NewPosition +1, Sequence);
-                        waveSequence.RemoveAt((int)WaveformSelected);
+                        waveSequence.RemoveAt(WaveformSelected);
                          NewSelected = NewPosition;
                     }
 

@@ -280,7 +280,7 @@ namespace MelleVex.Instruments.AWG4000
 			string[] wavenames = new string[listWaveform.Count];
 			for (int i = 0; i < listWaveform.Count; i++)
 			{
-				wavenames[i] = ((Waveform)listWaveform[i]).Name;
+				wavenames[i] = listWaveform[i].Name;
 			}
 
 			// The candidate names are tried as "Waveform1", "Waveform2" and so on. The first free
@@ -292,7 +292,7 @@ namespace MelleVex.Instruments.AWG4000
 				baseWaveName = "Waveform" + i.ToString();
 				for (int j = 0; j < listWaveform.Count; j++)
 				{
-					if (((Waveform)listWaveform[j]).Name == baseWaveName)
+					if (listWaveform[j].Name == baseWaveName)
 					{
 						isUnique = false;
 					}
@@ -322,7 +322,7 @@ namespace MelleVex.Instruments.AWG4000
 				// the buttons are still updated.
 				if (waveeditor.WaveformList.Count > 0)
 				{
-					listWaveform.Add((Waveform)waveeditor.WaveformList[0]);
+					listWaveform.Add(waveeditor.WaveformList[0]);
 					this.tabWaveformsType.SelectedIndex = 0;
 
 					// the grids are suspended - update them to reflect the additions
@@ -404,7 +404,7 @@ namespace MelleVex.Instruments.AWG4000
 					}
 
 					// copy the waveform		
-					w = (Waveform)listWaveform.Find(cc[0].Value.ToString());
+					w = listWaveform.Find(cc[0].Value.ToString());
 					if (w == null)
 					{
 						MessageBox.Show("Can't duplicate waveform\nSource waveform not found", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -480,10 +480,10 @@ namespace MelleVex.Instruments.AWG4000
 				wavenames = new String[listWaveform.Count];
 				for (int i = 0; i < listWaveform.Count; i++)
 				{
-					wavenames[i] = ((Waveform)listWaveform[i]).Name;
+					wavenames[i] = listWaveform[i].Name;
 				}
 
-				w = (Waveform)listWaveform.Find(cc[0].Value.ToString());
+				w = listWaveform.Find(cc[0].Value.ToString());
 				// The old name and length are captured before editing. They are used afterwards to
 				// decide whether sequence entries need updating.
 				String oldName = w.Name;
@@ -590,10 +590,10 @@ namespace MelleVex.Instruments.AWG4000
 				wavenames = new String[listWaveform.Count];
 				for (int i = 0; i < listWaveform.Count; i++)
 				{
-					wavenames[i] = ((Waveform)listWaveform[i]).Name;
+					wavenames[i] = listWaveform[i].Name;
 				}
 
-				w = (Waveform)listWaveform.Find(cc[0].Value.ToString());
+				w = listWaveform.Find(cc[0].Value.ToString());
 				if (w == null)
 				{
 					MessageBox.Show("Can't convert Library waveforms", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -642,7 +642,7 @@ namespace MelleVex.Instruments.AWG4000
 					DataGridViewCellCollection cc;
 
 					cc = dgWaveSource.SelectedRows[0].Cells;
-					w = (Waveform)listWaveform.Find(cc[0].Value.ToString());
+					w = listWaveform.Find(cc[0].Value.ToString());
 
 					if (MessageBox.Show("Delete waveform: " + w.Name + "?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
@@ -716,7 +716,7 @@ namespace MelleVex.Instruments.AWG4000
 				{
 					Waveform w = null;
 
-					w = (Waveform)listPredefinedWaveform.Find(dgWavePredefined.SelectedRows[0].Cells[0].Value.ToString());
+					w = listPredefinedWaveform.Find(dgWavePredefined.SelectedRows[0].Cells[0].Value.ToString());
 					if (MessageBox.Show("Delete Library waveform:" + w.Name + "?\nThis operation may corrupt other projects where the same waveform has been used", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 					{
 						// remove any instances of this waveform in the sequence
@@ -792,7 +792,7 @@ namespace MelleVex.Instruments.AWG4000
 			string[] wavenames = new string[listWaveform.Count];
 			for (int i = 0; i < listWaveform.Count; i++)
 			{
-				wavenames[i] = ((Waveform)listWaveform[i]).Name;
+				wavenames[i] = listWaveform[i].Name;
 			}
 
 			for (int i = 1; i < Int32.MaxValue; i++)
@@ -802,7 +802,7 @@ namespace MelleVex.Instruments.AWG4000
 				baseWaveName = "Waveform" + i.ToString();
 				for (int j = 0; j < listWaveform.Count; j++)
 				{
-					if (((Waveform)listWaveform[j]).Name == baseWaveName)
+					if (listWaveform[j].Name == baseWaveName)
 					{
 						isUnique = false;
 					}
@@ -916,14 +916,14 @@ namespace MelleVex.Instruments.AWG4000
 				{
 					if (this.dgWaveSource.SelectedRows.Count > 0)
 					{
-						w = (Waveform)listWaveform.Find(dgWaveSource.SelectedRows[0].Cells[0].Value.ToString());
+						w = listWaveform.Find(dgWaveSource.SelectedRows[0].Cells[0].Value.ToString());
 					}
 				}
 				else
 				{
 					if (dgWavePredefined.SelectedRows.Count > 0)
 					{
-						w = (Waveform)listPredefinedWaveform.Find(dgWavePredefined.SelectedRows[0].Cells[0].Value.ToString());
+						w = listPredefinedWaveform.Find(dgWavePredefined.SelectedRows[0].Cells[0].Value.ToString());
 					}
 				}
 
@@ -1052,7 +1052,7 @@ namespace MelleVex.Instruments.AWG4000
 				baseWaveName = "Waveform" + i.ToString();
 				for (int j = 0; j < listWaveform.Count; j++)
 				{
-					if (((Waveform)listWaveform[j]).Name == baseWaveName)
+					if (listWaveform[j].Name == baseWaveName)
 					{
 						isUnique = false;
 					}

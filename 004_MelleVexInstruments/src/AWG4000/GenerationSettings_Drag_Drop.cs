@@ -101,9 +101,9 @@ namespace MelleVex.Instruments.AWG4000
                                 return;
                             }
                             if (last == 0)
-                                waveSequence.Add(new WaveformSequence((int)(dgWaveSequence.Rows.Count + 1), waveformName, waveformType, ptRepLong));
+                                waveSequence.Add(new WaveformSequence(dgWaveSequence.Rows.Count + 1, waveformName, waveformType, ptRepLong));
                             else
-                                waveSequence.Insert(seqInf, new WaveformSequence((int)(dgWaveSequence.Rows.Count + 1), waveformName, waveformType, ptRepLong));
+                                waveSequence.Insert(seqInf, new WaveformSequence(dgWaveSequence.Rows.Count + 1, waveformName, waveformType, ptRepLong));
  
                             // Total samples of the entry. For example, 100 repetitions of a
                             // 2000-point waveform give 200000.
@@ -157,9 +157,9 @@ namespace MelleVex.Instruments.AWG4000
                             // Several dropped items are each inserted with one repetition and no
                             // prompt.
                             if (last == 0)
-                                waveSequence.Add(new WaveformSequence((int)(dgWaveSequence.Rows.Count + 1), waveformName, waveformType, 1));
+                                waveSequence.Add(new WaveformSequence(dgWaveSequence.Rows.Count + 1, waveformName, waveformType, 1));
                             else
-                                waveSequence.Insert(seqInf, new WaveformSequence((int)(dgWaveSequence.Rows.Count + 1), waveformName, waveformType, 1));
+                                waveSequence.Insert(seqInf, new WaveformSequence(dgWaveSequence.Rows.Count + 1, waveformName, waveformType, 1));
  
                             num_Duration.Value = (ptLenght) / SampleRate;
                             if (gridModeTime)
@@ -360,7 +360,7 @@ namespace MelleVex.Instruments.AWG4000
                 }
                 else if (SeqWavArray[WaveformSelected].StartXSlot + SeqWavArray[WaveformSelected].SlotAmplitude <= WaveformGraphSeq.XAxes[0].Range.Minimum)
                 {
-                    double aux = (double)SeqWavArray[WaveformSelected].StartXSlot;
+                    double aux = SeqWavArray[WaveformSelected].StartXSlot;
                     if (aux < 0) aux = 0;
                     WaveformGraphSeq.XAxes[0].Range = new Range(aux, aux + WaveformGraphSeq.XAxes[0].Range.Interval);
                     CalculateLoadLimits();
@@ -415,7 +415,7 @@ namespace MelleVex.Instruments.AWG4000
                 // Maps the total slot width onto the full Int32 range, giving the scroll bar its
                 // finest resolution. For example, a total of 50 gives a factor of about 42949673
                 // and a Maximum of 2147483646.
-                scrollbarFactor = Int32.MaxValue / (double)totalAmp;
+                scrollbarFactor = Int32.MaxValue / totalAmp;
                 hScrollBar1.Maximum = (int)(totalAmp * scrollbarFactor) - 1;
                 // Both steps are floored to 1 so that a tiny Maximum never leaves a zero step.
                 hScrollBar1.LargeChange = hScrollBar1.Maximum / 15;
