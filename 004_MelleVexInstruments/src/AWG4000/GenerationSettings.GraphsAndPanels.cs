@@ -477,8 +477,8 @@ namespace MelleVex.Instruments.AWG4000
 
                 tbFrequency.Value = Freq;
 
-                // A real frequency is shown only for waveform type 0. Other types show "-".
-                if ((int)wave.WaveformType == 0)
+                // A real frequency is shown only for a standard waveform. Other types show "-".
+                if (wave.WaveformType == WaveformTypeEnum.WaveformStandard)
                 {
                     dgWaveformData.Rows.Add("Frequency [Hz]", tbFrequency.FormattedValue);
                 }

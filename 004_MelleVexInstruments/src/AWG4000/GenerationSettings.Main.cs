@@ -263,7 +263,7 @@ namespace MelleVex.Instruments.AWG4000
                 sq.SamplesNumber = (int)duration;
                 sq.Length = gridModeTime ? duration.ToString() : num_Duration.FormattedValue;
                 sq.WavColor = Color.Yellow;
-                if (w != null && w.GeneratePointsData(sampleRate).ErrorSource == 0)
+                if (w != null && w.GeneratePointsData(sampleRate).ErrorSource == (int)Control.ErrorSource.ErrorSourceNone)
                 {
                     Decimation(w.WaveformValues, 1000, ref sq.waveformData);
                     w.ClearWaveformPoints();

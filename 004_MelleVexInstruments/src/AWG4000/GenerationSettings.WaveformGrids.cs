@@ -61,7 +61,7 @@ namespace MelleVex.Instruments.AWG4000
             // grid for multi-select, and double clicks are not treated as drags.
             if (e.Button == MouseButtons.Left
                 && e.Clicks == 1
-                && (int)System.Windows.Forms.Control.ModifierKeys == 0)
+                && System.Windows.Forms.Control.ModifierKeys == Keys.None)
             {
                 DataGridView.HitTestInfo hitinfo = dgWaveSource.HitTest(e.X, e.Y);
 
@@ -125,7 +125,7 @@ namespace MelleVex.Instruments.AWG4000
         {
             if (e.Button == MouseButtons.Left
                 && e.Clicks == 1
-                && (int)System.Windows.Forms.Control.ModifierKeys == 0)
+                && System.Windows.Forms.Control.ModifierKeys == Keys.None)
             {
                 DataGridView.HitTestInfo hitinfo = dgWavePredefined.HitTest(e.X, e.Y);
 
