@@ -53,11 +53,11 @@ namespace MelleVex.Instruments.AWG4000
         private SequencerWaveform_Class Sel;
         private bool TopHeightOk;
         private bool BottomHeightOk;
-        private Graphics TempGraphics;
+        private Graphics MeasureGraphics;
         // rows of a waveform grid selected when its menu was opened with the right button on one of them
         private DataGridViewSelectedRowCollection MenuRows;
-        private GenerationSettingsChangedHandler cs;
-        private GenerationSettingsLibraryWaveChangedHandler cr;
+        private GenerationSettingsChangedHandler settingsChanged;
+        private GenerationSettingsLibraryWaveChangedHandler libraryWaveChanged;
         #endregion
 
         #region Events
@@ -69,12 +69,12 @@ namespace MelleVex.Instruments.AWG4000
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                cs += value;
+                settingsChanged += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                cs -= value;
+                settingsChanged -= value;
             }
         }
 
@@ -86,12 +86,12 @@ namespace MelleVex.Instruments.AWG4000
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                cr += value;
+                libraryWaveChanged += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                cr -= value;
+                libraryWaveChanged -= value;
             }
         }
         #endregion
@@ -126,7 +126,7 @@ namespace MelleVex.Instruments.AWG4000
             this.SeqWavArray = new List<SequencerWaveform_Class>();
             graphConfig = new WaveformGraphConfig();
             graphConfig.PlotLineColor = Color.Yellow;
-            TempGraphics = textBox1.CreateGraphics();
+            MeasureGraphics = textBox1.CreateGraphics();
 
             SetToolstripGraphEvents();
             SetChartXAxisMode();
@@ -159,8 +159,8 @@ namespace MelleVex.Instruments.AWG4000
         {
             listWaveform.Changed = true;
             waveSequence.Changed = true;
-            if (cs != null)
-                cs(this, null);
+            if (settingsChanged != null)
+                settingsChanged(this, null);
         }
 
         /// <summary>

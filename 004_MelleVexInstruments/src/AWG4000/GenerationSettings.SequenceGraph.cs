@@ -188,7 +188,7 @@ namespace MelleVex.Instruments.AWG4000 {
             textBox1.Font = sFont;
             textBox1.Text = s;
 
-            SizeF sz = TempGraphics.MeasureString(s, sFont);
+            SizeF sz = MeasureGraphics.MeasureString(s, sFont);
             //Get the string size in pixels.
 
             //Convert the size in pixels to graph units by the X Axis.
@@ -205,7 +205,7 @@ namespace MelleVex.Instruments.AWG4000 {
             textBox1.Font = sFont;
             textBox1.Text = s;
 
-            SizeF sz = TempGraphics.MeasureString(s, sFont);
+            SizeF sz = MeasureGraphics.MeasureString(s, sFont);
             //Get the string size in pixels.
 
             //Offset the size in pixels by the plot area origin.

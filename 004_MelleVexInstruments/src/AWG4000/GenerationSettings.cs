@@ -119,10 +119,10 @@ namespace MelleVex.Instruments.AWG4000
 		/// </summary>
 		private void CheckSeqMemOccupancy()
 		{
-			ulong tmp = CalcMemOcc();
+			ulong memOcc = CalcMemOcc();
 			// Past the maximum, the bar is pinned at 100. Otherwise the computed percentage would
 			// go above the progress bar's range.
-			if (tmp > this.MaxMemorySize)
+			if (memOcc > this.MaxMemorySize)
 			{
 				this.memOccProgressBar.Value = 100;
 				this.memOccLabel.ForeColor = Color.Red;
@@ -132,7 +132,7 @@ namespace MelleVex.Instruments.AWG4000
 			{
 				// The result is a whole-number percentage rounded down. For example, 2500 samples
 				// used of 10000 gives (2500 * 100) / 10000 = 25.
-				this.memOccProgressBar.Value = (int)((tmp * 100) / this.MaxMemorySize);
+				this.memOccProgressBar.Value = (int)((memOcc * 100) / this.MaxMemorySize);
 				this.memOccLabel.ForeColor = Color.White;
 				this.memOccLabel.Text = "";
 			}
@@ -768,11 +768,11 @@ namespace MelleVex.Instruments.AWG4000
 						}
 
 						// call the event to the AWGControl class to update the instrument
-						if (this.cr != null)
+						if (this.libraryWaveChanged != null)
 						{
-							// The cr event is raised with null arguments, whether or not a file
+							// The libraryWaveChanged event is raised with null arguments, whether or not a file
 							// was deleted.
-							this.cr(this, null);
+							this.libraryWaveChanged(this, null);
 						}
 					}
 				}
@@ -896,9 +896,9 @@ namespace MelleVex.Instruments.AWG4000
 						}
 
 						// call the event to the AWGControl class to update the instrument
-						if (this.cr != null)
+						if (this.libraryWaveChanged != null)
 						{
-							this.cr(this, null);
+							this.libraryWaveChanged(this, null);
 						}
 					}
 				}
