@@ -317,7 +317,7 @@ namespace MelleVex.Instruments.AWG4000
             // Each line must split into exactly two fields around ';', the value and then the
             // time. A line that is empty or has extra fields stops the read.
             strings = sLine.Split(new char[] { ';' });
-            if (strings.Length == (int)2)
+            if (strings.Length == 2)
             {
               // double.Parse uses the current culture, so the decimal separator in the file must
               // match it.
@@ -423,7 +423,7 @@ namespace MelleVex.Instruments.AWG4000
         // The last step gets whatever duration remains after the full-repetition steps, so the
         // steps add up to the entry's duration in time units. Example: duration 0.01 s, timeUnit
         // 0.001 s and repetitions 4 with 3 points give 4, 4 and 10 - 8 = 2.
-        x[entry.XValues.Length - 1] = (ulong)(Math.Round((double)(entry.Duration / this.timeUnit)) - (long)(this.repetitions * (ulong)(entry.XValues.Length - 1)));
+        x[entry.XValues.Length - 1] = (ulong)(Math.Round(entry.Duration / this.timeUnit) - (long)(this.repetitions * (ulong)(entry.XValues.Length - 1)));
 
         // Both arrays grow together by the same count, so the repetition at index i belongs to the
         // wave value at index i. SaveFromFileSegmentData and the export rely on this pairing.
