@@ -406,9 +406,9 @@ namespace MelleVex.Instruments.AWG4000
           type2 = ModulationType.Frequency;
         }
         m5 = entry.GeneratePointsData(type2, this.repetitions, this.timeUnit, this.memoryTotalFree);
-        // Error code 7005 from GeneratePointsData is treated here as a lack of free points. The
-        // import stops, and no part of the segment is added.
-        if (m5.ErrorCode == 7005)
+        // WaveformModulationNotEnoughMemory from GeneratePointsData is treated here as a lack of
+        // free points. The import stops, and no part of the segment is added.
+        if (m5.ErrorCode == (int)AWGErrorCodes.WaveformModulationNotEnoughMemory)
         {
           MessageBox.Show("Not enough memory to complete import operation.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
           return false;
