@@ -23,7 +23,7 @@ namespace MelleVex.Instruments.AWG4000
             // sets the vertical position. If that row is scrolled out of view,
             // GetCellDisplayRectangle returns an empty rectangle and the marker lands at the top
             // edge of the grid.
-            Graphics clickLocation = dataGridModulation.CreateGraphics();
+            Graphics g = dataGridModulation.CreateGraphics();
             int XLocation = 0;
             // The marker runs the full grid width: one small flag at each edge and a 2-pixel line
             // between them.
@@ -45,17 +45,17 @@ namespace MelleVex.Instruments.AWG4000
             point2[2] = new Point((XLocation2 - 4), (dataGridModulation.GetCellDisplayRectangle(1, row, false).Y));
             point2[3] = new Point((XLocation2 - 4), (dataGridModulation.GetCellDisplayRectangle(1, row, false).Top - 1));
             point2[4] = new Point(XLocation2, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Top - 5));
-            clickLocation.FillPolygon(Brushes.Black, point1);       // Flag
-            clickLocation.FillPolygon(Brushes.Black, point2);       // Flag
+            g.FillPolygon(Brushes.Black, point1);       // Flag
+            g.FillPolygon(Brushes.Black, point2);       // Flag
             // The line sits exactly on the top border, between the row above and this one, so it
             // marks an insertion point rather than a row.
-            clickLocation.DrawLine(new Pen(Color.Black, 2), (new Point(XLocation, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Top))), new Point(XLocation2, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Top)));
+            g.DrawLine(new Pen(Color.Black, 2), (new Point(XLocation, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Top))), new Point(XLocation2, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Top)));
         }
         private void DrawLeafBottomPlaceholders(int row)
         {
             // This matches DrawLeafTopPlaceholders, but every point is measured from the cell's
             // Bottom, so the marker shows an insertion below the row.
-            Graphics clickLocation = dataGridModulation.CreateGraphics();
+            Graphics g = dataGridModulation.CreateGraphics();
             int XLocation = 0;
             int XLocation2 = dataGridModulation.Width;
             Point[] point1 = new Point[5];
@@ -70,9 +70,9 @@ namespace MelleVex.Instruments.AWG4000
             point2[2] = new Point((XLocation2 - 4), (dataGridModulation.GetCellDisplayRectangle(1, row, false).Bottom));
             point2[3] = new Point((XLocation2 - 4), (dataGridModulation.GetCellDisplayRectangle(1, row, false).Bottom - 1));
             point2[4] = new Point(XLocation2, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Bottom - 5));
-            clickLocation.FillPolygon(Brushes.Black, point1);       // Flag
-            clickLocation.FillPolygon(Brushes.Black, point2);       // Flag
-            clickLocation.DrawLine(new Pen(Color.Black, 2), (new Point(XLocation, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Bottom))), new Point(XLocation2, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Bottom)));
+            g.FillPolygon(Brushes.Black, point1);       // Flag
+            g.FillPolygon(Brushes.Black, point2);       // Flag
+            g.DrawLine(new Pen(Color.Black, 2), (new Point(XLocation, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Bottom))), new Point(XLocation2, (dataGridModulation.GetCellDisplayRectangle(1, row, false).Bottom)));
         }
         #endregion
 

@@ -347,18 +347,18 @@ namespace MelleVex.Instruments.AWG4000
     {
       ulong[] nArrayRepetitionValues = new ulong[0];
       double[] dArrarrayWavVals = new double[0];
-      Control.ATError m5;
+      Control.ATError status;
       // Free memory is counted again from the full capacity of 2^pointsResolutionBits - 1 points,
       // less every point already held by segments and entries, before the new import is checked
       // against it.
       this.memoryTotalFree = (ulong)(Math.Pow(2, pointsResolutionBits) - 1);
-      ulong r0 = (ulong)(modulationDefinition.ComponentList.Count + modulationDefinition.EntryList.Count);
-      ulong s1 = 1;
-      int l6 = 0;
-      int j6 = 1;
-      for (; s1 < r0 + 1; s1++)
+      ulong nTotalElements = (ulong)(modulationDefinition.ComponentList.Count + modulationDefinition.EntryList.Count);
+      ulong elementIndex = 1;
+      int pointOffset = 0;
+      int sameNameCount = 1;
+      for (; elementIndex < nTotalElements + 1; elementIndex++)
       {
-        WaveformModulation.ElementType found = this.modulationDefinition.FindElement(s1);
+        WaveformModulation.ElementType found = this.modulationDefinition.FindElement(elementIndex);
         if (found == WaveformModulation.ElementType.ElementComponent)
         {
           memoryTotalFree -= (ulong)modulationDefinition.ComponentFound.WaveComponentValues.Length;
@@ -366,7 +366,7 @@ namespace MelleVex.Instruments.AWG4000
           // gives "law" and then "law_2".
           if (modulationDefinition.ComponentFound.Name == FileName)
           {
-            j6++;
+            sameNameCount++;
           }
         }
         else if (found == WaveformModulation.ElementType.ElementEntry)
@@ -377,12 +377,12 @@ namespace MelleVex.Instruments.AWG4000
       segment = new WaveformModulationComponent();
       segment.Index = this.modulationDefinition.GetNewIndex();
       segment.ComponentSignal = SignalType.FromFile;
-      if (j6 == 1)
+      if (sameNameCount == 1)
 
         segment.Name = FileName;
 
       else
-        segment.Name = FileName + '_' + j6.ToString();
+        segment.Name = FileName + '_' + sameNameCount.ToString();
       ulong num = 0;
       while (num < (ulong)arrValues.Length)
       {
@@ -405,10 +405,10 @@ namespace MelleVex.Instruments.AWG4000
         {
           type2 = ModulationType.Frequency;
         }
-        m5 = entry.GeneratePointsData(type2, this.repetitions, this.timeUnit, this.memoryTotalFree);
+        status = entry.GeneratePointsData(type2, this.repetitions, this.timeUnit, this.memoryTotalFree);
         // WaveformModulationNotEnoughMemory from GeneratePointsData is treated here as a lack of
         // free points. The import stops, and no part of the segment is added.
-        if (m5.ErrorCode == (int)AWGErrorCodes.WaveformModulationNotEnoughMemory)
+        if (status.ErrorCode == (int)AWGErrorCodes.WaveformModulationNotEnoughMemory)
         {
           MessageBox.Show("Not enough memory to complete import operation.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
           return false;
@@ -428,10 +428,10 @@ namespace MelleVex.Instruments.AWG4000
         // Both arrays grow together by the same count, so the repetition at index i belongs to the
         // wave value at index i. SaveFromFileSegmentData and the export rely on this pairing.
         Array.Resize<ulong>(ref nArrayRepetitionValues, (nArrayRepetitionValues.Length + x.Length));
-        Array.Copy(x, 0, nArrayRepetitionValues, l6, x.Length);
+        Array.Copy(x, 0, nArrayRepetitionValues, pointOffset, x.Length);
         Array.Resize<double>(ref dArrarrayWavVals, (dArrarrayWavVals.Length + entry.YValues.Length));
-        Array.Copy(entry.YValues, 0, dArrarrayWavVals, l6, entry.YValues.Length);
-        l6 += entry.XValues.Length;
+        Array.Copy(entry.YValues, 0, dArrarrayWavVals, pointOffset, entry.YValues.Length);
+        pointOffset += entry.XValues.Length;
         num += 1;
       }
       segment.ModulationRepetitionValues = nArrayRepetitionValues;
@@ -558,11 +558,11 @@ namespace MelleVex.Instruments.AWG4000
     private void UpdateMemoryTotalFree(ulong CurrentSelectionLength)
     {
       this.memoryTotalFree = (ulong)(Math.Pow(2, pointsResolutionBits) - 1);
-      ulong r0 = (ulong)(modulationDefinition.ComponentList.Count + modulationDefinition.EntryList.Count);
-      ulong s1 = 1;
-      while (s1 < r0 + 1)
+      ulong nTotalElements = (ulong)(modulationDefinition.ComponentList.Count + modulationDefinition.EntryList.Count);
+      ulong elementIndex = 1;
+      while (elementIndex < nTotalElements + 1)
       {
-        WaveformModulation.ElementType found = this.modulationDefinition.FindElement(s1);
+        WaveformModulation.ElementType found = this.modulationDefinition.FindElement(elementIndex);
         if (found == WaveformModulation.ElementType.ElementComponent)
         {
           memoryTotalFree -= (ulong)modulationDefinition.ComponentFound.WaveComponentValues.Length;
@@ -571,7 +571,7 @@ namespace MelleVex.Instruments.AWG4000
         {
           memoryTotalFree -= (ulong)modulationDefinition.EntryFound.YValues.Length;
         }
-        s1 += 1;
+        elementIndex += 1;
       }
       // Points of the selected element are counted back as free, since editing replaces them.
       memoryTotalFree += CurrentSelectionLength;
@@ -636,9 +636,9 @@ namespace MelleVex.Instruments.AWG4000
 
     private void ValueChanged(object sender, EventArgs e)
     {
-      // ct is raised with null event arguments.
-      if (ct != null)
-        ct(this, null);
+      // modulationEditorChanged is raised with null event arguments.
+      if (modulationEditorChanged != null)
+        modulationEditorChanged(this, null);
     }
   }
 }

@@ -26,8 +26,8 @@ namespace MelleVex.Instruments.AWG4000
         /// </summary>
         public event ModulationEditorChangedHandler ModulationEditorChanged
         {
-            add { ct += value; }
-            remove { ct -= value; }
+            add { modulationEditorChanged += value; }
+            remove { modulationEditorChanged -= value; }
         }
         #endregion
 
@@ -157,11 +157,11 @@ namespace MelleVex.Instruments.AWG4000
             // change of the law, so their change events raise no ModulationEditorChanged meanwhile.
             if (dataGridModulation.Rows.Count > 0)
             {
-                ModulationEditorChangedHandler changed = ct;
-                ct = null;
+                ModulationEditorChangedHandler changed = modulationEditorChanged;
+                modulationEditorChanged = null;
                 dataGridModulation.Rows[0].Selected = true;
                 dataGridModulation_CellClick(dataGridModulation, new DataGridViewCellEventArgs(0, 0));
-                ct = changed;
+                modulationEditorChanged = changed;
             }
         }
 

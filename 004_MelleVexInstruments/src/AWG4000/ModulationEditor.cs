@@ -187,7 +187,7 @@ namespace MelleVex.Instruments.AWG4000
 		private double upperLimit = 0;
 		private WaveformGraphConfig graphConfig = null;
 		private bool noDraw = false;
-		private ModulationEditor.ModulationEditorChangedHandler ct = null;
+		private ModulationEditor.ModulationEditorChangedHandler modulationEditorChanged = null;
 
 		/// <summary>
 		/// Standard form dispose pattern. Managed resources are released only when called through
