@@ -422,7 +422,7 @@ namespace MelleVex.Instruments.AWG4000
 
             // The tag is the only link between a cursor and its position fields. The AfterMove
             // switch and the marker Index calculation both read it, so it must stay an int.
-            xyCursor.Tag = (int)(cursorID);
+            xyCursor.Tag = cursorID;
             xyCursor.Color = Color.Magenta;
             xyCursor.VerticalCrosshairMode = CursorCrosshairMode.FullLength;
             xyCursor.HorizontalCrosshairMode = CursorCrosshairMode.None;

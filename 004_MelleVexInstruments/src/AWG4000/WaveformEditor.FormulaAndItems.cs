@@ -167,7 +167,7 @@ namespace MelleVex.Instruments.AWG4000
                 WaveformComponentParameter cp = FindParameter(component.ListParameter, ParameterType.FileSource);
                 if (cp != null && !string.IsNullOrEmpty(cp.ParameterString))
                 {
-                    tbFromFilePath.Text = (string)cp.ParameterString;
+                    tbFromFilePath.Text = cp.ParameterString;
                     if (ConfirmComponentData())
                     {
                         ValueChanged(sender, e);

@@ -90,13 +90,13 @@ namespace MelleVex.Instruments.AWG4000
                 {
                     // The cursor's Tag is its index both in waveformGraph.Cursors and in
                     // gridMarkers.Rows. The two collections must stay in the same order.
-                    waveformGraph.Cursors[(int) ((XYCursor) e.Cursor).Tag].MoveCursor(e.XPosition, maxYValue);
+                    waveformGraph.Cursors[(int) e.Cursor.Tag].MoveCursor(e.XPosition, maxYValue);
                     yPosition = maxYValue;
                 }
 
                 if (e.YPosition < minYValue)
                 {
-                    waveformGraph.Cursors[(int) ((XYCursor) e.Cursor).Tag].MoveCursor(e.XPosition, minYValue);
+                    waveformGraph.Cursors[(int) e.Cursor.Tag].MoveCursor(e.XPosition, minYValue);
                     yPosition = minYValue;
                 }
             }
