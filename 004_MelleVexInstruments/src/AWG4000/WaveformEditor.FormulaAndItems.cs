@@ -485,9 +485,9 @@ namespace MelleVex.Instruments.AWG4000
             if (!someValueChanged)
             {
                 someValueChanged = true;
-                if (cp != null)
+                if (waveformEditorChanged != null)
                 {
-                    cp(this, null);
+                    waveformEditorChanged(this, null);
                 }
             }
         }

@@ -120,7 +120,7 @@ namespace MelleVex.Instruments.AWG4000
         private bool isShowDialog = false;
         private string[] existingWaveformNames;
         private Pen headerPen;
-        private WaveformEditorChangedHandler cp;
+        private WaveformEditorChangedHandler waveformEditorChanged;
         Button OSKButton;
         string newAdvancedWaveName;
         ushort newAdvancedWaveIndex;
@@ -411,22 +411,24 @@ namespace MelleVex.Instruments.AWG4000
         private DevComponents.DotNetBar.ElementStyle elementStyle2;
 
         /// <summary>
-        /// Custom accessors route subscriptions into the private delegate cp; code that raises the
-        /// event must invoke cp, and a null cp means there are no subscribers.
+        /// Custom accessors route subscriptions into the private delegate waveformEditorChanged;
+        /// code that raises the event must invoke it, and a null one means there are no
+        /// subscribers.
         /// </summary>
         public event WaveformEditorChangedHandler WaveformEditorChanged
         {
             // Synchronized on an event accessor locks the whole instance, so concurrent add/remove
-            // on cp cannot lose a subscriber; raising the event still reads cp without that lock.
+            // on waveformEditorChanged cannot lose a subscriber; raising the event still reads it
+            // without that lock.
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                cp += value;
+                waveformEditorChanged += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                cp -= value;
+                waveformEditorChanged -= value;
             }
         }
 
