@@ -336,10 +336,10 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// The handler name is numbered one higher than the controls it updates: it acts on
-        /// checkBoxDigitalPattern0 and pod 0.
+        /// Shows the voltage knob of pod 0 while its digital pattern is checked and enabled, its
+        /// cover otherwise.
         /// </summary>
-        private void checkBoxDigitalPattern1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxDigitalPattern0_CheckedChanged(object sender, EventArgs e)
         {
             if (this.checkBoxDigitalPattern0.Checked && this.checkBoxDigitalPattern0.Enabled)
             {
@@ -364,9 +364,9 @@ namespace MelleVex.Instruments.AWG4000
         }
 
         /// <summary>
-        /// Acts on checkBoxDigitalPattern1 and pod 1, despite the "2" in the handler name.
+        /// Same for pod 1.
         /// </summary>
-        private void checkBoxDigitalPattern2_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxDigitalPattern1_CheckedChanged(object sender, EventArgs e)
         {
             if (this.checkBoxDigitalPattern1.Checked && this.checkBoxDigitalPattern1.Enabled)
             {

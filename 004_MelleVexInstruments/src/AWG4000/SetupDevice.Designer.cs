@@ -1485,7 +1485,7 @@ namespace MelleVex.Instruments.AWG4000
          this.checkBoxDigitalPattern1.TabIndex = 22;
          this.checkBoxDigitalPattern1.Text = "Enable Ch3 ADC on Pod B";
          this.checkBoxDigitalPattern1.UseVisualStyleBackColor = true;
-         this.checkBoxDigitalPattern1.CheckedChanged += new System.EventHandler(this.checkBoxDigitalPattern2_CheckedChanged);
+         this.checkBoxDigitalPattern1.CheckedChanged += new System.EventHandler(this.checkBoxDigitalPattern1_CheckedChanged);
          // 
          // pictureBoxB_Patt
          // 
@@ -1613,7 +1613,7 @@ namespace MelleVex.Instruments.AWG4000
          this.checkBoxDigitalPattern0.TabIndex = 22;
          this.checkBoxDigitalPattern0.Text = "Enable Ch1 ADC on Pod A";
          this.checkBoxDigitalPattern0.UseVisualStyleBackColor = true;
-         this.checkBoxDigitalPattern0.CheckedChanged += new System.EventHandler(this.checkBoxDigitalPattern1_CheckedChanged);
+         this.checkBoxDigitalPattern0.CheckedChanged += new System.EventHandler(this.checkBoxDigitalPattern0_CheckedChanged);
          // 
          // gb_DigitalVoltageLevel0
          // 

@@ -437,7 +437,7 @@ namespace MelleVex.Instruments.AWG4000
 			gb_DigitalVoltageLevel0.Enabled = checkBoxDigitalPattern0.Checked;
 			// The handler is called directly so that dependent controls match the loaded state,
 			// while fillMode is still true.
-			checkBoxDigitalPattern1_CheckedChanged(sender, e);
+			checkBoxDigitalPattern0_CheckedChanged(sender, e);
 			// The knob is written only when the pattern is enabled. Otherwise it keeps its
 			// previous value.
 			if (deviceSetup.AdiacentChannelConfig[0].DigitalPatternEnabled)
@@ -501,7 +501,7 @@ namespace MelleVex.Instruments.AWG4000
 				pictureBoxB_Patt.Visible = deviceSetup.AdiacentChannelConfig[1].DigitalPatternEnabled;
 				pictureBoxB_AWG.Visible = !deviceSetup.AdiacentChannelConfig[1].DigitalPatternEnabled;
 				gb_DigitalVoltageLevel1.Enabled = checkBoxDigitalPattern1.Checked;
-				checkBoxDigitalPattern2_CheckedChanged(sender, e);
+				checkBoxDigitalPattern1_CheckedChanged(sender, e);
 				if (deviceSetup.AdiacentChannelConfig[1].DigitalPatternEnabled)
 					knobDigitalPatternVoltage1.Value = deviceSetup.AdiacentChannelConfig[1].DigitalPatternVoltage;
 			}
