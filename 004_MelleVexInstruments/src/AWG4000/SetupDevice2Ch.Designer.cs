@@ -960,7 +960,7 @@ namespace MelleVex.Instruments.AWG4000
             this.checkBoxDigitalPattern0.Text = "Enable Ch1 ADC on Pod A";
             this.checkBoxDigitalPattern0.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.checkBoxDigitalPattern0.UseVisualStyleBackColor = true;
-            this.checkBoxDigitalPattern0.CheckedChanged += new System.EventHandler(this.checkBoxDigitalPattern1_CheckedChanged);
+            this.checkBoxDigitalPattern0.CheckedChanged += new System.EventHandler(this.checkBoxDigitalPattern0_CheckedChanged);
             // 
             // gb_DigitalVoltageLevel0
             // 

@@ -163,7 +163,7 @@ namespace MelleVex.Instruments.AWG4000
 
             gb_DigitalVoltageLevel0.Enabled = checkBoxDigitalPattern0.Checked;
             // Called directly to set the knob and cover visibility for the loaded state.
-            checkBoxDigitalPattern1_CheckedChanged(sender, e);
+            checkBoxDigitalPattern0_CheckedChanged(sender, e);
 
             // Digital pattern voltage
             if (deviceSetup.AdiacentChannelConfig[0].DigitalPatternEnabled)
@@ -305,7 +305,7 @@ namespace MelleVex.Instruments.AWG4000
             e.Graphics.DrawLine(bluePen, p1, p2);
         }
         
-        private void checkBoxDigitalPattern1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxDigitalPattern0_CheckedChanged(object sender, EventArgs e)
         {
             // The checkbox must be both checked and enabled for the live knob to be shown.
             if (checkBoxDigitalPattern0.Checked && checkBoxDigitalPattern0.Enabled)
