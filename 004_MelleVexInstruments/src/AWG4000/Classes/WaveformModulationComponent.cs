@@ -166,12 +166,12 @@ namespace MelleVex.Instruments.AWG4000.Classes
 
             // Example: duration 1e-3 and timeUnit 1e-9 give 1,000,000 points, which stays under
             // the cap with gap 1.
-            points = Math.Round((double)duration / (timeUnit * gap), 0);
+            points = Math.Round(duration / (timeUnit * gap), 0);
             // Over the cap, the starting gap is set just below the ratio so the loop below finds
             // the smallest gap that fits. A prescaler of 0 would wrap gap to ulong.MaxValue.
             if (points > MAX_INTERNAL_ARRAY)
             {
-                prescaler = (ulong)((double)duration / (MAX_INTERNAL_ARRAY * timeUnit));
+                prescaler = (ulong)(duration / (MAX_INTERNAL_ARRAY * timeUnit));
                 gap = prescaler - 1;
             }
             // Each step widens the time between generated samples by one unit until the point
@@ -179,7 +179,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             while(points > MAX_INTERNAL_ARRAY)
             {
                 gap++;
-                points = (double)duration / (timeUnit * gap);
+                points = duration / (timeUnit * gap);
             }
 
             // At least two points are needed for a ramp or one period of a shape.
@@ -256,7 +256,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
             {
                 // A change of at least this much between samples starts a new run. Example: scale
                 // 10 and amplitude 50 give 5.
-                scaleFactor = Math.Abs((double)scaleAmplitudeFactor * amplitudeModulationFactor / 100);
+                scaleFactor = Math.Abs(scaleAmplitudeFactor * amplitudeModulationFactor / 100);
                 reps = repetitions;
                 k = ModulatingDecimation((float)scaleFactor, reps, (int)memoryFree, gap, rampWeightingIncrease, out DataOutValue, out DataOutRepetitions);
                 // Results are kept only for a positive count that fits memoryFree; -1 means the
@@ -323,7 +323,7 @@ namespace MelleVex.Instruments.AWG4000.Classes
                         {
                             if (!String.IsNullOrEmpty(listParameter[i].ParameterString))
                             {
-                                sFile = (String)listParameter[i].ParameterString;
+                                sFile = listParameter[i].ParameterString;
                             }
                             else
                             {
