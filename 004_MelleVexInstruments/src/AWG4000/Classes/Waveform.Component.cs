@@ -61,13 +61,13 @@ namespace MelleVex.Instruments.AWG4000.Classes
             newComponent.listParameter = new List<WaveformComponentParameter>();
             // Assigning the field directly, not the ComponentSignal property, keeps the setter
             // from rebuilding the parameter list with defaults.
-            newComponent.componentSignal = (SignalType)componentSignal;
+            newComponent.componentSignal = componentSignal;
             newComponent.Operation = Operation;
             newComponent.WaveComponentValues = WaveComponentValues;
             WaveformComponentParameter parameter;
             foreach (WaveformComponentParameter tmp in listParameter)
             {
-                parameter = new WaveformComponentParameter((ParameterType)tmp.Parameter);
+                parameter = new WaveformComponentParameter(tmp.Parameter);
                 parameter.ParameterValue = tmp.ParameterValue;
                 if (tmp.ParameterString != null)
                 {
