@@ -192,8 +192,7 @@ namespace MelleVex.Instruments.AWG4000 {
             //Get the string size in pixels.
 
             //Convert the size in pixels to graph units by the X Axis.
-            double test = (WaveformGraphSeq.XAxes[0].Range.Interval * sz.Width) / WaveformGraphSeq.PlotAreaBounds.Width;
-            return test;
+            return (WaveformGraphSeq.XAxes[0].Range.Interval * sz.Width) / WaveformGraphSeq.PlotAreaBounds.Width;
         }
 
         private Boolean StringInRange(
@@ -459,8 +458,7 @@ namespace MelleVex.Instruments.AWG4000 {
         /// and the graph and reselects the moved entry. Sel must still be set when this is called.
         /// </summary>
         private void MyDragDrop(int Position) {
-            SequencerWaveform_Class DropSelected = new SequencerWaveform_Class();
-            DropSelected = Sel;
+            SequencerWaveform_Class DropSelected = Sel;
 
             SequencerWaveform_Class dataDrop = new SequencerWaveform_Class() {
                 Name = DropSelected.Name,
@@ -478,9 +476,7 @@ namespace MelleVex.Instruments.AWG4000 {
                 double StartPos = WaveformGraphSeq.XAxes[0].Range.Minimum;
 
                 int OldPosition = WaveformSelected;
-                int NewPosition = 1;
-
-                NewPosition = Position;
+                int NewPosition = Position;
 
                 WaveformSequence Sequence = waveSequence[OldPosition];
                 if (NewPosition != OldPosition) {

@@ -46,8 +46,7 @@ namespace MelleVex.Instruments.AWG4000
 				// selected row second, so both buttons do the same swap of adjacent rows.
 				if (MoveDataGridViewItem(rowCopy, rowTemp) == false)
 				{
-					DialogResult res;
-					res = MessageBox.Show("Unable to move item",
+					MessageBox.Show("Unable to move item",
 											Application.ProductName,
 											MessageBoxButtons.OK,
 											MessageBoxIcon.Warning,
@@ -96,8 +95,7 @@ namespace MelleVex.Instruments.AWG4000
 
 				if (MoveDataGridViewItem(rowTemp, rowCopy) == false)
 				{
-					DialogResult res;
-					res = MessageBox.Show("Unable to move item",
+					MessageBox.Show("Unable to move item",
 											Application.ProductName,
 											MessageBoxButtons.OK,
 											MessageBoxIcon.Warning,
