@@ -54,7 +54,7 @@ namespace MelleVex.Instruments.AWG4000
             if (Pod != null)
             {
                 err = Pod.StrobeVectors(codes[0], channels[0]);
-                if (err.ErrorSource != 0)
+                if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("An error occured setting strobe: " + err.ErrorDescription, Application.ProductName, 
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -98,7 +98,7 @@ namespace MelleVex.Instruments.AWG4000
             if (Pod != null)
             {
                 err = Pod.StrobeVectors(codes[0], channels[0]);
-                if (err.ErrorSource != 0)
+                if (err.ErrorSource != (int)ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("An error occured setting strobe: " + err.ErrorDescription, Application.ProductName, 
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
