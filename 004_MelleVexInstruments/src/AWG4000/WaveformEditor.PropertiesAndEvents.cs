@@ -463,7 +463,7 @@ namespace MelleVex.Instruments.AWG4000
                 // waveforms are not examined.
                 error = listWaveform[j].GeneratePointsData(sampleRate);
 
-                if (error.ErrorSource != 0)
+                if (error.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
                 {
                     MessageBox.Show("Definitions errors found on waveform: " + listWaveform[j].Name + ".\n" +
                             "Error Description: " + error.ErrorDescription + ".\n" +

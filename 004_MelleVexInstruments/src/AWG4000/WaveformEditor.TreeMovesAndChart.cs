@@ -573,7 +573,7 @@ namespace MelleVex.Instruments.AWG4000
                             waveformPlot = PrepareWaveformPlot(start);
 
                             Control.ATError errWave = wave.GeneratePointsData(this.sampleRate);
-                            if (errWave.ErrorSource != 0)
+                            if (errWave.ErrorSource != (int)Control.ErrorSource.ErrorSourceNone)
                             {
                                 MessageBox.Show("Error generating waveform values: " + errWave.ErrorDescription, Application.ProductName,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -680,7 +680,7 @@ namespace MelleVex.Instruments.AWG4000
                         waveformGraph.YAxes[0].Range = new Range(-6, 6);
 
                         Control.ATError err = component.GeneratePointsData(segment.Duration, this.sampleRate);
-                        if (err.ErrorSource == 0)
+                        if (err.ErrorSource == (int)Control.ErrorSource.ErrorSourceNone)
                         {
                             indexNaN = Array.IndexOf(component.WaveComponentValues, double.NaN);
                             if (indexNaN == -1)
