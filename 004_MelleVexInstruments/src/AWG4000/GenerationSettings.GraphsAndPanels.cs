@@ -696,7 +696,7 @@ namespace MelleVex.Instruments.AWG4000
         /// argument is always overwritten with 1000, so callers cannot change the target size.
         /// Inputs shorter than 1000 samples are copied unchanged.
         /// </summary>
-        private void Decimation(double[] WavData, int DecimatedSamples, ref double[] temp_decimated_array)
+        private void Decimation(double[] WavData, int DecimatedSamples, ref double[] decimated_array)
         {
             DecimatedSamples = 1000;
             int block_size;
@@ -710,8 +710,8 @@ namespace MelleVex.Instruments.AWG4000
             low_index = 0;
             if (WavData.Length < DecimatedSamples)
             {
-                temp_decimated_array = new double[WavData.Length];
-                Array.Copy(WavData, 0, temp_decimated_array, 0, WavData.Length);
+                decimated_array = new double[WavData.Length];
+                Array.Copy(WavData, 0, decimated_array, 0, WavData.Length);
             }
             else
             {
@@ -732,8 +732,8 @@ namespace MelleVex.Instruments.AWG4000
 
                 // Each block contributes exactly two values, min and max, so the output holds two
                 // slots per block plus one more pair when there is a remainder.
-                if (rest != 0) temp_decimated_array = new double[(cicles + 1) * 2];
-                else temp_decimated_array = new double[cicles * 2];
+                if (rest != 0) decimated_array = new double[(cicles + 1) * 2];
+                else decimated_array = new double[cicles * 2];
 
                 for (int i = 0; i < cicles; i++)
                 {
@@ -747,16 +747,16 @@ namespace MelleVex.Instruments.AWG4000
                     // before max.
                     if (Direction)
                     {
-                        temp_decimated_array[j] = Min;
+                        decimated_array[j] = Min;
                         j++;
-                        temp_decimated_array[j] = Max;
+                        decimated_array[j] = Max;
                         j++;
                     }
                     else
                     {
-                        temp_decimated_array[j] = Max;
+                        decimated_array[j] = Max;
                         j++;
-                        temp_decimated_array[j] = Min;
+                        decimated_array[j] = Min;
                         j++;
                     }
                 }
@@ -770,16 +770,16 @@ namespace MelleVex.Instruments.AWG4000
 
                     if (Direction)
                     {
-                        temp_decimated_array[j] = Min;
+                        decimated_array[j] = Min;
                         j++;
-                        temp_decimated_array[j] = Max;
+                        decimated_array[j] = Max;
                         j++;
                     }
                     else
                     {
-                        temp_decimated_array[j] = Max;
+                        decimated_array[j] = Max;
                         j++;
-                        temp_decimated_array[j] = Min;
+                        decimated_array[j] = Min;
                         j++;
                     }
                 }
