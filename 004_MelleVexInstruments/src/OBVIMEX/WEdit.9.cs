@@ -65,7 +65,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         }
 
-#if WEDIT_REPEATS // WEdit's copy of WaveformView.11.cs's member stays out of the build
+#if WEDIT_REPEATS // WEdit's copy of WaveformView.SequencerGrid.cs's member stays out of the build
         /// <summary>
         /// A waveform counts as referenced only when a repeat-vectors instruction names its index
         /// in VectorNumber.

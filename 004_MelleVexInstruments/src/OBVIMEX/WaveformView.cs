@@ -17,7 +17,7 @@ namespace MelleVex.Instruments.OBVIMEX
     internal partial class WaveformView : DockContent
     {
         #region delegates
-        // WaveformView.11.cs declares the delegates: the set that the raise sites use.
+        // WaveformView.SequencerGrid.cs declares the delegates: the set that the raise sites use.
         #endregion
 
         public event WaitMessageHandler WaitMessageEvent;
