@@ -81,13 +81,13 @@ namespace MelleVex.Instruments.OBVIMEX
         /// </summary>
         private void SequencerModified()
         {
-            cm(this, 0);
+            ModifyEvent(this, 0);
             Modified.SequencerMod = true;
         }
 
         private void WaveformModified()
         {
-            cm(this, 0);
+            ModifyEvent(this, 0);
             Modified.WaveformMod = true;
         }
         
@@ -435,7 +435,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     UInt64 index_normal = (ulong)(XYGraph.Cursors[row_idx].XPosition / DeltaT_normal) - x_offset_normal;
                     UInt64 index_hispeed = (ulong)(XYGraph.Cursors[row_idx].XPosition / DeltaT_hispeed) - x_offset_hispeed;
                     // The indexes are narrowed to int here.
-                    cj(this, (int)index_normal, (int)index_hispeed, row_idx);
+                    WVMovingCursorEventOUT(this, (int)index_normal, (int)index_hispeed, row_idx);
                 }
             }
         }

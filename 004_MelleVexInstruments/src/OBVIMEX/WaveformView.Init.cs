@@ -52,12 +52,12 @@ namespace MelleVex.Instruments.OBVIMEX
 					Error.SetError(2, 1001);
 					AddBusCollection();
 					this.Cursor = Cursors.Arrow;
-					DelegateProgressLabel.Invoke(this, "Error !");
+					WaitMessageEvent.Invoke(this, "Error !");
 					return;
 				}
 			}
 
-			DelegateProgressLabel.Invoke(this, "Retrieving data...");
+			WaitMessageEvent.Invoke(this, "Retrieving data...");
 			this.Cursor = Cursors.WaitCursor;
 			Drawing = false;
 
@@ -125,7 +125,7 @@ namespace MelleVex.Instruments.OBVIMEX
 				{
 					MessageBox.Show(Input.PathArray[2] + "Analog information file not found", "File not found!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					this.Cursor = Cursors.Arrow;
-					DelegateProgressLabel.Invoke(this, "Error !");
+					WaitMessageEvent.Invoke(this, "Error !");
 					return;
 				}
 				byte[] AnalogChannelsON = Decimation.ReadAnalogChannelStateNew(Input.PathArray[2] + "ChannelOn.dat");
@@ -161,7 +161,7 @@ namespace MelleVex.Instruments.OBVIMEX
 					{
 						MessageBox.Show(Input.PathArray[2] + "Analog parameter file not found", "File not found!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						this.Cursor = Cursors.Arrow;
-						DelegateProgressLabel.Invoke(this, "Error !");
+						WaitMessageEvent.Invoke(this, "Error !");
 						return;
 					}
 					AnalogParamType AnalogParam = Decimation.ReadAnalogParamNew(Input.PathArray[2] + "WavParam.dat");
@@ -170,7 +170,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         {
                             MessageBox.Show("Number of analog samples = 0", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             this.Cursor = Cursors.Arrow;
-                            DelegateProgressLabel.Invoke(this, "Error !");
+                            WaitMessageEvent.Invoke(this, "Error !");
                             return;
                         }
 
@@ -185,7 +185,7 @@ namespace MelleVex.Instruments.OBVIMEX
 					{
 						MessageBox.Show("Analog waveform data file not found.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						this.Cursor = Cursors.Arrow;
-						DelegateProgressLabel.Invoke(this, "Error !");
+						WaitMessageEvent.Invoke(this, "Error !");
 						return;
 					}
 					#endregion
@@ -322,7 +322,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
 			gridData.Location = new Point(gridData.Location.X, 0);
 			this.Cursor = Cursors.Arrow;
-			DelegateProgressLabel.Invoke(this, "Ready");
+			WaitMessageEvent.Invoke(this, "Ready");
 		}
 
 		public bool Init(bool NewWindow, FuncType Functionality)
@@ -829,7 +829,7 @@ namespace MelleVex.Instruments.OBVIMEX
 			if (Application.ProductName != "Logic Analyzer" && !someValueChanged )
 			{
 				someValueChanged = true;
-				DelegateModReq.Invoke(this, 0); //send sync info        
+				ModifyEvent.Invoke(this, 0); //send sync info        
 			}
 		}
 	}

@@ -89,9 +89,9 @@ namespace MelleVex.Instruments.OBVIMEX
             else if (e.ClickedItem.Name == syncroItem.Name)
             {
                 bool result = true;
-                // ck may clear result to refuse the change. The requested state is the inverse of
-                // the row's current sync flag in cell 5.
-                ck(this, gridMarkers.CurrentCell.RowIndex, !(bool)gridMarkers.CurrentRow.Cells[5].Value, ref result);
+                // The handler may clear result to refuse the change. The requested state is the
+                // inverse of the row's current sync flag in cell 5.
+                MarkerSyncToDVEvent(this, gridMarkers.CurrentCell.RowIndex, !(bool)gridMarkers.CurrentRow.Cells[5].Value, ref result);
 
                 if (result == true) //if the synchronisation is allowed
                 {

@@ -24,7 +24,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // either case.
             if (Error.ErrorSource == (int)ErrorSource.ErrorSourceNone)
             {
-                ci(this, "Plotting...");
+                WaitMessageEvent(this, "Plotting...");
 
                 XYGraph.ClearData();
                 BusXArrayList.Clear();
@@ -388,7 +388,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 LastYstart = DyAccumulated;
             }
 
-            ci(this, "Ready");
+            WaitMessageEvent(this, "Ready");
         }
 
         private void XYGraph_Pan(object sender, ActionEventArgs e)

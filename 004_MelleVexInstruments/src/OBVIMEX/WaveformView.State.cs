@@ -120,18 +120,6 @@ namespace MelleVex.Instruments.OBVIMEX
         bool SeqListError;
         #endregion
 
-        #region events raised to the host
-        // ci..cm, DelegateProgressLabel and DelegateModReq are the raise sites' names for the
-        // five events that WaveformView.cs declares.
-        WaitMessageHandler ci { get { return WaitMessageEvent; } }
-        WaitMessageHandler DelegateProgressLabel { get { return WaitMessageEvent; } }
-        WVMovingCursorEventOUTHandler cj { get { return WVMovingCursorEventOUT; } }
-        MarkerSyncToDVHandler ck { get { return MarkerSyncToDVEvent; } }
-        DesyncAllOutEventHandler cl { get { return DesyncAllOutEvent; } }
-        ModifyEventHandler cm { get { return ModifyEvent; } }
-        ModifyEventHandler DelegateModReq { get { return ModifyEvent; } }
-        #endregion
-
         #region waveform list
 
         /// <summary>

@@ -286,7 +286,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 ExportProgressBar.Maximum = (frm.ExportDataArguments.stopRow - frm.ExportDataArguments.startRow);
                 ExportProgressBar.Value = 0;
                 dataGridEdit.Visible = false;
-                ci.Invoke(this, "Exporting...");
+                WaitMessageEvent.Invoke(this, "Exporting...");
 
                 ExportBgWorker.RunWorkerAsync(frm.ExportDataArguments);
             }
@@ -366,7 +366,7 @@ namespace MelleVex.Instruments.OBVIMEX
             if (e.Error != null)
                 MessageBox.Show("Error: " + e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-            ci.Invoke(this, "Exporting End");
+            WaitMessageEvent.Invoke(this, "Exporting End");
             ExportBgWorker.Dispose();
         }
 
@@ -466,7 +466,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void DesyncAllGeneral()
         {
             DesyncAll();//clear everything
-            cl.Invoke(this);
+            DesyncAllOutEvent.Invoke(this);
         }
         
         private void DesyncAllEnable(bool Enable)
