@@ -220,7 +220,7 @@ namespace MelleVex.Instruments.OBVIMEX
 			// Maps time to scrollbar units so the whole capture fits in an int. Example: end time
 			// 1,000,000 gives a factor of about 2147.48 and Maximum near int.MaxValue. A negative
 			// end time gives a negative factor, replaced by int.MaxValue.
-			scrollbarFactor = (double)((double)int.MaxValue / Math.Max(EndTime_normal, EndTime_analog));
+			scrollbarFactor = (double)int.MaxValue / Math.Max(EndTime_normal, EndTime_analog);
 			if (scrollbarFactor < 0)
 			{
 				scrollbarFactor = int.MaxValue;
@@ -312,11 +312,11 @@ namespace MelleVex.Instruments.OBVIMEX
 				// custom division.
 				AxisCustomDivision TrigTime = new AxisCustomDivision(TriggerTime, "T");
 				XYGraph.XAxes[0].CustomDivisions.Add(TrigTime);
-				((ScaleCustomDivision)(XYGraph.XAxes[0].CustomDivisions[0])).LabelForeColor = Color.Red;
+				XYGraph.XAxes[0].CustomDivisions[0].LabelForeColor = Color.Red;
 				FontFamily family = new FontFamily("Times New Roman");
-				((ScaleCustomDivision)(XYGraph.XAxes[0].CustomDivisions[0])).LabelFont = new Font(family, 12, FontStyle.Bold);
-				((ScaleCustomDivision)(XYGraph.XAxes[0].CustomDivisions[0])).TickVisible = false;
-				((ScaleCustomDivision)(XYGraph.XAxes[0].CustomDivisions[0])).LineWidth = 3;
+				XYGraph.XAxes[0].CustomDivisions[0].LabelFont = new Font(family, 12, FontStyle.Bold);
+				XYGraph.XAxes[0].CustomDivisions[0].TickVisible = false;
+				XYGraph.XAxes[0].CustomDivisions[0].LineWidth = 3;
 			}
 			#endregion
 
@@ -696,7 +696,7 @@ namespace MelleVex.Instruments.OBVIMEX
 			double difference = this.XYGraph.YAxes[0].Range.Maximum - this.XYGraph.YAxes[0].Range.Minimum;
             // The grid is shifted by whole pixels (integer division) while the axis uses the
             // fractional value.
-            XYGraph.YAxes[0].Range = new Range((double)(vScrollBar.Value / 100d), (double)(vScrollBar.Value / 100d) + difference);
+            XYGraph.YAxes[0].Range = new Range(vScrollBar.Value / 100d, (vScrollBar.Value / 100d) + difference);
 			gridData.Location = new Point(gridData.Location.X, (vScrollBar.Value / 100) * -1);
 			gridData.Height = Math.Abs(gridData.Location.Y) + splitGraph_EditGrid.Panel1.Height - 10;
 		}
@@ -708,7 +708,7 @@ namespace MelleVex.Instruments.OBVIMEX
 				double difference = this.XYGraph.XAxes[0].Range.Maximum - this.XYGraph.XAxes[0].Range.Minimum;
                 // Inverse of the scrollbarFactor mapping; the visible width is kept and only the
                 // start moves.
-                XYGraph.XAxes[0].Range = new Range((double)(hScrollBar.Value / (double)scrollbarFactor), (double)(hScrollBar.Value / (double)scrollbarFactor) + difference);
+                XYGraph.XAxes[0].Range = new Range(hScrollBar.Value / scrollbarFactor, (hScrollBar.Value / scrollbarFactor) + difference);
 
 				Plotting();
 			}
@@ -718,7 +718,7 @@ namespace MelleVex.Instruments.OBVIMEX
 		{
 			// The scrollbar has 100 units per signal unit. Min and Max move by the same amount, so
 			// the span is kept.
-			double maxDelta = (double)((e.NewValue - e.OldValue) / 100d);
+			double maxDelta = (e.NewValue - e.OldValue) / 100d;
 
 			AnalogPropertyArray[ClickedChannel.ChannelNumber].Max = AnalogPropertyArray[ClickedChannel.ChannelNumber].Max + maxDelta;
 			AnalogPropertyArray[ClickedChannel.ChannelNumber].Min = AnalogPropertyArray[ClickedChannel.ChannelNumber].Min + maxDelta;

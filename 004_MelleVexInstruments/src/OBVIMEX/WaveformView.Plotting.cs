@@ -113,9 +113,9 @@ namespace MelleVex.Instruments.OBVIMEX
                             if (!OBVIMEXBus[r].ChannelList[ee].SamplesScale)
                                 iii.Add(OBVIMEXBus[r].ChannelList[ee].ChannelNumber);
                         int[] Ch = (int[])iii.ToArray(typeof(System.Int32));
-                        DisplayBus(DyAccumulated, (int)OBVIMEXBus[r].RowHeight, Ch, OBVIMEXBus[r].ChannelType, OBVIMEXBus[r].BusDisplayMode, OBVIMEXBus[r].PlotColor);
+                        DisplayBus(DyAccumulated, OBVIMEXBus[r].RowHeight, Ch, OBVIMEXBus[r].ChannelType, OBVIMEXBus[r].BusDisplayMode, OBVIMEXBus[r].PlotColor);
                         OBVIMEXBus[r].RowYStart = DyAccumulated;
-                        DyAccumulated += graphProperty.SignalDy + (int)OBVIMEXBus[r].RowHeight;
+                        DyAccumulated += graphProperty.SignalDy + OBVIMEXBus[r].RowHeight;
                     }
                     #endregion
 
@@ -209,7 +209,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                                     AnalogScrollBar.Maximum = (int)(100 * (max - AnalogPropertyArray[OBVIMEXBus[r].ChannelNumber].Max + 1));
                                                     AnalogPropertyArray[OBVIMEXBus[r].ChannelNumber].AnalogScrollbarMin = AnalogScrollBar.Minimum;
                                                     AnalogPropertyArray[OBVIMEXBus[r].ChannelNumber].AnalogScrollbarMax = AnalogScrollBar.Maximum;
-                                                    AnalogScrollBar.Value = (int)(((AnalogScrollBar.Maximum - AnalogScrollBar.Minimum) / 2) + AnalogScrollBar.Minimum);
+                                                    AnalogScrollBar.Value = ((AnalogScrollBar.Maximum - AnalogScrollBar.Minimum) / 2) + AnalogScrollBar.Minimum;
                                                     AnalogPropertyArray[OBVIMEXBus[r].ChannelNumber].AnalogScrollbarPosition = AnalogScrollBar.Value;
                                                 }
                                             }
@@ -233,7 +233,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             }
                             // The row advances even when no trace was built, so later rows keep
                             // their positions.
-                            DyAccumulated += graphProperty.SignalDy + (int)OBVIMEXBus[r].RowHeight;
+                            DyAccumulated += graphProperty.SignalDy + OBVIMEXBus[r].RowHeight;
 
                             if (!ProcessPlot)
                             {
@@ -309,7 +309,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                 }
                                 // Each bus member takes SignalDy plus its own row height, whether
                                 // or not it produced a trace.
-                                DyAccumulated += graphProperty.SignalDy + (int)OBVIMEXBus[r].ChannelList[ch].RowHeight;
+                                DyAccumulated += graphProperty.SignalDy + OBVIMEXBus[r].ChannelList[ch].RowHeight;
 
                                 if (!ProcessPlot)
                                 {
@@ -378,7 +378,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 // The scroll bar works in hundredths, with a 20-unit margin. For example,
                 // DyAccumulated 700 and a plot height of 500 give (700 - 500 + 20) * 100 = 22000.
                 if (DyAccumulated > XYGraph.PlotAreaBounds.Height)
-                    vScrollBar.Maximum = (int)((DyAccumulated - XYGraph.PlotAreaBounds.Height + 20) * 100);
+                    vScrollBar.Maximum = (DyAccumulated - XYGraph.PlotAreaBounds.Height + 20) * 100;
                 else
                     vScrollBar.Maximum = 0;
 

@@ -761,7 +761,7 @@ namespace MelleVex.Instruments.OBVIMEX
 			GotoChannel = new string[GtTTGotoMenu.DropDownItems.Count-8];
 			for (int i = 0 ; i < GtTTGotoMenu.DropDownItems.Count-8 ; i++)
 			{
-				GotoChannel[i] = (string)GtTTGotoMenu.DropDownItems[i+8].Text;
+				GotoChannel[i] = GtTTGotoMenu.DropDownItems[i+8].Text;
 			}
 		}
 		else

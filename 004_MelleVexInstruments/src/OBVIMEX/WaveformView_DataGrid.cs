@@ -327,7 +327,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                 {
                                     Bus_Class selectedBus;
                                     selectedBus = FindBusById(((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).Channel, out selectedBus);
-                                    cellvalue = CalcBusValue(selectedBus, r, (DisplayFormat_type)((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).DisplayFormat, ref NormalSamplesArray);
+                                    cellvalue = CalcBusValue(selectedBus, r, ((DataGridColumnProperty_Class)dataGridEdit.Columns[j].Tag).DisplayFormat, ref NormalSamplesArray);
                                 }
                                 strP = strP + cellvalue + ", ";
                             }
@@ -420,7 +420,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             if (cursorIndex < gridMarkers.Rows.Count)
             {
-                gridMarkers.Rows[cursorIndex].Cells[5].Value = (bool)true;
+                gridMarkers.Rows[cursorIndex].Cells[5].Value = true;
                 UpdateWaveformMarkerList();
                 FillGridMarkers();
                 DesyncAllEnable(true);
@@ -433,7 +433,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             for (int i = 0; i < gridMarkers.RowCount; i++)
             {
-                gridMarkers.Rows[i].Cells[5].Value = (bool)false;
+                gridMarkers.Rows[i].Cells[5].Value = false;
             }
             UpdateWaveformMarkerList();
             FillGridMarkers();
@@ -444,7 +444,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             if (cursorIndex < gridMarkers.Rows.Count)
             {
-                gridMarkers.Rows[cursorIndex].Cells[5].Value = (bool)false;
+                gridMarkers.Rows[cursorIndex].Cells[5].Value = false;
                 UpdateWaveformMarkerList();
                 FillGridMarkers();
                 DesyncAllEnable(SyncCheck());
