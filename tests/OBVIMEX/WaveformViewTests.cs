@@ -143,7 +143,7 @@ namespace MelleVex.Tests.OBVIMEX
             Assert.Equal("BUS", grid.Columns[3].HeaderText);
 
             DataGridViewCellValueEventArgs cell = new DataGridViewCellValueEventArgs(3, 3);
-            Call(view, "dataGridView1_CellValueNeeded", grid, cell);
+            Call(view, "dataGridEdit_CellValueNeeded", grid, cell);
             Assert.Equal("2", cell.Value);
 
             // a click on the bus cell of sample 1 selects the bus's lines; the value typed there goes to them

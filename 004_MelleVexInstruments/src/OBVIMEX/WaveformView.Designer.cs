@@ -335,7 +335,7 @@ namespace MelleVex.Instruments.OBVIMEX
             this.dataGridEdit.ColumnHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridEdit_ColumnHeaderMouseDoubleClick);
             this.dataGridEdit.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridEdit_EditingControlShowing);
             this.dataGridEdit.SelectionChanged += new System.EventHandler(this.dataGridEdit_SelectionChanged);
-            this.dataGridEdit.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridView1_CellValueNeeded);
+            this.dataGridEdit.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridEdit_CellValueNeeded);
             this.dataGridEdit.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridEdit_CellValuePushed);
             // 
             // DataGridEditing_contextMenu

@@ -238,7 +238,7 @@ namespace MelleVex.Instruments.OBVIMEX
         }
 
 
-        private void dataGridView1_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        private void dataGridEdit_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             // Rows past the waveform length stay blank.
             if (e.RowIndex < SelectedWaveformLength)
