@@ -22,7 +22,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // collapsed and expanded.
             if ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus)
             {
-                bu(this, "Updating...");
+                WaitMessageEvent(this, "Updating...");
 
                 
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -85,7 +85,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         // Column 0 holds the sample index, so multiplying it by the sample period
                         // gives the time sent to the waveform view.
                         Time = System.Convert.ToDouble(DataGridNormal.CurrentRow.Cells[0].Value) * DeltaT_normal;
-                        bv(this, Time);
+                        ToMain_WaveformEvent(this, Time);
                         break;
                     }
                 #endregion
@@ -193,7 +193,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             SelectSignalsButton.Enabled = false;
                             SearchSettiings.Enabled = false;
 
-                            bu(this, "Exporting...");
+                            WaitMessageEvent(this, "Exporting...");
                             
                             // launches thr thread
                             backgroundWorker1.RunWorkerAsync(ExportDataViewWindow.ExportDataArguments);
@@ -318,10 +318,10 @@ namespace MelleVex.Instruments.OBVIMEX
                 case 2:
                     {
                         // The high-speed sample number in column 0 is relative to the grid, so the
-                        // offset is added before converting to absolute time for bv.
+                        // offset is added before converting to absolute time for ToMain_WaveformEvent.
                         Time = System.Convert.ToDouble(DataGridHS.CurrentRow.Cells[0].Value) + Input.OffsetArray[1];
                         Time *= DeltaT_hispeed;
-                        bv(this, Time);
+                        ToMain_WaveformEvent(this, Time);
                         break;
                     }
                 #endregion
@@ -430,7 +430,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             SelectSignalsButton.Enabled = false;
                             SearchSettiings.Enabled = false;
 
-                            bu(this, "Exporting...");
+                            WaitMessageEvent(this, "Exporting...");
                             // launches thr thread
                             backgroundWorker1.RunWorkerAsync(ExportDataViewWindow.ExportDataArguments);
                         }
@@ -533,7 +533,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
                 // Other panels are told about the move only for synchronized cursors. The last
                 // argument false marks the source as the normal grid.
-                bw(this, DataGridRow, GridMarkerRow, false);
+                WVMovingCursorEventOUT(this, DataGridRow, GridMarkerRow, false);
             }
         }
 
@@ -931,7 +931,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         bool sUp = true;
                         // The other panel can refuse the change by clearing sUp. The toggle
                         // applies only if it stays true.
-                        bx(this, gridMarkers.CurrentCell.RowIndex, (!(bool)gridMarkers.CurrentRow.Cells[5].Value), ref sUp);
+                        MarkerSyncToWVEvent(this, gridMarkers.CurrentCell.RowIndex, (!(bool)gridMarkers.CurrentRow.Cells[5].Value), ref sUp);
                         
                         if (sUp)
                         {
@@ -1022,7 +1022,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
                 // The last argument true marks this notification as coming from the high-speed
                 // grid.
-                bw(this, DataGridRow, GridMarkerRow, true);
+                WVMovingCursorEventOUT(this, DataGridRow, GridMarkerRow, true);
             }
         }
 

@@ -332,7 +332,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     bool result = true;
                     // The other view can refuse the request through the ref result. The local sync
                     // flag and the Sync or Desync call only happen when it agrees.
-                    SyncRequest(this, gridMarkersHS.CurrentCell.RowIndex, !(bool)gridMarkersHS.CurrentRow.Cells[5].Value, ref result);
+                    MarkerSyncToWVEvent(this, gridMarkersHS.CurrentCell.RowIndex, !(bool)gridMarkersHS.CurrentRow.Cells[5].Value, ref result);
                     if (result)
                     {
                         gridMarkersHS.CurrentRow.Cells[5].Value = !(bool)gridMarkersHS.CurrentRow.Cells[5].Value;
@@ -499,7 +499,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         private void SearchPrev_Click(object sender, EventArgs e)
         {
-            StatusChanged(this, "Searching...");
+            WaitMessageEvent(this, "Searching...");
             switch (Search.ChannelTypeSearch)
             {
                 case OBVIMEXChannelType.Digital_NormalFreq:
@@ -560,12 +560,12 @@ namespace MelleVex.Instruments.OBVIMEX
                         DataGridHS.CurrentCell = DataGridHS.Rows[xPosMasterMarkerHS].Cells[0];
                         break;
                 }
-                StatusChanged(this, "Ready");
+                WaitMessageEvent(this, "Ready");
             }
             else
             {
                 MessageBox.Show("Begin of file reached");
-                StatusChanged(this, "Ready");
+                WaitMessageEvent(this, "Ready");
             }
 
         }
@@ -578,7 +578,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
         private void SearchNext_Click(object sender, EventArgs e)
         {
-            StatusChanged(this, "Searching...");
+            WaitMessageEvent(this, "Searching...");
             switch (Search.ChannelTypeSearch)
             {
                 case OBVIMEXChannelType.Digital_NormalFreq:
@@ -634,12 +634,12 @@ namespace MelleVex.Instruments.OBVIMEX
                         DataGridHS.CurrentCell = DataGridHS.Rows[xPosMasterMarkerHS].Cells[0];
                         break;
                 }
-                StatusChanged(this, "Ready");
+                WaitMessageEvent(this, "Ready");
             }
             else
             {
                 MessageBox.Show("End of file reached");
-                StatusChanged(this, "Ready");
+                WaitMessageEvent(this, "Ready");
             }
         }
 
@@ -820,7 +820,7 @@ namespace MelleVex.Instruments.OBVIMEX
             SelectSignalsButton.Enabled = true;
             SearchSettiings.Enabled = true;
 
-            StatusChanged(this, "Exporting End");
+            WaitMessageEvent(this, "Exporting End");
 
             // The worker is disposed here, after its final event.
             backgroundWorker1.Dispose();

@@ -50,13 +50,13 @@ namespace MelleVex.Instruments.OBVIMEX
         #region Control syncrho
 
         /// <summary>
-        /// Unlinks every marker, then passes this form to bz. Calling DesyncAll alone skips the bz
-        /// call.
+        /// Unlinks every marker, then raises DesyncAllOutEvent. Calling DesyncAll alone skips the
+        /// event.
         /// </summary>
         private void DesyncAllGeneral()
         {
             DesyncAll();
-            bz(this);
+            DesyncAllOutEvent(this);
         }
         private void DesyncAllEnable(bool Enable)
         {
@@ -196,7 +196,7 @@ namespace MelleVex.Instruments.OBVIMEX
         #region Close Control
         private void DataViewForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Links are dropped and bz is notified before SaveForm runs.
+            // Links are dropped and DesyncAllOutEvent is raised before SaveForm runs.
             DesyncAllGeneral();
             SaveForm();
         }

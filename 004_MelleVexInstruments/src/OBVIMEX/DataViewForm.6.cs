@@ -51,18 +51,6 @@ namespace MelleVex.Instruments.OBVIMEX
         public event DesyncAllOutEventHandler DesyncAllOutEvent;
 
         public event ModifyEventHandler ModifyEvent;
-
-        // bu, updateStatus, StatusChanged, bv, bw, bx, SyncRequest, bz and changeState are the raise
-        // sites' names for the six events above.
-        WaitMessageHandler bu { get { return WaitMessageEvent; } }
-        WaitMessageHandler updateStatus { get { return WaitMessageEvent; } }
-        WaitMessageHandler StatusChanged { get { return WaitMessageEvent; } }
-        ToMain_WaveformHandler bv { get { return ToMain_WaveformEvent; } }
-        WVMovingCursorEventOUTHandler bw { get { return WVMovingCursorEventOUT; } }
-        MarkerSyncToWVHandler bx { get { return MarkerSyncToWVEvent; } }
-        MarkerSyncToWVHandler SyncRequest { get { return MarkerSyncToWVEvent; } }
-        DesyncAllOutEventHandler bz { get { return DesyncAllOutEvent; } }
-        ModifyEventHandler changeState { get { return ModifyEvent; } }
         #endregion
 
         #region state

@@ -19,7 +19,7 @@ namespace MelleVex.Instruments.OBVIMEX
     {
         private void InitDataGrid()
         {
-            bu.Invoke(this, "Retrieving data...");
+            WaitMessageEvent.Invoke(this, "Retrieving data...");
             DataGridNormal.Columns.Clear();
             DataGridNormal.Rows.Clear();
             DataGridHS.Columns.Clear();
@@ -207,7 +207,7 @@ namespace MelleVex.Instruments.OBVIMEX
             int colCounterHS = 2;
             if (Error.ErrorSource == 0)
             {
-                bu.Invoke(this, "Updating...");
+                WaitMessageEvent.Invoke(this, "Updating...");
 
                 for (int counter = 0; counter < obviMexBus.Count; counter++)
                 {
@@ -377,7 +377,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     splitDataGrid.Panel2Collapsed = true;
                 }
-                bu.Invoke(this, "Ready");
+                WaitMessageEvent.Invoke(this, "Ready");
             }
 
             DataGridNormal.RowCount = NormalSamplesNumber + 1;
@@ -668,7 +668,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             if ((DataGridNormal.Columns[e.ColumnIndex].Tag != null) && (((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).ChannelType == OBVIMEXBusType.Bus))
             {
-                bu.Invoke(this, "Updating...");
+                WaitMessageEvent.Invoke(this, "Updating...");
                 this.Cursor = Cursors.WaitCursor;
                 int currentRow = DataGridNormal.FirstDisplayedCell.RowIndex;
                 int currentCol = DataGridNormal.FirstDisplayedCell.ColumnIndex;

@@ -190,12 +190,12 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     MessageBox.Show("Samples file not found. You have to acquire data to update it.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Error.SetError(2, 1001);
-                    updateStatus.Invoke(this, "Error !");
+                    WaitMessageEvent.Invoke(this, "Error !");
                     return false;
                 }
             }
 
-            updateStatus.Invoke(this, "Retrieving data...");
+            WaitMessageEvent.Invoke(this, "Retrieving data...");
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -327,7 +327,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             this.Cursor = Cursors.Arrow;
 
-            updateStatus.Invoke(this, "Ready");
+            WaitMessageEvent.Invoke(this, "Ready");
             
             return true;
 		}
@@ -549,7 +549,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 if(!someValueChanged)
                 {
                     someValueChanged = true;
-                    changeState.Invoke(this, 0); //change app state to "not saved".
+                    ModifyEvent.Invoke(this, 0); //change app state to "not saved".
                 }
             }
         }
