@@ -33,10 +33,10 @@ namespace MelleVex.Instruments.OBVIMEX
                 int oldI = DataGridHS.FirstDisplayedCell.RowIndex;
                 int oldJ = DataGridHS.FirstDisplayedCell.ColumnIndex;
 
-                if ((byte)(obviMexBus[((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).Channel].RowState) == (byte)OBVIMEXRowState.Collapsed)
-                    obviMexBus[((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Expandend;
+                if ((byte)(OBVIMEXBus[((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).Channel].RowState) == (byte)OBVIMEXRowState.Collapsed)
+                    OBVIMEXBus[((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Expandend;
                 else
-                    obviMexBus[((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Collapsed;
+                    OBVIMEXBus[((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Collapsed;
 
                 MakeDataGrid(false, true);
 
@@ -208,7 +208,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 case 9:
                     {
                         DataGridColumnProperty_Class dc = (DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag;
-                        Bus_Class b = obviMexBus[dc.Channel];
+                        Bus_Class b = OBVIMEXBus[dc.Channel];
                         b.MSB = (!b.MSB);
                         // Reversing ChannelList in step with the MSB flag keeps the bit order of
                         // the rebuilt columns consistent with the flag.
@@ -257,7 +257,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             {
                                 contextMenuDataGrid.Items[11].Visible = true;
                                 contextMenuDataGrid.Items[12].Visible = true;
-                                bool msb = obviMexBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].MSB;
+                                bool msb = OBVIMEXBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].MSB;
                                 if (msb)
                                     contextMenuDataGrid.Items[12].Text = "MSB on top";
                                 else

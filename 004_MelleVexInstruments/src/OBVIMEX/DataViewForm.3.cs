@@ -384,7 +384,7 @@ namespace MelleVex.Instruments.OBVIMEX
             SearchDialog.SignalsArray = ConvertToArrayList(signalsList);
             SearchDialog.LocalSearch = Search;
 
-            SearchDialog.InitSearchForm(obviMexBus, false, false, MarkersArray);
+            SearchDialog.InitSearchForm(OBVIMEXBus, false, false, MarkersArray);
             
             // Everything below runs only when the dialog ends with OK. Cancel keeps the previous
             // Search settings, and the prev/next buttons stay as they were.
@@ -843,7 +843,7 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             ((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag)
                 .DisplayFormat = DisplayFormat_type.Binary;
-            obviMexBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).Channel]
+            OBVIMEXBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).Channel]
                 .DisplayFormat = DisplayFormat_type.Binary;
             // Hiding and reshowing the grid makes it repaint every cell in the new format. The
             // format is stored both on the column and on the bus, so later redraws and exports
@@ -855,7 +855,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void hexadecimalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).DisplayFormat = DisplayFormat_type.Hexadecimal;
-            obviMexBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Hexadecimal;
+            OBVIMEXBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Hexadecimal;
             DataGridNormal.Visible = false;
             DataGridNormal.Visible = true;
         }
@@ -863,7 +863,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void decimalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).DisplayFormat = DisplayFormat_type.Decimal;
-            obviMexBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Decimal;
+            OBVIMEXBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[DataGridNormal.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Decimal;
             DataGridNormal.Visible = false;
             DataGridNormal.Visible = true;
         }
@@ -871,7 +871,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void binaryToolStripMenuItemHS_Click(object sender, EventArgs e)
         {
             ((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).DisplayFormat = DisplayFormat_type.Binary;
-            obviMexBus[((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Binary;
+            OBVIMEXBus[((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Binary;
             DataGridHS.Visible = false;
             DataGridHS.Visible = true;
         }
@@ -879,7 +879,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void hexadecimalToolStripMenuItemHS_Click(object sender, EventArgs e)
         {
             ((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).DisplayFormat = DisplayFormat_type.Hexadecimal;
-            obviMexBus[((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Hexadecimal;
+            OBVIMEXBus[((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Hexadecimal;
             DataGridHS.Visible = false;
             DataGridHS.Visible = true;
         }
@@ -887,7 +887,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void decimalToolStripMenuItemHS_Click(object sender, EventArgs e)
         {
             ((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).DisplayFormat = DisplayFormat_type.Decimal;
-            obviMexBus[((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Decimal;
+            OBVIMEXBus[((DataGridColumnProperty_Class)DataGridHS.Columns[DataGridHS.CurrentCell.ColumnIndex].Tag).Channel].DisplayFormat = DisplayFormat_type.Decimal;
             DataGridHS.Visible = false;
             DataGridHS.Visible = true;
         }

@@ -93,12 +93,6 @@ namespace MelleVex.Instruments.OBVIMEX
 
         List<Bus_Class> OBVIMEXBus = new List<Bus_Class>();
 
-        List<Bus_Class> obviMexBus
-        {
-            get { return OBVIMEXBus; }
-            set { OBVIMEXBus = value; }
-        }
-
         List<Bus_Class> SignalProtocolArray = new List<Bus_Class>();    // signals of the decoded protocol
 
         List<int> signalsList = new List<int>();                         // pod line of each sample block

@@ -209,18 +209,18 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 WaitMessageEvent.Invoke(this, "Updating...");
 
-                for (int counter = 0; counter < obviMexBus.Count; counter++)
+                for (int counter = 0; counter < OBVIMEXBus.Count; counter++)
                 {
-                    if (obviMexBus[counter].BusType == OBVIMEXBusType.Bus)
+                    if (OBVIMEXBus[counter].BusType == OBVIMEXBusType.Bus)
                     {
-                        switch (obviMexBus[counter].ChannelType)
+                        switch (OBVIMEXBus[counter].ChannelType)
                         {
                             case OBVIMEXChannelType.Digital_NormalFreq:
                                 if (NormalUpdate)
                                 {
-                                    DataGridNormal.Columns[colCounter].HeaderText = obviMexBus[counter].ChannelDescription;
-                                    DataGridNormal.Columns[colCounter].DataPropertyName = obviMexBus[counter].ChannelDescription;
-                                    if (obviMexBus[counter].RowState == OBVIMEXRowState.Collapsed)
+                                    DataGridNormal.Columns[colCounter].HeaderText = OBVIMEXBus[counter].ChannelDescription;
+                                    DataGridNormal.Columns[colCounter].DataPropertyName = OBVIMEXBus[counter].ChannelDescription;
+                                    if (OBVIMEXBus[counter].RowState == OBVIMEXRowState.Collapsed)
                                     {
                                         ((IconColumnHeader)DataGridNormal.Columns[colCounter].HeaderCell).Image = (System.Drawing.Bitmap)imageListBus.Images[(int)ImageBusState.Collapsed];
                                     }
@@ -231,7 +231,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                     DataGridColumnProperty_Class dataColumnProperties = new DataGridColumnProperty_Class();
                                     dataColumnProperties.Channel = counter;
                                     dataColumnProperties.ChannelType = OBVIMEXBusType.Bus;
-                                    dataColumnProperties.DisplayFormat = obviMexBus[counter].DisplayFormat;
+                                    dataColumnProperties.DisplayFormat = OBVIMEXBus[counter].DisplayFormat;
                                     DataGridNormal.Columns[colCounter].Tag = dataColumnProperties;
                                     DataGridNormal.Columns[colCounter].Visible = true;
                                     colCounter++;
@@ -241,9 +241,9 @@ namespace MelleVex.Instruments.OBVIMEX
                             case OBVIMEXChannelType.Digital_HighSpeed:
                                 if (HSUpdate)
                                 {
-                                    DataGridHS.Columns[colCounterHS].HeaderText = obviMexBus[counter].ChannelDescription;
-                                    DataGridHS.Columns[colCounterHS].DataPropertyName = obviMexBus[counter].ChannelDescription;
-                                    if (obviMexBus[counter].RowState == OBVIMEXRowState.Collapsed)
+                                    DataGridHS.Columns[colCounterHS].HeaderText = OBVIMEXBus[counter].ChannelDescription;
+                                    DataGridHS.Columns[colCounterHS].DataPropertyName = OBVIMEXBus[counter].ChannelDescription;
+                                    if (OBVIMEXBus[counter].RowState == OBVIMEXRowState.Collapsed)
                                     {
                                         ((IconColumnHeader)DataGridHS.Columns[colCounterHS].HeaderCell).Image = (System.Drawing.Bitmap)imageListBus.Images[(int)ImageBusState.Collapsed];
                                     }
@@ -254,7 +254,7 @@ namespace MelleVex.Instruments.OBVIMEX
                                     DataGridColumnProperty_Class dataColumnProperties = new DataGridColumnProperty_Class();
                                     dataColumnProperties.Channel = counter;
                                     dataColumnProperties.ChannelType = OBVIMEXBusType.Bus;
-                                    dataColumnProperties.DisplayFormat = obviMexBus[counter].DisplayFormat;
+                                    dataColumnProperties.DisplayFormat = OBVIMEXBus[counter].DisplayFormat;
                                     DataGridHS.Columns[colCounterHS].Tag = dataColumnProperties;
                                     DataGridHS.Columns[colCounterHS].Visible = true;
                                     colCounterHS++;
@@ -263,28 +263,28 @@ namespace MelleVex.Instruments.OBVIMEX
                         }
                     }
 
-                    if ((obviMexBus[counter].RowState == OBVIMEXRowState.Expandend) || (obviMexBus[counter].BusType == OBVIMEXBusType.Single))
+                    if ((OBVIMEXBus[counter].RowState == OBVIMEXRowState.Expandend) || (OBVIMEXBus[counter].BusType == OBVIMEXBusType.Single))
                     {
-                        if (obviMexBus[counter].BusType == OBVIMEXBusType.Single)
+                        if (OBVIMEXBus[counter].BusType == OBVIMEXBusType.Single)
                         {
                             DataGridColumnProperty_Class dataColumnProperties = new DataGridColumnProperty_Class();
-                            dataColumnProperties.Channel = obviMexBus[counter].ChannelNumber;
+                            dataColumnProperties.Channel = OBVIMEXBus[counter].ChannelNumber;
                             dataColumnProperties.ChannelType = OBVIMEXBusType.Single;
                             dataColumnProperties.DisplayFormat = DisplayFormat_type.Hexadecimal;
 
-                            switch (obviMexBus[counter].ChannelType)
+                            switch (OBVIMEXBus[counter].ChannelType)
                             {
                                 case OBVIMEXChannelType.Digital_NormalFreq:
                                     if (NormalUpdate)
                                     {
-                                        DataGridNormal.Columns[colCounter].HeaderText = obviMexBus[counter].ChannelDescription;
-                                        DataGridNormal.Columns[colCounter].Name = obviMexBus[counter].ChannelDescription;
+                                        DataGridNormal.Columns[colCounter].HeaderText = OBVIMEXBus[counter].ChannelDescription;
+                                        DataGridNormal.Columns[colCounter].Name = OBVIMEXBus[counter].ChannelDescription;
                                         DataGridNormal.Columns[colCounter].Tag = dataColumnProperties;
                                         ((IconColumnHeader)DataGridNormal.Columns[colCounter].HeaderCell).Image = null;
                                         DataGridNormal.Columns[colCounter].Visible = true;
                                         colCounter++;
                                         {
-                                            if ((SignalProtocolArray.Count > 0) && (SignalProtocolArray[SignalProtocolArray.Count - 1].Id == obviMexBus[counter].Id))
+                                            if ((SignalProtocolArray.Count > 0) && (SignalProtocolArray[SignalProtocolArray.Count - 1].Id == OBVIMEXBus[counter].Id))
                                             {
                                                 DataGridNormal.Columns[colCounter].HeaderText = "Command";
                                                 DataGridNormal.Columns[colCounter].Name = "Command";
@@ -299,8 +299,8 @@ namespace MelleVex.Instruments.OBVIMEX
                                 case OBVIMEXChannelType.Digital_HighSpeed:
                                     if (HSUpdate)
                                     {
-                                        DataGridHS.Columns[colCounterHS].HeaderText = obviMexBus[counter].ChannelDescription;
-                                        DataGridHS.Columns[colCounterHS].Name = obviMexBus[counter].ChannelDescription;
+                                        DataGridHS.Columns[colCounterHS].HeaderText = OBVIMEXBus[counter].ChannelDescription;
+                                        DataGridHS.Columns[colCounterHS].Name = OBVIMEXBus[counter].ChannelDescription;
                                         DataGridHS.Columns[colCounterHS].Tag = dataColumnProperties;
                                         ((IconColumnHeader)DataGridHS.Columns[colCounterHS].HeaderCell).Image = null;
                                         DataGridHS.Columns[colCounterHS].Visible = true;
@@ -311,19 +311,19 @@ namespace MelleVex.Instruments.OBVIMEX
                         }
                         else
                         {
-                            for (int counter2 = 0; counter2 < obviMexBus[counter].ChannelList.Count; counter2++)
+                            for (int counter2 = 0; counter2 < OBVIMEXBus[counter].ChannelList.Count; counter2++)
                             {
                                 DataGridColumnProperty_Class dataColumnProperties = new DataGridColumnProperty_Class();
-                                dataColumnProperties.Channel = obviMexBus[counter].ChannelList[counter2].ChannelNumber;
+                                dataColumnProperties.Channel = OBVIMEXBus[counter].ChannelList[counter2].ChannelNumber;
                                 dataColumnProperties.ChannelType = OBVIMEXBusType.Single;
                                 dataColumnProperties.DisplayFormat = DisplayFormat_type.Hexadecimal;
-                                switch (obviMexBus[counter].ChannelType)
+                                switch (OBVIMEXBus[counter].ChannelType)
                                 {
                                     case OBVIMEXChannelType.Digital_NormalFreq:
                                         if (NormalUpdate)
                                         {
-                                            DataGridNormal.Columns[colCounter].HeaderText = obviMexBus[counter].ChannelList[counter2].ChannelDescription;
-                                            DataGridNormal.Columns[colCounter].Name = obviMexBus[counter].ChannelList[counter2].ChannelDescription;
+                                            DataGridNormal.Columns[colCounter].HeaderText = OBVIMEXBus[counter].ChannelList[counter2].ChannelDescription;
+                                            DataGridNormal.Columns[colCounter].Name = OBVIMEXBus[counter].ChannelList[counter2].ChannelDescription;
                                             DataGridNormal.Columns[colCounter].Tag = dataColumnProperties;
                                             ((IconColumnHeader)DataGridNormal.Columns[colCounter].HeaderCell).Image = null;
                                             DataGridNormal.Columns[colCounter].Visible = true;
@@ -333,8 +333,8 @@ namespace MelleVex.Instruments.OBVIMEX
                                     case OBVIMEXChannelType.Digital_HighSpeed:
                                         if (HSUpdate)
                                         {
-                                            DataGridHS.Columns[colCounterHS].HeaderText = obviMexBus[counter].ChannelList[counter2].ChannelDescription;
-                                            DataGridHS.Columns[colCounterHS].Name = obviMexBus[counter].ChannelList[counter2].ChannelDescription;
+                                            DataGridHS.Columns[colCounterHS].HeaderText = OBVIMEXBus[counter].ChannelList[counter2].ChannelDescription;
+                                            DataGridHS.Columns[colCounterHS].Name = OBVIMEXBus[counter].ChannelList[counter2].ChannelDescription;
                                             DataGridHS.Columns[colCounterHS].Tag = dataColumnProperties;
                                             ((IconColumnHeader)DataGridHS.Columns[colCounterHS].HeaderCell).Image = null;
                                             DataGridHS.Columns[colCounterHS].Visible = true;
@@ -512,11 +512,11 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             List<byte> busValues = new List<byte>();
             int channel = 0;
-            if (index < obviMexBus.Count)
+            if (index < OBVIMEXBus.Count)
             {
-                for (int counter = 0; counter < obviMexBus[index].ChannelList.Count; counter++)
+                for (int counter = 0; counter < OBVIMEXBus[index].ChannelList.Count; counter++)
                 {
-                    channel = obviMexBus[index].ChannelList[counter].ChannelNumber;
+                    channel = OBVIMEXBus[index].ChannelList[counter].ChannelNumber;
                     if (channel * SamplesNumber + row < data.Length)
                         busValues.Add(data[channel * SamplesNumber + row]);
                 }
@@ -672,13 +672,13 @@ namespace MelleVex.Instruments.OBVIMEX
                 this.Cursor = Cursors.WaitCursor;
                 int currentRow = DataGridNormal.FirstDisplayedCell.RowIndex;
                 int currentCol = DataGridNormal.FirstDisplayedCell.ColumnIndex;
-                if (obviMexBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].RowState == OBVIMEXRowState.Collapsed)
+                if (OBVIMEXBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].RowState == OBVIMEXRowState.Collapsed)
                 {
-                    obviMexBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Expandend;
+                    OBVIMEXBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Expandend;
                 }
                 else
                 {
-                    obviMexBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Collapsed;
+                    OBVIMEXBus[((DataGridColumnProperty_Class)DataGridNormal.Columns[e.ColumnIndex].Tag).Channel].RowState = OBVIMEXRowState.Collapsed;
                 }
                 MakeDataGrid(true, false);
                 DataGridNormal.FirstDisplayedCell = (DataGridNormal[currentCol, currentRow]);

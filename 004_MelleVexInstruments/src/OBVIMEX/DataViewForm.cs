@@ -565,7 +565,7 @@ namespace MelleVex.Instruments.OBVIMEX
             
             using (FileStream fileStream = new FileStream(path, FileMode.Create,FileAccess.Write))
             {
-                binaryFormatter.Serialize(fileStream,obviMexBus);
+                binaryFormatter.Serialize(fileStream,OBVIMEXBus);
             }
 
             path = Input.BasePath + PROPERTY_FILE_NAME;
@@ -648,8 +648,8 @@ namespace MelleVex.Instruments.OBVIMEX
 
             using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                obviMexBus = new List<Bus_Class>();
-                obviMexBus = (List<Bus_Class>)binaryFormatter.Deserialize(fileStream);
+                OBVIMEXBus = new List<Bus_Class>();
+                OBVIMEXBus = (List<Bus_Class>)binaryFormatter.Deserialize(fileStream);
             }
 
             path = Input.BasePath + SIGNALPROTOCOL_FILE_NAME;
