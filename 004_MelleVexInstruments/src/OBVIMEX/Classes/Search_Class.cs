@@ -233,7 +233,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (stop)
             {
-                return (double)((start + Offset) * pDeltaT / ToNano);
+                return (start + Offset) * pDeltaT / ToNano;
             }
             else
                 return (-1);
@@ -250,7 +250,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             // Find the starting time in acquired data //
             long start = (long)(pStartTime1 / pDeltaT1);
 
-            if ((double)(start * pDeltaT1) > StartTime)
+            if (start * pDeltaT1 > StartTime)
                 start--;
 
             start -= Offset;
@@ -404,7 +404,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                 if (stop)
                 {
-                    timeval = (double)(double)((start + Offset) * pDeltaT1);
+                    timeval = (start + Offset) * pDeltaT1;
                     // A hit exactly at the start time is discarded and the search runs again from
                     // there (one sample earlier when searching backwards), so repeated searches
                     // move on to the next event.
@@ -415,7 +415,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                             start--;
                     }
                     else
-                        return (double)(double)((start + Offset) * pDeltaT1);
+                        return (start + Offset) * pDeltaT1;
                 }
                 else
                     return (-1);
@@ -477,7 +477,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (stop)
             {
-                return (double)((start + Offset) * pDeltaT / ToNano);
+                return (start + Offset) * pDeltaT / ToNano;
             }
             else
                 return (-1);
@@ -495,7 +495,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             // Find the starting time in acquired data //
             long start = (long)(pStartTime1 / pDeltaT1);
 
-            if ((double)(start * pDeltaT1) > StartTime)
+            if (start * pDeltaT1 > StartTime)
                 start--;
 
             start -= Offset;
@@ -645,7 +645,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                 if (stop)
                 {
-                    timeval = (double)(double)((start + Offset) * pDeltaT1);
+                    timeval = (start + Offset) * pDeltaT1;
                     if (timeval == pStartTime1)
                     {
                         stop = false;
@@ -653,7 +653,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                             start--;
                     }
                     else
-                        return (double)(double)((start + Offset) * pDeltaT1);
+                        return (start + Offset) * pDeltaT1;
                 }
                 else
                     return (-1);
@@ -672,7 +672,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             //  Find the starting time in acquired data   //
             long start = (long)(pStartTime1 / pDeltaT1);
-            if ((double)(start * pDeltaT1) / ToNano > StartTime)
+            if (start * pDeltaT1 / ToNano > StartTime)
                 start--;
             start -= Offset;
             if (start < 0)
@@ -712,7 +712,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 while ((start < numberOfIteration) && (start >= startPositiveLimit) && (!stop));
             } 
             if (stop)
-                return (double)((start + Offset) * pDeltaT1);
+                return (start + Offset) * pDeltaT1;
             else
                 return (-1);
         }
