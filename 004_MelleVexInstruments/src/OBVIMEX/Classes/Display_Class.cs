@@ -83,7 +83,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     // Samples are 0 or 1 here, so the result is yStart for 0 and yStart +
                     // yAmplitude for 1. Example: yStart 10, yAmplitude 20 gives 10 or 30. A -1
                     // sample is drawn at the midpoint instead, 20 in that example.
-                    Array_out[k] = (double)(Array_In[k] * yAmplitude + yStart);
+                    Array_out[k] = Array_In[k] * yAmplitude + yStart;
                 }
             }
             return Array_out;
@@ -127,11 +127,11 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             // Calculate the X array (original + ajustment de condition for the Zoom event
             if (localXstart > Offset)
             {
-                XArraydraft.Add((double)localXstart);
+                XArraydraft.Add(localXstart);
             }
             else
             {
-                XArraydraft.Add((double)Offset);
+                XArraydraft.Add(Offset);
                 localXstart = Offset;
             }
             // Then continue with the original algorithm to calculate the X and Y array
@@ -139,16 +139,16 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             count = 1;
             while (count < Arr_length)
             {
-                if (Array_In[count] != -(double)((double)YArraydraft[YArraydraft.Count - 1] - 1))
+                if (Array_In[count] != -((double)YArraydraft[YArraydraft.Count - 1] - 1))
                 {
 
                     // Two points straddle each change, SignalDx before and after it, so the edge
                     // is drawn with a slight slope instead of a purely vertical line. Example:
                     // DeltaT 1, start 0, SignalDx 0.1, and a change at sample 5 give X values 4.9
                     // and 5.1.
-                    XArraydraft.Add((double)(count * DeltaT + localXstart) - this.SignalDx);
+                    XArraydraft.Add((count * DeltaT + localXstart) - this.SignalDx);
                     YArraydraft.Add((double)YArraydraft[YArraydraft.Count - 1]);
-                    XArraydraft.Add((double)(count * DeltaT + localXstart) + this.SignalDx);
+                    XArraydraft.Add((count * DeltaT + localXstart) + this.SignalDx);
                     YArraydraft.Add((double)(-(Array_In[count] - 1)));
                     // ContLastChange indexes the start of the run that ends here. If that run was
                     // Z, a segment is added from its start to the current change.
@@ -188,7 +188,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             }
             // Closes the trace at the end of the last sample's period. Example: 8 samples, DeltaT
             // 1 and start 0 end at X 8.
-            XArraydraft.Add((double)(Array_In.Length * DeltaT + localXstart));
+            XArraydraft.Add(Array_In.Length * DeltaT + localXstart);
             YArraydraft.Add((double)(-(Array_In[Array_In.Length - 1] - 1)));
             // A trailing Z sample gets its own one-sample segment, in addition to any run segment
             // added above.
@@ -259,11 +259,11 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             for (int i = 0; i < Math.Ceiling(N); i++)
             {
                 lastPoint = LocalStartTime + (i * T);
-                XArraydraft.Add((double)(LocalStartTime + (i * T)));
-                YArraydraft.Add((double)yStart);
+                XArraydraft.Add(LocalStartTime + (i * T));
+                YArraydraft.Add(yStart);
 
-                XArraydraft.Add((double)(LocalStartTime + (i * T)));
-                YArraydraft.Add((double)(yStart + yAmplitude));
+                XArraydraft.Add(LocalStartTime + (i * T));
+                YArraydraft.Add(yStart + yAmplitude);
 
                 XArraydraft.Add(double.NaN);
                 // The Y paired with the NaN X is only a placeholder, since the NaN break hides it.
@@ -274,11 +274,11 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             // and the last regular tick did not land on it.
             if (EndTime == End && EndTime - lastPoint != 0)
             {
-                XArraydraft.Add((double)(End));
-                YArraydraft.Add((double)yStart);
+                XArraydraft.Add(End);
+                YArraydraft.Add(yStart);
 
-                XArraydraft.Add((double)End);
-                YArraydraft.Add((double)(yStart + yAmplitude));
+                XArraydraft.Add(End);
+                YArraydraft.Add(yStart + yAmplitude);
 
                 XArraydraft.Add(double.NaN);
                 YArraydraft.Add(50d);
@@ -488,12 +488,12 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 {
 
                     //Draw the vertical lines, build the xTransitionArray
-                    xTransitionArray.Add((double)(localXstart + j * DeltaT));
+                    xTransitionArray.Add(localXstart + j * DeltaT);
                     // showInvalidLvl describes the span that is ending. It then takes on Z-ness
                     // for the span that is starting, from showInvalidTrans.
                     if (showInvalidLvl == true)
                     {
-                        ValueArray.Add((double)(double.NaN));
+                        ValueArray.Add(double.NaN);
                         if (showInvalidTrans != true)
                         {
                             showInvalidLvl = false;
@@ -518,14 +518,14 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             // The final span ends one period after the last sample, and that span's value is added
             // last. As a result ValueArray has one entry fewer than the X list, which starts with
             // the start X.
-            xTransitionArray.Add((double)(localXstart + nSamples * DeltaT));
+            xTransitionArray.Add(localXstart + nSamples * DeltaT);
             BusBits.Add(lastBitsList);
 
             //Draw the horizontal lines, build the valueBusArray
 
             if (showInvalidLvl == true)
             {
-                ValueArray.Add((double)(double.NaN));
+                ValueArray.Add(double.NaN);
             }
             else
             {
@@ -555,11 +555,11 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             double localXstart = this.xStart;
             if (localXstart > Offset)
             {
-                XArraydraft.Add((double)localXstart);
+                XArraydraft.Add(localXstart);
             }
             else
             {
-                XArraydraft.Add((double)Offset);
+                XArraydraft.Add(Offset);
                 localXstart = Offset;
             }
 
@@ -568,7 +568,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             //Draw the vertical lines
             xArraydraft1.Add((double)(XArraydraft[0]));
-            yArraydraft1.Add((double)(yStart + yAmplitude - Convert.ToDouble(ValueArray[0]) * YMultiple));
+            yArraydraft1.Add(yStart + yAmplitude - Convert.ToDouble(ValueArray[0]) * YMultiple);
 
             objExtraPlots = new ExtraPlots_Class();
 
@@ -577,10 +577,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             for (i = 1; i < XArraydraft.Count - 1; i++)
             {
                 xArraydraft1.Add((double)(XArraydraft[i]));
-                yArraydraft1.Add((double)(yStart + yAmplitude - Convert.ToDouble(ValueArray[i - 1]) * YMultiple));
+                yArraydraft1.Add(yStart + yAmplitude - Convert.ToDouble(ValueArray[i - 1]) * YMultiple);
 
                 xArraydraft1.Add((double)(XArraydraft[i]));
-                yArraydraft1.Add((double)(yStart + yAmplitude - Convert.ToDouble(ValueArray[i]) * YMultiple));
+                yArraydraft1.Add(yStart + yAmplitude - Convert.ToDouble(ValueArray[i]) * YMultiple);
             }
             xArraydraft1.Add((double)(XArraydraft[XArraydraft.Count - 1]));
             yArraydraft1.Add((double)(yArraydraft1[yArraydraft1.Count - 1]));
@@ -705,11 +705,11 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             double localXstart = this.xStart;
             if (localXstart > Offset)
             {
-                XArraydraft.Add((double)localXstart);
+                XArraydraft.Add(localXstart);
             }
             else
             {
-                XArraydraft.Add((double)Offset);
+                XArraydraft.Add(Offset);
                 localXstart = Offset;
             }
 
@@ -717,14 +717,14 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             MakeBusValueArray(localXstart, DeltaT, NSamples, BusSignalsIn, ref ValueArray, ref XArraydraft);
 
             //Draw the vertical lines
-            xArraydraft1.Add((double)localXstart);
-            yArraydraft1.Add((double)(yStart + yAmplitude / 2));
-            xArraydraft1.Add((double)(localXstart + BusDx));
-            yArraydraft1.Add((double)(yStart));
-            xArraydraft2.Add((double)localXstart);
-            yArraydraft2.Add((double)(yStart + yAmplitude / 2));
-            xArraydraft2.Add((double)(localXstart + BusDx));
-            yArraydraft2.Add((double)(yStart + yAmplitude));
+            xArraydraft1.Add(localXstart);
+            yArraydraft1.Add(yStart + yAmplitude / 2);
+            xArraydraft1.Add(localXstart + BusDx);
+            yArraydraft1.Add(yStart);
+            xArraydraft2.Add(localXstart);
+            yArraydraft2.Add(yStart + yAmplitude / 2);
+            xArraydraft2.Add(localXstart + BusDx);
+            yArraydraft2.Add(yStart + yAmplitude);
 
             // step alternates at each transition so that each trace switches between the top and
             // bottom rails, which makes the two traces cross.
@@ -732,14 +732,14 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             {
                 if (step)
                 {
-                    yArraydraft1.Add((double)(yStart)); yArraydraft1.Add((double)(yStart + yAmplitude));
-                    yArraydraft2.Add((double)(yStart + yAmplitude)); yArraydraft2.Add((double)(yStart));
+                    yArraydraft1.Add(yStart); yArraydraft1.Add(yStart + yAmplitude);
+                    yArraydraft2.Add(yStart + yAmplitude); yArraydraft2.Add(yStart);
                     step = false;
                 }
                 else
                 {
-                    yArraydraft1.Add((double)(yStart + yAmplitude)); yArraydraft1.Add((double)(yStart));
-                    yArraydraft2.Add((double)(yStart)); yArraydraft2.Add((double)(yStart + yAmplitude));
+                    yArraydraft1.Add(yStart + yAmplitude); yArraydraft1.Add(yStart);
+                    yArraydraft2.Add(yStart); yArraydraft2.Add(yStart + yAmplitude);
                     step = true;
                 }
                 xArraydraft1.Add((double)(XArraydraft[i]) - BusDx); xArraydraft1.Add((double)(XArraydraft[i]) + BusDx);
@@ -787,11 +787,11 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (localXstart > Offset)
             {
-                XArraydraft.Add((double)localXstart);
+                XArraydraft.Add(localXstart);
             }
             else
             {
-                XArraydraft.Add((double)Offset);
+                XArraydraft.Add(Offset);
                 localXstart = Offset;
             }
 
@@ -802,7 +802,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (Array_In[0] > Max || Array_In[0] < Min)
             {
-                YArraydraft.Add((double)double.NaN);
+                YArraydraft.Add(double.NaN);
                 if (Array_In[0] > Max)
                 {
                     OTmax = true;
@@ -816,7 +816,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             }
             else
             {
-                YArraydraft.Add((double)(YStart + YAmplitude - (Array_In[0] - Min) * YMultiple));
+                YArraydraft.Add(YStart + YAmplitude - (Array_In[0] - Min) * YMultiple);
             }
 
             count = 1;
@@ -826,8 +826,8 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 {
                     if (OTmax) // If a big value continues, maintaing OTAmp over the bottom limit (-1)
                     {
-                        XArraydraft.Add((double)(count * DeltaT + localXstart)); ;
-                        YArraydraft.Add((double)double.NaN);
+                        XArraydraft.Add(count * DeltaT + localXstart); ;
+                        YArraydraft.Add(double.NaN);
                     }
                     else if (OTmin) // If min value changes to big value, Otamp interrups first in X=-1, Y signal min value, changes to max value in X=-1
                         //and then in X = 2 draw OT max Amp, and keep drawing OTamp over the botton limit (-1)
@@ -836,13 +836,13 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                         // A jump straight from below Min to above Max crosses both limits. Both
                         // crossing points are added before the NaN break.
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
-                        YArraydraft.Add((double)(YStart + YAmplitude));
+                        YArraydraft.Add(YStart + YAmplitude);
 
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
-                        YArraydraft.Add((double)(YStart + YAmplitude - (Max - Min) * YMultiple));
+                        YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
                         XArraydraft.Add(Xm);
-                        YArraydraft.Add((double)double.NaN); ;
+                        YArraydraft.Add(double.NaN); ;
                         OTmax = true;
                         OTmin = false;
                     }
@@ -851,10 +851,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     {
                         double Xm = (count * DeltaT + localXstart);
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
-                        YArraydraft.Add((double)(YStart + YAmplitude - (Max - Min) * YMultiple));
+                        YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
                         XArraydraft.Add(Xm);
-                        YArraydraft.Add((double)double.NaN); ;
+                        YArraydraft.Add(double.NaN); ;
                         OTmax = true;
                     }
                 }
@@ -863,21 +863,21 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                     if (OTmin) // If a negative value continues, maintaing OTAmp over the top limit (1)
                     {
-                        XArraydraft.Add((double)(count * DeltaT + localXstart)); ;
-                        YArraydraft.Add((double)double.NaN);
+                        XArraydraft.Add(count * DeltaT + localXstart); ;
+                        YArraydraft.Add(double.NaN);
                     }
                     else if (OTmax)// If regular value changes to negative value, Otamp interrups first in X=1, Y signal max value on x=1 changes to min value
                         // in X = 0, draws OTAmp beneath the min value (-1) and continue drawing OTAmp over the top limit (1)
                     {
                         double Xm = (count * DeltaT + localXstart);
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
-                        YArraydraft.Add((double)(YStart + YAmplitude - (Max - Min) * YMultiple));
+                        YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
-                        YArraydraft.Add((double)(YStart + YAmplitude));
+                        YArraydraft.Add(YStart + YAmplitude);
 
                         XArraydraft.Add(Xm);
-                        YArraydraft.Add((double)double.NaN); ;
+                        YArraydraft.Add(double.NaN); ;
                         OTmax = false;
                         OTmin = true;
                     }
@@ -886,10 +886,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     {
                         double Xm = (count * DeltaT + localXstart);
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
-                        YArraydraft.Add((double)(YStart + YAmplitude));
+                        YArraydraft.Add(YStart + YAmplitude);
 
-                        XArraydraft.Add((double)Xm);
-                        YArraydraft.Add((double)double.NaN); ;
+                        XArraydraft.Add(Xm);
+                        YArraydraft.Add(double.NaN); ;
                         OTmin = true;
                     }
                 }
@@ -899,33 +899,33 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     {
                         double Xm = (count * DeltaT + localXstart); // Xm where drawing the OTAmp max signal finishes
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
-                        YArraydraft.Add((double)(YStart + YAmplitude - (Max - Min) * YMultiple));
+                        YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
-                        XArraydraft.Add((double)(count * DeltaT + localXstart));
-                        YArraydraft.Add((double)(YStart + YAmplitude - (Array_In[count] - Min) * YMultiple));
+                        XArraydraft.Add(count * DeltaT + localXstart);
+                        YArraydraft.Add(YStart + YAmplitude - (Array_In[count] - Min) * YMultiple);
                         OTmax = false;
                     }
                     else if (OTmin == true) // If OTAmp below the min limit (1) and the other signal turns into a non OTAmp signal
                     {
                         double Xm = (count * DeltaT + localXstart); // Xm where drawing the OTAmp min signal finishes
                         XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
-                        YArraydraft.Add((double)(YStart + YAmplitude));
+                        YArraydraft.Add(YStart + YAmplitude);
 
-                        XArraydraft.Add((double)(count * DeltaT + localXstart));
-                        YArraydraft.Add((double)(YStart + YAmplitude - (Array_In[count] - Min) * YMultiple));
+                        XArraydraft.Add(count * DeltaT + localXstart);
+                        YArraydraft.Add(YStart + YAmplitude - (Array_In[count] - Min) * YMultiple);
                         OTmin = false;
 
 
                     }
                     else // No interferences between signals
                     {
-                        XArraydraft.Add((double)(count * DeltaT + localXstart));
-                        YArraydraft.Add((double)(YStart + YAmplitude - (Array_In[count] - Min) * YMultiple));
+                        XArraydraft.Add(count * DeltaT + localXstart);
+                        YArraydraft.Add(YStart + YAmplitude - (Array_In[count] - Min) * YMultiple);
                     }
                 }
                 // The previous point is always the real sample position and value, even when the
                 // drawn point was clipped.
-                localYmax = (double)(count * DeltaT + localXstart);
+                localYmax = count * DeltaT + localXstart;
                 localYmin = Array_In[count];
                 count++;
             }
