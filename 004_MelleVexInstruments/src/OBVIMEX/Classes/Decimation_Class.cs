@@ -363,12 +363,12 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             for (int i = 0; i < signalsArray.Count; i++)
             {
-                device = (int)(((int)signalsArray[i]) / iPod);
+                device = ((int)signalsArray[i]) / iPod;
                 int tmp = device * totalSignalDevLength;
 
                 // The local pod index is split into a byte offset (index / 8) and a bit position
                 // (index % 8); for example local pod 13 reads byte 1, bit 5 of each sample.
-                pod = (int)System.Math.DivRem((int)signalsArray[i] - (iPod * device), 8, out mod);
+                pod = System.Math.DivRem((int)signalsArray[i] - (iPod * device), 8, out mod);
 
                 // This loop emits one byte per five-byte sample, so it must run exactly
                 // dataBufferLength times for k to stay inside this signal's block.
@@ -907,7 +907,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
            
             // The buffer is assumed to hold numberOfPod * NumberOfDevice equal blocks, one per
             // signal, addressed by the signal index.
-            int singleSignalLength = (int)(SamplesArray.Length / (numberOfPod * NumberOfDevice));
+            int singleSignalLength = SamplesArray.Length / (numberOfPod * NumberOfDevice);
 
             if (Check(Offset, singleSignalLength) == true)
             {
@@ -1055,7 +1055,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             
             // Here the buffer holds only the selected signals, one equal block each in
             // SignalsArray order, so blocks are addressed by position i.
-            int singleSignalLength = (int)(SamplesArray.Length / SignalsArray.Count);
+            int singleSignalLength = SamplesArray.Length / SignalsArray.Count;
             
             if (Check(Offset, singleSignalLength) == true)
             {

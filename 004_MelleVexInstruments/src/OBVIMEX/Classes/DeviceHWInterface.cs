@@ -848,7 +848,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             for (int i = 0; i < 4; i++)
             {
                 channel[i] = (Byte)project.SettingsDef.ClockDef[i].Channel;
-                status[i] = (Byte)project.SettingsDef.ClockDef[i].Status;
+                status[i] = project.SettingsDef.ClockDef[i].Status;
             }
             if (project.SettingsDef.ExtDeviceIsMaster)
                 externalDevIsMaster = 1;

@@ -420,7 +420,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             this.ProtocolPar = new List<int>();
             this.ProtocolPar.Add((int)ProjectSettings.Spitrigger.SpiCPOL);
             this.ProtocolPar.Add((int)ProjectSettings.Spitrigger.SpiCPHA);
-            this.ProtocolPar.Add((int)ProjectSettings.Spitrigger.SPISSnEnabled);
+            this.ProtocolPar.Add(ProjectSettings.Spitrigger.SPISSnEnabled);
 
             this.ProtocolList = new List<Protocol_Class>();
             Protocol_Class item;
