@@ -24,55 +24,55 @@ namespace MelleVex.Instruments.OBVIMEX
             if (modeFrequency)
             {
                 // Stored in MHz. For example, 25,000,000 Hz is stored as 25.
-                project.PatternSettingsDef[(int)logicNumber].ClockGen_Frequency = (float) (ClockGen_Freq.Value / 1e6);
+                project.PatternSettingsDef[logicNumber].ClockGen_Frequency = (float) (ClockGen_Freq.Value / 1e6);
             }
             else
             {
                 // In period mode the control holds seconds, so it is inverted to Hz before scaling
                 // to MHz. For example, 4e-8 s becomes 25,000,000 Hz, stored as 25.
-                project.PatternSettingsDef[(int)logicNumber].ClockGen_Frequency = (float) ((1d / ClockGen_Freq.Value) / 1e6);
+                project.PatternSettingsDef[logicNumber].ClockGen_Frequency = (float) ((1d / ClockGen_Freq.Value) / 1e6);
             }
-            project.PatternSettingsDef[(int)logicNumber].ClockGen_DutyCycle = (float) ClockGen_DC.Value;
+            project.PatternSettingsDef[logicNumber].ClockGen_DutyCycle = (float) ClockGen_DC.Value;
             // The value is truncated to a byte, so the delay control's range has to stay within
             // 0..255.
-            project.PatternSettingsDef[(int)logicNumber].ClockGen_Delay = (byte)ClockGen_Delay.Value;
-            project.PatternSettingsDef[(int)logicNumber].ClockGen_StrobeOp = (ClockStrobeOpType)ClockGen_StrobeOp.SelectedIndex;
-            project.PatternSettingsDef[(int)logicNumber].ClockGen_Enable = ClockGen_Enable.Checked;
+            project.PatternSettingsDef[logicNumber].ClockGen_Delay = (byte)ClockGen_Delay.Value;
+            project.PatternSettingsDef[logicNumber].ClockGen_StrobeOp = (ClockStrobeOpType)ClockGen_StrobeOp.SelectedIndex;
+            project.PatternSettingsDef[logicNumber].ClockGen_Enable = ClockGen_Enable.Checked;
             if (radioVect.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].VectorClock = Pattern_SelectionRegisterType.VectOut;
+                project.PatternSettingsDef[logicNumber].VectorClock = Pattern_SelectionRegisterType.VectOut;
             }
             else
             {
-                project.PatternSettingsDef[(int)logicNumber].VectorClock = Pattern_SelectionRegisterType.ClkGenOut;
+                project.PatternSettingsDef[logicNumber].VectorClock = Pattern_SelectionRegisterType.ClkGenOut;
             }
             
             if (radioOneShot.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].WriteMemoryMode = Pattern_SelectionRegisterType.OneShot;
+                project.PatternSettingsDef[logicNumber].WriteMemoryMode = Pattern_SelectionRegisterType.OneShot;
             }
             else
             {
-                project.PatternSettingsDef[(int)logicNumber].WriteMemoryMode = Pattern_SelectionRegisterType.Cycle;
+                project.PatternSettingsDef[logicNumber].WriteMemoryMode = Pattern_SelectionRegisterType.Cycle;
             }
             
             // If none of the three radios is checked, the previously stored update mode is kept.
             if (radioSDR.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].VectorUpdateMode = Pattern_SelectionRegisterType.SDR;
+                project.PatternSettingsDef[logicNumber].VectorUpdateMode = Pattern_SelectionRegisterType.SDR;
             }
             else if(radioDDR_IN.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].VectorUpdateMode = Pattern_SelectionRegisterType.DDR_IN;
+                project.PatternSettingsDef[logicNumber].VectorUpdateMode = Pattern_SelectionRegisterType.DDR_IN;
             }
             else if (radioDDR_OUT.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].VectorUpdateMode = Pattern_SelectionRegisterType.DDR_OUT;
+                project.PatternSettingsDef[logicNumber].VectorUpdateMode = Pattern_SelectionRegisterType.DDR_OUT;
             }
 
             // The stored factor has to be compared before it is overwritten below. Moving the
             // assignment above this test would always leave FDFChanged false.
-            if (project.PatternSettingsDef[(int)logicNumber].FreqDivision != (byte)tbFrequencyDivisionFactor.Value)
+            if (project.PatternSettingsDef[logicNumber].FreqDivision != (byte)tbFrequencyDivisionFactor.Value)
             {
                 FDFChanged = true;
             }
@@ -80,7 +80,7 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 FDFChanged = false;
             }
-            project.PatternSettingsDef[(int)logicNumber].FreqDivision = (byte)tbFrequencyDivisionFactor.Value;
+            project.PatternSettingsDef[logicNumber].FreqDivision = (byte)tbFrequencyDivisionFactor.Value;
 
             // This line only sets the result. The rest of this handler still runs before the
             // dialog closes, so everything below is still saved.
@@ -97,86 +97,86 @@ namespace MelleVex.Instruments.OBVIMEX
             // had before.
             if (trigInDisable.Checked == true)
             {
-                project.PatternSettingsDef[(int)LogicNumber].Action = TriggerAction.NoTrigger;
+                project.PatternSettingsDef[LogicNumber].Action = TriggerAction.NoTrigger;
             }
             else //async levels
             {
                 if (radioBNC.Checked == true)
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].TrgSource = TriggerSource.BNC;
+                    project.PatternSettingsDef[LogicNumber].TrgSource = TriggerSource.BNC;
                 }
                 else
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].TrgSource = TriggerSource.fy;
+                    project.PatternSettingsDef[LogicNumber].TrgSource = TriggerSource.fy;
                 }
 
                 if (radioStart.Checked == true)
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].Action = TriggerAction.StartOnTrigger;
+                    project.PatternSettingsDef[LogicNumber].Action = TriggerAction.StartOnTrigger;
                 }
                 else
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].Action = TriggerAction.Stop;
+                    project.PatternSettingsDef[LogicNumber].Action = TriggerAction.Stop;
                 }
 
                 if (radioRising.Checked == true)
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].Edge = SensitivityEdge.RisingEdge;
+                    project.PatternSettingsDef[LogicNumber].Edge = SensitivityEdge.RisingEdge;
                 }
                 else
                 {
-                    project.PatternSettingsDef[(int)LogicNumber].Edge = SensitivityEdge.Negative;
+                    project.PatternSettingsDef[LogicNumber].Edge = SensitivityEdge.Negative;
                 }
             }
 
             // If none of these radios is checked, TrgOutSource keeps its earlier value.
             if (radioStartTrgOut.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSource = TriggerSource.ExternalDCTrigger;
+                project.PatternSettingsDef[logicNumber].TrgOutSource = TriggerSource.ExternalDCTrigger;
             }
             else if (radioStopTrgOut.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSource = TriggerSource.Stop;
+                project.PatternSettingsDef[logicNumber].TrgOutSource = TriggerSource.Stop;
             }
             else if (radioEventTrgOut.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSource = TriggerSource.TriggerOut_Event;
+                project.PatternSettingsDef[logicNumber].TrgOutSource = TriggerSource.TriggerOut_Event;
             }
 
             // Trigger Out event selection
-            project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList = new List<TriggerSource>();
+            project.PatternSettingsDef[logicNumber].TrgOutSourceList = new List<TriggerSource>();
             // The list is rebuilt from scratch on every OK, so an event that was unchecked does
             // not stay in it.
             if (cbTriggerOutStart.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList.Add(TriggerSource.ExternalDCTrigger);
+                project.PatternSettingsDef[logicNumber].TrgOutSourceList.Add(TriggerSource.ExternalDCTrigger);
             }
             if (cbTriggerOutStop.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList.Add(TriggerSource.Stop);
+                project.PatternSettingsDef[logicNumber].TrgOutSourceList.Add(TriggerSource.Stop);
             }
             if (cbTriggerOutevent.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutSourceList.Add(TriggerSource.TriggerOut_Event);
+                project.PatternSettingsDef[logicNumber].TrgOutSourceList.Add(TriggerSource.TriggerOut_Event);
             }
 
             if (radioPosTrgOut.Checked)
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutPolarity = SensitivityEdge.RisingEdge;
+                project.PatternSettingsDef[logicNumber].TrgOutPolarity = SensitivityEdge.RisingEdge;
             }
             else
             {
-                project.PatternSettingsDef[(int)logicNumber].TrgOutPolarity = SensitivityEdge.Negative;
+                project.PatternSettingsDef[logicNumber].TrgOutPolarity = SensitivityEdge.Negative;
             }
 
             if (this.MasterTriggerEventEnable.Checked)
             {
 				// Stored as 1 or 0 rather than as a bool.
-				project.PatternSettingsDef[(int)logicNumber].MasterTriggerEvent = 1;
+				project.PatternSettingsDef[logicNumber].MasterTriggerEvent = 1;
 			}
             else
             {
-                project.PatternSettingsDef[(int)logicNumber].MasterTriggerEvent = 0;
+                project.PatternSettingsDef[logicNumber].MasterTriggerEvent = 0;
             }
         }
 
