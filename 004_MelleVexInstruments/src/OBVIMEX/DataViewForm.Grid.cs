@@ -192,7 +192,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
                 if (HSEnable)
                 {
-                    int x = (int)((double)input.Trigger * DeltaT_normal / DeltaT_hispeed) - (int)x_offset_hispeed;
+                    int x = (int)(input.Trigger * DeltaT_normal / DeltaT_hispeed) - (int)x_offset_hispeed;
                     if (x < 0) x = 0;
                     DataGridHS.CurrentCell = DataGridHS.Rows[x].Cells[0];
                     MoveMarkerHS(MasterMarkerIndexHS, DataGridHS.CurrentCell.RowIndex);
@@ -398,7 +398,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 selectedSignalTree = SSF.TreeListOut;
                 TreeListToObviMexBus();
 
-                NormalSamplesNumber = (int)(pBuffer.Length / (5 * Input.DeviceNumber));
+                NormalSamplesNumber = pBuffer.Length / (5 * Input.DeviceNumber);
                 if (NormalEnable)
                 {
                     ConvertFromLogicFormat(ref pBuffer, ref NormalSamplesArray);

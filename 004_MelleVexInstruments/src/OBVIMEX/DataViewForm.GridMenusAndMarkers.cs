@@ -625,7 +625,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 TheGridMarker.Value = Convert.ToDouble(gridMarkers.Rows[I].Tag);
                 // The delta is taken in samples from the master, then scaled to seconds when time
                 // mode is on.
-                TheDeltaGridMarker.Value = (double)(TheGridMarker.Value - (double)xPosMasterMarker);
+                TheDeltaGridMarker.Value = TheGridMarker.Value - (double)xPosMasterMarker;
 
                 if (!MarkerRepresentation)
                 {
@@ -1018,7 +1018,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 // sample 1000, which becomes normal row 10 at a 100:1 ratio.
                 int pos_hispeed = (int)(((DataGridRow + (int)Input.OffsetArray[1]) * DeltaT_hispeed) / DeltaT_normal);
                 if (GridMarkerRow < gridMarkers.RowCount)
-                    MoveMarkerIn(GridMarkerRow, (int)(pos_hispeed));
+                    MoveMarkerIn(GridMarkerRow, pos_hispeed);
 
                 // The last argument true marks this notification as coming from the high-speed
                 // grid.
@@ -1087,12 +1087,12 @@ namespace MelleVex.Instruments.OBVIMEX
                 if (I != MasterMarkerIndexHS)
                 {
                     TheGridMarker.Value = Convert.ToDouble(gridMarkersHS.Rows[I].Tag);
-                    TheDeltaGridMarker.Value = (double)(TheGridMarker.Value - (double)xPosMasterMarkerHS);
+                    TheDeltaGridMarker.Value = TheGridMarker.Value - (double)xPosMasterMarkerHS;
                     if (!MarkerRepresentationHS)
                     {
                         // The time is absolute: the grid row plus x_offset_hispeed, times the
                         // high-speed period.
-                        TheGridMarker.Value = ((double)TheGridMarker.Value + (double)x_offset_hispeed) * DeltaT_hispeed;                        
+                        TheGridMarker.Value = (TheGridMarker.Value + (double)x_offset_hispeed) * DeltaT_hispeed;                        
                         TheDeltaGridMarker.Value = TheDeltaGridMarker.Value * DeltaT_hispeed;
                     }
                     gridMarkersHS.Rows[I].Cells[2].Value = TheGridMarker.FormattedValue;

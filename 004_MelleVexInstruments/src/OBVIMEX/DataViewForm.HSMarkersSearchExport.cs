@@ -182,7 +182,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 gridMarkersHS.Rows[rowadd].Tag = row;
                 // Actualizar Sincronismo
                 // si los punteros en la tabla de baja velocidad están sincronizados
-                if ((bool)(rowadd < gridMarkers.RowCount && (bool)gridMarkers.Rows[rowadd].Cells[5].Value) == true)
+                if ((rowadd < gridMarkers.RowCount && (bool)gridMarkers.Rows[rowadd].Cells[5].Value) == true)
                 {
                     gridMarkersHS.Rows[rowadd].Cells[5].Value = true;
                     gridMarkersHS.Rows[rowadd].Cells[6].Value = MarkersToolbarImageList.Images[4];
