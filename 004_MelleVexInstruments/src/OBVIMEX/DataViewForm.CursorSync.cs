@@ -71,14 +71,14 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 gridMarkers.Rows[i].Cells[5].Value = false;
                 gridMarkers.Rows[i].Cells[6].Value =
-                    imageListBus.Images[2];
+                    imageListBus.Images[(int)ImageBusState.Blank];
             }
 
             for (int i = 0; i < gridMarkersHS.RowCount; i++)
             {
                 gridMarkersHS.Rows[i].Cells[5].Value = false;
                 gridMarkersHS.Rows[i].Cells[6].Value =
-                    imageListBus.Images[2];
+                    imageListBus.Images[(int)ImageBusState.Blank];
             }
             DesyncAllEnable(false);
         }
@@ -148,14 +148,14 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 gridMarkers.Rows[cursorIndex].Cells[5].Value = false;
                 gridMarkers.Rows[cursorIndex].Cells[6].Value =
-                    imageListBus.Images[2];
+                    imageListBus.Images[(int)ImageBusState.Blank];
                 retVal = true;
             }
             if (cursorIndex < gridMarkersHS.Rows.Count)
             {
                 gridMarkersHS.Rows[cursorIndex].Cells[5].Value = false;
                 gridMarkersHS.Rows[cursorIndex].Cells[6].Value =
-                    imageListBus.Images[2];
+                    imageListBus.Images[(int)ImageBusState.Blank];
                 retVal = true;
             }
             // Unlike Sync, this re-checks every row, so unlink-all stays enabled while any link

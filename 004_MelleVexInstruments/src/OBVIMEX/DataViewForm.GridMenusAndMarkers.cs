@@ -651,7 +651,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
                 else
                 {
-                    gridMarkers.Rows[I].Cells[6].Value = imageListBus.Images[2];
+                    gridMarkers.Rows[I].Cells[6].Value = imageListBus.Images[(int)ImageBusState.Blank];
                 }
             }
         }
@@ -723,7 +723,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
                 else
                 {
-                    gridMarkers.Rows[I].Cells[0].Value = imageListBus.Images[2];
+                    gridMarkers.Rows[I].Cells[0].Value = imageListBus.Images[(int)ImageBusState.Blank];
                     gridMarkers.Rows[I].Cells[4].Value = false;
                     int OldPosDataGrid = (int)gridMarkers.Rows[I].Tag;
                     DataGridNormal.Rows[OldPosDataGrid].HeaderCell.Style.BackColor = DEFAULT_MARKER_COLOR;
@@ -768,12 +768,12 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 xPosMasterMarker = row;
                 MasterMarkerIndex = gridMarkers.RowCount;
-                this.gridMarkers.Rows.Add(MarkersToolbarImageList.Images[3], gridMarkers.RowCount, rowPos, 0, MasterMarker, false, imageListBus.Images[2]);
+                this.gridMarkers.Rows.Add(MarkersToolbarImageList.Images[3], gridMarkers.RowCount, rowPos, 0, MasterMarker, false, imageListBus.Images[(int)ImageBusState.Blank]);
                 gridMarkers.Rows[I].Tag = row;
             }
             else
             {
-                this.gridMarkers.Rows.Add(imageListBus.Images[2], gridMarkers.RowCount, rowPos, 0, MasterMarker, false, imageListBus.Images[2]);
+                this.gridMarkers.Rows.Add(imageListBus.Images[(int)ImageBusState.Blank], gridMarkers.RowCount, rowPos, 0, MasterMarker, false, imageListBus.Images[(int)ImageBusState.Blank]);
                 gridMarkers.Rows[I].Tag = row;
 
                 // A new cursor inherits sync if the high-speed cursor at the same index is already

@@ -125,7 +125,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 }
                 else
                 {
-                    gridMarkersHS.Rows[cnt].Cells[0].Value = imageListBus.Images[2];
+                    gridMarkersHS.Rows[cnt].Cells[0].Value = imageListBus.Images[(int)ImageBusState.Blank];
                     gridMarkersHS.Rows[cnt].Cells[4].Value = false;
                     int RowToClear = (int)gridMarkersHS.Rows[cnt].Tag;
                     DataGridHS.Rows[RowToClear].HeaderCell.Style.BackColor = DEFAULT_MARKER_COLOR;
@@ -173,12 +173,12 @@ namespace MelleVex.Instruments.OBVIMEX
                 MasterMarkerIndexHS = gridMarkersHS.RowCount;
                 // The column order is icon, number, position, a zero, master flag, sync flag and
                 // sync icon. Other methods read cells 4 and 5 as bool, so these must stay bools.
-                gridMarkersHS.Rows.Add(new object[] { MarkersToolbarImageList.Images[3], gridMarkersHS.RowCount, Position, 0, NuevoMaster, false, imageListBus.Images[2] });
+                gridMarkersHS.Rows.Add(new object[] { MarkersToolbarImageList.Images[3], gridMarkersHS.RowCount, Position, 0, NuevoMaster, false, imageListBus.Images[(int)ImageBusState.Blank] });
                 gridMarkersHS.Rows[rowadd].Tag = row;
             }
             else
             {
-                gridMarkersHS.Rows.Add(new object[] { imageListBus.Images[2], gridMarkersHS.RowCount, Position, 0, NuevoMaster, false, imageListBus.Images[2] });
+                gridMarkersHS.Rows.Add(new object[] { imageListBus.Images[(int)ImageBusState.Blank], gridMarkersHS.RowCount, Position, 0, NuevoMaster, false, imageListBus.Images[(int)ImageBusState.Blank] });
                 gridMarkersHS.Rows[rowadd].Tag = row;
                 // Actualizar Sincronismo
                 // si los punteros en la tabla de baja velocidad están sincronizados
@@ -519,7 +519,7 @@ namespace MelleVex.Instruments.OBVIMEX
             switch (Search.ChannelTypeSearch)
             {
                 case OBVIMEXChannelType.Digital_NormalFreq:
-                    if ((int)Search.BusTypeSearch == 0) // Bus Value
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus) // Bus Value
                     {
                         gotorow = Search.SearchBusValue();
                     }
@@ -529,7 +529,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     }
                     break;
                 case OBVIMEXChannelType.Digital_HighSpeed:
-                    if ((int)Search.BusTypeSearch == 0) // Bus Value
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus) // Bus Value
                     {
                         gotorow = Search.SearchBusValue();
                     }
@@ -595,7 +595,7 @@ namespace MelleVex.Instruments.OBVIMEX
             switch (Search.ChannelTypeSearch)
             {
                 case OBVIMEXChannelType.Digital_NormalFreq:
-                    if ((int)Search.BusTypeSearch == 0) // Bus Value
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus) // Bus Value
                     {
                         gotorow = Search.SearchBusValue();
                     }
@@ -605,7 +605,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     }
                     break;
                 case OBVIMEXChannelType.Digital_HighSpeed:
-                    if ((int)Search.BusTypeSearch == 0) // Bus Value
+                    if (Search.BusTypeSearch == OBVIMEXBusType.Bus) // Bus Value
                     {
                         gotorow = Search.SearchBusValue();
                     }
