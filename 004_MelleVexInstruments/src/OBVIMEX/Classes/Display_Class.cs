@@ -152,7 +152,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     YArraydraft.Add((double)(-(Array_In[count] - 1)));
                     // ContLastChange indexes the start of the run that ends here. If that run was
                     // Z, a segment is added from its start to the current change.
-                    if (Array_In[ContLastChange] == 2)
+                    if (Array_In[ContLastChange] == (byte)ValueSamples_type.HiZ)
                     {
                         // X array contains high to Z change
                         objExtraPlots = new ExtraPlots_Class();
@@ -175,7 +175,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 count = Array_In.Length - 1;
                 XArraydraft.Add((count * DeltaT + localXstart));
                 YArraydraft.Add((double)(-(Array_In[count] - 1)));
-                if (Array_In[ContLastChange] == 2)
+                if (Array_In[ContLastChange] == (byte)ValueSamples_type.HiZ)
                 {
                     // X array contains high to Z change
                     objExtraPlots = new ExtraPlots_Class();
@@ -192,7 +192,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             YArraydraft.Add((double)(-(Array_In[Array_In.Length - 1] - 1)));
             // A trailing Z sample gets its own one-sample segment, in addition to any run segment
             // added above.
-            if (Array_In[Array_In.Length - 1] == 2)
+            if (Array_In[Array_In.Length - 1] == (byte)ValueSamples_type.HiZ)
             {
                 // X array contains high to Z change
                 objExtraPlots = new ExtraPlots_Class();
@@ -308,7 +308,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             string binaryNumber = "";
             foreach (byte bitValue in InputList)
             {
-                if (bitValue == 2)
+                if (bitValue == (byte)ValueSamples_type.HiZ)
                 {
                     binaryNumber = binaryNumber + "Z";
                 }
@@ -340,7 +340,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 checkZ = 0;
                 for (int k = 0; k < 4; k++)
                 {
-                    if (InputList[i - k] == 2)
+                    if (InputList[i - k] == (byte)ValueSamples_type.HiZ)
                     {
                         // Z State values
                         checkZ++;
@@ -376,7 +376,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 end = end - 4;
                 for (int k = end; k >= 0; k--)
                 {
-                    if (InputList[k] == 2) {
+                    if (InputList[k] == (byte)ValueSamples_type.HiZ) {
                         // Z State values
                         checkZ++;
                     }
@@ -414,7 +414,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int ContZ = 0;
             for (int k = 0; k < InputList.Count; k++)
             {
-                if (InputList[k] == 2)
+                if (InputList[k] == (byte)ValueSamples_type.HiZ)
                 {
                     ContZ++;
                 }
@@ -462,7 +462,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             for (int i = 0; i < BusSignalsIn.Count; i++)
             {
-                if (((byte[])BusSignalsIn[i])[0] == 2)
+                if (((byte[])BusSignalsIn[i])[0] == (byte)ValueSamples_type.HiZ)
                 {
                     showInvalidLvl = true;
                 }
@@ -477,7 +477,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 showInvalidTrans = false;
                 for (int i = 0; i < BusSignalsIn.Count; i++)
                 {
-                    if (((byte[])BusSignalsIn[i])[j] == 2)
+                    if (((byte[])BusSignalsIn[i])[j] == (byte)ValueSamples_type.HiZ)
                     {
                         showInvalidTrans = true;
                     }

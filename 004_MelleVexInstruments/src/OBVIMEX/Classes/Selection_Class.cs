@@ -735,7 +735,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     {
                         // A value of 2 marks a HiZ sample; such data cannot be pasted onto a NoHiZ
                         // bus. On refusal, count and count1 still move to the next pair.
-                        if (SourceListArray[count][k] == (byte)2)
+                        if (SourceListArray[count][k] == (byte)ValueSamples_type.HiZ)
                         {
                             canPaste = false;
                             break;
@@ -781,7 +781,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             {
                 // Samples with a value of 2 or more are treated as HiZ. Each maximal run inside
                 // one block becomes one interval, with start and end relative to that block.
-                if (SamplesArray[i] >= 2)
+                if (SamplesArray[i] >= (byte)ValueSamples_type.HiZ)
                 {
                     HiZIntervalStruct HiZIS;
                     HiZIS = new HiZIntervalStruct();
@@ -790,7 +790,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     HiZIS.signalIndex = this.signalsArray.IndexOf(Index);
                     HiZIS.samplesStart = i - Index * ArrayLength * NumberOfDevice;
                     i++;
-                    while ((i < (ArrayLength * NumberOfDevice * (Index + 1))) && (SamplesArray[i] >= 2))
+                    while ((i < (ArrayLength * NumberOfDevice * (Index + 1))) && (SamplesArray[i] >= (byte)ValueSamples_type.HiZ))
                         i++;
                     HiZIS.samplesEnd = i - Index * ArrayLength * NumberOfDevice;
 
