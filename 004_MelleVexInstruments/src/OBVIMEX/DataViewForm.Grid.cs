@@ -499,7 +499,7 @@ namespace MelleVex.Instruments.OBVIMEX
             if (channel * SamplesNumber + samples < data.Length)
             {
                 byte value = data[channel * SamplesNumber + samples];
-                if (value == 2) //high impedance
+                if (value == (byte)ValueSamples_type.HiZ) //high impedance
                     return ("HiZ");
                 else
                     return value.ToString();
