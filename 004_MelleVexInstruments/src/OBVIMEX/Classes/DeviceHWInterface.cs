@@ -251,7 +251,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_FORCE_TRIGGER();
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             tracer.traceInfo("FORCE_TRIGGER", "WriteRegister(): Exit function");
@@ -270,7 +270,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_PLUGIN_LA();
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             tracer.traceInfo("LOGIC_ANALYZER_PLUGIN_LA", "WriteRegister(): Exit function");
@@ -289,7 +289,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_UNPLUG_LA(DeviceNumber);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             tracer.traceInfo("LOGIC_ANALYZER_UNPLUG_LA", "WriteRegister(): Exit function");
@@ -307,7 +307,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_READ_DEMO_STATUS(DemoStatus);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             // Any nonzero byte means demo mode. If the read failed, the byte stays 0 and demo is
@@ -334,7 +334,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_READ_NUMBER_LAS(NumLAs);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             Byte[] Demo = new Byte[1];
@@ -351,7 +351,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 ret = LOGIC_ANALYZER_READ_DEMO_STATUS(Demo);
                 if (ret != 1)
                 {
-                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                 }
             }
 
@@ -380,7 +380,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 }
                 if (ret != 1)
                 {
-                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                 }
 
 
@@ -395,7 +395,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     ret = LOGIC_ANALYZER_READ_HW_CHARACTERISTICS(MemDepth, FreqSample, fwVersion, deviceNumber);
                     if (ret != 1)
                     {
-                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                     }
                 }
                 System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
@@ -418,7 +418,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     ret = LOGIC_ANALYZER_READ_PROBE_STATUS(DeviceStatus, Master, ProbeAType, ProbeBType, deviceNumber);
                     if (ret != 1)
                     {
-                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                     }
                 }
                 // Status is true only when the driver reported 0. A skipped read also leaves 0, so
@@ -480,7 +480,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     ret = LOGIC_ANALYZER_SET_PROBE_THRESHOLDS(Las.ProbeL.Bank0Threshold, Las.ProbeL.Bank1Threshold, Las.ProbeH.Bank0Threshold, Las.ProbeH.Bank1Threshold, deviceNumber);
                     if (ret != 1)
                     {
-                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                     }
 
                 }
@@ -517,7 +517,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_READ_PROBE_STATUS(b_DeviceStatus, b_Master, ProbeA, ProbeB, DeviceNumber);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             // The outputs are copied even on failure. In that case they hold the zero-initialized
             // buffer values.
@@ -545,7 +545,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_READ_ACQUISITION_STATUS(AcqInfo, bLevel);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             // States outside the listed cases leave Info unchanged from the caller's value.
@@ -605,7 +605,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_READ_DATA(resultarray, demofolderarray);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             tracer.traceInfo("LV_READ_ACQUISITION_DATA", "WriteRegister(): Exit function");
@@ -625,7 +625,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_READ_INPUT_STATE(Status, DeviceNumber);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             tracer.traceInfo("LV_READ_INPUT_STATE", "WriteRegister(): Exit function");
@@ -645,7 +645,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_READ_HS_OFFSET(OffsetArray, DeviceNumber);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             // Copied out even when the read failed. In that case it is 0.
             Offset = OffsetArray[0];
@@ -670,7 +670,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             ret = LOGIC_ANALYZER_STOP_ACQUISITION(Skip);
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             // Any nonzero byte means the acquisition was aborted. Callers should then skip
@@ -705,7 +705,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
 
@@ -720,7 +720,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 ret = LOGIC_ANALYZER_READ_HW_CHARACTERISTICS(MemDepth, FreqSample, fwVersion, MasterNum);
                 if (ret != 1)
                 {
-                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                 }
             }
             //Update pretrigger
@@ -755,7 +755,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                             ret = LOGIC_ANALYZER_SET_TRIGGER_LEVEL_NORMAL_STATE(TriggerMode, pretrigger, pretriggerHS, delayHS, levelItem, (Byte)lvlitem.ConditionA.Action, (Byte)lvlitem.ConditionA.LevelCondition, (Byte)lvlitem.ConditionA.LevelJump, (Byte)lvlitem.ConditionA.TriggerCondition, Podstatus1, (Byte)lvlitem.ConditionB.Action, (Byte)lvlitem.ConditionB.LevelCondition, (Byte)lvlitem.ConditionB.LevelJump, (Byte)lvlitem.ConditionB.TriggerCondition, Podstatus2, i);
                             if (ret != 1)
                             {
-                                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                             }
                         }
 
@@ -777,7 +777,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                     if (ret != 1)
                     {
-                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                     }
                 }
 
@@ -812,7 +812,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             LAsNUM_OUT = LAsNUM[0];
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             tracer.traceInfo("StartUpSequence", "WriteRegister(): Exit function");
             return errorResult;
@@ -864,7 +864,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             // Method values 0 and 1 use the level state machine. 2 is I2C, 3 is SPI and 4 is
@@ -936,7 +936,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                     if (ret != 1)
                     {
-                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                     }
                 }
 
@@ -969,7 +969,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                     if (ret != 1)
                     {
-                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                     }
 
                 }
@@ -1008,7 +1008,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
                 if (ret != 1)
                 {
-                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                 }
             }
 
@@ -1025,7 +1025,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                                                               i);
                     if (ret != 1)
                     {
-                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                        errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                     }
 
                 }
@@ -1040,7 +1040,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 ret = LOGIC_ANALYZER_START_ACQUISITION();
                 if (ret != 1)
                 {
-                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                    errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
                 }
             }
 

@@ -98,7 +98,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             f = PATTERN_GENERATOR_START_UP(0);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             // The trace text names WriteRegister although this method starts up the pattern
@@ -120,7 +120,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = 0;
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -141,7 +141,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_SEL_START_HIZ(SelectionRegister, (Byte)SelectionRegister.Length, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
 
@@ -160,7 +160,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_STROBE_VECTORS(VectorsArray, Controlsarray, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
 
             return errorResult;
@@ -179,7 +179,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_CREATE_VECT_CNTR_SEGMENTATION(pSegmentDim, Count, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -199,7 +199,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_LOAD_VECTORS_CNTRS(pVectors, pControls, Count, VectorControl, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -218,7 +218,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_LOAD_BLOCK(pInstructions, Count, Block, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -234,7 +234,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_START_SEQ(DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -250,7 +250,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_STOP_SEQ(DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -267,7 +267,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_SET_FREQ_DIVISION(FrequencyDiv, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -281,7 +281,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_GET_POD_STATUS(Status, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -300,7 +300,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_CHANGE_MASTER(OldMaster, NewMaster);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -317,7 +317,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_CLOCK_GEN_ENABLE(On, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -335,7 +335,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_CLOCK_GEN_SET_FREQUENCY(Frequency, DutyCycle, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -352,7 +352,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_CLOCK_GEN_SET_STROBE_OPERATION(StrobeOperation, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -369,7 +369,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_CLOCK_GEN_SET_SYNC_DELAY(Delay, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -389,7 +389,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int f = PATTERN_GENERATOR_SET_TRIG_COND(TriggerConditionArray, TriggerCond, LevelCond, PreTrigger, DeviceNumber);
             if (f != 1)
             {
-                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, f, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             return errorResult;
         }
@@ -468,7 +468,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (ret != 1)
             {
-                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(10000));
+                errorResult.SetError(1, ret, ErrorCodes.ErrorDescription(ErrorCodes.E_SYSTEM_DRIVER_ERROR));
             }
             else
             {
