@@ -659,7 +659,7 @@ namespace MelleVex.Instruments.OBVIMEX
             // export runs.
             ExportDataArgumentsType arguments = (ExportDataArgumentsType)e.Argument;
 
-            string TImeString = "";
+            string cellValue = "";
             StringBuilder headerLine = new StringBuilder();
             StringBuilder columnLine = new StringBuilder();
 
@@ -713,14 +713,14 @@ namespace MelleVex.Instruments.OBVIMEX
                                     // column's current display format.
                                     if (((DataGridColumnProperty_Class)DataGridNormal.Columns[column].Tag).ChannelType == OBVIMEXBusType.Single)
                                     {
-                                        TImeString = ValueNeeded((int)row, ((DataGridColumnProperty_Class)DataGridNormal.Columns[column].Tag).Channel, ref ExportArray, NormalSamplesNumber);
+                                        cellValue = ValueNeeded((int)row, ((DataGridColumnProperty_Class)DataGridNormal.Columns[column].Tag).Channel, ref ExportArray, NormalSamplesNumber);
                                     }
                                     else
                                     {
-                                        TImeString = CalcBusValue(((DataGridColumnProperty_Class)DataGridNormal.Columns[column].Tag).Channel, (int)row, ((DataGridColumnProperty_Class)DataGridNormal.Columns[column].Tag).DisplayFormat, ref ExportArray, NormalSamplesNumber);
+                                        cellValue = CalcBusValue(((DataGridColumnProperty_Class)DataGridNormal.Columns[column].Tag).Channel, (int)row, ((DataGridColumnProperty_Class)DataGridNormal.Columns[column].Tag).DisplayFormat, ref ExportArray, NormalSamplesNumber);
                                     }
 
-                                    columnLine.Append(TImeString + ", ");
+                                    columnLine.Append(cellValue + ", ");
                                 }
                                 else
                                 {
@@ -760,14 +760,14 @@ namespace MelleVex.Instruments.OBVIMEX
                                 {
                                     if (((DataGridColumnProperty_Class)DataGridHS.Columns[column].Tag).ChannelType == OBVIMEXBusType.Single)
                                     {
-                                        TImeString = ValueNeeded((int)row, ((DataGridColumnProperty_Class)DataGridHS.Columns[column].Tag).Channel, ref ExportArray, HSSamplesNumber);
+                                        cellValue = ValueNeeded((int)row, ((DataGridColumnProperty_Class)DataGridHS.Columns[column].Tag).Channel, ref ExportArray, HSSamplesNumber);
                                     }
                                     else
                                     {
-                                        TImeString = CalcBusValue(((DataGridColumnProperty_Class)DataGridHS.Columns[column].Tag).Channel, (int)row, ((DataGridColumnProperty_Class)DataGridHS.Columns[column].Tag).DisplayFormat, ref ExportArray, HSSamplesNumber);
+                                        cellValue = CalcBusValue(((DataGridColumnProperty_Class)DataGridHS.Columns[column].Tag).Channel, (int)row, ((DataGridColumnProperty_Class)DataGridHS.Columns[column].Tag).DisplayFormat, ref ExportArray, HSSamplesNumber);
                                     }
 
-                                    columnLine.Append(TImeString + ", ");
+                                    columnLine.Append(cellValue + ", ");
                                 }
                                 else
                                 {
