@@ -777,7 +777,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             int count = 0;
             bool OTmax = false;
             bool OTmin = false;
-            double localYmax, localYmin;
+            double previousX, previousValue;
 
             // Calculate the X array (original + ajustment de condition for the Zoom event
             double localXstart = this.xStart;
@@ -795,10 +795,9 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 localXstart = Offset;
             }
 
-            // localYmax and localYmin hold the previous sample's X and value, used as the first
-            // point for the interpolation.
-            localYmax = localXstart;
-            localYmin = Array_In[0];
+            // The previous sample's X and value, used as the first point for the interpolation.
+            previousX = localXstart;
+            previousValue = Array_In[0];
 
             if (Array_In[0] > Max || Array_In[0] < Min)
             {
@@ -835,10 +834,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                         double Xm = (count * DeltaT + localXstart);
                         // A jump straight from below Min to above Max crosses both limits. Both
                         // crossing points are added before the NaN break.
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Min));
                         YArraydraft.Add(YStart + YAmplitude);
 
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Max));
                         YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
                         XArraydraft.Add(Xm);
@@ -850,7 +849,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                         // and then draw in normal way and keep drawing OTamp over the top limit (1)
                     {
                         double Xm = (count * DeltaT + localXstart);
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Max));
                         YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
                         XArraydraft.Add(Xm);
@@ -870,10 +869,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                         // in X = 0, draws OTAmp beneath the min value (-1) and continue drawing OTAmp over the top limit (1)
                     {
                         double Xm = (count * DeltaT + localXstart);
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Max));
                         YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Min));
                         YArraydraft.Add(YStart + YAmplitude);
 
                         XArraydraft.Add(Xm);
@@ -885,7 +884,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                         // and draws beneath the min value (-1), continuous drawing OTAmp beneath the min value (-1)
                     {
                         double Xm = (count * DeltaT + localXstart);
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Min));
                         YArraydraft.Add(YStart + YAmplitude);
 
                         XArraydraft.Add(Xm);
@@ -898,7 +897,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     if (OTmax == true) // If OTAmp over the max limit (1) and the other signal turns into a non OTAmp signal
                     {
                         double Xm = (count * DeltaT + localXstart); // Xm where drawing the OTAmp max signal finishes
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Max));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Max));
                         YArraydraft.Add(YStart + YAmplitude - (Max - Min) * YMultiple);
 
                         XArraydraft.Add(count * DeltaT + localXstart);
@@ -908,7 +907,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                     else if (OTmin == true) // If OTAmp below the min limit (1) and the other signal turns into a non OTAmp signal
                     {
                         double Xm = (count * DeltaT + localXstart); // Xm where drawing the OTAmp min signal finishes
-                        XArraydraft.Add(CalculateXm(localYmax, Xm, localYmin, Array_In[count], Min));
+                        XArraydraft.Add(CalculateXm(previousX, Xm, previousValue, Array_In[count], Min));
                         YArraydraft.Add(YStart + YAmplitude);
 
                         XArraydraft.Add(count * DeltaT + localXstart);
@@ -925,8 +924,8 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 }
                 // The previous point is always the real sample position and value, even when the
                 // drawn point was clipped.
-                localYmax = count * DeltaT + localXstart;
-                localYmin = Array_In[count];
+                previousX = count * DeltaT + localXstart;
+                previousValue = Array_In[count];
                 count++;
             }
 
