@@ -586,13 +586,13 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
 
             ////// data acquired from Devices are stored in project folder in sub folder CURRENT
-            string PcstarUp = ProjectFolder + "\\CURRENT\\LASTACQUISITION";
+            string acquisitionFolder = ProjectFolder + "\\CURRENT\\LASTACQUISITION";
 
 
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
             // Paths are sent as ASCII bytes, so any non-ASCII character in the folder name turns
             // into '?'.
-            Byte[] resultarray = encoding.GetBytes(PcstarUp + "\0");
+            Byte[] resultarray = encoding.GetBytes(acquisitionFolder + "\0");
 
 
             //Demo mode data folder under Setup
