@@ -211,13 +211,13 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 // For example, 4 pods, 2 devices and 8000 bytes give 1000 samples per block.
                 int ArrayLength = SamplesArray.Length / (numberOfPod * NumberOfDevice);
 
-                int masX = (int)XEnd - (int)xStart;
+                int selectionLength = (int)XEnd - (int)xStart;
 
                 // XStart is an absolute sample position, so it is shifted by Offset into the
                 // buffer.
                 int startPos = (int)XStart - (int)Offset;
 
-                SelArray = new byte[masX];
+                SelArray = new byte[selectionLength];
 
                 System.Array.Copy(SamplesArray, startPos + (int)SignalsArray[SelectedList[0].ChannelNumber] * ArrayLength, SelArray, 0, SelArray.Length);
 
@@ -374,10 +374,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             byte[] WriteBuffer;
 
             // The written range length is XEnd - XStart after truncating each value to an integer.
-            int masX = (int)XEnd - (int)xStart;
+            int selectionLength = (int)XEnd - (int)xStart;
             int ArrayLength = SamplesArray.Length / (numberOfPod * NumberOfDevice);
 
-            WriteBuffer = new byte[masX];
+            WriteBuffer = new byte[selectionLength];
 
             for (int i = 0; i < WriteBuffer.Length; i++)
                 WriteBuffer[i] = Value;
@@ -523,10 +523,10 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {
             byte[] SelArray;
 
-            int masX = (int)XEnd - (int)xStart;
+            int selectionLength = (int)XEnd - (int)xStart;
             int ArrayLength = SamplesArray.Length / (numberOfPod * NumberOfDevice);
 
-            SelArray = new byte[masX];
+            SelArray = new byte[selectionLength];
 
             foreach (Bus_Class BusElem in SelectedList)
             {
@@ -553,7 +553,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
             byte[] RndGroupArray;
             byte[] RndSignalArray = new byte[0];
             byte Val;
-            int masX = (int)XEnd - (int)xStart;
+            int selectionLength = (int)XEnd - (int)xStart;
             int ArrayLength = SamplesArray.Length / (numberOfPod * NumberOfDevice);
             int i = 0;
             // The generator is seeded from the clock, so each call gives a different pattern.
@@ -581,7 +581,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 }
                 else
                 {
-                    RndGroupArray = new byte[masX];
+                    RndGroupArray = new byte[selectionLength];
                     Val = 0;
                     for (int j = 0; j < RndGroupArray.Length; j++)
                     {
@@ -619,14 +619,14 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {
             byte[] NoZiValues;
             byte[] OneValues;
-            int masX = (int)XEnd - (int)xStart;
+            int selectionLength = (int)XEnd - (int)xStart;
             int ArrayLength = SamplesArray.Length / (numberOfPod * NumberOfDevice);
             byte ResultEquivalent = 0;
             bool FirstExp = true;
             UInt64 StartValue = Value;
 
-            NoZiValues = new byte[masX];
-            OneValues = new byte[masX];
+            NoZiValues = new byte[selectionLength];
+            OneValues = new byte[selectionLength];
 
             for (int i = 0; i < NoZiValues.Length; i++)
             {
