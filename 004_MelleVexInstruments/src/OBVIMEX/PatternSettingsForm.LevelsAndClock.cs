@@ -964,8 +964,8 @@ namespace MelleVex.Instruments.OBVIMEX
             double sampleRateFDF = baseFrequency / tbFrequencyDivisionFactor.Value;
             textBoxSampleRateFDF.Value = baseFrequency;
             textBoxRealSampleRate.Value = sampleRateFDF;
-            double tmpWavSmpRate = 1d / sampleRateFDF;
-            double tmpWavLength = tmpWavSmpRate * maxWavLength;
+            double tmpWavSmpPeriod = 1d / sampleRateFDF;
+            double tmpWavLength = tmpWavSmpPeriod * maxWavLength;
             textBoxWaveLenghtFDF.Value = tmpWavLength;
             
         }
