@@ -335,7 +335,7 @@ namespace MelleVex.Instruments.OBVIMEX
        private void ProtocolCommand()
         {
             int i = 0;
-            string b = "";
+            string command = "";
             ListColorArray = new List<Color[]>();
             protocolCommandArray = new string[NormalSamplesArray.Length / signalsList.Count];
             
@@ -344,14 +344,14 @@ namespace MelleVex.Instruments.OBVIMEX
                case ProtocolAnalyze_Type.I2C:
                    
                    i = 0;
-                   b = "";
+                   command = "";
                    Color[] i2cColors0 = new Color[NormalSamplesArray.Length / signalsList.Count];
                    Color[] i2cColors1 = new Color[NormalSamplesArray.Length / signalsList.Count];
                     while (i < ProtocolAnalyzer.ProtocolList.Count)
                     {
-                        b = ProtocolAnalyzer.ProtocolList[i].StringToVisualize + " ";
-                        b = b + ProtocolAnalyzer.ProtocolList[i + 1].StringToVisualize;
-                        protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = b;
+                        command = ProtocolAnalyzer.ProtocolList[i].StringToVisualize + " ";
+                        command = command + ProtocolAnalyzer.ProtocolList[i + 1].StringToVisualize;
+                        protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = command;
                         i += 2;
                     }
                     i = 0;
@@ -378,16 +378,16 @@ namespace MelleVex.Instruments.OBVIMEX
                case ProtocolAnalyze_Type.SPI:
 
                    i = 0;
-                   b = "";
+                   command = "";
                    Color[] spiColors0 = new Color[NormalSamplesArray.Length / signalsList.Count];
                    Color[] spiColors1 = new Color[NormalSamplesArray.Length / signalsList.Count];
                    Color[] spiColors2 = new Color[NormalSamplesArray.Length / signalsList.Count];
                     while (i < ProtocolAnalyzer.ProtocolList.Count)
                     {
-                        b = ProtocolAnalyzer.ProtocolList[i].StringToVisualize + " ";
-                        b = b + ProtocolAnalyzer.ProtocolList[i + 1].StringToVisualize + " ";
-                        b = b + ProtocolAnalyzer.ProtocolList[i + 2].StringToVisualize;
-                        protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = b;
+                        command = ProtocolAnalyzer.ProtocolList[i].StringToVisualize + " ";
+                        command = command + ProtocolAnalyzer.ProtocolList[i + 1].StringToVisualize + " ";
+                        command = command + ProtocolAnalyzer.ProtocolList[i + 2].StringToVisualize;
+                        protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = command;
                         i += 3;
 
                     }
@@ -420,7 +420,7 @@ namespace MelleVex.Instruments.OBVIMEX
                case ProtocolAnalyze_Type.RS232:
                    
                    i = 0;
-                   b = "";
+                   command = "";
                    Color[] rs232Colors0 = new Color[NormalSamplesArray.Length / signalsList.Count];
                    Color[] rs232Colors1 = new Color[NormalSamplesArray.Length / signalsList.Count];
                     while (i < ProtocolAnalyzer.ProtocolList.Count)
@@ -429,25 +429,25 @@ namespace MelleVex.Instruments.OBVIMEX
                         {
                             if (!ProtocolAnalyzer.ProtocolList[i].StringToVisualize.StartsWith("RxD"))
                             {
-                                b = "RxD: " + ProtocolAnalyzer.ProtocolList[i].StringToVisualize + "; ";
+                                command = "RxD: " + ProtocolAnalyzer.ProtocolList[i].StringToVisualize + "; ";
                             }
                             else
                             {
-                                b = ProtocolAnalyzer.ProtocolList[i].StringToVisualize + "; ";
+                                command = ProtocolAnalyzer.ProtocolList[i].StringToVisualize + "; ";
                             }
-                            protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = b;
+                            protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = command;
                         }
                         else
                         {
                             if (!ProtocolAnalyzer.ProtocolList[i].StringToVisualize.StartsWith("TxD"))
                             {
-                                b = "TxD: " + ProtocolAnalyzer.ProtocolList[i].StringToVisualize;
+                                command = "TxD: " + ProtocolAnalyzer.ProtocolList[i].StringToVisualize;
                             }
                             else
                             {
-                                b = ProtocolAnalyzer.ProtocolList[i].StringToVisualize;
+                                command = ProtocolAnalyzer.ProtocolList[i].StringToVisualize;
                             }
-                            protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] + b;
+                            protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] = protocolCommandArray[ProtocolAnalyzer.ProtocolList[i].StartSamples] + command;
                         }
                         i++;
                    }
