@@ -20,7 +20,6 @@ namespace MelleVex.Instruments.OBVIMEX
         {
             SignalProtocolArray = new List<Bus_Class>();
 
-            int decodedSignal = 0;
             int index = 0;
             signalsList = new List<int>();
 
@@ -61,8 +60,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             Bus_Class SignalElement = new Bus_Class();
                             SignalElement.SamplesScale = false;
                             SignalElement.ChannelDescription = itemS.Text;
-                            decodedSignal = int.Parse(((ListViewItem)itemS).SubItems[1].Text.Substring(2));
-                            index = decodedSignal;
+                            index = int.Parse(((ListViewItem)itemS).SubItems[1].Text.Substring(2));
                             SignalElement.Id = GetNewId();
                             if (!signalsList.Contains(index))
                             { signalsList.Add(index); }
@@ -111,8 +109,7 @@ namespace MelleVex.Instruments.OBVIMEX
                         Bus_Class SignalElem_bus = new Bus_Class();
                         SignalElem_bus.SamplesScale = false;
                         SignalElem_bus.ChannelDescription = item.Text;
-                        decodedSignal = int.Parse(((ListViewItem)item).SubItems[1].Text.Substring(2));
-                        index = decodedSignal;
+                        index = int.Parse(((ListViewItem)item).SubItems[1].Text.Substring(2));
                         if (!signalsList.Contains(index))
                         { signalsList.Add(index); }
                         SignalElem_bus.ChannelNumber = signalsList.IndexOf(index);
