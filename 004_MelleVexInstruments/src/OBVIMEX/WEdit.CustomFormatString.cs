@@ -38,7 +38,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     if (value < 1e-09)
                     {
-                        return base.FormatDouble(value * WEdit.ToNano) + " p";
+                        return base.FormatDouble(value * WEdit.ToPico) + " p";
                     }
                     else
                     {

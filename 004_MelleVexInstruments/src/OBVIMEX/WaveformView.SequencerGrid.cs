@@ -564,7 +564,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 {
                     if (value < 1E-9)
                     {
-                        return base.FormatDouble(value * ToNano) + " p";
+                        return base.FormatDouble(value * ToPico) + " p";
                     }
                     if (value < 1E-6)
                     {

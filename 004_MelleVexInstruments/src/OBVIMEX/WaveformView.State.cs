@@ -24,7 +24,7 @@ namespace MelleVex.Instruments.OBVIMEX
         const string ANALOGPROPERTY_FILENAME = "AnalogProperty.bin";
 
         const int InstructionMax = 512;             // sequencer entries the pattern generator holds
-        const double ToNano = 1e12;                 // seconds to picoseconds for the cursor labels
+        const double ToPico = 1e12;                 // seconds to picoseconds for the cursor labels
         const double MaxZoomIn = 1e-9;              // narrowest X span accepted by a zoom
         #endregion
 

@@ -8,9 +8,9 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
     internal class Search_Class
     {
         /// <summary>
-        /// Seconds times 1e12 give picoseconds, despite the name.
+        /// Seconds times 1e12 give picoseconds.
         /// </summary>
-        const double ToNano = 1e12;
+        const double ToPico = 1e12;
         private double startTime;
         private double deltaT;
         private int numberOfPod;
@@ -175,15 +175,15 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         public double SearchBusValue2()
         {
             // Convert seconds to picoseconds
-            long pStartTime = (long)Math.Ceiling(StartTime * ToNano);
+            long pStartTime = (long)Math.Ceiling(StartTime * ToPico);
             // Step in whole picoseconds; a DeltaT below 1 ps truncates to 0 and the division below
             // would throw.
-            long pDeltaT = (long)(DeltaT * ToNano);
+            long pDeltaT = (long)(DeltaT * ToPico);
 
             // Find the starting time in acquired data //
             long start = pStartTime / pDeltaT;
             // Steps back one sample when rounding put the index past the requested start time.
-            if ((double)(start * pDeltaT) / ToNano > StartTime)
+            if ((double)(start * pDeltaT) / ToPico > StartTime)
                 start--;
 
             start -= Offset;
@@ -233,7 +233,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (stop)
             {
-                return (start + Offset) * pDeltaT / ToNano;
+                return (start + Offset) * pDeltaT / ToPico;
             }
             else
                 return (-1);
@@ -429,12 +429,12 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         public double SearchBusValue()
         {
             // Convert seconds to picoseconds
-            long pStartTime = (long)Math.Ceiling(StartTime * ToNano);
-            long pDeltaT = (long)(DeltaT * ToNano);
+            long pStartTime = (long)Math.Ceiling(StartTime * ToPico);
+            long pDeltaT = (long)(DeltaT * ToPico);
 
             // Find the starting time in acquired data //
             long start = pStartTime / pDeltaT;
-            if ((double)(start * pDeltaT) / ToNano > StartTime)
+            if ((double)(start * pDeltaT) / ToPico > StartTime)
                 start--;
 
             start -= Offset;
@@ -477,7 +477,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             if (stop)
             {
-                return (start + Offset) * pDeltaT / ToNano;
+                return (start + Offset) * pDeltaT / ToPico;
             }
             else
                 return (-1);
@@ -672,7 +672,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
 
             //  Find the starting time in acquired data   //
             long start = (long)(pStartTime1 / pDeltaT1);
-            if (start * pDeltaT1 / ToNano > StartTime)
+            if (start * pDeltaT1 / ToPico > StartTime)
                 start--;
             start -= Offset;
             if (start < 0)
