@@ -280,15 +280,7 @@ namespace MelleVex.Instruments.AWG4000
           }
         }
       }
-      catch (ApplicationException ex)
-      {
-        MessageBox.Show("Error: " + ex.Message);
-      }
-      catch (IOException ex)
-      {
-        MessageBox.Show("Error: " + ex.Message);
-      }
-      catch (UnauthorizedAccessException ex)
+      catch (Exception ex) when (ex is ApplicationException || ex is IOException || ex is UnauthorizedAccessException)
       {
         MessageBox.Show("Error: " + ex.Message);
       }
