@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -60,6 +63,29 @@ namespace MelleVex.Tests.AWGUI
             Assert.Equal("DATA", loaded.SignalsTree.Items[1].Text);
             Assert.Equal(2, loaded.SignalsTree.Items[1].Items.Count);
             Assert.Equal("D1", loaded.SignalsTree.Items[1].Items[1].Text);
+        }
+
+        [Fact]
+        public void PodProjectFileHoldingAnotherTypeIsRefusedOnLoad()
+        {
+            WorkspaceTests.SchemaBesideProgram();
+            foreach (string name in new[] { "ListLA.bin", "Settings.bin", "PatternSettings.bin" })
+            {
+                string folder = Path.Combine(Path.GetTempPath(), "awgpod-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(folder, "CURRENT"));
+                Project project = new Project();
+                project.ProjectFolder = folder;
+                project.AddLA(true);
+                project.SettingsDef.Functionality = FuncType.Pattern_Editing;
+                project.InitPatternSettings();
+                project.SaveContextAS("CURRENT");
+                using (FileStream fs = new FileStream(Path.Combine(folder, "CURRENT", name), FileMode.Create, FileAccess.Write))
+                    new BinaryFormatter().Serialize(fs, new SortedSet<string> { "CLK" });
+
+                Project loaded = new Project();
+                loaded.ProjectFolder = folder;
+                Assert.Throws<SerializationException>(() => loaded.LoadContext("CURRENT"));
+            }
         }
 
         [Fact]

@@ -297,6 +297,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {
             Stream stream = File.Open(filepath, FileMode.Open);
             BinaryFormatter bformatter = new BinaryFormatter();
+            bformatter.Binder = new ProjectFileBinder();
 
             analyzersList = (List<LogicAnalyzer>)bformatter.Deserialize(stream);
             stream.Close();
@@ -698,6 +699,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
         {
             Stream stream = File.Open(filepath, FileMode.Open);
             BinaryFormatter bformatter = new BinaryFormatter();
+            bformatter.Binder = new ProjectFileBinder();
             settingsDef = (Classes.Settings)bformatter.Deserialize(stream);
             stream.Close();
 
@@ -708,6 +710,7 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 {
                     stream = File.Open(filepath, FileMode.Open);
                     bformatter = new BinaryFormatter();
+                    bformatter.Binder = new ProjectFileBinder();
                     patternSettingsDef = (List<Classes.PatternSettings>)bformatter.Deserialize(stream);
                     stream.Close();
                 }
