@@ -104,8 +104,11 @@ namespace ArbStudioPWMGen
                     System.Windows.Forms.MessageBox.Show("Unable to initialize device: " + SuccesOrError.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     demoMode = true;
                     btnStartStop.Enabled = false;
-                    // This early return skips Init() and leaves the status labels at "Initilizing
-                    // device...". The one below does the same.
+                    // The program goes on in demo mode, so ranges and scales are built as without
+                    // a device before this early return. The one below does the same.
+                    Init();
+                    MessageLabel1.Text = "Ready";
+                    MessageLabel2.Text = "";
                     return;
                 }
                 SuccesOrError = device.PairLeft.SetFrequencyInterpolation(FrequencyInterpolation.Frequency1X);
@@ -114,6 +117,9 @@ namespace ArbStudioPWMGen
                     System.Windows.Forms.MessageBox.Show("Unable to set frequency interpolation: " + SuccesOrError.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     demoMode = true;
                     btnStartStop.Enabled = false;
+                    Init();
+                    MessageLabel1.Text = "Ready";
+                    MessageLabel2.Text = "";
                     return;
                 }
                 // The right pair is set only on the four-channel model, and its result is not

@@ -78,6 +78,13 @@ namespace MelleVex.Tests.PWMGen
             return panel;
         }
 
+        /// <summary>Plugs in (or, with "", unplugs) the instruments while the window is open.</summary>
+        private static void Plug(string serials)
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", serials);
+            new Ctl.DeviceSet();
+        }
+
         private static MyNumericControl Edit(MainPanel panel, string name)
         {
             return Get<MyNumericControl>(panel, name);
@@ -168,6 +175,34 @@ namespace MelleVex.Tests.PWMGen
                 // the previews still plan and show the resulting frequency
                 Edit(panel, "PulseFreqDesCh3").Value = 11e3;
                 Assert.InRange(Edit(panel, "PulseFreqRealCh3").Value, 10.99e3, 11.01e3);
+            }
+        }
+
+        [Fact]
+        public void StartUpWhoseInitialisationFailsRunsTheDemo()
+        {
+            Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "4PWM0015");
+            MainPanel panel = new MainPanel();
+            Call(panel, "MainPanel_Load", panel, EventArgs.Empty);
+            // the instrument is found, then unplugged before it is initialised
+            Get<Label>(panel, "MessageLabel1").TextChanged += (s, e) =>
+            {
+                if (((Label)s).Text == "Initilizing")
+                    Plug("");
+            };
+
+            Assert.Equal(1, ClosingMessageBoxes(() => Call(panel, "MainPanel_Shown", panel, EventArgs.Empty)));
+            using (panel)
+            {
+                Assert.True(Get<bool>(panel, "demoMode"));
+                Assert.False(Get<Button>(panel, "btnStartStop").Enabled);
+                Assert.Equal("Ready", Get<Label>(panel, "MessageLabel1").Text);
+                Assert.Equal("CH1 (50Ohm)", Get<CheckBox>(panel, "chCH1StartStop").Text);
+                Assert.Equal(0, Get<ComboBox>(panel, "ModShapeCh1").SelectedIndex);
+                // the demo covers the whole 0.1 Hz .. 20 MHz pulse range
+                Edit(panel, "PulseFreqDesCh1").Value = 3e6;
+                Assert.Equal(3e6, Get<Knob>(panel, "PulseFreqKnobCH1").Value);
+                Assert.InRange(Edit(panel, "PulseFreqRealCh1").Value, 2.97e6, 3.03e6);
             }
         }
 
