@@ -64,9 +64,9 @@ namespace ArbStudioPWMGen
         /// Plans rates for the channel pair, sets the prescaler, builds the pulse and modulation
         /// samples for one channel, then uploads them. Channels 1 and 2 share one planning call and
         /// channels 3 and 4 another, so both frequencies of a pair are read even when only one
-        /// channel is uploaded.
+        /// channel is uploaded. Returns false when the device reports an upload error.
         /// </summary>
-        private void Upload(byte channelId)
+        private bool Upload(byte channelId)
         {
             BasicFunctionGeneratorSignal modSignal = BasicFunctionGeneratorSignal.Sine;
             Common.NoiseType noise = Common.NoiseType.None;
@@ -181,7 +181,7 @@ namespace ArbStudioPWMGen
                     // On a two channel instrument channels 3 and 4 do not exist, so nothing is
                     // uploaded unless running in demo mode.
                     if (!demoMode && device.AWGModelType == InstrumentType.TwoChannels)
-                        return;
+                        return true;
 
                     leftFreq = ReadFrequency(btn_FreqPer_Ch3.Checked, PulseFreqDesCh3.Value);
                     rightFreq = ReadFrequency(btn_FreqPer_Ch4.Checked, PulseFreqDesCh4.Value);
@@ -257,8 +257,8 @@ namespace ArbStudioPWMGen
 
             // The pulse length passed here is the planned period points, which is also the length
             // of every waveform built for the table.
-            UploadWav_Seq(channelId, outputImpedance, modSamples, modPrescaler, (ulong)pwmSamples.Length,
-                riseTime, fallTime, vHigh, vLow, pulsePhase, modSignal);
+            return UploadWav_Seq(channelId, outputImpedance, modSamples, modPrescaler, (ulong)pwmSamples.Length,
+                riseTime, fallTime, vHigh, vLow, pulsePhase, modSignal).ErrorSource == (int)ErrorSource.ErrorSourceNone;
         }
 
         private ATError UploadWav_Seq(int channelId, OutputImpedance OutImp, double[] ModSamples, ulong ModPrescaler, ulong SamplesCount,
@@ -375,6 +375,7 @@ namespace ArbStudioPWMGen
         private void btnStartStop_Click(object sender, EventArgs e)
         {
             List<byte> channels = new List<byte>();
+            bool uploaded = true;
 
             if (chCH1StartStop.Checked)
                 channels.Add(1);
@@ -404,17 +405,21 @@ namespace ArbStudioPWMGen
                 {
                     MessageLabel2.Text = "Ch1...";
                     this.Refresh();
-                    Upload(1);
                     // Clears the change flag so the next start reuses the waveform table unless
-                    // settings change again.
-                    UpdateValueChange(1, false);
+                    // settings change again; a failed upload keeps it and no channel is started.
+                    if (Upload(1))
+                        UpdateValueChange(1, false);
+                    else
+                        uploaded = false;
                 }
                 if (chCH2StartStop.Checked)
                 {
                     MessageLabel2.Text = "Ch2...";
                     this.Refresh();
-                    Upload(2);
-                    UpdateValueChange(2, false);
+                    if (Upload(2))
+                        UpdateValueChange(2, false);
+                    else
+                        uploaded = false;
                 }
                 if (device.AWGModelType == InstrumentType.FourChannels)
                 {
@@ -422,15 +427,19 @@ namespace ArbStudioPWMGen
                     {
                         MessageLabel2.Text = "Ch3...";
                         this.Refresh();
-                        Upload(3);
-                        UpdateValueChange(3, false);
+                        if (Upload(3))
+                            UpdateValueChange(3, false);
+                        else
+                            uploaded = false;
                     }
                     if (chCH4StartStop.Checked)
                     {
                         MessageLabel2.Text = "Ch4...";
                         this.Refresh();
-                        Upload(4);
-                        UpdateValueChange(4, false);
+                        if (Upload(4))
+                            UpdateValueChange(4, false);
+                        else
+                            uploaded = false;
                     }
                 }
 
@@ -444,7 +453,7 @@ namespace ArbStudioPWMGen
                     MessageBox.Show("Error setting frequency: " + error.ErrorDescription, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                if (error.ErrorSource == (int)ErrorSource.ErrorSourceNone && StartStopChannel(channels.ToArray(), true))
+                if (uploaded && error.ErrorSource == (int)ErrorSource.ErrorSourceNone && StartStopChannel(channels.ToArray(), true))
                 {
                     btnStartStop.Text = "STOP";
                     btnStartStop.ForeColor = Color.Red;

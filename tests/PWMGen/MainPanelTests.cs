@@ -422,6 +422,31 @@ namespace MelleVex.Tests.PWMGen
         }
 
         [Fact]
+        public void FailedUploadStartsNothingAndTheNextStartLoadsTheWaveformsAgain()
+        {
+            using (MainPanel panel = Start("4PWM0016"))
+            {
+                PulsesAt1MHz(panel);
+                Edit(panel, "ModFreqDesCh1").Value = 1e3;
+                Ctl.ARBChannel channel = Channel(panel, 0);
+
+                // unplugged: the waveforms cannot be loaded
+                Plug("");
+                Assert.NotEqual(0, ClosingMessageBoxes(() => ClickStartStop(panel)));
+                Assert.Equal("START", Get<Button>(panel, "btnStartStop").Text);
+                Assert.True(Get<Button>(panel, "btnStartStop").Enabled);
+
+                // plugged in again, the same settings start without an error
+                Plug("4PWM0016");
+                Assert.Equal(0, ClosingMessageBoxes(() => ClickStartStop(panel)));
+                Assert.Equal("STOP", Get<Button>(panel, "btnStartStop").Text);
+                Assert.Equal(Ctl.ChannelStatus.Busy, Status(channel));
+                Assert.InRange(Sequence(channel, 500).Max(), 352u, 358u);
+                ClickStartStop(panel);
+            }
+        }
+
+        [Fact]
         public void SettingsDialogStoresImpedanceAndColourAndTheWindowAppliesThem()
         {
             using (MainPanel panel = Start("4PWM0013"))
