@@ -1205,6 +1205,7 @@ namespace MelleVex.Instruments.AWG4000
                     if (!File.Exists(folder + "wav.dat") || !File.Exists(folder + "seq.dat"))
                         continue;
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new OBVIMEX.Classes.ProjectFileBinder();
                     List<OBVIMEX.Classes.SingleWaveform_Class> waveforms;
                     List<OBVIMEX.Classes.SEQInstructionCodeType> sequencer;
                     using (FileStream fs = new FileStream(folder + "wav.dat", FileMode.Open, FileAccess.Read))

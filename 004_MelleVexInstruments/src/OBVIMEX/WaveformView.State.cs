@@ -131,6 +131,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private bool UpdateWaveformListGrid()
         {
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new ProjectFileBinder();
             if (waveformList.Count == 0 && File.Exists(Input.BasePath + "wav.dat"))
             {
                 using (FileStream fs = new FileStream(Input.BasePath + "wav.dat", FileMode.Open, FileAccess.Read))

@@ -360,6 +360,7 @@ namespace MelleVex.Instruments.OBVIMEX
 
             // Load Graph properties
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new ProjectFileBinder();
             String path = input.BasePath + PROPERTY_FILE_NAME;
 
             if (File.Exists(path))
@@ -511,6 +512,7 @@ namespace MelleVex.Instruments.OBVIMEX
         public void LoadFormProperty()
         {
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new ProjectFileBinder();
             String path = input.BasePath + PROPERTY_FILE_NAME;
 
             // Load Properties

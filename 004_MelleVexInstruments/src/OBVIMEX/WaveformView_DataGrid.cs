@@ -627,6 +627,7 @@ namespace MelleVex.Instruments.OBVIMEX
             SingleWaveform_Class ret = new SingleWaveform_Class(0);
             string path_Wav;
             BinaryFormatter bf1 = new BinaryFormatter();
+            bf1.Binder = new ProjectFileBinder();
 
             //exists data
             path_Wav = Input.BasePath + Path.GetFileNameWithoutExtension(WavName) + ".dta";
@@ -652,6 +653,7 @@ namespace MelleVex.Instruments.OBVIMEX
             String path_Wav = Input.BasePath + Path.GetFileNameWithoutExtension(WavName) + ".dta";
             WaveformData_Class ret = new WaveformData_Class();
             BinaryFormatter bf1 = new BinaryFormatter();
+            bf1.Binder = new ProjectFileBinder();
             using (FileStream fs = new FileStream(path_Wav, FileMode.Open, FileAccess.Read))
             {
                 ret = (WaveformData_Class)bf1.Deserialize(fs);
@@ -664,6 +666,7 @@ namespace MelleVex.Instruments.OBVIMEX
             List<SEQInstructionCodeType> ret = new List<SEQInstructionCodeType>();
             String path_Wav = Input.BasePath + "\\seq.dat";
             BinaryFormatter bf1 = new BinaryFormatter();
+            bf1.Binder = new ProjectFileBinder();
             if (File.Exists(path_Wav))
             {
                 using (FileStream fs = new FileStream(path_Wav, FileMode.Open, FileAccess.Read))
