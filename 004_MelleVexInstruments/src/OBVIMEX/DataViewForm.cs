@@ -599,6 +599,7 @@ namespace MelleVex.Instruments.OBVIMEX
        public void LoadProperty()
        {
               BinaryFormatter binaryFormatter = new BinaryFormatter();
+              binaryFormatter.Binder = new ProjectFileBinder();
 
               string path = Input.BasePath + PROPERTY_FILE_NAME;
               
@@ -630,6 +631,7 @@ namespace MelleVex.Instruments.OBVIMEX
         private void LoadForm()
         {
             BinaryFormatter binaryFormatter = new BinaryFormatter();
+            binaryFormatter.Binder = new ProjectFileBinder();
 
             string path = Input.BasePath + PROPERTY_FILE_NAME;
             DataViewPropertySaveType[] Properties = new DataViewPropertySaveType[2];
