@@ -173,8 +173,8 @@ namespace ArbStudioPWMGen
             // from the last real width instead of collapsing the boxes.
             if (PWMTab.Size.Width > 0)
             {
-                // Integer division drops an odd pixel on every resize, so the boxes can slowly
-                // fall out of step with the tab over many resizes.
+                // Integer division leaves an odd pixel over; the baseline below keeps it for the
+                // next resize.
                 increasedWidth = (PWMTab.Size.Width - StoredWidth) / 2;
                 PulseGroupBoxCh1.Size = new Size(PulseGroupBoxCh1.Size.Width + increasedWidth, PulseGroupBoxCh1.Size.Height);
                 ModGroupBoxCh1.Location = new Point(ModGroupBoxCh1.Location.X + increasedWidth, ModGroupBoxCh1.Location.Y);
@@ -195,8 +195,9 @@ namespace ArbStudioPWMGen
                 ModGroupBoxCh4.Location = new Point(ModGroupBoxCh4.Location.X + increasedWidth, ModGroupBoxCh4.Location.Y);
                 ModGroupBoxCh4.Size = new Size(ModGroupBoxCh4.Size.Width + increasedWidth, ModGroupBoxCh4.Size.Height);
 
-                // The baseline moves forward so the next resize applies only its own change.
-                StoredWidth = PWMTab.Size.Width;
+                // The baseline moves forward by the width applied, so the next resize applies its
+                // own change plus any pixel left over from this one.
+                StoredWidth += 2 * increasedWidth;
 
             }
 

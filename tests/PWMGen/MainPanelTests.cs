@@ -447,6 +447,33 @@ namespace MelleVex.Tests.PWMGen
         }
 
         [Fact]
+        public void WidthChangesOfOddPixelsMoveTheBoxesWithTheTab()
+        {
+            using (MainPanel panel = Start("4PWM0017"))
+            {
+                TabControl tab = Get<TabControl>(panel, "PWMTab");
+                GroupBox pulse = Get<GroupBox>(panel, "PulseGroupBoxCh1");
+                GroupBox modulation = Get<GroupBox>(panel, "ModGroupBoxCh4");
+                int tabWidth = tab.Width, pulseWidth = pulse.Width, modulationLeft = modulation.Left;
+
+                // a window edge dragged one pixel at a time, 21 pixels wider
+                for (int i = 0; i < 21; i++)
+                    panel.Width += 1;
+
+                Assert.Equal(21, tab.Width - tabWidth);
+                Assert.Equal(10, pulse.Width - pulseWidth);
+                Assert.Equal(10, modulation.Left - modulationLeft);
+
+                // and back again
+                for (int i = 0; i < 21; i++)
+                    panel.Width -= 1;
+
+                Assert.Equal(pulseWidth, pulse.Width);
+                Assert.Equal(modulationLeft, modulation.Left);
+            }
+        }
+
+        [Fact]
         public void SettingsDialogStoresImpedanceAndColourAndTheWindowAppliesThem()
         {
             using (MainPanel panel = Start("4PWM0013"))
