@@ -117,6 +117,27 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void TheWizardSetsUpADeviceWithoutAnInstrumentOnTheTwoChannelPages()
+        {
+            // The first device is added by description only, so it has no instrument; mode,
+            // channels and finish pages for each device.
+            DeviceCollection devices = new DeviceCollection();
+            devices.Add(new Device { Description = "1# Device" });
+            devices.Add(WizardDevice("2WIZ0002", 2));
+            WizardSetupDevices wizard = new WizardSetupDevices();
+            wizard.DeviceList = devices;
+            wizard.Show();
+            Application.DoEvents();
+            for (int i = 0; i < 6; i++)
+                Field<Button>(wizard, "btnNext").PerformClick();
+
+            Assert.Equal(DialogResult.OK, wizard.DialogResult);
+            Assert.Equal(2, devices[0].Channels.Count);
+            Assert.Single(devices[0].AdiacentChannelConfig);
+            Assert.Equal(2, devices[1].Channels.Count);
+        }
+
+        [Fact]
         public void OpenedWorkspaceIsJoinedToItsAttachedInstrumentAndElseRunsInDemoMode()
         {
             Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "4OPN0001");

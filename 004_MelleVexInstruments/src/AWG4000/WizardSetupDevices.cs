@@ -206,7 +206,7 @@ namespace MelleVex.Instruments.AWG4000
             }
             else
             {
-                labelFinish.Text = "The device " + deviceList[curDevice].ControlDevice.SerialId +" "+ deviceList[curDevice].Description + " configuration has completed successfully.\n" +
+                labelFinish.Text = "The device " + (deviceList[curDevice].ControlDevice != null ? deviceList[curDevice].ControlDevice.SerialId + " " : "") + deviceList[curDevice].Description + " configuration has completed successfully.\n" +
                              "Press Next button to configure next device or Skip button to configure later";
                 btnNext.Text = "Next >";
             }
@@ -236,7 +236,7 @@ namespace MelleVex.Instruments.AWG4000
                 groupBoxFunctionalityPatternB.Visible = false;
 
                 // Only the four-channel model shows four analog channels.
-                if (device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
+                if (device.ControlDevice != null && device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
                 {
                     groupBoxFunctionalityBnc1.Enabled = true;
                     panelFunctionalityChannel2.Visible = true;
@@ -362,7 +362,7 @@ namespace MelleVex.Instruments.AWG4000
                 pairChannelConfingurationCollection.Add(channelPairConfig);
 
                 // Only the four-channel model has the second pair 2/3. Other models store a single pair.
-                if (device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
+                if (device.ControlDevice != null && device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
                 {
                     channelPairConfig = new Classes.TwinChannelConfig();
                     channelPairConfig.ChannelLink = Classes.PairChannelDirection.LinkNone;
@@ -399,7 +399,7 @@ namespace MelleVex.Instruments.AWG4000
                     mytracer.traceError("WizardSetupDevices", "Error in add channel 2");
                     return false;
                 }
-                if (device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
+                if (device.ControlDevice != null && device.ControlDevice.AWGModelType == Control.InstrumentType.FourChannels)
                 {
                     // Channels 2 and 3 follow their pair. Pattern or mixed mode makes them pattern
                     // outputs, matching the pair 2/3 settings above.
