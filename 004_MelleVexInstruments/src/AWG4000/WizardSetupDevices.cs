@@ -279,11 +279,11 @@ namespace MelleVex.Instruments.AWG4000
             }
             else
             {
-                // A failed save only shows the message. The wizard still moves on to the next
-                // device or closes with OK, so a device can be left with partial settings.
+                // A failed save shows the message and stays on this device's finish page.
                 if (!SaveCurrentDevice())
                 {
                     MessageBox.Show("An error occured during save device configuration. Please retry or contact technical support", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 if (curDevice < deviceList.Count -1)
