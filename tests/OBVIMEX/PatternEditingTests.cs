@@ -142,6 +142,31 @@ namespace MelleVex.Tests.OBVIMEX
         }
 
         [Fact]
+        public void ASequencerRowDraggedDownTheListIsTheSelectedOne()
+        {
+            SEQInstructionCodeType[] nops = new SEQInstructionCodeType[3];
+            for (int i = 0; i < 3; i++)
+            {
+                nops[i] = Instr(SequencerOpcodeType.SEQ_NOP, SequencerLoopType.NO_LOOP);
+                nops[i].Repetitions = (uint)(i + 1);
+            }
+            using (MDIMain main = new MDIMain())
+            {
+                WaveformView view = OpenSequencer(main, nops[0], nops[1], nops[2], Instr(SequencerOpcodeType.SEQ_RETURN, SequencerLoopType.NO_LOOP));
+                DataGridView grid = EditorAccess.Field<DataGridView>(view, "SequencerGrid");
+
+                // the first row dropped on the third goes just above it
+                System.Drawing.Rectangle third = grid.GetCellDisplayRectangle(0, 2, false);
+                EditorAccess.SetField(view, "hitTestOverItem", grid.HitTest(third.X + 1, third.Y + 1));
+                EditorAccess.Call(view, "SequencerGrid_DragDrop", grid, new DragEventArgs(new DataObject(grid.Rows[0]), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+
+                Assert.Equal(new uint[] { 2, 1, 3 }, view.SequencerList.Take(3).Select(x => x.Repetitions));
+                Assert.Equal(1, grid.SelectedRows.Cast<DataGridViewRow>().Single().Index);
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+            }
+        }
+
+        [Fact]
         public void AfterTheMarkerBeforeTheMasterIsDeletedGotoStartMovesTheMaster()
         {
             using (MDIMain main = new MDIMain())

@@ -439,7 +439,7 @@ namespace MelleVex.Instruments.OBVIMEX
                             SequencerGrid.Rows.Insert(targetRowIndex, rowtomove);
 
                             SequencerGrid.ClearSelection();
-                            SequencerGrid.Rows[hitTestOverItem.RowIndex].Selected = true;
+                            SequencerGrid.Rows[targetRowIndex].Selected = true;
                             SequencerGrid.CurrentCell = SequencerGrid.SelectedCells[0];
 
                             SequencerGridRenum(0);
