@@ -164,6 +164,22 @@ namespace MelleVex.Tests.OBVIMEX
                 Assert.Equal(1, grid.SelectedRows.Cast<DataGridViewRow>().Single().Index);
                 Assert.Equal(1, grid.CurrentCell.RowIndex);
             }
+
+            // the same drag in the Sequencer dialog
+            using (SequencerForm form = new SequencerForm())
+            {
+                form.SequencerList = new List<SEQInstructionCodeType>(nops) { Instr(SequencerOpcodeType.SEQ_RETURN, SequencerLoopType.NO_LOOP) };
+                form.WaveformNameList = new string[0];
+                form.Init();
+                form.Show();
+                DataGridView grid = EditorAccess.Field<DataGridView>(form, "SequencerGrid");
+                System.Drawing.Rectangle third = grid.GetCellDisplayRectangle(0, 2, false);
+                EditorAccess.SetField(form, "hitTestOverItem", grid.HitTest(third.X + 1, third.Y + 1));
+                EditorAccess.Call(form, "SequencerGrid_DragDrop", grid, new DragEventArgs(new DataObject(grid.Rows[0]), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+
+                Assert.Equal(new uint[] { 2, 1, 3 }, EditorAccess.Field<List<SEQInstructionCodeType>>(form, "LocalSequencerList").Take(3).Select(x => x.Repetitions));
+                Assert.Equal(1, grid.SelectedRows.Cast<DataGridViewRow>().Single().Index);
+            }
         }
 
         [Fact]

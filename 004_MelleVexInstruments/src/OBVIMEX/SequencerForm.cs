@@ -824,7 +824,7 @@ namespace MelleVex.Instruments.OBVIMEX
                     this.SequencerGrid.Rows.Insert(destIndex, r);
 
                     this.SequencerGrid.ClearSelection();
-                    this.SequencerGrid.Rows[hitTestOverItem.RowIndex].Selected = true;
+                    this.SequencerGrid.Rows[destIndex].Selected = true;
                     this.SequencerGrid.CurrentCell = SequencerGrid.SelectedCells[0];
 
                     // Check rules and renum
