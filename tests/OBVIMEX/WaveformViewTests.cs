@@ -246,6 +246,21 @@ namespace MelleVex.Tests.OBVIMEX
         }
 
         [Fact]
+        public void ClosingTheTempFilesMovesTheFolderFilesIntoStorageEvenBeforeStorageExists()
+        {
+            string folder = TempFolder();
+            File.WriteAllText(folder + "wav.dat", "samples");
+            WorkspaceTests.SchemaBesideProgram();
+            WaveformView view = new WaveformView();
+            view.Input.BasePath = folder;
+
+            view.CloseTempFile();
+
+            Assert.Equal("samples", File.ReadAllText(Path.Combine(folder, "Storage", "wav.dat")));
+            Assert.False(File.Exists(folder + "wav.dat"));
+        }
+
+        [Fact]
         public void MemoryOccupancyCountsEachWaveformOfTheSequenceOnce()
         {
             string folder = TempFolder();

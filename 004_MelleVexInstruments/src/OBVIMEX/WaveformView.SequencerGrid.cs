@@ -485,8 +485,9 @@ namespace MelleVex.Instruments.OBVIMEX
             string[] FileNames = Directory.GetFiles(Input.BasePath);
 
             // The base folder is listed before Storage is emptied. GetFiles lists only files, so
-            // the Storage folder itself is never copied, and it throws if Storage doesn't exist.
+            // the Storage folder itself is never copied; Storage is created when it doesn't exist.
             string TempPath = Input.BasePath + "\\Storage";
+            Directory.CreateDirectory(TempPath);
             Array.ForEach(Directory.GetFiles(TempPath), delegate(string path) { File.Delete(path); });
 
             // Copy original file in the Storage directory
