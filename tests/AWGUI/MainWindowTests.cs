@@ -247,5 +247,19 @@ namespace MelleVex.Tests.AWGUI
             Assert.Equal(0, devices.RemoveMasterChannel(string.Empty, 1).ErrorSource);
             Assert.Null(devices.GetDeviceMasterChannel());
         }
+
+        [Fact]
+        public void DeviceAddedBySerialAndDescriptionIsFoundByItsSerial()
+        {
+            DeviceCollection devices = new DeviceCollection();
+            devices.Add(WizardDevice("4ADD0001", 4));
+
+            Assert.Equal(0, devices.Add("2ADD0002", "Bench").ErrorSource);
+
+            Device added = devices.Find("2ADD0002");
+            Assert.Same(devices[1], added);
+            Assert.Equal("Bench", added.Description);
+            Assert.Same(devices[0], devices.Find("4ADD0001"));
+        }
     }
 }

@@ -74,13 +74,14 @@ namespace MelleVex.Instruments.AWG4000.Classes
         }
 
         /// <summary>
-        /// serialId is not copied onto the new device, so Find cannot locate that device by the
-        /// serial passed in.
+        /// The new device holds serialId in its ControlDevice, so Find locates it by that serial.
         /// </summary>
         public ATError Add(string serialId, string description)
         {
             errorResult.SetError((int)ErrorSource.ErrorSourceNone, 0);
             Device item = new Device();
+            item.ControlDevice = new MelleVex.Instruments.AWG4000.Control.Device();
+            item.ControlDevice.SerialId = serialId;
             item.Description = description;
             return Add(item);
         }
