@@ -103,6 +103,27 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void EquiRippleFilterOfTheGeneralTypeIsRefusedAsAnInvalidParameter()
+        {
+            WaveformFilter filter = new WaveformFilter();
+            filter.WaveformDigitalFilterMode = FilterMode.FIR;
+            filter.WaveformFilterTopology = FilterTopology.EquiRipple;
+            filter.WaveformFilterType = FilterType.FilterGeneral;
+
+            var err = filter.GenerateWaveformFilter(SampleRate, new double[] { 0, 1, 0, -1 });
+            Assert.NotEqual(0, err.ErrorSource);
+            Assert.Equal(0x138A, err.ErrorCode);
+            Assert.Empty(filter.FilteredWaveformValues);
+
+            // A waveform filtered by it fails with the same error.
+            Waveform wave = OneSegmentWaveform(1000, 1, Sine(1.0, 1000));
+            wave.WaveformDigitalFilter = filter;
+            wave.FilterAndNoise = FilterAndNoiseApplication.Filter;
+            Assert.Equal(0x138A, wave.GeneratePointsData(SampleRate).ErrorCode);
+            Assert.Empty(wave.WaveformValues);
+        }
+
+        [Fact]
         public void FormulaThatDoesNotParseGivesAnErrorAndNoSamples()
         {
             WaveformComponent formula = new WaveformComponent("formula", 0);

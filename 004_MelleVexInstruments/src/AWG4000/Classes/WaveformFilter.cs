@@ -309,8 +309,8 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     buildSequence = "010000000001100000";
                     break;
                 case FilterType.FilterGeneral:
-                    // FilterGeneral is listed here, but CreateEquirippleFilter has no case for it,
-                    // so filtering returns an empty array with no error set.
+                    // FilterGeneral is listed here, but CreateEquirippleFilter has no design for
+                    // it, so filtering returns an empty array with E_PARAMETER_NOT_VALID set.
                     buildSequence = "010000000000001100";
                     break;
             }
@@ -729,6 +729,9 @@ namespace MelleVex.Instruments.AWG4000.Classes
                     case FilterType.FilterBandstop:
                         filter = new EquiRippleBandstopFilter(this.waveSampleRate, this.listParameter[3].ParameterValue, this.listParameter[1].ParameterValue, this.listParameter[2].ParameterValue, this.listParameter[4].ParameterValue, (int)this.listParameter[0].ParameterValue);
                         filteredData = filter.FilterData(samples);
+                        break;
+                    default:
+                        errorResult.SetError(AT_CONST.AT_ERR_SOURCE_LOCAL, ErrorCodes.E_PARAMETER_NOT_VALID, "Filter type not supported by the EquiRipple topology");
                         break;
                 }
             }
