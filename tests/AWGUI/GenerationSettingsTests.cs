@@ -240,6 +240,37 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void AMissingLibraryFolderIsWarnedOnceAndReplacedByTheProgramsFolder()
+        {
+            GenerationSettings gs = Sequencer();
+            string library = Settings.Default.PredefinedWaveformsPath;
+            System.Collections.Generic.List<string> warnings = new System.Collections.Generic.List<string>();
+            string replaced;
+            try
+            {
+                Settings.Default.PredefinedWaveformsPath = Path.Combine(NewFolder(), "missing");
+                using (Forms.AnswerAllMessageBoxes(warnings))
+                {
+                    Forms.Call(gs, "UpdateGridWavesPredefined", false);
+                    Forms.Call(gs, "UpdateGridWavesPredefined", false);
+                }
+                replaced = Settings.Default.PredefinedWaveformsPath;
+            }
+            finally
+            {
+                // The refresh saved the replaced folder; the saved settings get the library back.
+                Settings.Default.PredefinedWaveformsPath = library;
+                Settings.Default.Save();
+            }
+
+            Assert.Equal(1, warnings.Count);
+            Assert.StartsWith("Couldn't find predefined waveform directory.", warnings[0]);
+            Assert.Equal(Application.StartupPath, replaced);
+            Assert.True(Directory.Exists(replaced));
+            gs.Close();
+        }
+
+        [Fact]
         public void AddedStandardWaveformIsTheComponentOfTheStandardEditor()
         {
             GenerationSettings gs = Sequencer();

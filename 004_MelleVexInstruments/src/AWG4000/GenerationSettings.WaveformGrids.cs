@@ -290,7 +290,7 @@ namespace MelleVex.Instruments.AWG4000
             if (!di.Exists)
             {
                 MessageBox.Show("Couldn't find predefined waveform directory.\nPlease check path on Options panel", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Properties.Settings.Default.PredefinedWaveformsPath = Application.ExecutablePath;
+                Properties.Settings.Default.PredefinedWaveformsPath = Application.StartupPath;
                 Properties.Settings.Default.Save();
                 return;
             }
