@@ -112,6 +112,26 @@ namespace MelleVex.Tests.AWGUI
             dialog.Close();
         }
 
+        // 1000 values of a ramp at 1 kS/s make 10000 points at 10 kS/s, twice the 5000 free.
+        [Theory]
+        [InlineData(0, 0, 500.0, 0.1, 4990)]   // linear, cut the head: from value 500 to the last interval
+        [InlineData(0, 1, 500.0, 0.0, 5000)]   // coerce, cut the head
+        public void ResampledFileBeyondTheFreeMemoryKeepsTheEndTheOverflowChoiceLeaves(int overflow, int interpolation, double first, double step, int count)
+        {
+            WaveformFileImport dialog = Import(10000, 1000, 0, false, Values(1000, i => i.ToString()));
+            dialog.MaxMemorySamples = 5000;
+            Forms.Field<ComboBox>(dialog, "cbMemoryOverflow").SelectedIndex = overflow;
+            Forms.Field<ComboBox>(dialog, "cbInterpolation").SelectedIndex = interpolation;
+            Forms.Call(dialog, "CalculateMaxSamples");
+            Forms.Click(dialog, "btnOK_Click");
+
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal(count, dialog.ResampledValues.Length);
+            for (int i = 0; i < count; i++)
+                Assert.Equal(first + (step == 0 ? i / 10 : i * step), dialog.ResampledValues[i], 9);
+            dialog.Close();
+        }
+
         [Fact]
         public void FileWithATextLineIsRefused()
         {

@@ -425,6 +425,16 @@ namespace MelleVex.Instruments.AWG4000
                 // Seconds per sample, e.g. 1 kS/s gives 1 ms.
                 sourceTimeUnit = 1 / tbSampleRate.Value;
                 targetTimeUnit = 1 / sampleRate;
+                // Cutting the head at a different rate resamples only the last values, those that
+                // fill the free memory at the target rate: 1000 lines from 1 kS/s to 10 kS/s into
+                // 5000 free samples resample the last 500 lines.
+                long headLines = inputValues.LongLength - (long)Math.Ceiling(maxMemorySamples * tbSampleRate.Value / double.Parse(tbTargetSampleRate.Text));
+                if (tbSampleRate.Value != double.Parse(tbTargetSampleRate.Text) && cbMemoryOverflow.SelectedIndex == 0 && headLines > 0)
+                {
+                    double[] tailValues = new double[inputValues.LongLength - headLines];
+                    Array.Copy(inputValues, headLines, tailValues, 0, tailValues.LongLength);
+                    inputValues = tailValues;
+                }
                 // check time units
                 if (tbSampleRate.Value == double.Parse(tbTargetSampleRate.Text))
                 { // same value: copy to resampling
