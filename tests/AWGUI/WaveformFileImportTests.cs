@@ -114,7 +114,9 @@ namespace MelleVex.Tests.AWGUI
 
         // 1000 values of a ramp at 1 kS/s make 10000 points at 10 kS/s, twice the 5000 free.
         [Theory]
+        [InlineData(1, 0, 0.0, 0.1, 5000)]     // linear, cut the tail: the first 500 ms
         [InlineData(0, 0, 500.0, 0.1, 4990)]   // linear, cut the head: from value 500 to the last interval
+        [InlineData(1, 1, 0.0, 0.0, 5000)]     // coerce, cut the tail: each value ten times
         [InlineData(0, 1, 500.0, 0.0, 5000)]   // coerce, cut the head
         public void ResampledFileBeyondTheFreeMemoryKeepsTheEndTheOverflowChoiceLeaves(int overflow, int interpolation, double first, double step, int count)
         {

@@ -591,11 +591,11 @@ namespace MelleVex.Instruments.AWG4000
                                 prev = samples[z];
                                 next = samples[z + 1];
                                 det = (next - prev) / len;
-                                for (cnt = 0; cnt < len; cnt++)
+                                for (cnt = 0; cnt < len && actualSample < resampledValues.Length; cnt++)
                                 {
                                     // Each interval yields len evenly spaced points starting at
                                     // samples[z]; the next interval starts with samples[z+1]
-                                    // itself.
+                                    // itself, until the buffer is full.
                                     resampledValues[actualSample] = prev + cnt*det;
                                     actualSample++;
                                 }
@@ -610,13 +610,15 @@ namespace MelleVex.Instruments.AWG4000
                     case InterpolationMode.Coerce:
                         actualSample = 0;
                         z = 0;
-                        // Each source sample is repeated maxSamples / n times by integer division.
-                        // For example 2500 / 1000 gives 2, so 2000 points are written and the trim
-                        // at the end drops the other 500 slots.
-                        tr = (int)Math.Round((double)(maxSamples / (ulong)samples.LongLength));
+                        // Each source sample is repeated (the file's point count at the target
+                        // rate) / n times by integer division. For example 2500 / 1000 gives 2,
+                        // so 2000 points are written and the trim at the end drops the other 500
+                        // slots. When the count was capped at the free memory, the writing stops
+                        // at maxSamples.
+                        tr = (int)Math.Round((double)((ulong)Math.Round(samples.Length * sourceTimeUnit / targetTimeUnit) / (ulong)samples.LongLength));
                         do
                         {
-                            for (cnt = 0; cnt < tr; cnt++)
+                            for (cnt = 0; cnt < tr && actualSample < resampledValues.Length; cnt++)
                             {
                                 resampledValues[actualSample] = samples[z];
                                 actualSample++;
