@@ -295,6 +295,80 @@ namespace MelleVex.Tests.OBVIMEX
             again.Close();
         }
 
+        // SDA on Ch0 at the normal rate and the high-speed bus HB of Ch17..Ch2 (its lines listed most
+        // significant first), as the signal selection lists them.
+        private static TreeListView HighSpeedSignals()
+        {
+            TreeListView tree = new TreeListView();
+            tree.Items.Add(Signal("SDA", "Ch0", "Signal"));
+            TreeListViewItem bus = new TreeListViewItem("HB", 0);
+            bus.Name = "HB";
+            bus.Tag = "Bus";
+            bus.SubItems.Add("");
+            bus.SubItems.Add("");
+            bus.SubItems.Add("1");
+            for (int n = 15; n >= 0; n--)
+                bus.Items.Add(Signal("HB" + n, "Ch" + (n + 2), "Child"));
+            tree.Items.Add(bus);
+            return tree;
+        }
+
+        // The listing of 64 normal samples at 2^-26 s with 64 high-speed samples at 2^-29 s (8 a
+        // normal sample) that start offset high-speed samples after the normal ones.
+        private static DataViewForm HighSpeedListing(ulong offset)
+        {
+            string folder = NewFolder();
+            byte[] samples = Samples(64);
+            File.WriteAllBytes(Path.Combine(folder, "Samples.dat"), samples);
+            File.WriteAllBytes(Path.Combine(folder, "HS.dat"), new byte[18 * 64]);
+            Input_Class input = new Input_Class();
+            input.BasePath = folder + Path.DirectorySeparatorChar;
+            input.PathArray.Add(Path.Combine(folder, "Samples.dat"));
+            input.PathArray.Add(Path.Combine(folder, "HS.dat"));
+            input.FreqArray.Add(1.0 / (1 << 26));
+            input.FreqArray.Add(1.0 / (1 << 29));
+            input.OffsetArray.Add(0);
+            input.OffsetArray.Add(offset);
+
+            DataViewForm form = new DataViewForm();
+            form.Input = input;
+            form.NumberOfPod = 18;
+            form.PBuffer = samples;
+            form.MainSignalsTree = HighSpeedSignals();
+            form.WaitMessageEvent += delegate { };
+            form.ModifyEvent += delegate { };
+            form.DesyncAllOutEvent += delegate { };
+            form.WVMovingCursorEventOUT += delegate { };
+            form.Show();
+            bool signalChanged = false;
+            Answering<SignalSelectionForm>(dialog =>
+            {
+                dialog.TreeListOut = HighSpeedSignals();
+                dialog.DialogResult = DialogResult.OK;
+            }, () => Assert.True(form.Init(true, ref signalChanged, FuncType.Pattern_Visualize)));
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void HighSpeedHeaderClick(DataViewForm form, int column)
+        {
+            Run(form, "DataGridHS_ColumnHeaderMouseClick", Find<DataGridView>(form, "DataGridHS"), new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        [Fact]
+        public void AHeaderClickOnTheSampleColumnOfTheHighSpeedListingChangesNothing()
+        {
+            DataViewForm form = HighSpeedListing(0);
+            DataGridView grid = Find<DataGridView>(form, "DataGridHS");
+            int columns = grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
+
+            HighSpeedHeaderClick(form, 0);
+            HighSpeedHeaderClick(form, 1);
+
+            Assert.Equal(columns, grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
+            form.Close();
+        }
+
         [Fact]
         public void SearchFindsTheNextAndThePreviousSampleOfASignalWithTheValue()
         {

@@ -19,8 +19,8 @@ namespace MelleVex.Instruments.OBVIMEX
         private void DataGridHS_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Only bit-type columns react to a header click. Clicking one toggles the bus between
-            // collapsed and expanded.
-            if ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus)
+            // collapsed and expanded. The sample and time columns carry no tag.
+            if ((DataGridHS.Columns[e.ColumnIndex].Tag != null) && ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus))
             {
                 WaitMessageEvent(this, "Updating...");
 
