@@ -71,7 +71,7 @@ namespace MelleVex.Tests.OBVIMEX
 
         // The listing of 64 samples at 10 ns in folder, shown and initialized as the main window
         // does; a new window answers the signal selection with every signal.
-        private static DataViewForm Listing(string folder, bool newWindow)
+        private static DataViewForm Listing(string folder, bool newWindow, FuncType functionality = FuncType.Pattern_Visualize, double trigger = 0)
         {
             byte[] samples = Samples(64);
             File.WriteAllBytes(Path.Combine(folder, "Samples.dat"), samples);
@@ -80,6 +80,7 @@ namespace MelleVex.Tests.OBVIMEX
             input.PathArray.Add(Path.Combine(folder, "Samples.dat"));
             input.FreqArray.Add(1e-8);
             input.OffsetArray.Add(0);
+            input.Trigger = trigger;
 
             DataViewForm form = new DataViewForm();
             form.Input = input;
@@ -107,7 +108,7 @@ namespace MelleVex.Tests.OBVIMEX
             bool signalChanged = false;
             try
             {
-                Assert.True(form.Init(newWindow, ref signalChanged, FuncType.Pattern_Visualize));
+                Assert.True(form.Init(newWindow, ref signalChanged, functionality));
             }
             finally
             {
@@ -353,6 +354,22 @@ namespace MelleVex.Tests.OBVIMEX
         private static void HighSpeedHeaderClick(DataViewForm form, int column)
         {
             Run(form, "DataGridHS_ColumnHeaderMouseClick", Find<DataGridView>(form, "DataGridHS"), new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        [Fact]
+        public void AListingWithTheTriggerOffOpensAndGoesToTriggerAtTheFirstSample()
+        {
+            // a logic analyzer listing; the trigger is -1 when it is off
+            DataViewForm form = Listing(NewFolder(), true, FuncType.Logic, -1);
+            DataGridView grid = Find<DataGridView>(form, "DataGridNormal");
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            Assert.Equal(0, MarkerRow(form, 0));
+
+            MenuOnCell(form, 2, 30, "4");
+
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            Assert.Equal(0, MarkerRow(form, 0));
+            form.Close();
         }
 
         [Fact]

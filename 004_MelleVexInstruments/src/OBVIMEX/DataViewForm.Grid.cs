@@ -187,7 +187,9 @@ namespace MelleVex.Instruments.OBVIMEX
             {
                 if (NormalEnable)
                 {
-                    DataGridNormal.CurrentCell = DataGridNormal.Rows[(int)input.Trigger].Cells[0];
+                    int n = (int)input.Trigger;
+                    if (n < 0) n = 0;
+                    DataGridNormal.CurrentCell = DataGridNormal.Rows[n].Cells[0];
                     MoveMarker(MasterMarkerIndex, DataGridNormal.CurrentCell.RowIndex);
                 }
                 if (HSEnable)

@@ -100,7 +100,11 @@ namespace MelleVex.Instruments.OBVIMEX
                 #region Goto -> The trigger
                 case 4:
                     {
-                        DataGridNormal.CurrentCell = DataGridNormal.Rows[(int)input.Trigger].Cells[0];
+                        I = (int)input.Trigger;
+                        // workaround when trigger is disabled, trigger = -1
+                        if (I < 0)
+                            I = 0;
+                        DataGridNormal.CurrentCell = DataGridNormal.Rows[I].Cells[0];
                         MoveMarker(MasterMarkerIndex, DataGridNormal.CurrentCell.RowIndex);
                         break;
                     }
