@@ -357,6 +357,21 @@ namespace MelleVex.Tests.OBVIMEX
         }
 
         [Fact]
+        public void ASyncedMarkerMovedInTheNormalListingMovesTheHighSpeedMarkerToTheSameTime()
+        {
+            DataViewForm form = HighSpeedListing(100);
+            Assert.True(form.Sync(0));
+            Find<DataGridView>(form, "gridMarkers").CurrentCell = Find<DataGridView>(form, "gridMarkers")[0, 0];
+
+            // normal row 15 is high-speed sample 120, row 20 of the high-speed listing
+            MenuOnCell(form, 2, 15, "1");
+
+            Assert.Equal(15, MarkerRow(form, 0));
+            Assert.Equal(20, (int)Find<DataGridView>(form, "gridMarkersHS").Rows[0].Tag);
+            form.Close();
+        }
+
+        [Fact]
         public void AListingWithTheTriggerOffOpensAndGoesToTriggerAtTheFirstSample()
         {
             // a logic analyzer listing; the trigger is -1 when it is off

@@ -532,7 +532,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 // the target falls inside the high-speed grid. The grid starts at
                 // Input.OffsetArray[1], so that offset is subtracted to get the grid row.
                 if (GridMarkerRow < gridMarkersHS.RowCount)
-                    if (((pos_hispeed) >= (int)Input.OffsetArray[1]) && ((pos_hispeed) < DataGridHS.RowCount))
+                    if (((pos_hispeed) >= (int)Input.OffsetArray[1]) && ((pos_hispeed) - (int)Input.OffsetArray[1] < DataGridHS.RowCount))
                             MoveMarkerHSIn(GridMarkerRow, (pos_hispeed) - (int)Input.OffsetArray[1]);
 
                 // Other panels are told about the move only for synchronized cursors. The last
