@@ -351,6 +351,16 @@ namespace MelleVex.Tests.OBVIMEX
             return form;
         }
 
+        // Chooses the item of the high-speed listing's context menu (by its Tag) on a cell.
+        private static void MenuOnHighSpeedCell(DataViewForm form, int column, int row, string tag)
+        {
+            DataGridView grid = Find<DataGridView>(form, "DataGridHS");
+            grid.CurrentCell = grid[column, row];
+            Run(form, "DataGridHS_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            ToolStripItem item = grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => (string)i.Tag == tag);
+            Run(form, "contextMenuDataGridHS_ItemClicked", grid.ContextMenuStrip, new ToolStripItemClickedEventArgs(item));
+        }
+
         private static void HighSpeedHeaderClick(DataViewForm form, int column)
         {
             Run(form, "DataGridHS_ColumnHeaderMouseClick", Find<DataGridView>(form, "DataGridHS"), new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
@@ -368,6 +378,27 @@ namespace MelleVex.Tests.OBVIMEX
 
             Assert.Equal(15, MarkerRow(form, 0));
             Assert.Equal(20, (int)Find<DataGridView>(form, "gridMarkersHS").Rows[0].Tag);
+            form.Close();
+        }
+
+        [Fact]
+        public void TheHighSpeedMasterMarkerShowsItsTimeFromTheStartOfTheAcquisition()
+        {
+            DataViewForm form = HighSpeedListing(100);
+            DataGridView markers = Find<DataGridView>(form, "gridMarkersHS");
+            Run(form, "timeToolStripMenuItemHS_Click", null, EventArgs.Empty);
+            markers.CurrentCell = markers[0, 0];
+
+            MenuOnHighSpeedCell(form, 2, 5, "1");
+
+            Assert.Equal(5, (int)markers.Rows[0].Tag);
+            Assert.Equal(105.0 / (1 << 29), Convert.ToDouble(markers.Rows[0].Cells[2].Value), 15);
+
+            // moved by the waveform view's cursor it is linked with
+            Assert.True(form.Sync(0));
+            form.MovingCursorIn(-1, 7, 0);
+            Assert.Equal(7, (int)markers.Rows[0].Tag);
+            Assert.Equal(107.0 / (1 << 29), Convert.ToDouble(markers.Rows[0].Cells[2].Value), 15);
             form.Close();
         }
 

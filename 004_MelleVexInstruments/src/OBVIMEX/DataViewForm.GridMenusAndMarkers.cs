@@ -1007,7 +1007,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             else
             {
-                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = (double)DataGridRow * DeltaT_hispeed;
+                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = ((double)DataGridRow + (double)x_offset_hispeed) * DeltaT_hispeed;
             }
 
             gridMarkersHS.Rows[GridMarkerRow].Tag = DataGridRow;
@@ -1054,7 +1054,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             else
             {
-                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = (double)DataGridRow * DeltaT_hispeed;
+                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = ((double)DataGridRow + (double)x_offset_hispeed) * DeltaT_hispeed;
             }
 
             gridMarkersHS.Rows[GridMarkerRow].Tag = DataGridRow;
