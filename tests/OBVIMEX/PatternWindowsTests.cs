@@ -214,6 +214,36 @@ namespace MelleVex.Tests.OBVIMEX
             form.Close();
         }
 
+        // A bus as a listing or waveform window keeps it: its members by name, numbered by line.
+        private static Bus_Class BusOf(string name, params string[] members)
+        {
+            Bus_Class bus = new Bus_Class { ChannelDescription = name, BusType = OBVIMEXBusType.Bus, ChannelList = new List<Bus_Class>() };
+            for (int n = 0; n < members.Length; n++)
+                bus.ChannelList.Add(new Bus_Class { ChannelDescription = members[n], ChannelNumber = n, BusType = OBVIMEXBusType.Single });
+            return bus;
+        }
+
+        [Fact]
+        public void RemovingABusMemberRemovesItFromTheWindowsBusesAndRenumbersTheOthers()
+        {
+            Workspace ws = PatternWorkspace();
+            DefineSignals form = ShowDefineSignals(ws.PodProject(ws.Devices[0], 0));
+            AddSignal(form, "DATA", 1, 2, 3, 4);
+            Bus_Class bus = BusOf("DATA", "DATA(03)", "DATA(02)", "DATA(01)", "DATA(00)");
+            Bus_Class hsBus = BusOf("HSDATA", "HSDATA(03)", "HSDATA(02)", "HSDATA(01)", "HSDATA(00)");
+            form.OBVIMEXBus = new List<List<Bus_Class>> { new List<Bus_Class> { bus, hsBus } };
+
+            TreeListViewItem tree = Item(Find<TreeListView>(form, "SignalTree").Items, "DATA");
+            SelectItem(Item(tree.Items, "DATA(01)"));
+            Run(form, "Remove_Click");
+
+            Assert.Equal(new[] { "DATA(02)", "DATA(01)", "DATA(00)" }, bus.ChannelList.ConvertAll(m => m.ChannelDescription));
+            Assert.Equal(new[] { 0, 1, 3 }, bus.ChannelList.ConvertAll(m => m.ChannelNumber));
+            Assert.Equal(new[] { "HSDATA(02)", "HSDATA(01)", "HSDATA(00)" }, hsBus.ChannelList.ConvertAll(m => m.ChannelDescription));
+            Assert.Equal(new[] { 0, 1, 3 }, hsBus.ChannelList.ConvertAll(m => m.ChannelNumber));
+            form.Close();
+        }
+
         [Fact]
         public void ADuplicateNameIsRefusedOnAddAndIgnoredOnRename()
         {

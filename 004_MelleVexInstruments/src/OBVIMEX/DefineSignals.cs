@@ -378,6 +378,16 @@ namespace MelleVex.Instruments.OBVIMEX
                         {
                             templist.RemoveAt(Count_HS);
                         }
+                        // A bus member is held in its bus's channel list.
+                        if (ItemParent != null)
+                        {
+                            Count = templist.FindIndex(delegate(Bus_Class o) { return o.ChannelDescription == ItemParent.Text; });
+                            if (Count > -1 && templist[Count].ChannelList != null)
+                                templist[Count].ChannelList.RemoveAll(delegate(Bus_Class q) { return q.ChannelDescription == item.Text; });
+                            Count_HS = templist.FindIndex(delegate(Bus_Class o) { return o.ChannelDescription == "HS" + ItemParent.Text; });
+                            if (Count_HS > -1 && templist[Count_HS].ChannelList != null)
+                                templist[Count_HS].ChannelList.RemoveAll(delegate(Bus_Class q) { return q.ChannelDescription == "HS" + item.Text; });
+                        }
                     }
                 }
 
@@ -413,13 +423,37 @@ namespace MelleVex.Instruments.OBVIMEX
                     // Members are renumbered from the top down with the highest index first. With
                     // three members left, their suffixes become "(02)", "(01)" and "(00)".
                     ItemParent.Items.SortOrder = SortOrder.None;
+                    // Old name to new name of each member, with and without "HS", for the bus
+                    // descriptions below.
+                    Dictionary<string, string> NewNames = new Dictionary<string, string>();
                     for (int i = 0; i < ItemParent.ChildrenCount; i++)
                     {
                         string tag = (ItemParent.ChildrenCount-i-1).ToString();
                         if (tag.Length < 2)
                             tag = "0" + tag;
+                        NewNames[ItemParent.Items[i].Text] = ItemParent.Name.ToString() + "(" + tag + ")";
+                        NewNames["HS" + ItemParent.Items[i].Text] = "HS" + ItemParent.Name.ToString() + "(" + tag + ")";
                         ItemParent.Items[i].Name = ItemParent.Name.ToString() + "(" + tag + ")";
                         ItemParent.Items[i].Text = ItemParent.Name.ToString() + "(" + tag + ")";
+                    }
+                    // The bus members take their new names all at once, since one member's old
+                    // name can be another's new one.
+                    if (OBVIMEXBus != null)
+                    {
+                        foreach (List<Bus_Class> templist in OBVIMEXBus)
+                        {
+                            foreach (Bus_Class bus in templist)
+                            {
+                                if ((bus.ChannelDescription == ItemParent.Text || bus.ChannelDescription == "HS" + ItemParent.Text) && bus.ChannelList != null)
+                                {
+                                    foreach (Bus_Class member in bus.ChannelList)
+                                    {
+                                        if (NewNames.ContainsKey(member.ChannelDescription))
+                                            member.ChannelDescription = NewNames[member.ChannelDescription];
+                                    }
+                                }
+                            }
+                        }
                     }
                     // A bus with a single member is folded back into a signal. The member's
                     // channel, and its LA column when present, move onto the parent, and then the
