@@ -885,8 +885,8 @@ namespace MelleVex.Instruments.OBVIMEX.Classes
                 if (ret == 1)
                 {
 
-                    // With no address list, the count stays 1 while the array is null.
-                    Byte NumOfAddressInput = 1;
+                    // With no address list, the count stays 0 and the array is null.
+                    Byte NumOfAddressInput = 0;
                     Byte NumOfDataInput = 0;
 
                     I2CAddressCALL[] I2CAddressDef;
