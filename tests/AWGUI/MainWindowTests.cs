@@ -117,6 +117,27 @@ namespace MelleVex.Tests.AWGUI
         }
 
         [Fact]
+        public void TheWizardSetsUpADeviceWithoutAnInstrumentOnTheTwoChannelPages()
+        {
+            // The first device is added by description only, so it has no instrument; mode,
+            // channels and finish pages for each device.
+            DeviceCollection devices = new DeviceCollection();
+            devices.Add(new Device { Description = "1# Device" });
+            devices.Add(WizardDevice("2WIZ0002", 2));
+            WizardSetupDevices wizard = new WizardSetupDevices();
+            wizard.DeviceList = devices;
+            wizard.Show();
+            Application.DoEvents();
+            for (int i = 0; i < 6; i++)
+                Field<Button>(wizard, "btnNext").PerformClick();
+
+            Assert.Equal(DialogResult.OK, wizard.DialogResult);
+            Assert.Equal(2, devices[0].Channels.Count);
+            Assert.Single(devices[0].AdiacentChannelConfig);
+            Assert.Equal(2, devices[1].Channels.Count);
+        }
+
+        [Fact]
         public void OpenedWorkspaceIsJoinedToItsAttachedInstrumentAndElseRunsInDemoMode()
         {
             Environment.SetEnvironmentVariable("ATLAUSB_SERIALS", "4OPN0001");
@@ -225,6 +246,20 @@ namespace MelleVex.Tests.AWGUI
             // The main window's Remove Master command.
             Assert.Equal(0, devices.RemoveMasterChannel(string.Empty, 1).ErrorSource);
             Assert.Null(devices.GetDeviceMasterChannel());
+        }
+
+        [Fact]
+        public void DeviceAddedBySerialAndDescriptionIsFoundByItsSerial()
+        {
+            DeviceCollection devices = new DeviceCollection();
+            devices.Add(WizardDevice("4ADD0001", 4));
+
+            Assert.Equal(0, devices.Add("2ADD0002", "Bench").ErrorSource);
+
+            Device added = devices.Find("2ADD0002");
+            Assert.Same(devices[1], added);
+            Assert.Equal("Bench", added.Description);
+            Assert.Same(devices[0], devices.Find("4ADD0001"));
         }
     }
 }

@@ -71,7 +71,7 @@ namespace MelleVex.Tests.OBVIMEX
 
         // The listing of 64 samples at 10 ns in folder, shown and initialized as the main window
         // does; a new window answers the signal selection with every signal.
-        private static DataViewForm Listing(string folder, bool newWindow)
+        private static DataViewForm Listing(string folder, bool newWindow, FuncType functionality = FuncType.Pattern_Visualize, double trigger = 0)
         {
             byte[] samples = Samples(64);
             File.WriteAllBytes(Path.Combine(folder, "Samples.dat"), samples);
@@ -80,6 +80,7 @@ namespace MelleVex.Tests.OBVIMEX
             input.PathArray.Add(Path.Combine(folder, "Samples.dat"));
             input.FreqArray.Add(1e-8);
             input.OffsetArray.Add(0);
+            input.Trigger = trigger;
 
             DataViewForm form = new DataViewForm();
             form.Input = input;
@@ -107,7 +108,7 @@ namespace MelleVex.Tests.OBVIMEX
             bool signalChanged = false;
             try
             {
-                Assert.True(form.Init(newWindow, ref signalChanged, FuncType.Pattern_Visualize));
+                Assert.True(form.Init(newWindow, ref signalChanged, functionality));
             }
             finally
             {
@@ -293,6 +294,142 @@ namespace MelleVex.Tests.OBVIMEX
             Assert.Equal(12, MarkerRow(again, 1));
             Assert.Equal("1100", Find<DataGridView>(again, "DataGridNormal")[3, 12].Value);
             again.Close();
+        }
+
+        // SDA on Ch0 at the normal rate and the high-speed bus HB of Ch17..Ch2 (its lines listed most
+        // significant first), as the signal selection lists them.
+        private static TreeListView HighSpeedSignals()
+        {
+            TreeListView tree = new TreeListView();
+            tree.Items.Add(Signal("SDA", "Ch0", "Signal"));
+            TreeListViewItem bus = new TreeListViewItem("HB", 0);
+            bus.Name = "HB";
+            bus.Tag = "Bus";
+            bus.SubItems.Add("");
+            bus.SubItems.Add("");
+            bus.SubItems.Add("1");
+            for (int n = 15; n >= 0; n--)
+                bus.Items.Add(Signal("HB" + n, "Ch" + (n + 2), "Child"));
+            tree.Items.Add(bus);
+            return tree;
+        }
+
+        // The listing of 64 normal samples at 2^-26 s with 64 high-speed samples at 2^-29 s (8 a
+        // normal sample) that start offset high-speed samples after the normal ones.
+        private static DataViewForm HighSpeedListing(ulong offset)
+        {
+            string folder = NewFolder();
+            byte[] samples = Samples(64);
+            File.WriteAllBytes(Path.Combine(folder, "Samples.dat"), samples);
+            File.WriteAllBytes(Path.Combine(folder, "HS.dat"), new byte[18 * 64]);
+            Input_Class input = new Input_Class();
+            input.BasePath = folder + Path.DirectorySeparatorChar;
+            input.PathArray.Add(Path.Combine(folder, "Samples.dat"));
+            input.PathArray.Add(Path.Combine(folder, "HS.dat"));
+            input.FreqArray.Add(1.0 / (1 << 26));
+            input.FreqArray.Add(1.0 / (1 << 29));
+            input.OffsetArray.Add(0);
+            input.OffsetArray.Add(offset);
+
+            DataViewForm form = new DataViewForm();
+            form.Input = input;
+            form.NumberOfPod = 18;
+            form.PBuffer = samples;
+            form.MainSignalsTree = HighSpeedSignals();
+            form.WaitMessageEvent += delegate { };
+            form.ModifyEvent += delegate { };
+            form.DesyncAllOutEvent += delegate { };
+            form.WVMovingCursorEventOUT += delegate { };
+            form.Show();
+            bool signalChanged = false;
+            Answering<SignalSelectionForm>(dialog =>
+            {
+                dialog.TreeListOut = HighSpeedSignals();
+                dialog.DialogResult = DialogResult.OK;
+            }, () => Assert.True(form.Init(true, ref signalChanged, FuncType.Pattern_Visualize)));
+            Application.DoEvents();
+            return form;
+        }
+
+        // Chooses the item of the high-speed listing's context menu (by its Tag) on a cell.
+        private static void MenuOnHighSpeedCell(DataViewForm form, int column, int row, string tag)
+        {
+            DataGridView grid = Find<DataGridView>(form, "DataGridHS");
+            grid.CurrentCell = grid[column, row];
+            Run(form, "DataGridHS_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            ToolStripItem item = grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => (string)i.Tag == tag);
+            Run(form, "contextMenuDataGridHS_ItemClicked", grid.ContextMenuStrip, new ToolStripItemClickedEventArgs(item));
+        }
+
+        private static void HighSpeedHeaderClick(DataViewForm form, int column)
+        {
+            Run(form, "DataGridHS_ColumnHeaderMouseClick", Find<DataGridView>(form, "DataGridHS"), new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        [Fact]
+        public void ASyncedMarkerMovedInTheNormalListingMovesTheHighSpeedMarkerToTheSameTime()
+        {
+            DataViewForm form = HighSpeedListing(100);
+            Assert.True(form.Sync(0));
+            Find<DataGridView>(form, "gridMarkers").CurrentCell = Find<DataGridView>(form, "gridMarkers")[0, 0];
+
+            // normal row 15 is high-speed sample 120, row 20 of the high-speed listing
+            MenuOnCell(form, 2, 15, "1");
+
+            Assert.Equal(15, MarkerRow(form, 0));
+            Assert.Equal(20, (int)Find<DataGridView>(form, "gridMarkersHS").Rows[0].Tag);
+            form.Close();
+        }
+
+        [Fact]
+        public void TheHighSpeedMasterMarkerShowsItsTimeFromTheStartOfTheAcquisition()
+        {
+            DataViewForm form = HighSpeedListing(100);
+            DataGridView markers = Find<DataGridView>(form, "gridMarkersHS");
+            Run(form, "timeToolStripMenuItemHS_Click", null, EventArgs.Empty);
+            markers.CurrentCell = markers[0, 0];
+
+            MenuOnHighSpeedCell(form, 2, 5, "1");
+
+            Assert.Equal(5, (int)markers.Rows[0].Tag);
+            Assert.Equal(105.0 / (1 << 29), Convert.ToDouble(markers.Rows[0].Cells[2].Value), 15);
+
+            // moved by the waveform view's cursor it is linked with
+            Assert.True(form.Sync(0));
+            form.MovingCursorIn(-1, 7, 0);
+            Assert.Equal(7, (int)markers.Rows[0].Tag);
+            Assert.Equal(107.0 / (1 << 29), Convert.ToDouble(markers.Rows[0].Cells[2].Value), 15);
+            form.Close();
+        }
+
+        [Fact]
+        public void AListingWithTheTriggerOffOpensAndGoesToTriggerAtTheFirstSample()
+        {
+            // a logic analyzer listing; the trigger is -1 when it is off
+            DataViewForm form = Listing(NewFolder(), true, FuncType.Logic, -1);
+            DataGridView grid = Find<DataGridView>(form, "DataGridNormal");
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            Assert.Equal(0, MarkerRow(form, 0));
+
+            MenuOnCell(form, 2, 30, "4");
+
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            Assert.Equal(0, MarkerRow(form, 0));
+            form.Close();
+        }
+
+        [Fact]
+        public void AHeaderClickOnTheSampleColumnOfTheHighSpeedListingChangesNothing()
+        {
+            DataViewForm form = HighSpeedListing(0);
+            DataGridView grid = Find<DataGridView>(form, "DataGridHS");
+            int columns = grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
+
+            HighSpeedHeaderClick(form, 0);
+            HighSpeedHeaderClick(form, 1);
+
+            Assert.Equal(columns, grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
+            form.Close();
         }
 
         [Fact]

@@ -425,6 +425,16 @@ namespace MelleVex.Instruments.AWG4000
                 // Seconds per sample, e.g. 1 kS/s gives 1 ms.
                 sourceTimeUnit = 1 / tbSampleRate.Value;
                 targetTimeUnit = 1 / sampleRate;
+                // Cutting the head at a different rate resamples only the last values, those that
+                // fill the free memory at the target rate: 1000 lines from 1 kS/s to 10 kS/s into
+                // 5000 free samples resample the last 500 lines.
+                long headLines = inputValues.LongLength - (long)Math.Ceiling(maxMemorySamples * tbSampleRate.Value / double.Parse(tbTargetSampleRate.Text));
+                if (tbSampleRate.Value != double.Parse(tbTargetSampleRate.Text) && cbMemoryOverflow.SelectedIndex == 0 && headLines > 0)
+                {
+                    double[] tailValues = new double[inputValues.LongLength - headLines];
+                    Array.Copy(inputValues, headLines, tailValues, 0, tailValues.LongLength);
+                    inputValues = tailValues;
+                }
                 // check time units
                 if (tbSampleRate.Value == double.Parse(tbTargetSampleRate.Text))
                 { // same value: copy to resampling
@@ -581,11 +591,11 @@ namespace MelleVex.Instruments.AWG4000
                                 prev = samples[z];
                                 next = samples[z + 1];
                                 det = (next - prev) / len;
-                                for (cnt = 0; cnt < len; cnt++)
+                                for (cnt = 0; cnt < len && actualSample < resampledValues.Length; cnt++)
                                 {
                                     // Each interval yields len evenly spaced points starting at
                                     // samples[z]; the next interval starts with samples[z+1]
-                                    // itself.
+                                    // itself, until the buffer is full.
                                     resampledValues[actualSample] = prev + cnt*det;
                                     actualSample++;
                                 }
@@ -600,13 +610,15 @@ namespace MelleVex.Instruments.AWG4000
                     case InterpolationMode.Coerce:
                         actualSample = 0;
                         z = 0;
-                        // Each source sample is repeated maxSamples / n times by integer division.
-                        // For example 2500 / 1000 gives 2, so 2000 points are written and the trim
-                        // at the end drops the other 500 slots.
-                        tr = (int)Math.Round((double)(maxSamples / (ulong)samples.LongLength));
+                        // Each source sample is repeated (the file's point count at the target
+                        // rate) / n times by integer division. For example 2500 / 1000 gives 2,
+                        // so 2000 points are written and the trim at the end drops the other 500
+                        // slots. When the count was capped at the free memory, the writing stops
+                        // at maxSamples.
+                        tr = (int)Math.Round((double)((ulong)Math.Round(samples.Length * sourceTimeUnit / targetTimeUnit) / (ulong)samples.LongLength));
                         do
                         {
-                            for (cnt = 0; cnt < tr; cnt++)
+                            for (cnt = 0; cnt < tr && actualSample < resampledValues.Length; cnt++)
                             {
                                 resampledValues[actualSample] = samples[z];
                                 actualSample++;

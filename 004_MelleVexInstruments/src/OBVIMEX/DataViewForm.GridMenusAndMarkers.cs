@@ -19,8 +19,8 @@ namespace MelleVex.Instruments.OBVIMEX
         private void DataGridHS_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Only bit-type columns react to a header click. Clicking one toggles the bus between
-            // collapsed and expanded.
-            if ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus)
+            // collapsed and expanded. The sample and time columns carry no tag.
+            if ((DataGridHS.Columns[e.ColumnIndex].Tag != null) && ((byte)(((DataGridColumnProperty_Class)DataGridHS.Columns[e.ColumnIndex].Tag).ChannelType) == (byte)OBVIMEXBusType.Bus))
             {
                 WaitMessageEvent(this, "Updating...");
 
@@ -100,7 +100,11 @@ namespace MelleVex.Instruments.OBVIMEX
                 #region Goto -> The trigger
                 case 4:
                     {
-                        DataGridNormal.CurrentCell = DataGridNormal.Rows[(int)input.Trigger].Cells[0];
+                        I = (int)input.Trigger;
+                        // workaround when trigger is disabled, trigger = -1
+                        if (I < 0)
+                            I = 0;
+                        DataGridNormal.CurrentCell = DataGridNormal.Rows[I].Cells[0];
                         MoveMarker(MasterMarkerIndex, DataGridNormal.CurrentCell.RowIndex);
                         break;
                     }
@@ -528,7 +532,7 @@ namespace MelleVex.Instruments.OBVIMEX
                 // the target falls inside the high-speed grid. The grid starts at
                 // Input.OffsetArray[1], so that offset is subtracted to get the grid row.
                 if (GridMarkerRow < gridMarkersHS.RowCount)
-                    if (((pos_hispeed) >= (int)Input.OffsetArray[1]) && ((pos_hispeed) < DataGridHS.RowCount))
+                    if (((pos_hispeed) >= (int)Input.OffsetArray[1]) && ((pos_hispeed) - (int)Input.OffsetArray[1] < DataGridHS.RowCount))
                             MoveMarkerHSIn(GridMarkerRow, (pos_hispeed) - (int)Input.OffsetArray[1]);
 
                 // Other panels are told about the move only for synchronized cursors. The last
@@ -1003,7 +1007,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             else
             {
-                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = (double)DataGridRow * DeltaT_hispeed;
+                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = ((double)DataGridRow + (double)x_offset_hispeed) * DeltaT_hispeed;
             }
 
             gridMarkersHS.Rows[GridMarkerRow].Tag = DataGridRow;
@@ -1050,7 +1054,7 @@ namespace MelleVex.Instruments.OBVIMEX
             }
             else
             {
-                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = (double)DataGridRow * DeltaT_hispeed;
+                gridMarkersHS.Rows[GridMarkerRow].Cells[2].Value = ((double)DataGridRow + (double)x_offset_hispeed) * DeltaT_hispeed;
             }
 
             gridMarkersHS.Rows[GridMarkerRow].Tag = DataGridRow;
